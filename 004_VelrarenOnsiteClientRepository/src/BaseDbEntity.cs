@@ -1,0 +1,11 @@
+using Velraren.OnsiteClient.Entity;
+using Velraren.OnsiteClient.Entity.Attributes;
+
+namespace Velraren.OnsiteClient.Repository
+{
+    public class BaseDbEntity
+    {
+        [PrimaryKey]
+        public string Id { get; set; }
+    }
+}

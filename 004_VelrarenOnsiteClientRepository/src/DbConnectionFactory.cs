@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Security;
+using Velraren.OnsiteClient.Entity.Aggregates;
+using Velraren.OnsiteClient.Entity.Attributes;
+using Velraren.OnsiteClient.Repository.Extensions;
+
+namespace Velraren.OnsiteClient.Repository
+{
+	public static class DbConnectionFactory
+	{
+		private static readonly SecureString SecureString = BuildSecureString();
+
+		public static SQLiteConnection GetSQLiteConnection(Type type, string dbPath, IEnumerable<EventFieldToSqliteColumn> extendColumns)
+		{
+			var dbDir = Path.GetDirectoryName(dbPath);
+			if (string.IsNullOrWhiteSpace(dbDir))
+			{
+				throw new ArgumentNullException(nameof(dbPath), "无效的数据库文件路径");
+			}
+
+			var isCreateNewFile = false;
+
+			/////////////////////////////////////////////
+			// create db file if not existed.
+			if (!Directory.Exists(dbDir))
+			{
+				isCreateNewFile = true;
+				Directory.CreateDirectory(dbDir);
+			}
+
+			if (!File.Exists(dbPath))
+			{
+				lock (string.Intern(dbPath))
+				{
+					if (!File.Exists(dbPath))
+					{
+						isCreateNewFile = true;
+						SQLiteConnection.CreateFile(dbPath);
+					}
+				}
+			}
+			/////////////////////////////////////////////
+
+			var conn = new SQLiteConnection($"Data Source={dbPath}");
+			// https://system.data.sqlite.org/index.html/wiki/AboutEncryption
+			if (isCreateNewFile)
+			{
+				conn.Open();
+				try
+				{
+					conn.ChangePassword(ReadSecureString(DbConnectionFactory.SecureString)); // first time, should set password.
+				}
+				catch (Exception)
+				{
+					// ignored
+				}
+			}
+			else
+			{
+				try
+				{
+					conn.SetPassword(ReadSecureString(DbConnectionFactory.SecureString)); // only for already existed db.
+				}
+				catch (Exception)
+				{
+					// ignored
+				}
+				conn.Open();
+			}
+
+			conn.EnsureTableAndIndexExisted(type, extendColumns);
+
+			return conn;
+		}
+
+		private static SecureString BuildSecureString()
+		{
+			var s = new SecureString();
+			s.AppendChar('P');
+			s.AppendChar('L');
+			s.AppendChar('A');
+			s.AppendChar('C');
+			s.AppendChar('E');
+			s.AppendChar('H');
+			s.AppendChar('O');
+			s.AppendChar('L');
+			s.AppendChar('D');
+			s.AppendChar('E');
+			s.AppendChar('R');
+			s.MakeReadOnly();
+			return s;
+		}
+
+		private static string ReadSecureString(SecureString secureString)
+		{
+			var pointer = Marshal.SecureStringToBSTR(secureString);
+			var s = Marshal.PtrToStringBSTR(pointer);
+			Marshal.ZeroFreeBSTR(pointer);
+
+			return s;
+		}
+
+
+		public static string GetTableName<T>()
+		{
+			return GetTableName(typeof(T));
+		}
+
+		public static string GetTableName(Type type)
+		{
+			var table = type.GetCustomAttribute<TableNameAttribute>();
+			if (table == null)
+			{
+				return type.Name.Replace('.', '_');
+			}
+
+			return table.TableName;
+		}
+
+		public static bool IsAutoCreateTable(Type type)
+		{
+			var isAutoCreate = type.GetCustomAttribute<AutoCreateTableAttribute>();
+			if (isAutoCreate == null)
+			{
+				return true;
+			}
+
+			return isAutoCreate.Auto;
+		}
+
+		public static string GetTableName<T>(this T table)
+		{
+			var type = typeof(T);
+			var tble = type.GetCustomAttribute<TableNameAttribute>();
+			if (tble == null)
+			{
+				return type.Name.Replace('.', '_');
+			}
+
+			return tble.TableName;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace Velraren.OnsiteClient.Views
+{
+    public interface IAttendeeConditionValueControl
+    {
+         bool IsBetween { get; set; }
+    }
+    
+}

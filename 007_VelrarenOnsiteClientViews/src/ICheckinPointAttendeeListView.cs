@@ -1,0 +1,9 @@
+namespace Velraren.OnsiteClient.Views
+{
+    using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+
+    public interface ICheckinPointAttendeeListView : IAttendeeListView,  IPagedListOperationView, IViewBase
+    {
+        CheckinPoint CheckinPoint { get; }
+    }
+}

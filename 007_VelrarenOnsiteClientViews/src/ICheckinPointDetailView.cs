@@ -1,0 +1,7 @@
+namespace Velraren.OnsiteClient.Views
+{
+    public interface ICheckinPointDetailView : IViewBase
+    {
+        string CheckinPointId { get; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Velraren.OnsiteClient.Views
+{
+    using Velraren.OnsiteClient.Entity.Statistics;
+    using System;
+
+    public interface IExhibitorStatisticsView: ISingleEntityOperationView<ExhibitorStatistics>, IViewBase
+    {
+        string CheckinPointType { get; }
+        string SearchKeywords { get; }
+        string SearchAccessKeywords { get; }
+        void RenderView();
+        DateTime? TimeFrom { get; }
+        DateTime? TimeTo { get; }
+        bool IsQueryAll { get; }
+    }
+}

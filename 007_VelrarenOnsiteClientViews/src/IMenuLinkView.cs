@@ -1,0 +1,7 @@
+namespace Velraren.OnsiteClient.Views
+{
+    public interface IMenuLinkView : IViewBase
+    {
+        void RefreshView();
+    }
+}

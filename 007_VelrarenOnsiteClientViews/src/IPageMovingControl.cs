@@ -1,0 +1,10 @@
+namespace Velraren.OnsiteClient.Views
+{
+    public  interface IPageMovingControl
+    {
+        void RefreshPageMove();
+
+        IPagedListOperationView CurrentView { get; }
+       
+    }
+}

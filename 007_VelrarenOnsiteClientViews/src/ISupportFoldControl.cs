@@ -1,0 +1,9 @@
+namespace Velraren.OnsiteClient.Views
+{
+    public interface ISupportFoldControl
+    {
+        void ShowFoldStyle();
+        void ShowUnfoldStyle();
+      
+    }
+}

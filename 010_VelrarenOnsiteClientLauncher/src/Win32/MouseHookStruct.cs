@@ -1,0 +1,12 @@
+using System;
+using System.Drawing;
+
+namespace Velraren.OnsiteClient.Launcher.Win32 {
+	public struct MouseHookStruct {
+		public POINT Point;
+		public int MouseData;
+		public int Flags;
+		public int Time;
+		public int ExtraInfo;
+	}
+}

@@ -1,0 +1,55 @@
+using System.IO;
+using Velraren.OnsiteClient.AppInfrastructure.Extensions;
+using Velraren.OnsiteClient.Infrastructure;
+using Newtonsoft.Json;
+
+namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Download
+{
+    /// <summary>
+    /// 图片类型字段保存数据类扩展方法
+    /// </summary>
+    public static class DownLoadImageExtentions
+    {
+        /// <summary>
+        /// 转换为ImageFieldValue对象
+        /// </summary>
+        /// <param name="fileInfoJson"></param>
+        /// <returns></returns>
+        public static string GetAbsoluteUrlByJson(string fileInfoJson)
+        {
+            try
+            {
+                var ifvs = JsonConvert.DeserializeObject<ImageFieldValue[]>(fileInfoJson);
+                if (ifvs != null && ifvs.Length > 0)
+                {
+                    return ifvs[0].AbsoluteUrl;
+                }
+            }
+            catch (System.Exception e)
+            {
+                Logger.Error("DownLoadImageExtentions:" + fileInfoJson,e);
+            }
+            return "";
+        }
+
+        public static void AddImgDownloadQueue(string bventId, string fileId)
+        {
+            var baseDir = bventId.GetEventImageBaseDirectory().Trim(new[] { '/', '\\' });
+            var localPath = baseDir + "/" + fileId;
+            var root = Path.GetFullPath(baseDir + "/");
+            if (!Path.GetFullPath(localPath).StartsWith(root, System.StringComparison.OrdinalIgnoreCase))
+            {
+                return;
+            }
+            var downloader = ImageDownloader.Instance;
+            var ele = new SynImage()
+            {
+                BventId = bventId,
+                ImageKey = fileId,
+                LocalPath = localPath,
+                RemoteUrl = fileId.GetRemoteFromPart(320),
+            };
+            downloader.AddNewImage(ele);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace Velraren.OnsiteClient.AppInfrastructure.BventImages
+{
+    /// <summary>
+    /// 活动图片类型
+    /// </summary>
+    public enum EventImageType
+    {
+        /// <summary>参会人员照片</summary>
+        AttendeeImage,
+        /// <summary>资料卡背景图片</summary>
+        CardDesign,
+        /// <summary>资料卡封面图片</summary>
+        CardDesignCover,
+        /// <summary>活动现场签到大屏图片</summary>
+        ExternalScreen,
+    }
+
+    public interface IBventImageVisitor
+    {
+        string BventId { get; }
+        string BasePath { get; }
+        string BadgeTemplateBasePath { get; }
+
+        System.Drawing.Image GetImage(EventImageType type, string path);
+        bool TryGetImage(EventImageType type, string path, out System.Drawing.Image img);
+        string GetFullPath(EventImageType type, string path);
+        bool Exist(EventImageType type, string path, int downloadWidth = 0);
+        bool ExistLocalFile(EventImageType type, string path);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Velraren.OnsiteClient.AppInfrastructure.Enums
+{
+    public enum ExternalDeviceState{
+		Connected =1,
+		Disconnected=0,
+        /// <summary>设施已损坏</summary>
+        Broken=2,
+	}
+}

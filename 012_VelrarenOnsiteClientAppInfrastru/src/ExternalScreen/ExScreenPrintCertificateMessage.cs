@@ -1,0 +1,7 @@
+namespace Velraren.OnsiteClient.AppInfrastructure.ExternalScreen
+{
+    public class ExScreenPrintCertificateMessage
+    {
+        public string PrintTaskId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Velraren.OnsiteClient.Infrastructure.Enums
+{
+    public enum DataBaseType
+    {
+        Sqlite = 1,
+        Mysql,
+        SqlServer
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
+{
+   public class ExhibitorMemberImage
+    {
+        public String Id { get; set; }
+    }
+}

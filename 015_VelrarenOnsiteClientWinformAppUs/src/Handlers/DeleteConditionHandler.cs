@@ -1,0 +1,4 @@
+namespace Velraren.OnsiteClient.WinformApp.UserControls.Handlers
+{
+    public delegate void DeleteConditionHandler(string fieldId);
+}
