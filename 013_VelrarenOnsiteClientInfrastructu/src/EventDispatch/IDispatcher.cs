@@ -20,7 +20,7 @@ namespace Velraren.OnsiteClient.Infrastructure.EventDispatch
         /// <typeparam name="T"></typeparam>
         /// <param name="key"></param>
         /// <param name="handler"></param>
-        void RegistHandler<T>(object key, EventHandler<T> handler) where T:EventArgs;
+        void RegistHandler<T>(object key, EventHandler<T> handler) where T : System.EventArgs;
 
         /// <summary>
         /// 注销一个key对应的事件处理程序
@@ -35,7 +35,7 @@ namespace Velraren.OnsiteClient.Infrastructure.EventDispatch
         /// <typeparam name="T"></typeparam>
         /// <param name="key"></param>
         /// <param name="handler"></param>
-        void UnRegistHandler<T>(object key, EventHandler<T> handler) where T : EventArgs;
+        void UnRegistHandler<T>(object key, EventHandler<T> handler) where T : System.EventArgs;
 
         /// <summary>
         /// 通知调用key关联的事件处理程序,异步方式
@@ -43,7 +43,7 @@ namespace Velraren.OnsiteClient.Infrastructure.EventDispatch
         /// <typeparam name="T"></typeparam>
         /// <param name="key"></param>
         /// <param name="args"></param>
-        void Notify<T>(object key, T args) where T:EventArgs;
+        void Notify<T>(object key, T args) where T : System.EventArgs;
 
         /// <summary>
         /// 通知调用key关联的事件处理程序,顺序方式(同步)
@@ -51,6 +51,6 @@ namespace Velraren.OnsiteClient.Infrastructure.EventDispatch
         /// <typeparam name="T"></typeparam>
         /// <param name="key"></param>
         /// <param name="args"></param>
-        void NotifySync<T>(object key, T args) where T : EventArgs;
+        void NotifySync<T>(object key, T args) where T : System.EventArgs;
     }
 }

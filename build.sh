@@ -1,0 +1,39 @@
+#!/usr/bin/env bash
+# ./build.sh test   installs what the build needs, builds everything and runs all tests
+# ./build.sh start  builds, then starts the program from its start (the launcher) under Mono
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+
+install() {
+  local pkgs="mono-complete libgdiplus xvfb xauth fonts-noto-cjk cups printer-driver-cups-pdf opencv-data"
+  # shellcheck disable=SC2086
+  if ! dpkg -s $pkgs >/dev/null 2>&1; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends $pkgs >/dev/null
+  fi
+}
+
+display() {
+  if [ -z "${DISPLAY:-}" ]; then
+    Xvfb :77 -screen 0 1366x900x24 -nolisten tcp >/dev/null 2>&1 &
+    export DISPLAY=:77
+    sleep 1
+  fi
+}
+
+case "${1:-test}" in
+  test)
+    install
+    display
+    dotnet build OnsiteClient.sln -nologo -v:q -clp:NoSummary
+    dotnet test tests/OnsiteClient.Tests/OnsiteClient.Tests.csproj --no-build -nologo
+    ;;
+  start)
+    install
+    display
+    dotnet build OnsiteClient.sln -nologo -v:q -clp:NoSummary
+    cd bin && exec mono OnsiteClient.Launcher.exe
+    ;;
+  *) echo "usage: ./build.sh test|start" >&2; exit 2 ;;
+esac
