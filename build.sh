@@ -26,13 +26,21 @@ case "${1:-test}" in
   test)
     install
     display
-    dotnet build OnsiteClient.sln -nologo -v:q -clp:NoSummary
-    dotnet test tests/OnsiteClient.Tests/OnsiteClient.Tests.csproj --no-build -nologo
+    dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
+    local_log=$(mktemp)
+    set +e
+    dotnet test tests/OnsiteClient.Tests/OnsiteClient.Tests.csproj --no-build -nologo 2>&1 | tee "$local_log"
+    rc=${PIPESTATUS[0]}
+    set -e
+    passed=$(grep -oE 'Passed: +[0-9]+' "$local_log" | grep -oE '[0-9]+' | tail -1)
+    failed=$(grep -oE 'Failed: +[0-9]+' "$local_log" | grep -oE '[0-9]+' | tail -1)
+    echo "tests: ${passed:-0} passed, ${failed:-0} failed"
+    exit "$rc"
     ;;
   start)
     install
     display
-    dotnet build OnsiteClient.sln -nologo -v:q -clp:NoSummary
+    dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
     cd bin && exec mono OnsiteClient.Launcher.exe
     ;;
   *) echo "usage: ./build.sh test|start" >&2; exit 2 ;;
