@@ -1,0 +1,708 @@
+// Stands in for the cloud platform that can't be had here (its sign-in site, its API and its file site):
+// a small HTTP server on 127.0.0.1. It reads its data (account, organisations, events, fields, attendee
+// types, check-in points, attendees, ...) from a seed file at start, keeps every record clients push
+// (in memory and in a state file, so a restart keeps them) and answers only from what it holds.
+// Sign-in is a plain stand-in: the seeded account with its password gets a token.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Web;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Encodings;
+using Org.BouncyCastle.Crypto.Engines;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+
+namespace OnsiteClient.CloudPlatform
+{
+    public sealed class CloudServer : IDisposable
+    {
+        // 参会人文本格式的分隔符（与客户端 AttendeePuller 一致）
+        private const string LineSplit = "+x@(hhf)*\n";
+        private const string FieldSplit = "+x@*\t";
+        private const string Api = "/api/mobilehttpaggregator/";
+
+        // 实体属性名与云端参会人列名不是首字母大小写关系的几个
+        private static readonly Dictionary<string, string> AttendeeColumnOf = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "Id", "attendeeId" }, { "LatestUpdatedDate", "updateTime" }, { "EvosUpdateTime", "latestUpdatedDate" },
+            { "ApplyCardRecipientInfoStr", "applyCardRecipientInfo" }, { "Bvent", "belongs" },
+        };
+
+        private readonly object _lock = new object();
+        private readonly Dictionary<string, List<JObject>> _data = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, List<JObject>> _written = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
+        private readonly List<KeyValuePair<string, Func<Request, object>>> _routes = new List<KeyValuePair<string, Func<Request, object>>>();
+        private readonly HashSet<string> _attendeeColumns;
+        private readonly string _statePath;
+        private readonly string _filesDir;
+        private readonly AsymmetricCipherKeyPair _rsa;
+        private HttpListener _listener;
+
+        public CloudServer(string seedPath, string statePath, string filesDir)
+        {
+            _statePath = statePath;
+            _filesDir = filesDir;
+            foreach (var p in ReadJson(File.ReadAllText(seedPath, Encoding.UTF8)).Properties())
+                _data[p.Name] = p.Value.Children<JObject>().ToList();
+            // 云端参会人的字段就是种子参会人带的字段
+            _attendeeColumns = new HashSet<string>(Col("attendees").SelectMany(a => a.Properties().Select(p => p.Name)), StringComparer.OrdinalIgnoreCase);
+            if (File.Exists(statePath))
+            {
+                foreach (var p in ReadJson(File.ReadAllText(statePath, Encoding.UTF8)).Properties())
+                    foreach (var rec in p.Value.Children<JObject>())
+                    {
+                        PutIn(_data, p.Name, rec);
+                        PutIn(_written, p.Name, rec);
+                    }
+            }
+
+            var gen = new RsaKeyPairGenerator();
+            gen.Init(new KeyGenerationParameters(new SecureRandom(), 1024));
+            _rsa = gen.GenerateKeyPair();
+            MapRoutes();
+        }
+
+        public void Start(int port)
+        {
+            _listener = new HttpListener();
+            _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            _listener.Start();
+            new Thread(() =>
+            {
+                while (_listener.IsListening)
+                {
+                    HttpListenerContext ctx;
+                    try { ctx = _listener.GetContext(); }
+                    catch (Exception) { break; }
+                    ThreadPool.QueueUserWorkItem(_ => Handle(ctx));
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            _listener?.Close();
+        }
+
+        #region 路由
+
+        private void MapRoutes()
+        {
+            // 登录
+            Map("GET /api/security/keys/v1/publickey", r => Biz(Convert.ToBase64String(
+                SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(_rsa.Public).GetDerEncoded())));
+            Map("POST /connect/token", Token);
+            Map("GET /connect/userinfo", r =>
+            {
+                var account = AccountOfToken(r);
+                if (account == null) return new Reply(401, new JObject { ["error"] = "invalid_token" });
+                return new JObject
+                {
+                    ["x-accountId"] = Str(account, "AccountId"), ["x-accountName"] = Str(account, "AccountName"),
+                    ["x-orgIds"] = Str(account, "OrgIds"), ["x-name"] = Str(account, "Name"),
+                };
+            });
+            Map("GET /api/userresource/accountuser/v1/info", r =>
+            {
+                var a = Col("accounts").FirstOrDefault(x => Str(x, "AccountId") == r.Query["accountId"]);
+                if (a == null) return BizFail("账号不存在");
+                return Biz(new JObject
+                {
+                    ["AccountId"] = Str(a, "AccountId"), ["TenantId"] = Str(a, "TenantId"), ["UserId"] = Str(a, "UserId"),
+                    ["FullName"] = Str(a, "Name"), ["ProfileImage"] = Str(a, "ProfileImage"),
+                    ["Emails"] = new JArray(new JObject { ["Email"] = Str(a, "Email") }),
+                    ["Mobiles"] = new JArray(new JObject { ["Mobile"] = Str(a, "Mobile") }),
+                });
+            });
+            Map("GET " + Api + "users/getplannerorgs", r =>
+            {
+                var account = AccountOfToken(r);
+                var ids = (account == null ? "" : Str(account, "OrgIds") ?? "").Split(',');
+                return new JArray(Col("organizations").Where(o => account == null || ids.Contains(Str(o, "Id"))));
+            });
+
+            // 会议、字段、参会人类型、签到点
+            Map("POST " + Api + "bvent/getbventlist", r =>
+            {
+                var q = r.Json;
+                string top = Str(q, "TopOrgId"), id = Str(q, "BventId");
+                var withChildren = q.GetValue("ContainsChildren", StringComparison.OrdinalIgnoreCase)?.Value<bool>() ?? true;
+                var items = Newer(Col("bvents"), TicksOf(q, "LatestUpdatedDate")).Where(b =>
+                    (string.IsNullOrEmpty(top) || Str(b, "TopOrgId") == top) &&
+                    (string.IsNullOrEmpty(id) || Str(b, "Id") == id || Str(b, "MainBventId") == id) &&
+                    (withChildren || string.IsNullOrEmpty(Str(b, "MainBventId")) || Str(b, "MainBventId") == Str(b, "Id")));
+                return Page(items, Int(q, "PageNo"), Int(q, "PageSize"));
+            });
+            Map("POST " + Api + "bvent/pullbventfieldsforonsitepc", r =>
+            {
+                var q = r.Json;
+                var types = (q.GetValue("ProcessTypes", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList();
+                var items = OfBvent("fields", r.Arg(0), TicksOf(q, "LatestUpdatedDate"))
+                    .Where(f => types == null || types.Count == 0 || types.Contains(Str(f, "ProcessType")));
+                return Page(items, Int(q, "PageNo"), Int(q, "PageSize"));
+            });
+            Map("POST " + Api + "bvent/getbventfieldsrelationbybventid", r => FieldsPage("fields", r.Json));
+            Map("POST " + Api + "bvent/registrationpathfieldsrelationbybventid", r => FieldsPage("regPathFields", r.Json));
+            Map("POST " + Api + "bvent/getbventattendeetypesasync", r =>
+            {
+                var q = r.Json;
+                var ticks = q.GetValue("LastUpdateTimeTicks", StringComparison.OrdinalIgnoreCase)?.ToObject<long?>();
+                var keyword = Str(q, "Keyword");
+                var items = OfBvent("attendeeTypes", Str(q, "BventId"), ticks)
+                    .Where(t => string.IsNullOrEmpty(keyword) || (Str(t, "Name") ?? "").Contains(keyword));
+                return Page(items, Int(q, "PageNo"), Int(q, "PageSize"));
+            });
+            Map("POST " + Api + "checkinpoints/createcheckinpointoforganization", SaveCheckinPoint);
+            Map("POST " + Api + "checkinpoints/editorganizationcheckinpoint", SaveCheckinPoint);
+
+            // 参会人
+            Map("GET " + Api + "attendee/getattendeecsvbyupdatetime", AttendeeText);
+            Map("POST " + Api + "attendee/getattendeebyid", r =>
+            {
+                var a = Col("attendees").FirstOrDefault(x => Str(x, "attendeeId") == Str(r.Json, "AttendeeId"));
+                return a == null ? (object)JValue.CreateNull() : ToEntity(a);
+            });
+            Map("GET " + Api + "attendee/getattendeeitems", r => new JArray(Col("skuItems").Where(s => Str(s, "BventId") == r.Arg(0))));
+            Map("POST " + Api + "attendee/addattendeesbyonsite", AddAttendees);
+            Map("POST " + Api + "attendee/batchupdateattendees", UpdateAttendees);
+
+            // 客户端推送的记录：保存，并由下面的差量分页接口返回
+            Map("POST " + Api + "deliveries/batchsaveorupdatecheckinrecord", r => Store("checkinRecords", r.Json, "CheckInRecords"));
+            Map("POST " + Api + "deliveries/batchsaveorupdatescanrecord", r => Store("scanRecords", r.Json, "ScanRecords"));
+            Map("POST " + Api + "deliveries/batchsavescanlog", r => Store("scanLogs", r.Json, "ScanLogs"));
+            Map("POST " + Api + "print/batchsaveorupdateprintrecorddetail", r => Store("printRecords", r.Json, "PrintRecords"));
+            Map("POST " + Api + "print/batchuploadprinttasks", r => Store("printTasks", r.Json, "PrintTasks"));
+
+            // 差量分页拉取：{bventId}/{pageNo}/{pageSize}/{latestUpdateTimeTicks}
+            DiffPage("checkinpoints/getallcheckinpointsdiffpage", "checkinPoints");
+            DiffPage("checkinpoints/getcheckinpointgroupdiffpage", "checkinPointGroups");
+            DiffPage("checkinrecords/getdiffpage", "checkinRecords");
+            DiffPage("deliveries/getscanlogdiffpage", "scanLogs");
+            DiffPage("deliveries/gettemperaturemeasurementrecorddiffpage", "temperatureRecords");
+            DiffPage("deliveries/getofflinescanrecordgroupdiffpage", "offlineScanRecordGroups");
+            DiffPage("print/getdiffdetailpage", "printRecords");
+            DiffPage("badge/getbadgetemplatedetaildiffpage", "badgeTemplates");
+            DiffPage("attendee/getpurchaseintentionsdiffpage", "purchaseIntentions");
+            // externalscreen/{bventId}/GetDetailDiffPage/{pageNo}/{pageSize}/{updateTimeTicks}
+            Map("GET " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() != "getdetaildiffpage" ? NotFound(r)
+                : Page(OfBvent("screenTemplates", r.Arg(0), Long(r.Arg(4))), Int(r.Arg(2)), Int(r.Arg(3))));
+
+            // 设备：升级包、服务器时间
+            Map("GET " + Api + "devices/getappserverdiffversioninfo", r =>
+            {
+                Version.TryParse(r.Arg(1), out var current);
+                var newest = Col("appVersions").Where(v => Str(v, "Type") == r.Arg(0))
+                    .Select(v => new { v, n = Version.TryParse(Str(v, "Version"), out var n) ? n : null })
+                    .Where(x => x.n != null && (current == null || x.n > current)).OrderByDescending(x => x.n).FirstOrDefault();
+                return newest == null ? (object)JValue.CreateNull() : newest.v;
+            });
+            Map("GET " + Api + "devices/timeservice", r => new JValue(DateTime.Now));
+
+            // 文件站点：上传（multipart）与下载（{path} 或 {width}x0/crop_true/{path}，原图返回）
+            Map("POST /files", UploadFile);
+            Map("GET /files", DownloadFile);
+        }
+
+        private void Map(string route, Func<Request, object> handler)
+        {
+            _routes.Add(new KeyValuePair<string, Func<Request, object>>(route.ToLowerInvariant(), handler));
+        }
+
+        private void DiffPage(string path, string collection)
+        {
+            Map("GET " + Api + path, r =>
+            {
+                var items = OfBvent(collection, r.Arg(0), Long(r.Arg(3)));
+                var point = r.Query["checkinPointId"];
+                if (!string.IsNullOrEmpty(point)) items = items.Where(x => Str(x, "CheckinPointId") == point);
+                return Page(items, Int(r.Arg(1)), Int(r.Arg(2)));
+            });
+        }
+
+        private void Handle(HttpListenerContext ctx)
+        {
+            object result;
+            try
+            {
+                var path = "/" + string.Join("/", ctx.Request.Url.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries));
+                var key = (ctx.Request.HttpMethod + " " + path).ToLowerInvariant();
+                var route = _routes.Where(p => key == p.Key || key.StartsWith(p.Key + "/")).OrderByDescending(p => p.Key.Length).FirstOrDefault();
+                var args = route.Key == null ? new string[0] : key.Length > route.Key.Length
+                    ? path.Substring(route.Key.Length - route.Key.IndexOf(' ')).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToArray()
+                    : new string[0];
+                var request = new Request(ctx.Request, args);
+                result = route.Value == null ? NotFound(request) : route.Value(request);
+            }
+            catch (Exception ex)
+            {
+                result = new Reply(500, new JObject { ["error"] = new JObject { ["code"] = "500", ["message"] = ex.Message } });
+            }
+
+            var reply = result as Reply ?? new Reply(200, result);
+            try
+            {
+                byte[] bytes;
+                if (reply.Body is byte[] raw) { bytes = raw; ctx.Response.ContentType = "application/octet-stream"; }
+                else if (reply.Body is string text) { bytes = Encoding.UTF8.GetBytes(text); ctx.Response.ContentType = "text/plain; charset=utf-8"; }
+                else
+                {
+                    bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply.Body ?? JValue.CreateNull()));
+                    ctx.Response.ContentType = "application/json; charset=utf-8";
+                }
+                ctx.Response.StatusCode = reply.Status;
+                ctx.Response.ContentLength64 = bytes.Length;
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            }
+            catch (Exception)
+            {
+                // 客户端已断开
+            }
+        }
+
+        private static Reply NotFound(Request r)
+        {
+            return new Reply(404, new JObject { ["error"] = new JObject { ["code"] = "404", ["message"] = "云平台替身没有这个接口：" + r.Path } });
+        }
+
+        #endregion
+
+        #region 登录
+
+        private object Token(Request r)
+        {
+            var form = r.Form;
+            JObject account = null;
+            switch (form["grant_type"])
+            {
+                case "password":
+                    var password = form["password"] ?? "";
+                    if (r.Header("x-encrypt") == "1")
+                    {
+                        var engine = new Pkcs1Encoding(new RsaEngine());
+                        engine.Init(false, _rsa.Private);
+                        var cipher = Convert.FromBase64String(password);
+                        password = Encoding.UTF8.GetString(engine.ProcessBlock(cipher, 0, cipher.Length));
+                    }
+                    var name = form["username"] ?? "";
+                    account = Col("accounts").FirstOrDefault(a => new[] { "AccountName", "Mobile", "Email" }
+                        .Any(k => string.Equals(Str(a, k), name, StringComparison.OrdinalIgnoreCase)) && Str(a, "Password") == password);
+                    if (account == null) return TokenError("invalid_grant", "用户名或密码错误");
+                    break;
+                case "refresh_token":
+                    var old = Col("tokens").FirstOrDefault(t => Str(t, "RefreshToken") == form["refresh_token"]);
+                    account = old == null ? null : Col("accounts").FirstOrDefault(a => Str(a, "AccountId") == Str(old, "AccountId"));
+                    if (account == null) return TokenError("invalid_grant", "刷新令牌无效");
+                    break;
+                default:
+                    return TokenError("unsupported_grant_type", "云平台替身不支持此登录方式：" + form["grant_type"]);
+            }
+
+            var token = new JObject
+            {
+                ["Id"] = Guid.NewGuid().ToString("N"), ["RefreshToken"] = Guid.NewGuid().ToString("N"),
+                ["AccountId"] = Str(account, "AccountId"), ["LatestUpdatedDate"] = Now(),
+            };
+            Put("tokens", token);
+            return new JObject
+            {
+                ["access_token"] = token["Id"], ["expires_in"] = 7200, ["token_type"] = "Bearer",
+                ["refresh_token"] = token["RefreshToken"], ["scope"] = form["scope"] ?? "",
+            };
+        }
+
+        private static Reply TokenError(string error, string description)
+        {
+            return new Reply(400, new JObject { ["error"] = error, ["error_description"] = description });
+        }
+
+        private JObject AccountOfToken(Request r)
+        {
+            var auth = r.Header("Authorization") ?? "";
+            var value = auth.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? auth.Substring(7).Trim() : "";
+            var token = Col("tokens").FirstOrDefault(t => Str(t, "Id") == value);
+            return token == null ? null : Col("accounts").FirstOrDefault(a => Str(a, "AccountId") == Str(token, "AccountId"));
+        }
+
+        #endregion
+
+        #region 业务
+
+        private object FieldsPage(string collection, JObject q)
+        {
+            var processType = Str(q, "ProcessType");
+            var includeDeleted = q.GetValue("IncludeDeleted", StringComparison.OrdinalIgnoreCase)?.Value<bool>() ?? false;
+            var items = OfBvent(collection, Str(q, "BventId"), TicksOf(q, "LatestUpdatedDate"))
+                .Where(f => (includeDeleted || !Bool(f, "IsDeleted")) && (string.IsNullOrEmpty(processType) || Str(f, "ProcessType") == processType));
+            return Page(items, Int(q, "PageNo"), Int(q, "PageSize"));
+        }
+
+        private object SaveCheckinPoint(Request r)
+        {
+            var point = r.Json;
+            lock (_lock)
+            {
+                var old = Col("checkinPoints").FirstOrDefault(p => Str(p, "Id") == Str(point, "Id"));
+                if (old != null)
+                {
+                    var merged = (JObject)old.DeepClone();
+                    merged.Merge(point, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+                    point = merged;
+                }
+                else if (string.IsNullOrEmpty(Str(point, "Id")))
+                {
+                    point["Id"] = Guid.NewGuid().ToString();
+                    point["CreatedDate"] = Now();
+                }
+                point["IsDeleted"] = false;
+                point["LatestUpdatedDate"] = Now();
+                Put("checkinPoints", point);
+            }
+            return true;
+        }
+
+        private object Store(string collection, JObject body, string listName)
+        {
+            lock (_lock)
+            {
+                foreach (var rec in (body.GetValue(listName, StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                {
+                    rec["NeedUpload"] = false;
+                    rec["UploadTime"] = Now();
+                    rec["LatestUpdatedDate"] = Now();
+                    Put(collection, rec);
+                }
+            }
+            return true;
+        }
+
+        /// <summary>参会人：首行为列名，其后每行一人，只在第 1 页返回全部比时间戳新的参会人</summary>
+        private object AttendeeText(Request r)
+        {
+            var ticks = Long(r.Arg(2)) ?? 0;
+            var rows = Col("attendees").Where(a => Str(a, "mainBventId") == r.Arg(0) && Ticks(Str(a, "updateTime")) > ticks)
+                .OrderBy(a => Ticks(Str(a, "updateTime"))).ToList();
+            if (Int(r.Arg(1)) > 1 || rows.Count == 0) return "";
+            var columns = rows.SelectMany(a => a.Properties().Select(p => p.Name)).Distinct().ToList();
+            var lines = new List<string> { string.Join(FieldSplit, columns) };
+            lines.AddRange(rows.Select(a => string.Join(FieldSplit, columns.Select(c => Cell(a[c])))));
+            return string.Join(LineSplit, lines);
+        }
+
+        private object AddAttendees(Request r)
+        {
+            var results = new JArray();
+            lock (_lock)
+            {
+                foreach (var entity in (r.Json.GetValue("Attendees", StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                {
+                    var attendee = new JObject();
+                    foreach (var p in entity.Properties())
+                    {
+                        var column = ColumnOf(p.Name);
+                        if (_attendeeColumns.Contains(column)) attendee[column] = p.Value;
+                    }
+                    if (string.IsNullOrEmpty(Str(attendee, "attendeeId"))) attendee["attendeeId"] = Guid.NewGuid().ToString();
+                    attendee["updateTime"] = Now();
+                    Put("attendees", attendee);
+                    results.Add(new JObject { ["IsSuccess"] = true, ["AttendeeId"] = attendee["attendeeId"] });
+                }
+            }
+            return Biz(results);
+        }
+
+        private object UpdateAttendees(Request r)
+        {
+            lock (_lock)
+            {
+                foreach (var change in (r.Json.GetValue("Attendees", StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                {
+                    var id = Str(change, "AttendeeId");
+                    var old = Col("attendees").FirstOrDefault(a => Str(a, "attendeeId") == id);
+                    if (old == null) return BizFail("参会人不存在：" + id);
+                    var attendee = (JObject)old.DeepClone();
+                    foreach (var log in (change.GetValue("Fields", StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                    {
+                        var column = ColumnOf(Str(log, "FieldName"));
+                        var existing = attendee.Properties().FirstOrDefault(p => string.Equals(p.Name, column, StringComparison.OrdinalIgnoreCase));
+                        attendee[existing?.Name ?? column] = Str(log, "Value");
+                        log["NeedUpload"] = false;
+                        log["LatestUpdatedDate"] = Now();
+                        if (string.IsNullOrEmpty(Str(log, "Id"))) log["Id"] = Guid.NewGuid().ToString();
+                        Put("attendeeModifyLogs", log);
+                    }
+                    attendee["updateTime"] = Now();
+                    Put("attendees", attendee);
+                }
+            }
+            return Biz("");
+        }
+
+        private static string ColumnOf(string entityName)
+        {
+            if (string.IsNullOrEmpty(entityName)) return "";
+            return AttendeeColumnOf.TryGetValue(entityName, out var c) ? c : char.ToLowerInvariant(entityName[0]) + entityName.Substring(1);
+        }
+
+        private static JObject ToEntity(JObject attendee)
+        {
+            var entity = new JObject();
+            foreach (var p in attendee.Properties())
+            {
+                var name = AttendeeColumnOf.FirstOrDefault(x => x.Value == p.Name).Key ?? char.ToUpperInvariant(p.Name[0]) + p.Name.Substring(1);
+                entity[name] = p.Value.Type == JTokenType.Object || p.Value.Type == JTokenType.Array ? p.Value.ToString(Formatting.None) : p.Value;
+            }
+            return entity;
+        }
+
+        private object UploadFile(Request r)
+        {
+            var parts = r.Multipart();
+            if (!parts.TryGetValue("file", out var file) || file.Value == null) return new Reply(400, new JObject { ["error"] = new JObject { ["code"] = "400", ["message"] = "没有文件" } });
+            var id = parts.TryGetValue("id", out var given) && given.Value != null && Encoding.UTF8.GetString(given.Value).Trim().Length > 0
+                ? Encoding.UTF8.GetString(given.Value).Trim() : Guid.NewGuid().ToString("N");
+            var relative = id + Path.GetExtension(file.Key ?? "");
+            Directory.CreateDirectory(_filesDir);
+            File.WriteAllBytes(Path.Combine(_filesDir, relative), file.Value);
+            var info = new JObject
+            {
+                ["id"] = id, ["relativeUrl"] = relative, ["absoluteUrl"] = $"{r.BaseUri}/files/{relative}",
+                ["length"] = file.Value.Length, ["fullName"] = file.Key, ["mime"] = MimeMapping.GetMimeMapping(relative),
+            };
+            foreach (var k in new[] { "refId", "refType", "bventId", "remarks" })
+                info[k] = parts.TryGetValue(k, out var v) && v.Value != null ? Encoding.UTF8.GetString(v.Value) : "";
+            return info;
+        }
+
+        private object DownloadFile(Request r)
+        {
+            var segments = r.Args.ToList();
+            if (segments.Count > 2 && segments[0].EndsWith("x0") && segments[1] == "crop_true") segments.RemoveRange(0, 2);
+            var name = Path.GetFileName(string.Join("/", segments));
+            var path = Path.Combine(_filesDir, name);
+            return name.Length > 0 && File.Exists(path) ? (object)File.ReadAllBytes(path) : NotFound(r);
+        }
+
+        #endregion
+
+        #region 存储与工具
+
+        private List<JObject> Col(string name)
+        {
+            lock (_lock)
+            {
+                return _data.TryGetValue(name, out var list) ? list.ToList() : new List<JObject>();
+            }
+        }
+
+        private void Put(string collection, JObject rec)
+        {
+            lock (_lock)
+            {
+                PutIn(_data, collection, rec);
+                PutIn(_written, collection, rec);
+                var state = new JObject();
+                foreach (var c in _written) state[c.Key] = new JArray(c.Value);
+                File.WriteAllText(_statePath, state.ToString(), Encoding.UTF8);
+            }
+        }
+
+        private static void PutIn(Dictionary<string, List<JObject>> store, string collection, JObject rec)
+        {
+            var key = string.Equals(collection, "attendees", StringComparison.OrdinalIgnoreCase) ? "attendeeId" : "Id";
+            if (!store.TryGetValue(collection, out var list)) store[collection] = list = new List<JObject>();
+            var i = list.FindIndex(x => Str(x, key) == Str(rec, key));
+            if (i >= 0) list[i] = rec; else list.Add(rec);
+        }
+
+        private IEnumerable<JObject> OfBvent(string collection, string bventId, long? ticks)
+        {
+            return Newer(Col(collection), ticks).Where(x => Str(x, "BventId") == bventId || Str(x, "MainBventId") == bventId);
+        }
+
+        private static IEnumerable<JObject> Newer(IEnumerable<JObject> items, long? ticks)
+        {
+            return ticks == null ? items : items.Where(x => Ticks(Str(x, "LatestUpdatedDate")) > ticks);
+        }
+
+        /// <summary>PaginatedItemsBody：按更新时间排序后分页</summary>
+        private static JObject Page(IEnumerable<JObject> items, int pageNo, int pageSize)
+        {
+            pageNo = Math.Max(pageNo, 1);
+            if (pageSize <= 0) pageSize = 500;
+            var all = items.OrderBy(x => Ticks(Str(x, "LatestUpdatedDate"))).ToList();
+            var list = all.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
+            return new JObject
+            {
+                ["PageNo"] = pageNo, ["PageSize"] = pageSize, ["TotalCount"] = all.Count, ["RecordCount"] = list.Count,
+                ["TotalPage"] = (all.Count + pageSize - 1) / pageSize, ["List"] = new JArray(list),
+            };
+        }
+
+        private static JObject Biz(object returnObj)
+        {
+            return new JObject { ["SysCode"] = 1000, ["IsSuccess"] = true, ["BusinessCode"] = 0, ["ReturnObj"] = JToken.FromObject(returnObj) };
+        }
+
+        private static JObject BizFail(string message)
+        {
+            return new JObject { ["SysCode"] = 1000, ["IsSuccess"] = false, ["BusinessCode"] = 1, ["BusinessMessage"] = message };
+        }
+
+        private static JObject ReadJson(string text)
+        {
+            using (var reader = new JsonTextReader(new StringReader(text)) { DateParseHandling = DateParseHandling.None })
+            {
+                return JObject.Load(reader);
+            }
+        }
+
+        private static string Now()
+        {
+            return DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffffff", CultureInfo.InvariantCulture);
+        }
+
+        private static string Str(JObject o, string name)
+        {
+            var t = o?.GetValue(name, StringComparison.OrdinalIgnoreCase);
+            if (t == null || t.Type == JTokenType.Null) return null;
+            return t is JValue v ? Convert.ToString(v.Value, CultureInfo.InvariantCulture) : t.ToString(Formatting.None);
+        }
+
+        private static string Cell(JToken t)
+        {
+            if (t == null || t.Type == JTokenType.Null) return "";
+            return t is JValue v ? Convert.ToString(v.Value, CultureInfo.InvariantCulture) : t.ToString(Formatting.None);
+        }
+
+        private static bool Bool(JObject o, string name)
+        {
+            return bool.TryParse(Str(o, name), out var b) && b;
+        }
+
+        private static int Int(JObject o, string name)
+        {
+            return Int(Str(o, name));
+        }
+
+        private static int Int(string s)
+        {
+            return int.TryParse(s, out var i) ? i : 0;
+        }
+
+        private static long? Long(string s)
+        {
+            return long.TryParse(s, out var l) ? l : (long?)null;
+        }
+
+        private static long Ticks(string s)
+        {
+            return DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d.Ticks : 0;
+        }
+
+        private static long? TicksOf(JObject o, string name)
+        {
+            var s = Str(o, name);
+            return string.IsNullOrEmpty(s) ? (long?)null : Ticks(s);
+        }
+
+        private sealed class Reply
+        {
+            public Reply(int status, object body)
+            {
+                Status = status;
+                Body = body;
+            }
+
+            public int Status { get; }
+
+            public object Body { get; }
+        }
+
+        private sealed class Request
+        {
+            private readonly HttpListenerRequest _request;
+            private readonly byte[] _body;
+            private JObject _json;
+
+            public Request(HttpListenerRequest request, string[] args)
+            {
+                _request = request;
+                Args = args;
+                using (var ms = new MemoryStream())
+                {
+                    request.InputStream.CopyTo(ms);
+                    _body = ms.ToArray();
+                }
+            }
+
+            public string[] Args { get; }
+
+            public string Path => _request.Url.AbsolutePath;
+
+            public string BaseUri => _request.Url.GetLeftPart(UriPartial.Authority);
+
+            public NameValueCollection Query => _request.QueryString;
+
+            public JObject Json => _json ?? (_json = _body.Length == 0 ? new JObject() : ReadJson(Encoding.UTF8.GetString(_body)));
+
+            public NameValueCollection Form => HttpUtility.ParseQueryString(Encoding.UTF8.GetString(_body));
+
+            public string Arg(int i)
+            {
+                return i < Args.Length ? Args[i] : null;
+            }
+
+            public string Header(string name)
+            {
+                return _request.Headers[name];
+            }
+
+            /// <summary>multipart/form-data：名字 -> (文件名, 内容)</summary>
+            public Dictionary<string, KeyValuePair<string, byte[]>> Multipart()
+            {
+                var parts = new Dictionary<string, KeyValuePair<string, byte[]>>(StringComparer.OrdinalIgnoreCase);
+                var type = _request.ContentType ?? "";
+                var at = type.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
+                if (at < 0) return parts;
+                var boundary = Encoding.ASCII.GetBytes("--" + type.Substring(at + 9).Trim('"'));
+                var latin = Encoding.GetEncoding("ISO-8859-1");
+                var text = latin.GetString(_body);
+                var marker = latin.GetString(boundary);
+                foreach (var section in text.Split(new[] { marker }, StringSplitOptions.None))
+                {
+                    var headEnd = section.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                    if (headEnd < 0) continue;
+                    var head = section.Substring(0, headEnd);
+                    var content = section.Substring(headEnd + 4);
+                    if (content.EndsWith("\r\n")) content = content.Substring(0, content.Length - 2);
+                    var name = HeadValue(head, "name");
+                    if (name != null) parts[name] = new KeyValuePair<string, byte[]>(HeadValue(head, "filename"), latin.GetBytes(content));
+                }
+                return parts;
+            }
+
+            private static string HeadValue(string head, string key)
+            {
+                foreach (var piece in head.Split(';', '\r', '\n'))
+                {
+                    var kv = piece.Trim().Split(new[] { '=' }, 2);
+                    if (kv.Length == 2 && kv[0].Trim().Equals(key, StringComparison.OrdinalIgnoreCase)) return kv[1].Trim().Trim('"');
+                }
+                return null;
+            }
+        }
+
+        #endregion
+    }
+}
