@@ -7,7 +7,7 @@ namespace Velraren.OnsiteClient.Model
     using System;
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using WebApiClient;
+    using global::WebApiClient;
 
     public class BadgeTemplateModel : AbstractModelBase<BadgeTemplate>, IBadgeTemplateModel
     {

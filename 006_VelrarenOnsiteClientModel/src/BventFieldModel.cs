@@ -9,7 +9,7 @@ namespace Velraren.OnsiteClient.Model
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using WebApiClient;
+    using global::WebApiClient;
 
     public class BventFieldModel : AbstractModelBase<BventField>, IBventFieldModel
     {

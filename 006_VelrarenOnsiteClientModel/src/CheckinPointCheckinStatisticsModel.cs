@@ -6,7 +6,7 @@ namespace Velraren.OnsiteClient.Model
     using Velraren.OnsiteClient.Model.WebApiClient;
     using System;
     using System.Threading.Tasks;
-    using WebApiClient;
+    using global::WebApiClient;
 
     public class CheckinPointCheckinStatisticsModel : AbstractModelBase<CheckinPointCheckinStatistics>, ICheckinPointCheckinStatisticsModel
     {

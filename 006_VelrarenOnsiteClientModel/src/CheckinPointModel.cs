@@ -8,8 +8,8 @@ namespace Velraren.OnsiteClient.Model
     using System;
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using WebApiClient;
-    using WebApiClient.Attributes;
+    using global::WebApiClient;
+    using global::WebApiClient.Attributes;
 
     public class CheckinPointModel : AbstractModelBase<CheckinPoint>, ICheckinPointModel
     {

@@ -11,7 +11,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
     using System;
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using WebApiClient;
+    using global::WebApiClient;
 
     public class BadgeService : AbstractBaseService<Badge>, IBadgeService
     {

@@ -18,7 +18,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
     using System.ComponentModel;
     using System.Linq;
     using System.Threading.Tasks;
-    using WebApiClient;
+    using global::WebApiClient;
     using WebSocketSharp;
     using MessageEventArgs = WebSocketSharp.MessageEventArgs;
 

@@ -6,7 +6,6 @@ using Velraren.OnsiteClient.Entity.LocalServiceResponse;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
 using Velraren.OnsiteClient.LocalServicesCore.Services;
 using Velraren.OnsiteClient.Repository;
-using WebApiClient.JIT;
 
 namespace Velraren.OnsiteClient.LocalServices.Controllers
 {

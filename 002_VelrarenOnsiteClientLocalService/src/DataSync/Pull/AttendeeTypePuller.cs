@@ -11,7 +11,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
     using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
     using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery;
     using Velraren.OnsiteClient.Repository.Interfaces;
-    using WebApiClient;
+    using global::WebApiClient;
 
     public class AttendeeTypePuller : AbstractDataPuller<AttendeeType>
     {

@@ -10,7 +10,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
     using Velraren.OnsiteClient.Infrastructure.Extensions;
     using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
     using Velraren.OnsiteClient.Repository.Interfaces;
-    using WebApiClient;
+    using global::WebApiClient;
 
     public class TemperatureMeasurementRecordPuller : AbstractDataPuller<TemperatureMeasurementRecord>
     {
