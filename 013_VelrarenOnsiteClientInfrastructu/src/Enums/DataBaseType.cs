@@ -3,7 +3,7 @@ namespace Velraren.OnsiteClient.Infrastructure.Enums
     public enum DataBaseType
     {
         Sqlite = 1,
-        Mysql,
+        MySql,
         SqlServer
     }
 }
