@@ -1,5 +1,3 @@
-using Velraren.OnsiteClient.Infrastructure.Helpers;
-
 namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
 {
     /// <summary>
