@@ -28,7 +28,17 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
         /// <summary>
         /// 工作人员
         /// </summary>
-        StaffAttendee = 4
+        StaffAttendee = 4,
+        Staff = 5,
+        DefaultAttendee = 6,
+        ExhibitorMember = 7,
+        OnlyExhibiton = 8,
+        OnlyMember = 9,
+        OnlyRegistrant = 10,
+        OnlyPersonnel = 11,
+        MultiAttendances = 12,
+        event_observer = 13,
+        total_tickets = 14
     }
 
     public enum StorageType

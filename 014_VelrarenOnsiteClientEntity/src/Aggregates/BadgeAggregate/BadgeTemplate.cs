@@ -1,0 +1,6 @@
+namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
+{
+    public class BadgeTemplate
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
+{
+    public class RegPathField
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
+{
+    public class CheckinFieldSetting
+    {
+    }
+}

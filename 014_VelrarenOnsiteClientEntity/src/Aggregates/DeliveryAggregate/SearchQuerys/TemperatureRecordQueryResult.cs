@@ -1,0 +1,6 @@
+namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys
+{
+    public class TemperatureRecordQueryResult
+    {
+    }
+}
