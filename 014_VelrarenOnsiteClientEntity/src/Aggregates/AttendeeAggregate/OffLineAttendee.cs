@@ -1,6 +1,6 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
 {
-    public class OffLineAttendee
+    public class OffLineAttendee : BaseBventEntity
     {
     }
 }

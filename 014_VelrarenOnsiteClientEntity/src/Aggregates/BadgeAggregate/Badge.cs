@@ -1,6 +1,6 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
 {
-    public class Badge
+    public class Badge : BaseEntity
     {
     }
 }

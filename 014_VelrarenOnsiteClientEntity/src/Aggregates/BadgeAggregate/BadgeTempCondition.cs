@@ -1,6 +1,10 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
 {
-    public class BadgeTempCondition
+    /// <summary>
+    /// 胸卡模板适用条件
+    /// </summary>
+    public class BadgeTempCondition : BaseBventEntity
     {
+        public string TemplateId { get; set; }
     }
 }

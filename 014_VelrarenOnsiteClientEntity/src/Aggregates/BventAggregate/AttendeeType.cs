@@ -1,6 +1,32 @@
+using System.Collections.Generic;
+using Velraren.OnsiteClient.Entity.Attributes;
+
 namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 {
-    public class AttendeeType
+    /// <summary>
+    /// 参会人类型
+    /// </summary>
+    public class AttendeeType : BaseBventEntity
     {
+        [Ignore]
+        public List<AttendeeTypeItem> Items { get; set; }
+
+        /// <summary>
+        /// Items的JSON
+        /// </summary>
+        public string ItemsStr { get; set; }
+
+        [Ignore]
+        public List<AttendeeTypeItem> Tickets { get; set; }
+
+        /// <summary>
+        /// Tickets的JSON
+        /// </summary>
+        public string TicketsStr { get; set; }
+
+        [Ignore]
+        public OrganizationType OrganizationType { get; set; }
+
+        public string OrganizationTypeCode { get; set; }
     }
 }

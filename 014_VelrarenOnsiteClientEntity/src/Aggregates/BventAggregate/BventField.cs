@@ -1,6 +1,48 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 {
-    public class BventField
+    /// <summary>
+    /// 活动字段
+    /// </summary>
+    public class BventField : BaseBventEntity
     {
+        #region 胸卡/扩展屏设计用的固定字段
+
+        public static readonly BventField EventTitleField = new BventField { FieldName = "EventTitle" };
+        public static readonly BventField CustomTextField = new BventField { FieldName = "CustomText" };
+        public static readonly BventField CodeImageField = new BventField { FieldName = "CodeImage" };
+        public static readonly BventField BarCodeImageField = new BventField { FieldName = "BarCodeImage" };
+        public static readonly BventField CustomImageField = new BventField { FieldName = "CustomImage" };
+        public static readonly BventField CardImageField = new BventField { FieldName = "CardImage" };
+        public static readonly BventField WeixinCardImageField = new BventField { FieldName = "WeixinCardImage" };
+        public static readonly BventField SignImagePathField = new BventField { FieldName = "SignImagePath" };
+
+        #endregion
+
+        public string FieldName { get; set; }
+
+        public string DisplayName { get; set; }
+
+        /// <summary>
+        /// 字段类型(FieldType)
+        /// </summary>
+        public string FieldType { get; set; }
+
+        /// <summary>
+        /// 报名流程类型(ProcessTypeEnum)
+        /// </summary>
+        public string ProcessType { get; set; }
+
+        public string RegPathId { get; set; }
+
+        public bool AllowEdit { get; set; }
+
+        public string DefaultValue { get; set; }
+
+        /// <summary>
+        /// 选项(RegPathFieldsOption列表的JSON)
+        /// </summary>
+        public string Options { get; set; }
+
+        public OpenFuncVerify OpenFunctionalVerification { get; set; }
     }
 }

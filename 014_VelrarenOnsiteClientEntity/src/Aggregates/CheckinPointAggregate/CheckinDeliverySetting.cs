@@ -1,6 +1,7 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
 {
-    public class CheckinDeliverySetting
+    public class CheckinDeliverySetting : BaseBventEntity
     {
+        public string CheckinPointId { get; set; }
     }
 }

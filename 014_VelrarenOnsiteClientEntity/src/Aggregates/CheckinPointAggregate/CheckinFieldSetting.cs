@@ -1,6 +1,7 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
 {
-    public class CheckinFieldSetting
+    public class CheckinFieldSetting : BaseBventEntity
     {
+        public string CheckinPointId { get; set; }
     }
 }

@@ -1,6 +1,56 @@
+using System.Collections.Generic;
+using Velraren.OnsiteClient.Entity.Attributes;
+
 namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
 {
-    public class CheckinPoint
+    /// <summary>
+    /// 签到点
+    /// </summary>
+    public class CheckinPoint : BaseBventEntity
     {
+        public string Name { get; set; }
+
+        /// <summary>
+        /// 签到点类型(CheckinPointTypes)
+        /// </summary>
+        public string Type { get; set; }
+
+        public string Status { get; set; }
+
+        /// <summary>
+        /// 绑定的活动Id
+        /// </summary>
+        public string BindBventId { get; set; }
+
+        /// <summary>
+        /// 签到范围(All/Self/...)
+        /// </summary>
+        public string CheckinRangeType { get; set; }
+
+        /// <summary>
+        /// 签到后是否打印
+        /// </summary>
+        public bool IsPrint { get; set; }
+
+        /// <summary>
+        /// 打印方式(Auto/...)
+        /// </summary>
+        public string PrintMode { get; set; }
+
+        public string LeftCheckinDisplay { get; set; }
+
+        public string RightCheckinDisplay { get; set; }
+
+        [Ignore]
+        public List<CheckinFieldSetting> FieldSettings { get; set; }
+
+        [Ignore]
+        public List<CheckinRangeSetting> RangeSettings { get; set; }
+
+        [Ignore]
+        public List<CheckinObjFieldSetting> ObjFieldSetting { get; set; }
+
+        [Ignore]
+        public List<CheckinDeliverySetting> DeliverySettings { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
 {
-    public class CheckinRangeSetting
+    public class CheckinRangeSetting : BaseBventEntity
     {
+        public string CheckinPointId { get; set; }
     }
 }

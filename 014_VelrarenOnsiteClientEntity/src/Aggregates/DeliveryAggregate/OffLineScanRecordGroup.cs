@@ -1,6 +1,6 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate
 {
-    public class OffLineScanRecordGroup
+    public class OffLineScanRecordGroup : BaseBventEntity
     {
     }
 }
