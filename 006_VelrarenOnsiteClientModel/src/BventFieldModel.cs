@@ -1,6 +1,6 @@
 namespace Velraren.OnsiteClient.Model
 {
-    using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+    using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
     using Velraren.OnsiteClient.AppInfrastructure.Extensions;
     using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
     using Velraren.OnsiteClient.Model.Interfaces;

@@ -1,8 +1,8 @@
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
-using Velraren.OnsiteClient.Infrastructure.Extensions.CLRExtension;
+using static Velraren.OnsiteClient.Infrastructure.Extensions.CLRExtension;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Presenters.Clerk;

@@ -13,7 +13,7 @@ using System.ComponentModel;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.Entity.Aggregates.Certificate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 
 namespace Velraren.OnsiteClient.Presenters

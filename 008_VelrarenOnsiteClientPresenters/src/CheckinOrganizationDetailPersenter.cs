@@ -1,5 +1,5 @@
 using Autofac;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeConditionAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;

@@ -14,7 +14,7 @@ using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.Entity;
 using Newtonsoft.Json.Linq;

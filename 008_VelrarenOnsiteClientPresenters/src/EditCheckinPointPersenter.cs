@@ -6,7 +6,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using System.ComponentModel;
 using Velraren.OnsiteClient.Presenters.Print;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;

@@ -1,4 +1,4 @@
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Entity.Aggregates.ExternalScreenAggregate;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Views;

@@ -1,6 +1,6 @@
 using Autofac;
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;

@@ -1,4 +1,4 @@
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.Entity;

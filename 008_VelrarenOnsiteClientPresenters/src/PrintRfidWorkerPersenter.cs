@@ -1,5 +1,5 @@
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;

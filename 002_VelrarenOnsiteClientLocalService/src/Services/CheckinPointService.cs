@@ -10,7 +10,7 @@ using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using Velraren.OnsiteClient.Repository.Interfaces;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync;
 using WebApiClient;
-using Velraren.OnsiteClient.AppInfrastructure.Builtin;
+using static Velraren.OnsiteClient.AppInfrastructure.Builtin;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery;
 
 namespace Velraren.OnsiteClient.LocalServicesCore.Services

@@ -1,4 +1,4 @@
-using Velraren.OnsiteClient.AppInfrastructure.Builtin;
+using static Velraren.OnsiteClient.AppInfrastructure.Builtin;
 using Velraren.OnsiteClient.Infrastructure;
 using Emgu.CV;
 using Emgu.CV.CvEnum;

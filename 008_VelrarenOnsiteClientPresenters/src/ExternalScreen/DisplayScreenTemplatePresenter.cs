@@ -1,7 +1,7 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.BventImages;
 using Velraren.OnsiteClient.AppInfrastructure.BventImages.Upload;
-using Velraren.OnsiteClient.AppInfrastructure.Builtin;
+using static Velraren.OnsiteClient.AppInfrastructure.Builtin;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;

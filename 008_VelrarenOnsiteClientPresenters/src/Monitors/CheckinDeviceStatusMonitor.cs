@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.DeviceAggregate;
 using Velraren.OnsiteClient.Entity.Statistics;

@@ -16,7 +16,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Timers;
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.Builtin;
+using static Velraren.OnsiteClient.AppInfrastructure.Builtin;
 using Velraren.OnsiteClient.AppInfrastructure.EventArgs;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;

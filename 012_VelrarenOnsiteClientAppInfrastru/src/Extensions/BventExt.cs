@@ -6,7 +6,7 @@ using Velraren.OnsiteClient.Entity.Extensions;
 using Velraren.OnsiteClient.Entity.Localization;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Regexs;
+using static Velraren.OnsiteClient.Infrastructure.Regexs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

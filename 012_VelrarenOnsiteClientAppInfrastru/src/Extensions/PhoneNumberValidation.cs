@@ -3,7 +3,7 @@ using PhoneNumbers;
 using System.IO;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Regexs;
+using static Velraren.OnsiteClient.Infrastructure.Regexs;
 
 namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
 {

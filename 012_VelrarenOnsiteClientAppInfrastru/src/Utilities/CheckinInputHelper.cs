@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
-using Velraren.OnsiteClient.Infrastructure.Regexs;
+using static Velraren.OnsiteClient.Infrastructure.Regexs;
 using System.IO;
 using System.Security.Cryptography;
 

@@ -17,7 +17,7 @@ using System.Text;
 using Velraren.OnsiteClient.AppInfrastructure.ThreadDispatcher;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.WinformApp.Core.Api;
 

@@ -16,7 +16,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.BadgeDesigner;

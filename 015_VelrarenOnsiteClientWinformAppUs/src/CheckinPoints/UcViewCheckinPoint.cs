@@ -25,7 +25,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
     using System.Threading.Tasks;
     using BaseControls.LocalModels;
     using AppInfrastructure.Extensions;
-    using AppInfrastructure.ClientRuntimes;
+    using static AppInfrastructure.ClientRuntimes;
 
     public partial class UcViewCheckinPoint : UcBase, ICheckinPointDetailView
     {

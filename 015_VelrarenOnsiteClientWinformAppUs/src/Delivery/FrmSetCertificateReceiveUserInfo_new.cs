@@ -1,8 +1,8 @@
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity.Aggregates.Certificate;
 using Velraren.OnsiteClient.Infrastructure.Cache;
-using Velraren.OnsiteClient.Infrastructure.Regexs;
+using static Velraren.OnsiteClient.Infrastructure.Regexs;
 using System;
 using System.Drawing;
 using System.Linq;

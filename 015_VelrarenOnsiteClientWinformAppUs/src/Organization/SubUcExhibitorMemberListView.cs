@@ -10,7 +10,7 @@
  * left to the presenter or a binding form.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;

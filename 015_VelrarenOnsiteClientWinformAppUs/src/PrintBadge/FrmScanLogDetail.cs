@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
-using Velraren.OnsiteClient.AppInfrastructure.Builtin;
+using static Velraren.OnsiteClient.AppInfrastructure.Builtin;
 using Newtonsoft.Json;
 
 namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Upload
