@@ -15,7 +15,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         public static AttendeeConditionGroup BuildCondition(Entity.Aggregates.BventAggregate.Bvent bvent,
                                                             AttendeeCondition SearchCondition,
                                                             string SearchQuery,
-                                                            AttendeeExhibitionFilters ExhibitionAttendeeFilter = null)
+                                                            AttendeeExhibitionFilters? ExhibitionAttendeeFilter = null)
         {
             var isExHibitionAttendeeFilter = bvent?.IndustryType == IndustryType.Exhibition.Code;
 

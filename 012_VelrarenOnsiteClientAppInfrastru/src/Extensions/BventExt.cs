@@ -2,8 +2,6 @@ using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
-using Velraren.OnsiteClient.Entity.Extensions;
-using Velraren.OnsiteClient.Entity.Localization;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using static Velraren.OnsiteClient.Infrastructure.Regexs;
@@ -46,7 +44,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         }
        
 
-        public static string GetRemoteFromPart(string filename, int width = 0)
+        public static string GetRemoteFromPart(this string filename, int width = 0)
         {
             if (string.IsNullOrEmpty(filename))
             {
@@ -136,7 +134,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             return GetEventImageBaseDirectory(bvent.Id);
         }
 
-        internal static string GetEventImageBaseDirectory(string eventId)
+        internal static string GetEventImageBaseDirectory(this string eventId)
         {
             var basedir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, $"{DefaultConstant.EventImageBaseDirectoryName}\\{eventId}\\");
             if (!Directory.Exists(basedir))
@@ -226,7 +224,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             return baseDir;
         }
 
-        public static bool IsBuiltinImage(string relativePath)
+        public static bool IsBuiltinImage(this string relativePath)
         {
             if (string.IsNullOrWhiteSpace(relativePath))
             {

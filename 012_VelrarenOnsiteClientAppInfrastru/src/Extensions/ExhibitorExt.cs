@@ -518,7 +518,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// <param name="str"></param>
         /// <param name="value"></param>
         /// <returns></returns>
-        public static bool ConvertToNumerric(string str, out int value)
+        public static bool ConvertToNumerric(this string str, out int value)
         {
             value = 0;
             if (str.IsNullOrWhiteSpace())

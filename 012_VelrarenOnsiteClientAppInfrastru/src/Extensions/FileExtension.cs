@@ -1,6 +1,5 @@
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
-using Velraren.OnsiteClient.Entity.Extensions;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

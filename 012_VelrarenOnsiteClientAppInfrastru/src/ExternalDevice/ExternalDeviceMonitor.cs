@@ -3,7 +3,6 @@ using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.AppInfrastructure.IPC;
 using Velraren.OnsiteClient.AppInfrastructure.IPC.Messages;
-using Velraren.OnsiteClient.Entity.Entity;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Newtonsoft.Json;

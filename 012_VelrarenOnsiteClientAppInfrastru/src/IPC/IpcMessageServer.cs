@@ -56,7 +56,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
                 _messageService.SendingToServer += _remotingObject_ToServer;
             }
             _ipcRefObject = RemotingServices.Marshal(_messageService, ServerOptions.Route);
-            foreach (var p in _remotingIpcChannel.ChannelData.ChannelUris)
+            foreach (var p in ((ChannelDataStore)_remotingIpcChannel.ChannelData).ChannelUris)
             {
                 Console.WriteLine("The channel URI is {0}.", p);
             }

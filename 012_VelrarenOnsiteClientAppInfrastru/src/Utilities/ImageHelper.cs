@@ -173,7 +173,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 			return newImage;
 		}
 
-		internal static Image LoadImageFromFileByReadOnly(string fileName)
+		internal static Image LoadImageFromFileByReadOnly(this string fileName)
 		{
 			using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
@@ -186,7 +186,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		/// </summary>
 		/// <param name="fileName"></param>
 		/// <returns></returns>
-		public static bool SafeLoadImage(string fileName, out Image photo)
+		public static bool SafeLoadImage(this string fileName, out Image photo)
 		{
 			photo = null;
 			if (string.IsNullOrEmpty(fileName))

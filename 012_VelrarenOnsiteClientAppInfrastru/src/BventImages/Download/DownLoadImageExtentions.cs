@@ -32,7 +32,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Download
             return "";
         }
 
-        public static void AddImgDownloadQueue(string bventId, string fileId)
+        public static void AddImgDownloadQueue(this string bventId, string fileId)
         {
             var baseDir = bventId.GetEventImageBaseDirectory().Trim(new[] { '/', '\\' });
             var localPath = baseDir + "/" + fileId;
