@@ -78,7 +78,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// </summary>
         /// <param name="fieldName"> 字段名称</param>
         /// <returns></returns>
-        public static string GetEntityDisplayName<T>(string fieldName)
+        public static string GetEntityDisplayName<T>(this string fieldName)
         {
 
             var resourceKey = typeof(T).Name + "_" + fieldName;
