@@ -13,7 +13,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Velraren.OnsiteClient.Launcher.SkinForm;
+using Velraren.OnsiteClient.BaseControls.SkinForm;
 using Velraren.OnsiteClient.Launcher.Upgrader;
 using Newtonsoft.Json;
 

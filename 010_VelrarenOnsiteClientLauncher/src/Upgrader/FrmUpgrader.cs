@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using Velraren.OnsiteClient.Launcher.SkinForm;
+using Velraren.OnsiteClient.BaseControls.SkinForm;
 using ICSharpCode.SharpZipLib.Zip;
-using Velraren.OnsiteClient.Launcher.Win32;
+using Velraren.OnsiteClient.AppInfrastructure.Win32;
 
 namespace Velraren.OnsiteClient.Launcher.Upgrader
 {

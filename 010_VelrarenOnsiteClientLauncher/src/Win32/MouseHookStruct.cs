@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Velraren.OnsiteClient.AppInfrastructure.Win32;
 
 namespace Velraren.OnsiteClient.Launcher.Win32 {
 	public struct MouseHookStruct {
