@@ -13,6 +13,22 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages
         CardDesignCover,
         /// <summary>活动现场签到大屏图片</summary>
         ExternalScreen,
+        Attendee = AttendeeImage,
+        Avatar = AttendeeImage,
+        Photo = AttendeeImage,
+        ExternalScreenImage = ExternalScreen,
+        ExtScreenImages = ExternalScreen,
+        ScreenTemplateBackground = ExternalScreen,
+        /// <summary>大屏字段绑定图片</summary>
+        ExtendScreenFieldBinding,
+        /// <summary>功能图片</summary>
+        Functional,
+        /// <summary>扫码日志图片</summary>
+        Logs,
+        /// <summary>组织照片</summary>
+        OrgCNphoto,
+        /// <summary>附件图片</summary>
+        AppendixImage,
     }
 
     public interface IBventImageVisitor

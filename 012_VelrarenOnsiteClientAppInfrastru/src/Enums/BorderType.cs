@@ -15,5 +15,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Enums
         Right = 4,
         [Description("有下边框")]
         Bottom = 8,
+        [Description("四边都有边框")]
+        All = Left | Top | Right | Bottom,
+        BorderAll = All,
+        Full = All,
     }
 }

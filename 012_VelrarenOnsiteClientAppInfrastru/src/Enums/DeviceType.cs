@@ -20,6 +20,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Enums
         //CM卷闸门
         RollerGate = 7,
         //CM翼闸
-        WingGate = 8
+        WingGate = 8,
+        // 闸机（通道读头）
+        Gate = 9,
+        IDCardReader = IdCardReader
     }
 }

@@ -16,6 +16,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Enums
         /// <summary>系统错误</summary>
         System,
         /// <summary>租户Id为空</summary>
-        TenantIdIsNull
+        TenantIdIsNull,
+        /// <summary>未知错误</summary>
+        UnknowErr,
+        /// <summary>手机验证码错误</summary>
+        MobileCode
     }
 }

@@ -12,6 +12,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalScreen
         /// <summary>编辑中</summary>
         Editing = 2,
         /// <summary>预览中</summary>
-        Previewing = 3
+        Previewing = 3,
+        Default = Displaying,
+        Round = Displaying,
+        NewModel = Creating,
+        Edit = Editing,
+        ExistedModel = Editing
     }
 }
