@@ -59,8 +59,8 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
                 string zipFilePath = Path.Combine(rootDir, "update_file.zip");
                 string backupDirPath = Path.Combine(rootDir, "backup" + DateTime.Now.ToString("yyyyMMddHHmmssfff"));
 
-                if (!backupDirPath.EndsWith("\\"))
-                    backupDirPath += "\\";
+                if (!backupDirPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                    backupDirPath += Path.DirectorySeparatorChar;
 
                 _upgradeWorker.ReportProgress(5, "正在启动升级进程...");
                 System.Threading.Thread.Sleep(2000);
@@ -357,7 +357,7 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
             {
                 if (UpgradeVersion.IsDbRequireDelete)
                 {
-                    DirectoryInfo di = new DirectoryInfo("Data");
+                    DirectoryInfo di = new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
                     di.Delete(true);
                 }
             }
