@@ -1,6 +1,6 @@
 namespace Velraren.OnsiteClient.Model
 {
-    using Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+    using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
     using Velraren.OnsiteClient.AppInfrastructure.Extensions;
     using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
     using Velraren.OnsiteClient.Model.Interfaces;
@@ -9,7 +9,7 @@ namespace Velraren.OnsiteClient.Model
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using WebApiClient;
+    using global::WebApiClient;
 
     public class BventFieldModel : AbstractModelBase<BventField>, IBventFieldModel
     {
