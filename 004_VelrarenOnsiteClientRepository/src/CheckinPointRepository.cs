@@ -116,7 +116,7 @@ namespace Velraren.OnsiteClient.Repository
             };
             var conn = GetDbConnection();
             var result =
-                await conn.GetPageAsync(predicateGroup, sorts, pageNo - 1, pageSize);
+                await conn.GetPageAsync<CheckinPoint>(predicateGroup, sorts, pageNo - 1, pageSize);
             var count = await conn.CountAsync<CheckinPoint>(predicateGroup);
 
             return new PaginatedItemsBody<CheckinPoint>(pageNo, pageSize, count, new List<CheckinPoint>(result));
