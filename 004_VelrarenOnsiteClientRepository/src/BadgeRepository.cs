@@ -4,8 +4,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Threading.Tasks;
-using Velraren.OnsiteClient.AppInfrastructure.Database;
-using Velraren.OnsiteClient.AppInfrastructure.Infrastructure;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Repository.Interfaces;
 using Dapper;

@@ -11,7 +11,6 @@ using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Attributes;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Utilities;
 using Velraren.OnsiteClient.Infrastructure.Enums;
 using Dapper;
 using DapperExtensions;

@@ -1,5 +1,4 @@
 using Velraren.OnsiteClient.Entity;
-using Velraren.OnsiteClient.Entity.Aggregates.ApplyRecordAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate.OnsiteAttendee;
 using Velraren.OnsiteClient.Infrastructure;

@@ -2,7 +2,6 @@ using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
-using Velraren.OnsiteClient.Entity.Data;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Repository.Interfaces;
 using Dapper;
