@@ -1,6 +1,6 @@
 namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 {
-    public class RegPathField
+    public class RegPathField : BventField
     {
     }
 }

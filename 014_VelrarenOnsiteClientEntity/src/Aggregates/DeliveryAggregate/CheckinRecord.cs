@@ -212,6 +212,24 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate
         /// 签到标签
         /// </summary>
         public string Tag { get; set; }
+
+        /// <summary>
+        /// 本次签到时间(查询结果用, 不存储)
+        /// </summary>
+        [Ignore]
+        public DateTime CurrentCheckinTime { get; set; }
+
+        /// <summary>
+        /// 首次签到时间(查询结果用, 不存储)
+        /// </summary>
+        [Ignore]
+        public DateTime FirstCheckinTime { get; set; }
+
+        /// <summary>
+        /// 签到点名称(查询结果用, 不存储)
+        /// </summary>
+        [Ignore]
+        public string CheckInPointName { get; set; }
     }
 
     public class NucleicAcid
