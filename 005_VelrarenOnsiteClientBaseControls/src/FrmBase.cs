@@ -6,6 +6,7 @@
  * new overlay.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using System;
 using System.ComponentModel;
@@ -74,6 +75,18 @@ namespace Velraren.OnsiteClient.BaseControls
         /// Null or disposed means no overlay is currently shown.
         /// </summary>
         LoadingLayer _loadingLayer;
+
+        public virtual bool HasWaitLayer()
+        {
+            return this._loadingLayer != null && !this._loadingLayer.IsDisposed;
+        }
+
+        /// <summary>
+        /// Runs the action on this form's UI thread.
+        /// </summary>
+        [Browsable(false)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public virtual Action<Action> UiInvoke => action => this.SafeRunMethod(action);
 
         public virtual void HideProgress()
         {

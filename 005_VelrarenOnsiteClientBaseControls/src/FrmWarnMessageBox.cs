@@ -2,11 +2,11 @@ using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using System;
 using System.Windows.Forms;
 
-namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
+namespace Velraren.OnsiteClient.BaseControls
 {
-    public partial class FrmWarnMessageBox1 : BaseControls.FrmBase
+    public partial class FrmWarnMessageBox : BaseControls.FrmBase
     {
-        public FrmWarnMessageBox1()
+        public FrmWarnMessageBox()
         {
             InitializeComponent();
             this.btnEnter.Text = ResourceVisitor.GetString("BtnOk", "");

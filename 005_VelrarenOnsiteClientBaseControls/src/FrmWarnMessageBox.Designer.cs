@@ -1,6 +1,6 @@
-namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
+namespace Velraren.OnsiteClient.BaseControls
 {
-    partial class FrmWarnMessageBox1
+    partial class FrmWarnMessageBox
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -59,7 +59,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnClose.Image = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_close;
+            this.btnClose.Image = global::Velraren.OnsiteClient.BaseControls.Properties.Resources.icon_close;
             this.btnClose.IsOnlineOperation = false;
             this.btnClose.Location = new System.Drawing.Point(377, 9);
             this.btnClose.Margin = new System.Windows.Forms.Padding(0, 0, 12, 0);
@@ -81,7 +81,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             // 
             // picIcon
             // 
-            this.picIcon.Image = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_warn_yellow_24x24;
+            this.picIcon.Image = global::Velraren.OnsiteClient.BaseControls.Properties.Resources.icon_warn_yellow_24x24;
             this.picIcon.Location = new System.Drawing.Point(12, 12);
             this.picIcon.Name = "picIcon";
             this.picIcon.Size = new System.Drawing.Size(24, 24);
@@ -175,7 +175,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             this.lblDescrption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblDescrption.ToolTipText = null;
             // 
-            // FrmWarnMessageBox1
+            // FrmWarnMessageBox
             // 
             this.AcceptButton = this.btnEnter;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
@@ -191,7 +191,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             this.Controls.Add(this.lblTitle);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "FrmWarnMessageBox";
-            this.ShadowStyleImage = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.bg_shadow_narrow;
+            this.ShadowStyleImage = global::Velraren.OnsiteClient.BaseControls.Properties.Resources.bg_shadow_narrow;
             this.ShadowThickness = 7;
             this.ShowIcon = false;
             this.ShowInTaskbar = false;

@@ -1,5 +1,5 @@
-namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery {
-    partial class FrmQuestionMessageBox1 {
+namespace Velraren.OnsiteClient.BaseControls {
+    partial class FrmQuestionMessageBox {
         /// <summary>
         ///  Required designer variable.
         /// </summary>
@@ -70,7 +70,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery {
             this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnClose.Image = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_close;
+            this.btnClose.Image = global::Velraren.OnsiteClient.BaseControls.Properties.Resources.icon_close;
             ((Velraren.OnsiteClient.BaseControls.UserActionLabel)(this.btnClose)).IsOnlineOperation = false;
             this.btnClose.Location = new System.Drawing.Point(377, 9);
             this.btnClose.Margin = new System.Windows.Forms.Padding(0, 0, 12, 0);
@@ -92,7 +92,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery {
             // 
             // picIcon
             // 
-            this.picIcon.Image = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_warn_yellow_24x24;
+            this.picIcon.Image = global::Velraren.OnsiteClient.BaseControls.Properties.Resources.icon_warn_yellow_24x24;
             this.picIcon.Location = new System.Drawing.Point(12, 12);
             this.picIcon.Name = "picIcon";
             this.picIcon.Size = new System.Drawing.Size(24, 24);
@@ -248,7 +248,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery {
             this.Controls.Add(this.lblTitle);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "FrmQuestionMessageBox";
-            this.ShadowStyleImage = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.bg_shadow_narrow;
+            this.ShadowStyleImage = global::Velraren.OnsiteClient.BaseControls.Properties.Resources.bg_shadow_narrow;
             this.ShadowThickness = 7;
             this.ShowIcon = false;
             this.ShowInTaskbar = false;

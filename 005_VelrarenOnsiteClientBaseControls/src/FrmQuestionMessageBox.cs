@@ -8,9 +8,9 @@ using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using System;
 using System.Windows.Forms;
 
-namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery {
-    public partial class FrmQuestionMessageBox1 : BaseControls.FrmBase {
-        public FrmQuestionMessageBox1() {
+namespace Velraren.OnsiteClient.BaseControls {
+    public partial class FrmQuestionMessageBox : BaseControls.FrmBase {
+        public FrmQuestionMessageBox() {
             InitializeComponent();
         }
 
