@@ -75,6 +75,20 @@ namespace Velraren.OnsiteClient.BaseControls.Properties {
             }
         }
 
+        internal static global::System.Drawing.Bitmap icon_close {
+            get {
+                object obj = ResourceManager.GetObject("icon_close", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap icon_warn_yellow_24x24 {
+            get {
+                object obj = ResourceManager.GetObject("icon_warn_yellow_24x24", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static global::System.Drawing.Bitmap icon_uncheck {
             get {
                 object obj = ResourceManager.GetObject("icon_uncheck", resourceCulture);
