@@ -36,6 +36,8 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 
         public bool AllowEdit { get; set; }
 
+        public bool IsUsed { get; set; }
+
         public string DefaultValue { get; set; }
 
         /// <summary>

@@ -18,6 +18,13 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
         public string Status { get; set; }
 
         /// <summary>
+        /// 签到机登录账号
+        /// </summary>
+        public string Account { get; set; }
+
+        public string Password { get; set; }
+
+        /// <summary>
         /// 绑定的活动Id
         /// </summary>
         public string BindBventId { get; set; }
