@@ -4,7 +4,6 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.FaceIdentify.Model.Results;
 using Velraren.OnsiteClient.FaceIdentify.Model;
-using Velraren.OnsiteClient.FaceIdentify.Infrastructure;
 using System.Drawing;
 using Velraren.OnsiteClient.Infrastructure;
 using Emgu.CV;

@@ -12,6 +12,7 @@ using TencentCloud.Common;
 using TencentCloud.Common.Profile;
 using TencentCloud.Iai.V20180301;
 using TencentCloud.Iai.V20180301.Models;
+using FaceInfo = Velraren.OnsiteClient.FaceIdentify.Model.FaceInfo;
 
 namespace Velraren.OnsiteClient.FaceIdentify
 {

@@ -31,12 +31,12 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
 
     public enum FaceIdentifyResultType
     {
-        Susscess,
+        Success,
         FaceIsNot,
         FaceIdentifyFail,
         FaceException,
         Timeout,
         SignInFailed,
-        FaceNotMatch
+        FaceNoMatch
     }
 }

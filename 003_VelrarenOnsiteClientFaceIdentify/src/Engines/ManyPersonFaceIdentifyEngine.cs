@@ -23,7 +23,6 @@ using Velraren.OnsiteClient.FaceIdentify.ArcFace;
 using Velraren.OnsiteClient.FaceIdentify.Extensions;
 using Velraren.OnsiteClient.FaceIdentify.Model.Results;
 using Velraren.OnsiteClient.Infrastructure;
-using SignIn.FaceIdentify;
 
 namespace Velraren.OnsiteClient.FaceIdentify.Engines
 {
