@@ -1,7 +1,6 @@
 namespace Velraren.OnsiteClient.Model
 {
     using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
-    using Velraren.OnsiteClient.Entity.Aggregates.FormDesignAggregate;
     using Velraren.OnsiteClient.Model.Interfaces;
     using Velraren.OnsiteClient.Model.WebApiClient;
     using System;

@@ -2,7 +2,6 @@ namespace Velraren.OnsiteClient.Model
 {
     using Velraren.OnsiteClient.Entity;
     using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
-    using Velraren.OnsiteClient.Entity.Aggregates.CheckinRecordAggregate;
     using Velraren.OnsiteClient.Model.Interfaces;
     using Velraren.OnsiteClient.Model.WebApiClient;
     using System;

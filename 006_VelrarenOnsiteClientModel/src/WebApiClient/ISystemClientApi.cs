@@ -1,6 +1,5 @@
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates;
-using Velraren.OnsiteClient.Entity.Aggregates.SystemAggregate;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WebApiClient;
