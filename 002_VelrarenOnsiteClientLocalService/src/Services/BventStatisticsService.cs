@@ -5,16 +5,30 @@ using System.Threading.Tasks;
 using WebApiClient;
 
 using Velraren.OnsiteClient.Entity;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Requests;
 using Velraren.OnsiteClient.Entity.Statistics;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery;
+using Velraren.OnsiteClient.Repository.Interfaces;
 
 namespace Velraren.OnsiteClient.LocalServicesCore.Services
 {
     public class BventStatisticsService : IBventStatisticsService
     {
+        private readonly ICheckinRecordRepository _checkinRecordRepository;
+        private readonly ICheckinPointRepository _checkinPointRepository;
+        private readonly IBventRepository _bventRepository;
+
+        public BventStatisticsService(ICheckinRecordRepository checkinRecordRepository, ICheckinPointRepository checkinPointRepository,
+            IBventRepository bventRepository)
+        {
+            _checkinRecordRepository = checkinRecordRepository;
+            _checkinPointRepository = checkinPointRepository;
+            _bventRepository = bventRepository;
+        }
+
         public async Task<BventCheckinStatistics> GeBventCheckinStatisticsAsync(string bventId)
         {
             return await HttpApi.Resolve<IBventStatisticsProxyApi>().GetBventCheckinProgressStatisticsAsync(new SearchCheckinPointRequest { BventId = bventId });
@@ -36,6 +50,102 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         {
             var request = new OnsiteStatisticsRequest { BventId = bventId, TimeFrom = timeFrom, TimeTo = timeTo };
             return await HttpApi.Resolve<IBventStatisticsProxyApi>().GetOnsiteExhibitorStatisticsAsync(request);
+        }
+
+        /// <summary>
+        /// 参会人的分类统计：各签到点签到人数、各安检点进出人数与人次、参会人类型、签到标签（本地签到记录）
+        /// </summary>
+        public async Task<CategStatsOfAttendee> GetCategStatsOfAttendeeAsync(string bventId, DateTime? timeFrom, DateTime? timeTo)
+        {
+            var points = await _checkinPointRepository.GetAllCheckinPointsAsync(bventId) ?? new List<CheckinPoint>();
+            var result = new CategStatsOfAttendee
+            {
+                CheckinStatisticsList = new List<CheckinStatistics>(),
+                AttendStatisticsList = new List<AttendStatistics>()
+            };
+            foreach (var point in points.Where(p => p.Type != CheckinPointTypes.Access && p.Type != CheckinPointTypes.Organization))
+            {
+                var item = Of<CheckinStatistics>(point);
+                item.AttendeeCountOfCheckin = await _checkinRecordRepository.GetTotalAttendeeCountOfCheckinAsync(bventId, point.Id, timeFrom, timeTo);
+                result.CheckinStatisticsList.Add(item);
+            }
+            foreach (var point in points.Where(p => p.Type == CheckinPointTypes.Access))
+            {
+                var item = Of<AttendStatistics>(point);
+                item.AttendeeCountOfAttended = await _checkinRecordRepository.GetTotalAttendeeCountOfAttendedAsync(bventId, point.Id, timeFrom, timeTo);
+                item.AttendeeRecordCountOfAttended = await _checkinRecordRepository.GetTotalAttendeeRecordCountOfAttendedAsync(bventId, point.Id, timeFrom, timeTo);
+                item.AttendeeCountOfAttendedOut = await _checkinRecordRepository.GetTotalAttendeeCountOfAttendedOutAsync(bventId, point.Id, timeFrom, timeTo);
+                item.AttendeeRecordCountOfAttendedOut = await _checkinRecordRepository.GetTotalAttendeeRecordCountOfAttendedOutAsync(bventId, point.Id, timeFrom, timeTo);
+                result.AttendStatisticsList.Add(item);
+            }
+
+            result.AttendeeTypeStatisticsList = await _checkinRecordRepository.QueryStatisticsWithAttendeeTypeAsync(bventId,
+                timeFrom ?? DateTime.MinValue, timeTo ?? DateTime.MaxValue) ?? new List<AttendeeTypeStatistics>();
+            var types = await _bventRepository.GetBventAttendeeTypesAsync(bventId);
+            foreach (var item in result.AttendeeTypeStatisticsList)
+            {
+                item.TypeName = types?.FirstOrDefault(t => t.Id == item.TypeId)?.Name;
+            }
+
+            result.CheckinTagStatistics = await _checkinRecordRepository.QueryCheckinTagStatisticsOfCheckinAsync(bventId) ?? new List<CheckinTagStatistics>();
+            foreach (var item in result.CheckinTagStatistics)
+            {
+                item.CheckinPointName = points.FirstOrDefault(p => p.Id == item.CheckinPointId)?.Name;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 参展单位的分类统计：各组织签到点签到单位数、各安检点参展人员进出人数与人次、参展单位类型（本地签到记录）
+        /// </summary>
+        public async Task<CategStatsOfExhibitor> GetCategStatsOfExhibitorAsync(string bventId, DateTime? timeFrom, DateTime? timeTo)
+        {
+            var points = await _checkinPointRepository.GetAllCheckinPointsAsync(bventId) ?? new List<CheckinPoint>();
+            var result = new CategStatsOfExhibitor
+            {
+                OrganizationCheckinStatisticsList = new List<OrganizationCheckinStatistics>(),
+                AttendStatisticsList = new List<AttendStatistics>()
+            };
+            foreach (var point in points.Where(p => p.Type == CheckinPointTypes.Organization))
+            {
+                var item = Of<OrganizationCheckinStatistics>(point);
+                item.CheckinOrganizationCount = await _checkinRecordRepository.GetTotalOrganizationCountOfCheckinAsync(bventId, point.Id, timeFrom, timeTo);
+                result.OrganizationCheckinStatisticsList.Add(item);
+            }
+            foreach (var point in points.Where(p => p.Type == CheckinPointTypes.Access))
+            {
+                var item = Of<AttendStatistics>(point);
+                item.ExhibitorMemberCountOfAttended = await _checkinRecordRepository.GetTotalExhibitorMemberCountOfAttendedAsync(bventId, point.Id, timeFrom, timeTo);
+                item.ExhibitorMemberRecordCountOfAttended = await _checkinRecordRepository.GetTotalExhibitorMemberRecordCountOfAttendedAsync(bventId, point.Id, timeFrom, timeTo);
+                item.ExhibitorMemberCountOfAttendedOut = await _checkinRecordRepository.GetTotalExhibitorMemberCountOfAttendedOutAsync(bventId, point.Id, timeFrom, timeTo);
+                item.ExhibitorMemberRecordCountOfAttendedOut = await _checkinRecordRepository.GetTotalExhibitorMemberRecordCountOfAttendedOutAsync(bventId, point.Id, timeFrom, timeTo);
+                result.AttendStatisticsList.Add(item);
+            }
+
+            var from = timeFrom ?? DateTime.MinValue;
+            var to = timeTo ?? DateTime.MaxValue;
+            var ofCheckin = await _checkinRecordRepository.QueryExhibitorTypeStatisticsOfCheckinAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
+            var ofAccess = await _checkinRecordRepository.QueryExhibitorTypeStatisticsOfAccessAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
+            result.AttendeeTypeStatisticsList = ofCheckin.Select(p => p.TypeId).Union(ofAccess.Select(p => p.TypeId)).Select(typeId => new ExhibitorTypeStatistics
+            {
+                TypeId = typeId,
+                SignedInCount = ofCheckin.Where(p => p.TypeId == typeId).Sum(p => p.SignedInCount),
+                AttendedCount = ofAccess.Where(p => p.TypeId == typeId).Sum(p => p.AttendedCount)
+            }).ToList();
+            return result;
+        }
+
+        private static T Of<T>(CheckinPoint point) where T : CheckinStatisticsBase, new()
+        {
+            return new T
+            {
+                CheckinPointId = point.Id,
+                CheckinPointName = point.Name,
+                CheckinPointType = point.Type,
+                BindBventId = point.BindBventId,
+                CheckDirection = point.CheckDirection,
+                CreatedDate = point.CreatedDate
+            };
         }
     }
 }
