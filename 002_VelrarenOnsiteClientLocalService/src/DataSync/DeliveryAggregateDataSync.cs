@@ -1,6 +1,5 @@
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
-using Velraren.OnsiteClient.Entity.Models;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync.Push;
 using Velraren.OnsiteClient.Repository.Interfaces;

@@ -1,8 +1,6 @@
 namespace Velraren.OnsiteClient.LocalServicesCore.Services
 {
     using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
-    using Velraren.OnsiteClient.Entity.Aggregates.SignPage;
-    using Velraren.OnsiteClient.Entity.Aggregates.TemplateAggregate;
     using Velraren.OnsiteClient.Infrastructure;
     using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
     using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;

@@ -1,13 +1,11 @@
 namespace Velraren.OnsiteClient.LocalServicesCore.Services
 {
+    using Velraren.OnsiteClient.Entity;
     using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
     using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
-    using Velraren.OnsiteClient.Entity.Aggregates.SignPage;
-    using Velraren.OnsiteClient.Entity.Aggregates.TemplateAggregate.Enum;
     using Velraren.OnsiteClient.Infrastructure;
     using Velraren.OnsiteClient.Infrastructure.EventDispatch;
     using Velraren.OnsiteClient.Infrastructure.Extensions;
-    using Velraren.OnsiteClient.LocalServicesCore.ClientUtility.SupportDataTransfer;
     using Velraren.OnsiteClient.LocalServicesCore.DataSync;
     using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
     using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;

@@ -57,7 +57,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         /// </summary>
         public async Task<CategStatsOfAttendee> GetCategStatsOfAttendeeAsync(string bventId, DateTime? timeFrom, DateTime? timeTo)
         {
-            var points = await _checkinPointRepository.GetAllCheckinPointsAsync(bventId) ?? new List<CheckinPoint>();
+            var points = await _checkinPointRepository.GetCheckinPointsAsync(bventId, "All") ?? new List<CheckinPoint>();
             var result = new CategStatsOfAttendee
             {
                 CheckinStatisticsList = new List<CheckinStatistics>(),
@@ -100,7 +100,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         /// </summary>
         public async Task<CategStatsOfExhibitor> GetCategStatsOfExhibitorAsync(string bventId, DateTime? timeFrom, DateTime? timeTo)
         {
-            var points = await _checkinPointRepository.GetAllCheckinPointsAsync(bventId) ?? new List<CheckinPoint>();
+            var points = await _checkinPointRepository.GetCheckinPointsAsync(bventId, "All") ?? new List<CheckinPoint>();
             var result = new CategStatsOfExhibitor
             {
                 OrganizationCheckinStatisticsList = new List<OrganizationCheckinStatistics>(),

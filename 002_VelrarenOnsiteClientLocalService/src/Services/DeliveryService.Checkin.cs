@@ -1,5 +1,6 @@
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
+using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
@@ -46,7 +47,6 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         private readonly ITemperatureMeasurementRecordRepository _temperatureMeasurementRecordRepository;
         private readonly IBventDiffDataSyncManager _dataSyncManager;
         private readonly IBventStatisticsService _bventStatisticsService;
-        private readonly IAttendeeService _attendeeService;
 
         public DeliveryService(IDeliveryRecordRepository repository,
             IAttendeeRepository attendeeRepository,
@@ -59,8 +59,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             IOffLineScanRecordGroupRepository offLineScanRecordGroupRepository,
             ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepository,
             IBventDiffDataSyncManager dataSyncManager,
-            IBventStatisticsService bventStatisticsService,
-            IAttendeeService attendeeService) : base(repository)
+            IBventStatisticsService bventStatisticsService) : base(repository)
         {
             _repository = repository;
             _attendeeRepository = attendeeRepository;
@@ -74,7 +73,6 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             _temperatureMeasurementRecordRepository = temperatureMeasurementRecordRepository;
             _dataSyncManager = dataSyncManager;
             _bventStatisticsService = bventStatisticsService;
-            _attendeeService = attendeeService;
         }
 
         #region 签到
@@ -208,10 +206,11 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         {
             var direction = string.IsNullOrWhiteSpace(scanRecord.Direction) ? CheckinDirections.In : scanRecord.Direction;
 
-            //报名状态
-            if (attendee.Status != RegStatus.Registered.Code)
+            //报名状态（与 CanCheckin 的判断相同）
+            var regStatus = RegStatusOf(attendee);
+            if (regStatus != null)
             {
-                return (attendee.Status == RegStatus.Cancelled.Code ? MatchStatus.Cancelled : MatchStatus.Unregistered, null);
+                return (regStatus, null);
             }
 
             //签到范围
@@ -294,6 +293,38 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             attendee.CheckinTime = attendee.CheckinTime ?? checkinTime;
 
             return (record.IsRepeat ? MatchStatus.Repeat : MatchStatus.Success, record);
+        }
+
+        /// <summary>
+        /// 未报名成功的参会人不能签到的原因；报名成功时为 null
+        /// </summary>
+        private static string RegStatusOf(Attendee attendee)
+        {
+            if (attendee.Status == RegStatus.Registered.Code)
+            {
+                return null;
+            }
+            if (attendee.Status == RegStatus.Cancelled.Code)
+            {
+                return MatchStatus.Cancelled;
+            }
+            if (attendee.AuditStatus == AuditStatus.UnApproved.Code || attendee.AuditStatus == AuditStatus.PendingApproval.Code)
+            {
+                return MatchStatus.PendingApproval;
+            }
+            if (attendee.AuditStatus == AuditStatus.NeedEditInfo.Code)
+            {
+                return MatchStatus.NeedEditInfo;
+            }
+            if (attendee.AuditStatus == AuditStatus.Denied.Code)
+            {
+                return MatchStatus.Denied;
+            }
+            if (attendee.PayStatus != PayStatus.Paid.Code)
+            {
+                return MatchStatus.OrderUnpaid;
+            }
+            return MatchStatus.Unregistered;
         }
 
         /// <summary>
@@ -579,7 +610,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var records = page?.List?.ToList() ?? new List<DeliveryRecord>();
             var attendeeIds = records.Select(p => p.AttendeeId).Where(p => !string.IsNullOrWhiteSpace(p)).Distinct().ToList();
             var attendees = attendeeIds.Any() ? await _attendeeRepository.GetAttendeesByIdsAsync(mainBventId, "", attendeeIds) : null;
-            var points = await _checkinPointRepository.GetAllCheckinPointsAsync(mainBventId);
+            var points = await _checkinPointRepository.GetCheckinPointsAsync(mainBventId, "All");
 
             var list = records.Select(p =>
             {
@@ -809,7 +840,13 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
         public async Task<GetCompanyResponse> OpenplatformGetCompany(string bventId, Attendee attendee)
         {
-            return await _attendeeService.OpenplatformGetCompany(bventId, attendee);
+            return await HttpApi.Resolve<IAttendeeApi>().OpenplatformGetCompany(new GetCompanyRequest
+            {
+                BventId = bventId,
+                AttendeeId = attendee.Id,
+                RealName = attendee.FullName,
+                IdNumber = attendee.IdNumber
+            });
         }
     }
 }

@@ -1,7 +1,6 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.ExternalScreenAggregate;
-using Velraren.OnsiteClient.Entity.Dtos.ExternalScreen;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using Velraren.OnsiteClient.Repository.Interfaces;

@@ -8,7 +8,6 @@ using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
-using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery.BadgePrint;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery.Exhibitor;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.ResponseMessage;
 using Velraren.OnsiteClient.Repository;

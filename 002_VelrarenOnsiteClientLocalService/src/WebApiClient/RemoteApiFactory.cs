@@ -6,7 +6,6 @@ using WebApiClient;
 
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.Filters;
-using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.JsonConverter;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using System.Net;
 

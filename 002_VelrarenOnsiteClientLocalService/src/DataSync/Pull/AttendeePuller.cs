@@ -15,18 +15,14 @@ using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.AppAggregate;
-using Velraren.OnsiteClient.Entity.Dtos.CheckinSite;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Web.Handler;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using OnsiteClient.Repository;
-using OnsiteClient.Repository.Repositories;
 
 using AttendeeInfo = Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate.Attendee;
-using CheckinSiteInfo = Velraren.OnsiteClient.Entity.Aggregates.CheckinSiteAggregate.CheckinSite;
 
 namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
 {

@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
-using Velraren.OnsiteClient.Entity.Dtos;
-using Velraren.OnsiteClient.Entity.Dtos.Reception;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using OnsiteClient.Repository;

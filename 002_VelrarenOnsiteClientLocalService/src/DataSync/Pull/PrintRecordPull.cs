@@ -5,18 +5,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
-using Velraren.OnsiteClient.AppInfrastructure.Utils;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
-using Velraren.OnsiteClient.Entity.Dtos.CheckinSite;
-using Velraren.OnsiteClient.Entity.Dtos.Reception;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.LocalServicesCore;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using WebApiClient;
-using CheckinSiteInfo = Velraren.OnsiteClient.Entity.Aggregates.CheckinSiteAggregate.CheckinSite;
 using DateTime = System.DateTime;
 
 namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull

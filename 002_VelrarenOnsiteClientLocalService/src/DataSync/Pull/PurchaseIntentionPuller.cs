@@ -5,23 +5,17 @@ using System.Linq;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
-using Velraren.OnsiteClient.AppInfrastructure.Utils;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
-using Velraren.OnsiteClient.Entity.Aggregates.CheckinAggregate.Receptioner;
-using Velraren.OnsiteClient.Entity.Dtos;
-using Velraren.OnsiteClient.Entity.Dtos.CheckinSite;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.LocalServicesCore;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using WebApiClient;
-using CheckinSiteInfo = Velraren.OnsiteClient.Entity.Aggregates.CheckinSiteAggregate.CheckinSite;
 using DateTime = System.DateTime;
 using OnsiteClient.Repository;
-using OnsiteClient.Repository.Repositories;
 namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
 {
     public class PurchaseIntentionPuller : AbstractDataPuller<PurchaseIntention>
