@@ -8,6 +8,8 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
     /// </summary>
     public class AttendeeType : BaseBventEntity
     {
+        public string Name { get; set; }
+
         [Ignore]
         public List<AttendeeTypeItem> Items { get; set; }
 

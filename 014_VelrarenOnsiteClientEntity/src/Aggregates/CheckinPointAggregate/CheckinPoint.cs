@@ -41,6 +41,26 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
 
         public string RightCheckinDisplay { get; set; }
 
+        /// <summary>
+        /// 是否检查进出方向（签入后需签出方可再签入）
+        /// </summary>
+        public bool CheckDirection { get; set; }
+
+        /// <summary>
+        /// 是否限制签到次数
+        /// </summary>
+        public bool UseCheckinTimes { get; set; }
+
+        /// <summary>
+        /// 限制的签到次数
+        /// </summary>
+        public int CheckinTimes { get; set; }
+
+        /// <summary>
+        /// 是否开启离线签到
+        /// </summary>
+        public bool UseOffLineCheckIn { get; set; }
+
         [Ignore]
         public List<CheckinFieldSetting> FieldSettings { get; set; }
 
