@@ -102,7 +102,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             {
                 if (await _checkinRecordRepository.ClearOrganizationCheckinRecordsAsync(request.OrganizationId, request.CheckinPointId))
                 {
-                    return await _repository.ChangExhibitorCheckinStatusAsync(bventId, request.OrganizationId, CheckinStatus.UnSignedIn.Code);
+                    return await _repository.ChangExhibitorCheckinStatusAsync(bventId, request.OrganizationId, CheckinStatus.UnSignedIn.Code, null);
                 }
             }
             return false;
