@@ -180,6 +180,9 @@ namespace OnsiteClient.CloudPlatform
             Map("POST " + Api + "deliveries/batchsaveorupdatecheckinrecord", r => Store("checkinRecords", r.Json, "CheckInRecords"));
             Map("POST " + Api + "deliveries/batchsaveorupdatescanrecord", r => Store("scanRecords", r.Json, "ScanRecords"));
             Map("POST " + Api + "deliveries/batchsavescanlog", r => Store("scanLogs", r.Json, "ScanLogs"));
+            // 取消签到：删去该参会人在该签到点的签到记录
+            Map("POST " + Api + "checkin/cancelcheckin", r => Remove("checkinRecords",
+                x => Str(x, "AttendeeId") == Str(r.Json, "AttendeeId") && Str(x, "CheckinPointId") == Str(r.Json, "CheckinPointId")));
             Map("POST " + Api + "print/batchsaveorupdateprintrecorddetail", r => Store("printRecords", r.Json, "PrintRecords"));
             Map("POST " + Api + "print/batchuploadprinttasks", r => Store("printTasks", r.Json, "PrintTasks"));
 
@@ -515,6 +518,21 @@ namespace OnsiteClient.CloudPlatform
                 foreach (var c in _written) state[c.Key] = new JArray(c.Value);
                 File.WriteAllText(_statePath, state.ToString(), Encoding.UTF8);
             }
+        }
+
+        private object Remove(string collection, Func<JObject, bool> match)
+        {
+            lock (_lock)
+            {
+                foreach (var store in new[] { _data, _written })
+                {
+                    if (store.TryGetValue(collection, out var list)) list.RemoveAll(x => match(x));
+                }
+                var state = new JObject();
+                foreach (var c in _written) state[c.Key] = new JArray(c.Value);
+                File.WriteAllText(_statePath, state.ToString(), Encoding.UTF8);
+            }
+            return true;
         }
 
         private static void PutIn(Dictionary<string, List<JObject>> store, string collection, JObject rec)
