@@ -11,7 +11,6 @@ using Velraren.OnsiteClient.Entity.Statistics;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Exceptions;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.LocalServicesCore.DataSync;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery;
@@ -45,7 +44,6 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         private readonly IOffLineScanRecordRepository _offLineScanRecordRepository;
         private readonly IOffLineScanRecordGroupRepository _offLineScanRecordGroupRepository;
         private readonly ITemperatureMeasurementRecordRepository _temperatureMeasurementRecordRepository;
-        private readonly IBventDiffDataSyncManager _dataSyncManager;
         private readonly IBventStatisticsService _bventStatisticsService;
 
         public DeliveryService(IDeliveryRecordRepository repository,
@@ -58,7 +56,6 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             IOffLineScanRecordRepository offLineScanRecordRepository,
             IOffLineScanRecordGroupRepository offLineScanRecordGroupRepository,
             ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepository,
-            IBventDiffDataSyncManager dataSyncManager,
             IBventStatisticsService bventStatisticsService) : base(repository)
         {
             _repository = repository;
@@ -71,7 +68,6 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             _offLineScanRecordRepository = offLineScanRecordRepository;
             _offLineScanRecordGroupRepository = offLineScanRecordGroupRepository;
             _temperatureMeasurementRecordRepository = temperatureMeasurementRecordRepository;
-            _dataSyncManager = dataSyncManager;
             _bventStatisticsService = bventStatisticsService;
         }
 
@@ -776,18 +772,12 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         }
 
         /// <summary>
-        /// 按离线扫码分组由服务端签到，再拉回签到记录
+        /// 按离线扫码分组由服务端签到（签到记录随后由差量同步拉回）
         /// </summary>
         public async Task<bool> CheckInByOfflineGroupAsync(string bventId, List<string> groupIds)
         {
             var request = new CheckInByOfflineGroupRequest { GroupIds = groupIds.Select(p => new GroupInfo { GroupId = p }).ToList() };
-            if (!await HttpApi.Resolve<IDeliveryProxyApi>().CheckInByOfflineGroupAsync(bventId, request))
-            {
-                return false;
-            }
-            var dataSync = await _dataSyncManager.GetOrInitializeDataSyncAsync(bventId, false);
-            await dataSync.DeliveryDataSync.PullCheckinRecordsAsync();
-            return true;
+            return await HttpApi.Resolve<IDeliveryProxyApi>().CheckInByOfflineGroupAsync(bventId, request);
         }
 
         #endregion
