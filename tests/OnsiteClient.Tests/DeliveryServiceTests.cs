@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.LocalServicesCore.Services;
+using Velraren.OnsiteClient.Repository;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    // DeliveryService over the real repositories (SQLite files in Data10/ beside the test assembly);
+    // every test makes its own event, check-in point and attendee, so runs do not disturb each other.
+    public class DeliveryServiceTests
+    {
+        private static string NewId() => Guid.NewGuid().ToString("N");
+
+        private readonly AttendeeRepository _attendees = new AttendeeRepository();
+        private readonly CheckinPointRepository _points = new CheckinPointRepository();
+        private readonly CheckinRecordRepository _records;
+        private readonly DeliveryService _service;
+
+        public DeliveryServiceTests()
+        {
+            _records = new CheckinRecordRepository(_attendees, null, _points);
+            var bvents = new BventRepository();
+            _service = new DeliveryService(new DeliveryRecordRepository(), _attendees, bvents, _points, _records,
+                new ScanRecordRepository(), new ScanLogRepository(), new OffLineScanRecordRepository(), new OffLineScanRecordGroupRepository(),
+                new TemperatureMeasurementRecordRepository(_records, _attendees, _points),
+                new BventStatisticsService(_records, _points, bvents));
+        }
+
+        /// <summary>一个活动、一个只允许签到一次的报到点、一位报名成功的参会人</summary>
+        private async Task<(string BventId, CheckinPoint Point, Attendee Attendee)> ArrangeAsync()
+        {
+            var bventId = NewId();
+            await new BventRepository().InsertAsync(new Bvent { Id = bventId });
+            var point = new CheckinPoint
+            {
+                Id = NewId(), BventId = bventId, Name = "报到处", Type = CheckinPointTypes.Register, Status = "Enable",
+                CheckinRangeType = CheckinRangeType.All, UseCheckinTimes = true, CheckinTimes = 1
+            };
+            await _points.InsertRangeAsync(new List<CheckinPoint> { point });
+            var attendee = new Attendee
+            {
+                Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, FullName = "张三",
+                Status = RegStatus.Registered.Code, CheckinStatus = CheckinStatus.UnSignedIn.Code,
+                CheckinCode = "8" + DateTime.Now.Ticks.ToString().Substring(6)
+            };
+            await _attendees.BatchSaveAttendeeAsync(bventId, new List<Attendee> { attendee }, false);
+            return (bventId, point, attendee);
+        }
+
+        private static ScanRecord Scan(string bventId, CheckinPoint point, string code) => new ScanRecord
+        {
+            BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
+            DeviceId = "test", DeviceName = "test", ScanCode = code, ScanTime = DateTime.Now
+        };
+
+        private Task<int> CheckinTimesAsync(string bventId, CheckinPoint point, Attendee attendee) =>
+            _records.GetAttendeeCheckinTimesAsync(bventId, attendee.AttendeeId, point.Id);
+
+        [Fact]
+        public async Task Scanned_checkin_code_writes_one_record_and_a_second_time_at_a_once_only_point_is_refused()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync();
+
+            var first = await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode));
+            Assert.Equal(MatchStatus.Success, first.CheckinMatchStatus);
+            Assert.Equal(attendee.AttendeeId, first.SearchResult.Single().AttendeeId);
+            Assert.Equal(CheckinStatus.SignedIn.Code, (await _attendees.GetAttendeeByIdAsync(bventId, attendee.AttendeeId)).CheckinStatus);
+
+            var second = await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode));
+            Assert.Equal(MatchStatus.ExceededTimes, second.CheckinMatchStatus);
+            Assert.Null(second.CheckinResult);
+
+            Assert.Equal(1, await CheckinTimesAsync(bventId, point, attendee));
+            Assert.True((await _records.GetAsync(first.CheckinResult.Id)).NeedUpload);
+        }
+
+        [Fact]
+        public async Task Search_only_scan_finds_the_attendee_and_SingleCheckin_then_checks_in()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync();
+            var scan = Scan(bventId, point, attendee.CheckinCode);
+            scan.SearchOnly = true;
+
+            var found = await _service.SearchCheckinAsync(scan);
+            Assert.Equal(MatchStatus.FoundMultiple, found.CheckinMatchStatus);
+            Assert.Equal(0, await CheckinTimesAsync(bventId, point, attendee));
+
+            var result = await _service.SingleCheckinAsync(bventId, new SingleCheckinCommand
+            {
+                CheckinPointId = point.Id, AttendeeId = found.SearchResult.Single().AttendeeId, ScanRecordId = found.ScanRecord.Id,
+                Direction = CheckinDirections.In, InputType = "搜索"
+            });
+
+            Assert.Equal(MatchStatus.Success, result.ScanRecord.MatchStatus);
+            Assert.Equal(found.ScanRecord.Id, result.CheckinRecord.ScanRecordId);
+            Assert.Equal(1, await CheckinTimesAsync(bventId, point, attendee));
+        }
+
+        [Fact]
+        public async Task Unknown_code_finds_nobody_and_writes_no_record()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync();
+
+            var result = await _service.SearchCheckinAsync(Scan(bventId, point, "no-such-code"));
+
+            Assert.Equal(MatchStatus.NotFound, result.CheckinMatchStatus);
+            Assert.Empty(result.SearchResult);
+            Assert.Null(result.CheckinResult);
+            Assert.Equal(0, await CheckinTimesAsync(bventId, point, attendee));
+        }
+    }
+}
