@@ -33,15 +33,15 @@ namespace OnsiteClient.Tests
                 new BventStatisticsService(_records, _points, bvents));
         }
 
-        /// <summary>一个活动、一个只允许签到一次的报到点、一位报名成功的参会人</summary>
-        private async Task<(string BventId, CheckinPoint Point, Attendee Attendee)> ArrangeAsync()
+        /// <summary>一个活动、一个只允许签到一次的报到点（或不限次数、检查进出方向的安检点）、一位报名成功的参会人</summary>
+        private async Task<(string BventId, CheckinPoint Point, Attendee Attendee)> ArrangeAsync(bool checkDirection = false)
         {
             var bventId = NewId();
             await new BventRepository().InsertAsync(new Bvent { Id = bventId });
             var point = new CheckinPoint
             {
                 Id = NewId(), BventId = bventId, Name = "报到处", Type = CheckinPointTypes.Register, Status = "Enable",
-                CheckinRangeType = CheckinRangeType.All, UseCheckinTimes = true, CheckinTimes = 1
+                CheckinRangeType = CheckinRangeType.All, UseCheckinTimes = !checkDirection, CheckinTimes = 1, CheckDirection = checkDirection
             };
             await _points.InsertRangeAsync(new List<CheckinPoint> { point });
             var attendee = new Attendee
@@ -54,9 +54,9 @@ namespace OnsiteClient.Tests
             return (bventId, point, attendee);
         }
 
-        private static ScanRecord Scan(string bventId, CheckinPoint point, string code) => new ScanRecord
+        private static ScanRecord Scan(string bventId, CheckinPoint point, string code, string direction = CheckinDirections.In) => new ScanRecord
         {
-            BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
+            BventId = bventId, CheckinPointId = point.Id, Direction = direction, InputType = "扫码", FromType = "pc",
             DeviceId = "test", DeviceName = "test", ScanCode = code, ScanTime = DateTime.Now
         };
 
@@ -114,6 +114,19 @@ namespace OnsiteClient.Tests
             Assert.Empty(result.SearchResult);
             Assert.Null(result.CheckinResult);
             Assert.Equal(0, await CheckinTimesAsync(bventId, point, attendee));
+        }
+
+        [Fact]
+        public async Task Point_that_checks_direction_refuses_a_second_entry_until_the_attendee_leaves()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync(checkDirection: true);
+
+            Assert.Equal(MatchStatus.Success, (await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode))).CheckinMatchStatus);
+            Assert.Equal(MatchStatus.CheckInLimit, (await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode))).CheckinMatchStatus);
+            var leave = await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode, CheckinDirections.Out));
+            Assert.Equal(MatchStatus.Success, leave.CheckinMatchStatus);
+            Assert.Equal(CheckinDirections.Out, leave.CheckinResult.Direction);
+            Assert.Equal(MatchStatus.Repeat, (await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode))).CheckinMatchStatus);
         }
     }
 }

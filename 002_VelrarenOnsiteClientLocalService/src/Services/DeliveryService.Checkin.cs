@@ -220,8 +220,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             //进出方向：签入后需签出方可再签入
             if (checkinPoint.CheckDirection)
             {
-                var records = await _checkinRecordRepository.GetCheckinRecordByAttendeeIdAsync(attendee.AttendeeId, "", checkinPoint.Id);
-                var lastDirection = records?.OrderByDescending(p => p.CheckinTime).FirstOrDefault()?.Direction ?? CheckinDirections.Out;
+                //进出交替，签入次数多于签出次数即在场
+                var ins = await _checkinRecordRepository.GetAttendeeCheckinTimesAsync(scanRecord.BventId, attendee.AttendeeId, checkinPoint.Id, CheckinDirections.In);
+                var outs = await _checkinRecordRepository.GetAttendeeCheckinTimesAsync(scanRecord.BventId, attendee.AttendeeId, checkinPoint.Id, CheckinDirections.Out);
+                var lastDirection = ins > outs ? CheckinDirections.In : CheckinDirections.Out;
                 if (lastDirection == direction)
                 {
                     return (direction == CheckinDirections.In ? MatchStatus.CheckInLimit : MatchStatus.CheckOutLimit, null);
