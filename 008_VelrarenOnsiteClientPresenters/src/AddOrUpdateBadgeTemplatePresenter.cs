@@ -8,7 +8,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.PrintBadgeAggregate;
-using Velraren.OnsiteClient.Entity.Aggregates.PrintBadgeAggregate.StatisticalAnalysis;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.Model.Interfaces;

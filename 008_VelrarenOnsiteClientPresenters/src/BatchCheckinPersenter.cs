@@ -1,7 +1,6 @@
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
-using Velraren.OnsiteClient.Presenters.Library;
 using Velraren.OnsiteClient.Views;
 
 using Velraren.OnsiteClient.Model.Interfaces;

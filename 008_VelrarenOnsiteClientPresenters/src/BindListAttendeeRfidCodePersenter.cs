@@ -5,7 +5,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using static Velraren.OnsiteClient.Infrastructure.Extensions.CLRExtension;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Model.Interfaces;
-using Velraren.OnsiteClient.Presenters.Clerk;
 using Velraren.OnsiteClient.Views;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
-using Velraren.OnsiteClient.Entity.Dtos.Load;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Views;

@@ -4,7 +4,6 @@ using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
 using Velraren.OnsiteClient.Model.Interfaces;
-using Velraren.OnsiteClient.Model.ResultModels;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;
 using System.Collections.Generic;

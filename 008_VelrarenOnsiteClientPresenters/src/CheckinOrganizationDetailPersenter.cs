@@ -1,11 +1,9 @@
 using Autofac;
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
-using Velraren.OnsiteClient.Entity.Aggregates.AttendeeConditionAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Model.Interfaces;
-using Velraren.OnsiteClient.Model.ModelMapper;
 using Velraren.OnsiteClient.Views;
 using System;
 using System.Threading.Tasks;

@@ -18,7 +18,6 @@ using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.Entity;
 using Newtonsoft.Json.Linq;
-using Velraren.OnsiteClient.Entity.Aggregates.LocalAggregate;
 using System;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.FaceIdentify;

@@ -12,7 +12,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
 using Velraren.OnsiteClient.Entity.Aggregates.DeviceAggregate;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Interfaces;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;

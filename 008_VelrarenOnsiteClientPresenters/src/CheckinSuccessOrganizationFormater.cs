@@ -6,7 +6,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Model.Interfaces;
-using Velraren.OnsiteClient.Model.ModelMapper;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
-using Velraren.OnsiteClient.Presenters.Library;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Model.Interfaces;
 using System.Threading.Tasks;

@@ -5,7 +5,6 @@ using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
-using Velraren.OnsiteClient.Infrastructure.Utilities;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Presenters.Print;

@@ -85,6 +85,8 @@ namespace Velraren.OnsiteClient.Presenters
                     .RegisterAssemblyTypes(typeof(AbstractModelBase<>).Assembly)
                     .Where(t => t.IsClosedTypeOf(typeof(IModelBase<>)))
                     .AsImplementedInterfaces().InstancePerLifetimeScope();
+            // DeliveryModel 也实现了 ICheckinPointModel，后注册者生效：由 CheckinPointModel 提供
+            builder.RegisterType<CheckinPointModel>().As<ICheckinPointModel>().InstancePerLifetimeScope();
             builder.RegisterType<BadgeTemplateCenter>().As<IBadgeTemplateCenter>().SingleInstance();
 
             return builder.Build();

@@ -1,8 +1,6 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
-using Velraren.OnsiteClient.AppInfrastructure.DependencyInjection;
-using Velraren.OnsiteClient.AppInfrastructure.Events;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate.OnsiteAttendee;
@@ -12,9 +10,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.PrintBadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
-using Velraren.OnsiteClient.Events;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Frameworks;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Presenters.Print;
 using Velraren.OnsiteClient.Views;

@@ -5,7 +5,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Model.Interfaces;
-using Velraren.OnsiteClient.Presenters.Badge;
 using Velraren.OnsiteClient.Presenters.Print;
 using Velraren.OnsiteClient.Views;
 using System;

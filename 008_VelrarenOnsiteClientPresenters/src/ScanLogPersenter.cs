@@ -10,7 +10,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
-using Velraren.OnsiteClient.Infrastructure.Utilities;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Views;

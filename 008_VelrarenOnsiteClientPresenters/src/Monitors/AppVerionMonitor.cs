@@ -3,13 +3,10 @@ using System.Configuration;
 using System.Reflection;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.Helpers;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.Entity;
-using Velraren.OnsiteClient.Entity.Repositories;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Model.WebApiClient;
-using Velraren.OnsiteClient.Presenters.Attendee.ModalWindows;
 using Velraren.OnsiteClient.Presenters.Print;
 
 namespace Velraren.OnsiteClient.Presenters.Monitors

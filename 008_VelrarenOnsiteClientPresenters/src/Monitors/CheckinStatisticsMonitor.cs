@@ -8,7 +8,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.StatisticsAggregate;
 using Velraren.OnsiteClient.Entity.Statistics;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Helpers;
 using Velraren.OnsiteClient.Model.WebApiClient;
 
 namespace Velraren.OnsiteClient.Presenters.Monitors

@@ -5,12 +5,10 @@ using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
-using Velraren.OnsiteClient.Entity.Repositories;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch.EventArgs;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Presenters.ModalWindows;
 using Velraren.OnsiteClient.Presenters.Print;
 
 namespace Velraren.OnsiteClient.Presenters.Monitors

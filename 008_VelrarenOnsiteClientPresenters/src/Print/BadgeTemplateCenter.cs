@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
-using Velraren.OnsiteClient.Entity.Aggregates.SettingsAggregate;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.Model.Interfaces;

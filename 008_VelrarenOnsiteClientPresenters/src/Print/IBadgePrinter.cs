@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.PrintBadgeAggregate;
-using Velraren.OnsiteClient.Infrastructure.Configurations;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Helpers;
 using Velraren.OnsiteClient.Presenters.Print;
 
 namespace Velraren.OnsiteClient.Presenters.Print

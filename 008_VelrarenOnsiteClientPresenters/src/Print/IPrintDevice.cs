@@ -1,9 +1,7 @@
 using System.Drawing.Printing;
 using System.Printing;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
-using Velraren.OnsiteClient.Entity.Aggregates.SettingsAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
-using Velraren.OnsiteClient.Infrastructure.Helpers;
 
 namespace Velraren.OnsiteClient.Presenters.Print
 {

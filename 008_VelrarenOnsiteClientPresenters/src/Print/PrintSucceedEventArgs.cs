@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 
 namespace Velraren.OnsiteClient.Presenters.Print
 {
-    public class PrintSucceedEventArgs : EventArgs
+    public class PrintSucceedEventArgs : System.EventArgs
     {
         public PrintSucceedEventArgs(Attendee join, BadgeTemplate design, IPrintDevice printDevice, PrintAction action)
         {
