@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.Model.WebApiClient;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
