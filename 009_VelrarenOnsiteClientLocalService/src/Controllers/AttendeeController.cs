@@ -10,27 +10,16 @@ using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
-using Velraren.OnsiteClient.Entity.Aggregates.SmsAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
-using Velraren.OnsiteClient.LocalServices.Models.Response;
-using Velraren.OnsiteClient.LocalServices.Utils;
-using Velraren.OnsiteClient.LocalServicesCore.Errors;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
-using Velraren.OnsiteClient.LocalServicesCore.Utils;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.LocalServices.Application.Filters.Authentication;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
-using Velraren.OnsiteClient.LocalServices.Utils.Certificate;
 using Velraren.OnsiteClient.Entity.Aggregates;
-using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery.AttendeeKit;
-using Velraren.OnsiteClient.LocalServices.Utils.BadgePrint;
-using Velraren.OnsiteClient.Entity.Aggregates.AttendeeKitAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate.OnsiteAttendee;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery.Exhibitor;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.ResponseMessage;
-using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.ResponseMessage.Enum;
-using Velraren.OnsiteClient.Entity.Aggregates.CheckInAggregate;
 
 namespace Velraren.OnsiteClient.LocalServices.Controllers
 {
