@@ -20,6 +20,11 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
         public string ConditionLogicType { get; set; }
 
         /// <summary>
+        /// 一证一码
+        /// </summary>
+        public bool IsPersonCode { get; set; }
+
+        /// <summary>
         /// 纸张(正面、背面), 存于BadgePaper表
         /// </summary>
         [Ignore]
