@@ -9,7 +9,7 @@ using Velraren.OnsiteClient.Infrastructure;
 
 namespace Velraren.OnsiteClient.Repository
 {
-    public class Attendee2Repository : BaseRepository<Attendee2>, IAttendee2Repository
+    public class Attendee2Repository : BaseRepository<Attendee>, IAttendee2Repository
     {
         public async Task<int> BatchInsertAttendees(List<Attendee> attendees)
         {

@@ -2,7 +2,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 
 namespace Velraren.OnsiteClient.Repository.Interfaces
 {
-    public interface IAttendee2Repository : IRepository<Attendee2>
+    public interface IAttendee2Repository : IRepository<Attendee>
     {
     }
 }
