@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Repository;
 using Velraren.OnsiteClient.Repository.Interfaces;
 using Xunit;
@@ -14,6 +15,44 @@ namespace OnsiteClient.Tests
     public class RepositoryTests
     {
         private static string NewId() => Guid.NewGuid().ToString("N");
+
+        [Fact]
+        public async Task Attendees_saved_by_BatchSaveAttendeeAsync_are_found_by_keyword_and_id_after_reopening()
+        {
+            var mainBventId = NewId();
+            var name = "Zhang" + NewId().Substring(0, 8);
+            var attendees = new List<Attendee>
+            {
+                new Attendee { Id = NewId(), AttendeeId = NewId(), BventId = mainBventId, FullName = name, Mobile = "13800000001" },
+                new Attendee { Id = NewId(), AttendeeId = NewId(), BventId = mainBventId, FullName = "Li Si", Mobile = "13800000002" }
+            };
+            await new AttendeeRepository().BatchSaveAttendeeAsync(mainBventId, attendees, true);
+
+            // a new repository opens its own connection to the file
+            IAttendeeRepository reopened = new AttendeeRepository();
+            Assert.Equal(new[] { attendees[0].AttendeeId }, await reopened.GetAttendeeIdsByKeywordsAsync(mainBventId, name.Substring(2)));
+            var found = await reopened.GetAttendeeByIdAsync(mainBventId, attendees[1].AttendeeId);
+            Assert.Equal("13800000002", found.Mobile);
+        }
+
+        [Fact]
+        public async Task Checkin_point_and_its_settings_round_trip()
+        {
+            var id = NewId();
+            var point = new CheckinPoint
+            {
+                Id = id, BventId = NewId(), Name = "Gate A", CheckinRangeType = "AttendeeType",
+                FieldSettings = new List<CheckinFieldSetting> { new CheckinFieldSetting { Id = NewId(), CheckinPointId = id } },
+                RangeSettings = new List<CheckinRangeSetting> { new CheckinRangeSetting { Id = NewId(), CheckinPointId = id } }
+            };
+            ICheckinPointRepository repository = new CheckinPointRepository();
+            await repository.BatchSaveAsync(new List<CheckinPoint> { point });
+
+            var loaded = await new CheckinPointRepository().GetDetailAsync(id);
+            Assert.Equal("Gate A", loaded.Name);
+            Assert.Equal(point.FieldSettings[0].Id, Assert.Single(loaded.FieldSettings).Id);
+            Assert.Equal(point.RangeSettings[0].Id, Assert.Single(loaded.RangeSettings).Id);
+        }
 
         [Fact]
         public async Task GetNeedUploadEntitiesPageAsync_returns_only_records_marked_NeedUpload()
