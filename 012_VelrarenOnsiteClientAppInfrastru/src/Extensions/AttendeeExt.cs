@@ -1,5 +1,6 @@
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Infrastructure;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -60,6 +61,92 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             {
                 return "";
             }
+        }
+
+        /// <summary>
+        /// 按字段名取参会人的值
+        /// </summary>
+        public static object GetAttendeeFieldValue(this Attendee attendee, string fieldName)
+        {
+            if (attendee == null || string.IsNullOrWhiteSpace(fieldName))
+            {
+                return null;
+            }
+            return typeof(Attendee).GetProperty(fieldName)?.GetValue(attendee, null);
+        }
+
+        /// <summary>
+        /// 通过字段获取值：布尔字段转为 bool，空值取字段默认值
+        /// </summary>
+        public static object GetAttendeeFieldValue(this Attendee attendee, BventField field, bool ifEmptyReturnDefault = true)
+        {
+            var value = attendee.GetAttendeeFieldValue(field.FieldName);
+
+            if (FieldDataType.ConvertDataType(field.FieldType) == FieldDataType.Bool)
+            {
+                value = ExhibitorExt.GetRealValue(typeof(bool), value);
+            }
+            else if (value == null && ifEmptyReturnDefault)
+            {
+                value = field.DefaultValue;
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// 数据字段转换
+        /// </summary>
+        public static void SetAttendeeFieldValue(this Attendee attendee, BventField field, object value)
+        {
+            if (attendee != null && field != null)
+            {
+                attendee.SetAttendeeFieldValue(field.FieldName, value);
+            }
+        }
+
+        /// <summary>
+        /// 数据字段转换：按属性类型转换后赋值
+        /// </summary>
+        public static void SetAttendeeFieldValue(this Attendee attendee, string fieldName, object value)
+        {
+            if (attendee == null || string.IsNullOrWhiteSpace(fieldName))
+            {
+                return;
+            }
+            var info = typeof(Attendee).GetProperty(fieldName);
+            if (info == null)
+            {
+                Logger.Error<Attendee>("Attendee表中未包含字段【" + fieldName + "】");
+                return;
+            }
+            try
+            {
+                var value2 = ExhibitorExt.GetRealValue(info.PropertyType, value);
+                if (value2 is string s && !string.IsNullOrWhiteSpace(s))
+                {
+                    value2 = s.Trim();
+                }
+                info.SetValue(attendee, value2, null);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// 是否允许签到
+        /// </summary>
+        public static bool CanCheckin(this Attendee attendee)
+        {
+            if (attendee.Status == RegStatus.Registered.Code)
+            {
+                return true;
+            }
+            return attendee.Status != RegStatus.Cancelled.Code
+                   && attendee.AuditStatus != AuditStatus.UnApproved.Code && attendee.AuditStatus != AuditStatus.PendingApproval.Code
+                   && attendee.AuditStatus != AuditStatus.NeedEditInfo.Code && attendee.AuditStatus != AuditStatus.Denied.Code
+                   && attendee.PayStatus == PayStatus.Paid.Code;
         }
 
         /// <summary>
