@@ -1,6 +1,9 @@
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.AppInfrastructure.Constants;
+using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Infrastructure;
+using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -147,6 +150,88 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                    && attendee.AuditStatus != AuditStatus.UnApproved.Code && attendee.AuditStatus != AuditStatus.PendingApproval.Code
                    && attendee.AuditStatus != AuditStatus.NeedEditInfo.Code && attendee.AuditStatus != AuditStatus.Denied.Code
                    && attendee.PayStatus == PayStatus.Paid.Code;
+        }
+
+        /// <summary>
+        /// 字段格式化
+        /// </summary>
+        public static object GetFormatedFieldValue(this Attendee attendee, BventField field, object value, bool showFullAddress = false)
+        {
+            if (FieldDataType.ConvertDataType(field.FieldType) == FieldDataType.Bool)
+            {
+                return (bool)value ? "是" : "否";
+            }
+            if (field.FieldType == "DateTime" || field.FieldType == "Date" || field.FieldType == "Time")
+            {
+                if (value == null || !DateTime.TryParse(value.ToString(), out var result) || result.IsNull())
+                {
+                    return "";
+                }
+                return ExhibitorExt.GetFormatedDateTimeExtraFieldValue(result.Kind == DateTimeKind.Utc ? result.ToLocalTime() : result, field);
+            }
+            if (field.FieldType == "Numeric")
+            {
+                return ExhibitorExt.ConvertToNumerric(string.Format("{0}", value), out var res) ? res : value;
+            }
+            var optionValue = TryGetValueFromOptions(field, value?.ToString());
+            if (!string.IsNullOrWhiteSpace(optionValue))
+            {
+                return optionValue;
+            }
+            return attendee.GetFormatedFieldValue(field.FieldName, value, showFullAddress, field.IsShowDetailAddress());
+        }
+
+        /// <summary>
+        /// 字段格式化：状态类字段取其显示名称，地址取地区名称
+        /// </summary>
+        public static object GetFormatedFieldValue(this Attendee attendee, string fieldName, object value, bool showFullAddress = false, bool showDetailAddress = false)
+        {
+            string v = $"{value}";
+            if (v.StartsWith("[") && v.EndsWith("]"))
+            {
+                try
+                {
+                    v = string.Join(",", JsonConvert.DeserializeObject<string[]>(v));
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(ex);
+                    v = "";
+                }
+            }
+
+            switch (fieldName)
+            {
+                case "PrintStatus"://打印次数：0 未打印，1 已打印，100 二次及以上打印
+                    int.TryParse(v, out var printCount);
+                    return DefaultConstant.PrintCountStatus[printCount > 1 ? "100" : printCount > 0 ? "1" : "0"];
+                case "RfidStatus"://RFID 是否绑定
+                    return DefaultConstant.RfidCodeStatus[string.IsNullOrWhiteSpace(v) ? "0" : "1"];
+                case nameof(Attendee.CheckinStatus):
+                    if (string.IsNullOrWhiteSpace(v))
+                    {
+                        return ResourceVisitor.GetString(Entity.Aggregates.DeliveryAggregate.CheckinStatus.UnSignedIn.Name);
+                    }
+                    break;
+                case nameof(Attendee.Address):
+                    if (showFullAddress)
+                    {
+                        var names = new[] { attendee.Country, attendee.Province, attendee.City, attendee.Area }
+                            .Select(code => ResourceVisitor.TryGetAddress(code ?? "", out var address) ? address.Name + " " : code);
+                        return string.Concat(names) + (showDetailAddress ? attendee.Address + " " : "");
+                    }
+                    return v;
+                case nameof(Attendee.Country):
+                case nameof(Attendee.Province):
+                case nameof(Attendee.City):
+                case nameof(Attendee.Area):
+                    return ResourceVisitor.TryGetAddress(v, out var address1) ? address1.Name : v;
+            }
+            if (DefaultConstant.FieldNameWithDictionnarys.TryGetValue(fieldName, out var dictionary) && dictionary.TryGetValue(v, out var name))
+            {
+                return name;
+            }
+            return v;
         }
 
         /// <summary>
