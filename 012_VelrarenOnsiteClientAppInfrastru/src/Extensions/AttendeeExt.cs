@@ -43,27 +43,42 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// <returns></returns>
         public static string TryGetValueFromOptions(BventField field, string value)
         {
-            if (field?.Options == null || string.IsNullOrWhiteSpace(value))
+            if (string.IsNullOrWhiteSpace(value))
             {
                 return "";
+            }
+            var options = field.GetFieldOptions();
+            var describes = value.Split(',')
+                .Select(code => options.FirstOrDefault(o => o.Code == code.Trim())?.OptionDescribe)
+                .Where(d => d != null);
+            return string.Join(",", describes);
+        }
+
+        /// <summary>
+        /// 字段的选项(BventField.Options 中的JSON)，没有或无法解析时为空列表
+        /// </summary>
+        public static List<RegPathFieldsOption> GetFieldOptions(this BventField field)
+        {
+            if (string.IsNullOrWhiteSpace(field?.Options))
+            {
+                return new List<RegPathFieldsOption>();
             }
             try
             {
-                var options = JsonConvert.DeserializeObject<List<RegPathFieldsOption>>(field.Options);
-                if (options == null)
-                {
-                    return "";
-                }
-                var describes = value.Split(',')
-                    .Select(code => options.FirstOrDefault(o => o.Code == code.Trim())?.OptionDescribe)
-                    .Where(d => d != null)
-                    .ToList();
-                return string.Join(",", describes);
+                return JsonConvert.DeserializeObject<List<RegPathFieldsOption>>(field.Options) ?? new List<RegPathFieldsOption>();
             }
             catch (JsonException)
             {
-                return "";
+                return new List<RegPathFieldsOption>();
             }
+        }
+
+        /// <summary>
+        /// 下拉框选中的值：选项对象取其 Code，其余原样返回
+        /// </summary>
+        public static object GetFieldOptionValue(this object selected)
+        {
+            return selected is RegPathFieldsOption option ? option.Code : selected;
         }
 
         /// <summary>
