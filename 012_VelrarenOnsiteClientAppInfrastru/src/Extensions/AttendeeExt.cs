@@ -3,7 +3,9 @@ using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 
 namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
 {
@@ -57,6 +59,28 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             {
                 return "";
             }
+        }
+
+        /// <summary>
+        /// 按字段名给参会者的同名属性赋值(按属性类型转换)，没有该属性时不赋值
+        /// </summary>
+        /// <param name="attendee"></param>
+        /// <param name="fieldName"></param>
+        /// <param name="value"></param>
+        public static void SetAttendeeFieldValue(this Attendee attendee, string fieldName, string value)
+        {
+            var property = typeof(Attendee).GetProperty(fieldName ?? "", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (property == null || !property.CanWrite)
+            {
+                return;
+            }
+            var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            if (type != typeof(string) && string.IsNullOrWhiteSpace(value))
+            {
+                property.SetValue(attendee, property.PropertyType.IsValueType && type == property.PropertyType ? Activator.CreateInstance(type) : null);
+                return;
+            }
+            property.SetValue(attendee, Convert.ChangeType(value, type, CultureInfo.InvariantCulture));
         }
 
         /// <summary>

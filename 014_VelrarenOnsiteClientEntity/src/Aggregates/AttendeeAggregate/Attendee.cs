@@ -234,6 +234,8 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
 
         public string AttendeeOrganizationName { get; set; }
 
+        public string AttendeeOrganizationEnName { get; set; }
+
         public string BelongAttendeeOrgId { get; set; }
 
         public string BelongAttendeeOrgName { get; set; }

@@ -30,5 +30,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         public OrganizationType OrganizationType { get; set; }
 
         public string OrganizationTypeCode { get; set; }
+
+        /// <summary>
+        /// 分组类别(GroupCategoriesCodes)
+        /// </summary>
+        public string GroupCategoriesCode { get; set; }
     }
 }

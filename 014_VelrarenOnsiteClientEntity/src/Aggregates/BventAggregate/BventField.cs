@@ -38,6 +38,8 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 
         public bool IsUsed { get; set; }
 
+        public int SortId { get; set; }
+
         public string DefaultValue { get; set; }
 
         /// <summary>

@@ -10,5 +10,7 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
         /// 字段用途(FieldUseType)
         /// </summary>
         public string UseType { get; set; }
+
+        public int Sort { get; set; }
     }
 }
