@@ -29,16 +29,16 @@ namespace OnsiteClient.Tests
         }
 
         /// <summary>Feeds the picture as a camera does, a frame every 200 ms, until the engine answers for it.</summary>
-        private static FaceIdentifyResult Identify(ManyPersonFaceIdentifyEngine engine, byte[] picture)
+        private static FaceIdentifyCompletedEventArgs Identify(ManyPersonFaceIdentifyEngine engine, byte[] picture)
         {
             var base64 = Convert.ToBase64String(picture);
-            FaceIdentifyResult result = null;
+            FaceIdentifyCompletedEventArgs result = null;
             var done = new ManualResetEventSlim();
             EventHandler<FaceIdentifyCompletedEventArgs> handler = (s, e) =>
             {
                 if (e.Base64ImageData == base64)
                 {
-                    result = e.IdentifyResult;
+                    result = e;
                     done.Set();
                 }
             };
@@ -53,37 +53,65 @@ namespace OnsiteClient.Tests
             return result;
         }
 
-        [Fact]
-        public void RemoteIdentifyFindsOnlyTheCreatedPerson()
+        private static readonly byte[] Known = Picture(0f, new Rectangle(70, 40, 100, 150));
+        private static readonly byte[] Stranger = Picture(90f, new Rectangle(20, 120, 200, 80));
+
+        /// <summary>A new group holding one person, attendee A001, whose face is the Known picture.</summary>
+        private static string CreateGroupWithKnownPerson()
         {
             var groupId = "bvent" + Guid.NewGuid().ToString("N");
-            var known = Picture(0f, new Rectangle(70, 40, 100, 150));
             var file = Path.Combine(Path.GetTempPath(), groupId + ".png");
-            File.WriteAllBytes(file, known);
+            File.WriteAllBytes(file, Known);
             try
             {
                 // the person id is "<group>_<attendee>", as the search results are read back
                 var created = FaceApiFactory.GetFaceApi().CreatePersonAsync(groupId, "张三", new Uri(file).AbsoluteUri, groupId + "_A001").Result;
                 Assert.True(created.IsSuccessed, created.ErrorMessage);
-
-                var engine = new ManyPersonFaceIdentifyEngine(groupId);
-                try
-                {
-                    var found = Identify(engine, known);
-                    Assert.Equal(FaceIdentifyResultType.Success, found.ResultType);
-                    Assert.Equal("A001", found.Results.Single().Candidates.First().PersonId);
-
-                    var stranger = Identify(engine, Picture(90f, new Rectangle(20, 120, 200, 80)));
-                    Assert.Equal(FaceIdentifyResultType.FaceNoMatch, stranger.ResultType);
-                }
-                finally
-                {
-                    engine.Stop();
-                }
+                return groupId;
             }
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void RemoteIdentifyFindsOnlyTheCreatedPerson()
+        {
+            var engine = new ManyPersonFaceIdentifyEngine(CreateGroupWithKnownPerson());
+            try
+            {
+                var found = Identify(engine, Known).IdentifyResult;
+                Assert.Equal(FaceIdentifyResultType.Success, found.ResultType);
+                Assert.Equal("A001", found.Results.Single().Candidates.First().PersonId);
+
+                Assert.Equal(FaceIdentifyResultType.FaceNoMatch, Identify(engine, Stranger).IdentifyResult.ResultType);
+            }
+            finally
+            {
+                engine.Stop();
+            }
+        }
+
+        [Fact]
+        public void SinglePersonEngineCountsFailuresUntilASuccessOnCompressedFrames()
+        {
+            var engine = new SinglePersonFaceIdentifyEngine(CreateGroupWithKnownPerson());
+            try
+            {
+                var failed = Identify(engine, Stranger);
+                Assert.Equal(FaceIdentifyResultType.FaceNoMatch, failed.IdentifyResult.ResultType);
+                Assert.True(failed.ContinuousFailedCount >= 1);
+                // the frame searched is the compressed one, half the height (240 -> 120)
+                Assert.Equal(120, failed.Image.Height);
+
+                var found = Identify(engine, Known);
+                Assert.Equal(FaceIdentifyResultType.Success, found.IdentifyResult.ResultType);
+                Assert.Equal(0, found.ContinuousFailedCount);
+            }
+            finally
+            {
+                engine.Stop();
             }
         }
     }
