@@ -23,14 +23,15 @@ namespace OnsiteClient.Tests
         private readonly CheckinRecordRepository _records;
         private readonly DeliveryService _service;
 
+        // ExhibitorRepository does not compile yet (004 Compile Remove list): the organization paths get null
         public DeliveryServiceTests()
         {
             _records = new CheckinRecordRepository(_attendees, null, _points);
             var bvents = new BventRepository();
-            _service = new DeliveryService(new DeliveryRecordRepository(), _attendees, bvents, _points, _records,
+            _service = new DeliveryService(new DeliveryRecordRepository(), _attendees, null, bvents, _points, _records,
                 new ScanRecordRepository(), new ScanLogRepository(), new OffLineScanRecordRepository(), new OffLineScanRecordGroupRepository(),
                 new TemperatureMeasurementRecordRepository(_records, _attendees, _points),
-                new BventStatisticsService(_records, _points, bvents));
+                new BventStatisticsService(_records, _points, bvents, null));
         }
 
         /// <summary>一个活动、一个只允许签到一次的报到点（或不限次数、检查进出方向的安检点）、一位报名成功的参会人</summary>

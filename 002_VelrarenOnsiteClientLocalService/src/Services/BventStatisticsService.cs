@@ -20,13 +20,15 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         private readonly ICheckinRecordRepository _checkinRecordRepository;
         private readonly ICheckinPointRepository _checkinPointRepository;
         private readonly IBventRepository _bventRepository;
+        private readonly IExhibitorRepository _exhibitorRepository;
 
         public BventStatisticsService(ICheckinRecordRepository checkinRecordRepository, ICheckinPointRepository checkinPointRepository,
-            IBventRepository bventRepository)
+            IBventRepository bventRepository, IExhibitorRepository exhibitorRepository)
         {
             _checkinRecordRepository = checkinRecordRepository;
             _checkinPointRepository = checkinPointRepository;
             _bventRepository = bventRepository;
+            _exhibitorRepository = exhibitorRepository;
         }
 
         public async Task<BventCheckinStatistics> GeBventCheckinStatisticsAsync(string bventId)
@@ -124,14 +126,18 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
             var from = timeFrom ?? DateTime.MinValue;
             var to = timeTo ?? DateTime.MaxValue;
+            //参展单位类型：单位数来自参展单位，签到单位数与入场人数来自签到记录
+            var ofExhibitor = await _exhibitorRepository.QueryExhibitorTypeStatisticsAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
             var ofCheckin = await _checkinRecordRepository.QueryExhibitorTypeStatisticsOfCheckinAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
             var ofAccess = await _checkinRecordRepository.QueryExhibitorTypeStatisticsOfAccessAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
-            result.AttendeeTypeStatisticsList = ofCheckin.Select(p => p.TypeId).Union(ofAccess.Select(p => p.TypeId)).Select(typeId => new ExhibitorTypeStatistics
-            {
-                TypeId = typeId,
-                SignedInCount = ofCheckin.Where(p => p.TypeId == typeId).Sum(p => p.SignedInCount),
-                AttendedCount = ofAccess.Where(p => p.TypeId == typeId).Sum(p => p.AttendedCount)
-            }).ToList();
+            result.AttendeeTypeStatisticsList = ofExhibitor.Select(p => p.TypeId).Union(ofCheckin.Select(p => p.TypeId)).Union(ofAccess.Select(p => p.TypeId))
+                .Select(typeId => new ExhibitorTypeStatistics
+                {
+                    TypeId = typeId,
+                    ExhibitorCount = ofExhibitor.Where(p => p.TypeId == typeId).Sum(p => p.ExhibitorCount),
+                    SignedInCount = ofCheckin.Where(p => p.TypeId == typeId).Sum(p => p.SignedInCount),
+                    AttendedCount = ofAccess.Where(p => p.TypeId == typeId).Sum(p => p.AttendedCount)
+                }).ToList();
             return result;
         }
 

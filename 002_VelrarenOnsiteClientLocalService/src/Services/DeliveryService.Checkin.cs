@@ -7,6 +7,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
+using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
 using Velraren.OnsiteClient.Entity.Statistics;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.Exceptions;
@@ -36,6 +37,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
         private readonly IDeliveryRecordRepository _repository;
         private readonly IAttendeeRepository _attendeeRepository;
+        private readonly IExhibitorRepository _exhibitorRepository;
         private readonly IBventRepository _bventRepository;
         private readonly ICheckinPointRepository _checkinPointRepository;
         private readonly ICheckinRecordRepository _checkinRecordRepository;
@@ -48,6 +50,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
         public DeliveryService(IDeliveryRecordRepository repository,
             IAttendeeRepository attendeeRepository,
+            IExhibitorRepository exhibitorRepository,
             IBventRepository bventRepository,
             ICheckinPointRepository checkinPointRepository,
             ICheckinRecordRepository checkinRecordRepository,
@@ -60,6 +63,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         {
             _repository = repository;
             _attendeeRepository = attendeeRepository;
+            _exhibitorRepository = exhibitorRepository;
             _bventRepository = bventRepository;
             _checkinPointRepository = checkinPointRepository;
             _checkinRecordRepository = checkinRecordRepository;
@@ -81,6 +85,11 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var bvent = await GetBventAsync(scanRecord.BventId);
             var bventId = bvent.IsMaster ? EventConstant.MergeBventId : scanRecord.BventId;
             var checkinPoint = await GetCheckinPointAsync(scanRecord.CheckinPointId);
+
+            if (checkinPoint.Type == CheckinPointTypes.Organization)
+            {
+                return await SearchOrganizationCheckinAsync(scanRecord, checkinPoint);
+            }
 
             var result = new SearchCheckinResult
             {
@@ -148,39 +157,18 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var bventId = bvent.IsMaster ? EventConstant.MergeBventId : mainBventId;
             var checkinPoint = await GetCheckinPointAsync(command.CheckinPointId);
 
+            if (!string.IsNullOrWhiteSpace(command.OrganizationId))
+            {
+                return await SingleOrganizationCheckinAsync(mainBventId, checkinPoint, command);
+            }
+
             var attendee = await _attendeeRepository.GetAttendeeByIdAsync(bventId, command.AttendeeId);
             if (attendee == null)
             {
                 throw new OnsiteClientDomainException("获取参会人信息失败");
             }
 
-            ScanRecord scanRecord = null;
-            if (!string.IsNullOrWhiteSpace(command.ScanRecordId))
-            {
-                scanRecord = await _scanRecordRepository.GetAsync(command.ScanRecordId);
-            }
-            if (scanRecord == null)
-            {
-                scanRecord = new ScanRecord
-                {
-                    BventId = mainBventId,
-                    CheckinPointId = command.CheckinPointId,
-                    Direction = command.Direction,
-                    InputType = command.InputType,
-                    FromType = "pc",
-                    DeviceId = command.DeviceId,
-                    DeviceName = command.DeviceName,
-                    ScanCode = attendee.CheckinCode,
-                    ScanTime = DateTime.Now,
-                    ClerkName = command.ClerkName,
-                    ClerkMobile = command.ClerkMobole,
-                    ClerkCompany = command.ClerkCompany,
-                    NeedUpload = true
-                };
-                scanRecord.Id = await _scanRecordRepository.InsertAsync(scanRecord);
-            }
-            scanRecord.CheckinName = command.CheckinName;
-            scanRecord.CheckinPhone = command.CheckinPhone;
+            var scanRecord = await GetOrCreateScanRecordAsync(mainBventId, command, attendee.CheckinCode);
 
             var result = await CheckinAttendeeAsync(bvent, bventId, checkinPoint, attendee, scanRecord);
             scanRecord.MatchStatus = result.MatchStatus;
@@ -291,6 +279,150 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             attendee.CheckinTime = attendee.CheckinTime ?? checkinTime;
 
             return (record.IsRepeat ? MatchStatus.Repeat : MatchStatus.Success, record);
+        }
+
+        /// <summary>
+        /// 组织签到点的查询签到：按签到码或联系人手机找到参展单位，找不到时按关键词搜索
+        /// </summary>
+        private async Task<SearchCheckinResult> SearchOrganizationCheckinAsync(ScanRecord scanRecord, CheckinPoint checkinPoint)
+        {
+            var exhibitors = await _exhibitorRepository.ScanCheckinAsync(scanRecord.BventId, scanRecord.ScanCode) ?? new List<Exhibitor>();
+            var result = new SearchCheckinResult
+            {
+                ScanRecord = scanRecord,
+                SearchResult = new List<Attendee>(),
+                CheckinMatchStatus = exhibitors.Count == 1 && !scanRecord.SearchOnly ? MatchStatus.Success : MatchStatus.FoundMultiple
+            };
+            if (!exhibitors.Any())
+            {
+                var page = await _exhibitorRepository.SearchExhibitorByKeywordsAsync(1, SearchReturnPageSize, scanRecord.BventId, scanRecord.ScanCode);
+                exhibitors = page?.List?.ToList() ?? new List<Exhibitor>();
+                result.CheckinMatchStatus = exhibitors.Any() ? MatchStatus.FoundMultiple : MatchStatus.NotFound;
+            }
+            result.SearchResultOfOrganization = exhibitors;
+
+            scanRecord.MatchStatus = result.CheckinMatchStatus;
+            if (string.IsNullOrWhiteSpace(scanRecord.Id))
+            {
+                scanRecord.NeedUpload = true;
+                scanRecord.Id = await _scanRecordRepository.InsertAsync(scanRecord);
+            }
+
+            if (result.CheckinMatchStatus == MatchStatus.Success)
+            {
+                var checkin = await CheckinOrganizationAsync(checkinPoint, exhibitors.First(), scanRecord);
+                result.CheckinMatchStatus = checkin.MatchStatus;
+                result.CheckinResult = checkin.CheckinRecord;
+                scanRecord.MatchStatus = checkin.MatchStatus;
+                await _scanRecordRepository.UpdateAsync(scanRecord);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 组织单独签到：在查询结果中选定参展单位后签到
+        /// </summary>
+        private async Task<CheckinResult> SingleOrganizationCheckinAsync(string mainBventId, CheckinPoint checkinPoint, SingleCheckinCommand command)
+        {
+            var exhibitor = await _exhibitorRepository.GetDetailByIdAsync(command.OrganizationId);
+            if (exhibitor == null)
+            {
+                throw new OnsiteClientDomainException("获取组织信息失败");
+            }
+
+            var scanRecord = await GetOrCreateScanRecordAsync(mainBventId, command, exhibitor.CheckinCode);
+            var result = await CheckinOrganizationAsync(checkinPoint, exhibitor, scanRecord);
+            scanRecord.MatchStatus = result.MatchStatus;
+            await _scanRecordRepository.UpdateAsync(scanRecord);
+
+            return new CheckinResult
+            {
+                ScanRecord = scanRecord,
+                Exhibitor = exhibitor,
+                CheckinRecord = result.CheckinRecord
+            };
+        }
+
+        /// <summary>
+        /// 参展单位签到：报名成功才可签到，已签到的记为重复；写入签到记录并修改单位签到状态
+        /// </summary>
+        private async Task<(string MatchStatus, CheckinRecord CheckinRecord)> CheckinOrganizationAsync(CheckinPoint checkinPoint, Exhibitor exhibitor,
+            ScanRecord scanRecord)
+        {
+            if (exhibitor.Status != RegStatus.Registered.Code)
+            {
+                return (MatchStatus.OrgNotRegistered, null);
+            }
+
+            var checkinTime = DateTime.Now;
+            var record = new CheckinRecord
+            {
+                BventId = scanRecord.BventId,
+                OrganizationId = exhibitor.Id,
+                AttendeeOrganizationTypeId = exhibitor.AttendeeOrganizationTypeId,
+                AttendeeTypeId = exhibitor.AttendeeTypeId,
+                CheckinObjectType = "Organization",
+                CheckinName = scanRecord.CheckinName,
+                CheckinPhone = scanRecord.CheckinPhone,
+                CheckinPointId = checkinPoint.Id,
+                CheckinPointType = checkinPoint.Type,
+                BindBventId = checkinPoint.BindBventId,
+                InputCode = scanRecord.ScanCode,
+                CheckinCode = exhibitor.CheckinCode,
+                Direction = string.IsNullOrWhiteSpace(scanRecord.Direction) ? CheckinDirections.In : scanRecord.Direction,
+                FromType = scanRecord.FromType,
+                InputType = scanRecord.InputType,
+                DeviceId = scanRecord.DeviceId,
+                DeviceName = scanRecord.DeviceName,
+                CheckinTime = checkinTime,
+                IsRepeat = exhibitor.CheckinStatus == CheckinStatus.SignedIn.Code,
+                ScanRecordId = scanRecord.Id,
+                ClerkName = scanRecord.ClerkName,
+                ClerkMobile = scanRecord.ClerkMobile,
+                ClerkCompany = scanRecord.ClerkCompany,
+                NeedUpload = true
+            };
+            record.Id = await _checkinRecordRepository.InsertAsync(record);
+            await _exhibitorRepository.ChangExhibitorCheckinStatusAsync(scanRecord.BventId, exhibitor.Id, CheckinStatus.SignedIn.Code, checkinTime,
+                scanRecord.CheckinName, scanRecord.CheckinPhone);
+            exhibitor.CheckinStatus = CheckinStatus.SignedIn.Code;
+
+            return (record.IsRepeat ? MatchStatus.Repeat : MatchStatus.Success, record);
+        }
+
+        /// <summary>
+        /// 单独签到所用的扫码记录：查询时已记下的，或为这次签到新建的
+        /// </summary>
+        private async Task<ScanRecord> GetOrCreateScanRecordAsync(string mainBventId, SingleCheckinCommand command, string scanCode)
+        {
+            ScanRecord scanRecord = null;
+            if (!string.IsNullOrWhiteSpace(command.ScanRecordId))
+            {
+                scanRecord = await _scanRecordRepository.GetAsync(command.ScanRecordId);
+            }
+            if (scanRecord == null)
+            {
+                scanRecord = new ScanRecord
+                {
+                    BventId = mainBventId,
+                    CheckinPointId = command.CheckinPointId,
+                    Direction = command.Direction,
+                    InputType = command.InputType,
+                    FromType = "pc",
+                    DeviceId = command.DeviceId,
+                    DeviceName = command.DeviceName,
+                    ScanCode = scanCode,
+                    ScanTime = DateTime.Now,
+                    ClerkName = command.ClerkName,
+                    ClerkMobile = command.ClerkMobole,
+                    ClerkCompany = command.ClerkCompany,
+                    NeedUpload = true
+                };
+                scanRecord.Id = await _scanRecordRepository.InsertAsync(scanRecord);
+            }
+            scanRecord.CheckinName = command.CheckinName;
+            scanRecord.CheckinPhone = command.CheckinPhone;
+            return scanRecord;
         }
 
         /// <summary>
@@ -803,9 +935,48 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             return statistics;
         }
 
+        /// <summary>
+        /// 各签到点的签到进度（本地签到记录）：应签、已签、未签人数，签到人次，组织签到点的应签与已签单位数
+        /// </summary>
         public async Task<List<CheckinPointCheckinStatistics>> GetCheckinPointCheckinProgressStatisticsAsync(string bventId)
         {
-            return await _bventStatisticsService.GetCheckinPointCheckinProgressStatisticsAsync(bventId, "");
+            var bvent = await GetBventAsync(bventId);
+            var points = await _checkinPointRepository.GetCheckinPointsAsync(bventId, "All") ?? new List<CheckinPoint>();
+            var result = new List<CheckinPointCheckinStatistics>();
+            foreach (var point in points)
+            {
+                var item = new CheckinPointCheckinStatistics
+                {
+                    BventId = bventId,
+                    BindBventId = point.BindBventId,
+                    CheckinPointId = point.Id,
+                    CheckinPointName = point.Name,
+                    CheckinPointType = point.Type,
+                    Status = point.Status
+                };
+                if (point.Type == CheckinPointTypes.Organization)
+                {
+                    item.ShouldCheckinOrganizationCount = await _exhibitorRepository.GetCanCheckinCount(bventId);
+                    item.CheckinOrganizationCount = await _checkinRecordRepository.GetAllOrganizationSignedCountAsync(point.Id);
+                }
+                else
+                {
+                    var rangeBventId = !string.IsNullOrWhiteSpace(point.BindBventId) ? point.BindBventId
+                        : bvent.IsMaster ? EventConstant.MergeBventId : bventId;
+                    var shouldIds = new HashSet<string>(await GetCanCheckInAttendeeIdsAsync(rangeBventId, bventId, null, point));
+                    var signedIds = await _checkinRecordRepository.GetAllSignedAttendeeIds(point.Id) ?? new List<string>();
+                    item.ShouldCheckinAttendeeCount = shouldIds.Count;
+                    item.CheckinAttendeeCount = signedIds.Count(shouldIds.Contains);
+                    item.NotCheckinAttendeeCount = shouldIds.Count - item.CheckinAttendeeCount;
+                    item.CheckinRecordCount = await _checkinRecordRepository.GetAllSignedCountAsync(point.Id);
+                    if (point.CheckDirection)
+                    {
+                        item.CheckOutAttendeeCount = await _checkinRecordRepository.GetTotalAttendeeCountOfAttendedOutAsync(bventId, point.Id);
+                    }
+                }
+                result.Add(item);
+            }
+            return result;
         }
 
         public async Task<OnsiteExhibitorStatistics> GetOnsiteExhibitorStatisticsAsync(string bventId, DateTime? timeFrom, DateTime? timeTo)
