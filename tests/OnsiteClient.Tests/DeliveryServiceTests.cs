@@ -34,14 +34,15 @@ namespace OnsiteClient.Tests
                 new BventStatisticsService(_records, _points, bvents, null));
         }
 
-        /// <summary>一个活动、一个只允许签到一次的报到点（或不限次数、检查进出方向的安检点）、一位报名成功的参会人</summary>
+        /// <summary>一个活动、一个只允许签到一次的报到点（或不限次数、检查进出方向的会场）、一位报名成功的参会人</summary>
         private async Task<(string BventId, CheckinPoint Point, Attendee Attendee)> ArrangeAsync(bool checkDirection = false)
         {
             var bventId = NewId();
             await new BventRepository().InsertAsync(new Bvent { Id = bventId });
             var point = new CheckinPoint
             {
-                Id = NewId(), BventId = bventId, Name = "报到处", Type = CheckinPointTypes.Register, Status = "Enable",
+                Id = NewId(), BventId = bventId, Name = checkDirection ? "会场" : "报到处", Status = "Enable",
+                Type = checkDirection ? CheckinPointTypes.Meeting : CheckinPointTypes.Register,
                 CheckinRangeType = CheckinRangeType.All, UseCheckinTimes = !checkDirection, CheckinTimes = 1, CheckDirection = checkDirection
             };
             await _points.InsertRangeAsync(new List<CheckinPoint> { point });

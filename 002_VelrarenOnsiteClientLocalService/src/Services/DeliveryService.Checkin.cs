@@ -226,6 +226,11 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 return (MatchStatus.ExceededTimes, null);
             }
 
+            //报到点：在任一报到点报到过即为重复报到
+            var isRepeat = checkinPoint.Type == CheckinPointTypes.Register
+                ? await _checkinRecordRepository.GetAttendeeRegisterCheckinTimesAsync(scanRecord.BventId, attendee.AttendeeId) > 0
+                : times > 0;
+
             var checkinTime = DateTime.Now;
             var record = new CheckinRecord
             {
@@ -249,7 +254,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 DeviceId = scanRecord.DeviceId,
                 DeviceName = scanRecord.DeviceName,
                 CheckinTime = checkinTime,
-                IsRepeat = times > 0,
+                IsRepeat = isRepeat,
                 ScanRecordId = scanRecord.Id,
                 ClerkName = scanRecord.ClerkName,
                 ClerkMobile = scanRecord.ClerkMobile,
