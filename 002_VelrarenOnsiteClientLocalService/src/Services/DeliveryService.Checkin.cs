@@ -133,6 +133,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 result.CheckinMatchStatus = checkin.MatchStatus;
                 result.CheckinResult = checkin.CheckinRecord;
                 scanRecord.MatchStatus = checkin.MatchStatus;
+                scanRecord.NeedUpload = true;
                 await _scanRecordRepository.UpdateAsync(scanRecord);
             }
 
@@ -145,6 +146,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         public async Task<SearchCheckinResult> SelfHelpSearchCheckinAsync(ScanRecord scanRecord)
         {
             scanRecord.SearchOnly = false;
+            scanRecord.IsSelfHelpCheckinScreen = true;
             return await SearchCheckinAsync(scanRecord);
         }
 
@@ -172,6 +174,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
             var result = await CheckinAttendeeAsync(bvent, bventId, checkinPoint, attendee, scanRecord);
             scanRecord.MatchStatus = result.MatchStatus;
+            scanRecord.NeedUpload = true;
             await _scanRecordRepository.UpdateAsync(scanRecord);
 
             return new CheckinResult
@@ -271,7 +274,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             }
             foreach (var id in bventIds)
             {
-                if (checkinPoint.Type == "Access")
+                if (checkinPoint.Type == CheckinPointTypes.Access)
                 {
                     await _attendeeRepository.ChangeAttendStatusAsync(scanRecord.BventId, id, attendee.AttendeeId, AttendStatus.Attended.Code);
                 }
@@ -280,8 +283,11 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                     await _attendeeRepository.ChangeAttendeeCheckinStatusAsync(scanRecord.BventId, id, attendee.AttendeeId, CheckinStatus.SignedIn.Code);
                 }
             }
-            attendee.CheckinStatus = CheckinStatus.SignedIn.Code;
-            attendee.CheckinTime = attendee.CheckinTime ?? checkinTime;
+            if (checkinPoint.Type != CheckinPointTypes.Access)
+            {
+                attendee.CheckinStatus = CheckinStatus.SignedIn.Code;
+                attendee.CheckinTime = attendee.CheckinTime ?? checkinTime;
+            }
 
             return (record.IsRepeat ? MatchStatus.Repeat : MatchStatus.Success, record);
         }
@@ -319,6 +325,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 result.CheckinMatchStatus = checkin.MatchStatus;
                 result.CheckinResult = checkin.CheckinRecord;
                 scanRecord.MatchStatus = checkin.MatchStatus;
+                scanRecord.NeedUpload = true;
                 await _scanRecordRepository.UpdateAsync(scanRecord);
             }
             return result;
@@ -338,6 +345,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var scanRecord = await GetOrCreateScanRecordAsync(mainBventId, command, exhibitor.CheckinCode);
             var result = await CheckinOrganizationAsync(checkinPoint, exhibitor, scanRecord);
             scanRecord.MatchStatus = result.MatchStatus;
+            scanRecord.NeedUpload = true;
             await _scanRecordRepository.UpdateAsync(scanRecord);
 
             return new CheckinResult
