@@ -6,6 +6,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
 using Velraren.OnsiteClient.LocalServicesCore.Services;
 using Velraren.OnsiteClient.Repository;
 using Xunit;
@@ -129,6 +130,24 @@ namespace OnsiteClient.Tests
             Assert.Equal(MatchStatus.Success, leave.CheckinMatchStatus);
             Assert.Equal(CheckinDirections.Out, leave.CheckinResult.Direction);
             Assert.Equal(MatchStatus.Repeat, (await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode))).CheckinMatchStatus);
+        }
+
+        [Fact]
+        public async Task Signed_and_unsigned_lists_and_point_progress_follow_the_check_in()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync();
+            var query = new CheckinPointAttendeeQuery { MainBventId = bventId, CheckinPointId = point.Id, PageNo = 1, PageSize = 20 };
+            Assert.Equal(attendee.AttendeeId, (await _service.GetSignedAttendeesAsync(query)).List.Single().AttendeeId);
+
+            await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode));
+
+            Assert.Empty((await _service.GetSignedAttendeesAsync(query)).List);
+            query.IsSignedIn = true;
+            var signed = (await _service.GetSignedAttendeesAsync(query)).List.Single();
+            Assert.Equal(attendee.AttendeeId, signed.AttendeeId);
+            Assert.NotNull(signed.FirstCheckinTime);
+            var progress = (await _service.GetCheckinPointCheckinProgressStatisticsAsync(bventId)).Single();
+            Assert.Equal(new[] { 1, 1, 0 }, new[] { progress.ShouldCheckinAttendeeCount, progress.CheckinAttendeeCount, (int)progress.NotCheckinAttendeeCount });
         }
     }
 }
