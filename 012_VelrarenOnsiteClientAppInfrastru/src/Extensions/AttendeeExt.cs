@@ -62,30 +62,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// <summary>
         /// 转换查询条件
         /// </summary>
-        public static AttendeeConditionGroup TransfCondition(List<BventField> bventFields, string fieldValue, string groupOperatorType = "OR", string operatorType = "EQ")
-            => ExhibitorExt.TransfCondition(bventFields, fieldValue, groupOperatorType, operatorType);
-    /// <summary>
-    /// 参会人扩展
-    /// </summary>
-        /// 转换查询条件：每个字段一个条件，组内以 groupOperatorType 连接
-        /// <param name="bventFields"></param>
-        /// <param name="fieldValue"></param>
-        /// <param name="groupOperatorType"></param>
-        /// <param name="operatorType"></param>
         public static AttendeeConditionGroup TransfCondition(this List<BventField> bventFields, string fieldValue, string groupOperatorType = "OR", string operatorType = "EQ")
-            if (bventFields == null || !bventFields.Any())
-                return null;
-            var conditions = bventFields.Select(field => new AttendeeFieldCondition
-                FieldName = field.FieldName,
-                FieldType = field.FieldType,
-                //RFID与邮箱按大写存储
-                FieldValue = field.FieldName == "RfidCode" || field.FieldName == "Email" ? fieldValue.ToUpper() : fieldValue,
-                Operator = operatorType
-            }).ToList();
-            return new AttendeeConditionGroup
-                GroupOperator = "AND",
-                Conditions = new List<AttendeeCondition>
-                    new AttendeeCondition { GroupOperator = groupOperatorType, FieldConditions = conditions }
-            };
+            => ExhibitorExt.TransfCondition(bventFields, fieldValue, groupOperatorType, operatorType);
     }
 }
