@@ -650,15 +650,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         }
 
         /// <summary>
-        /// 离线签到：只记下扫码内容，待联网后上传由服务端签到
+        /// 离线签到（界面只在开启离线扫码签到的签到点调用）：只记下扫码内容，待联网后上传由服务端签到
         /// </summary>
         public async Task<SearchCheckinResult> OffLineCheckInAsync(OffLineScanRecord record)
         {
-            var checkinPoint = await GetCheckinPointAsync(record.CheckinPointId);
-            if (!checkinPoint.UseOffLineCheckIn)
-            {
-                throw new OnsiteClientDomainException("签到点未开启离线签到");
-            }
             record.NeedUpload = true;
             await _offLineScanRecordRepository.InsertAsync(record);
             return new SearchCheckinResult
