@@ -1,5 +1,6 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
+using Constants = Velraren.OnsiteClient.AppInfrastructure.Constants;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;

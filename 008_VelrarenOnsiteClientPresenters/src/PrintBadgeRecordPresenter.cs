@@ -1,4 +1,5 @@
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Views;

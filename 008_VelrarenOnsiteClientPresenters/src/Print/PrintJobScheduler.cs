@@ -524,7 +524,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
                 {
                     new PrintAttendee(){Attendee=attendee,CertificateNo=certificateNo}
                 };
-                printer.PrintToPrinter(users,isDouble:false, certificateType:"");
+                printer.PrintToPrinter(users, false, "");
             });
         }
 
@@ -636,7 +636,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
                 }
 
             };
-            var success = await _attendeeModel.SaveModifyAsync(modifyLogs, addLog: false);
+            var success = await _attendeeModel.SaveModifyAsync(modifyLogs);
             if (success)
             {
                 Velraren.OnsiteClient.Infrastructure.EventDispatch.EventBus.Publish("AttendeeDataChanged", new AddOrUpdateSuccessedEventArgs(attendee));

@@ -172,7 +172,7 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
 
         public string RfidCode { get; set; }
 
-        public int PrintCount { get; set; }
+        public int? PrintCount { get; set; }
 
         public string RoomNumber { get; set; }
 
