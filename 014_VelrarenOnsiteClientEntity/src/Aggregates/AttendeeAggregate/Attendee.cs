@@ -261,6 +261,30 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
         #region 扩展字段(不在INSERT的列中)
 
         [Ignore]
+        public string AttendeeOrganizationTypeId { get; set; }
+
+        /// <summary>
+        /// 证件Id、证件状态(1、2 未制证, 3 已制证, 4 已领取)
+        /// </summary>
+        [Ignore]
+        public string CertificateId { get; set; }
+
+        [Ignore]
+        public string CertificateStatus { get; set; }
+
+        /// <summary>
+        /// 微信卡片二维码图片(打印时取得)
+        /// </summary>
+        [Ignore]
+        public string WeixinCardQrImage { get; set; }
+
+        /// <summary>
+        /// 报名的各会议(BventId、Status)
+        /// </summary>
+        [Ignore]
+        public List<SimpleAttendee> BventList { get; set; }
+
+        [Ignore]
         public string StringField1 { get; set; }
 
         [Ignore]

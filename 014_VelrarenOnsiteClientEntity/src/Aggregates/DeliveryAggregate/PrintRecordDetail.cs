@@ -25,6 +25,12 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate
 
         public bool IsAutoReciveCertificate { get; set; }
 
+        [Ignore]
+        public string ReciveName { get; set; }
+
+        [Ignore]
+        public string RecivePhone { get; set; }
+
         public string CheckinCode { get; set; }
 
         public DateTime? PreparationTime { get; set; }
