@@ -44,6 +44,49 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
         /// </summary>
         public string PrintMode { get; set; }
 
+        /// <summary>
+        /// 打印模板Id、模板方式(Fixed、Attendees...)
+        /// </summary>
+        public string PrintTemplateId { get; set; }
+
+        public string PrintTemplateType { get; set; }
+
+        /// <summary>
+        /// 位置
+        /// </summary>
+        public string Location { get; set; }
+
+        public bool RequirePersonalInfo { get; set; }
+
+        public bool CanViewAttendeeInfo { get; set; }
+
+        public bool CanAddAttendee { get; set; }
+
+        /// <summary>
+        /// 批量签到(只查询)
+        /// </summary>
+        public bool UseBatchCheckin { get; set; }
+
+        /// <summary>
+        /// 物品发放方式(DeliveryType)
+        /// </summary>
+        public string DeliveryMode { get; set; }
+
+        /// <summary>
+        /// 展商签到/领证时需填写的信息
+        /// </summary>
+        public bool IsNeededCheckinInfo { get; set; }
+
+        public bool IsNeededCheckinName { get; set; }
+
+        public bool IsNeededCheckinPhone { get; set; }
+
+        public bool IsNeededReceiveInfo { get; set; }
+
+        public bool IsNeededReceiveMobile { get; set; }
+
+        public bool IsNeededReceiveName { get; set; }
+
         public string LeftCheckinDisplay { get; set; }
 
         public string RightCheckinDisplay { get; set; }
