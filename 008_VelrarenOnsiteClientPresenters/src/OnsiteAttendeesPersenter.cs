@@ -1,4 +1,5 @@
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.Entity;
