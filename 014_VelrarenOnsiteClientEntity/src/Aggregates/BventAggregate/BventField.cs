@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Velraren.OnsiteClient.Entity.Attributes;
+
 namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 {
     /// <summary>
@@ -48,5 +51,35 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         public string Options { get; set; }
 
         public OpenFuncVerify OpenFunctionalVerification { get; set; }
+
+        /// <summary>
+        /// 分组名、占位提示、最大长度
+        /// </summary>
+        public string GroupName { get; set; }
+
+        public string PlaceHolder { get; set; }
+
+        public int? MaxLength { get; set; }
+
+        /// <summary>
+        /// 功能校验标签、组合校验标签、文件扩展名(各为JSON)
+        /// </summary>
+        public string OpenFunctionalVerificationTagsStr { get; set; }
+
+        public string VerifyCombinatorialTagsStr { get; set; }
+
+        public string FileExtensionsDataStr { get; set; }
+
+        /// <summary>
+        /// 查询/显示用: 字段分组、选项字典、不可编辑(不存储)
+        /// </summary>
+        [Ignore]
+        public string FieldGroup { get; set; }
+
+        [Ignore]
+        public Dictionary<string, string> DicOptions { get; set; }
+
+        [Ignore]
+        public bool DisableEdit { get; set; }
     }
 }
