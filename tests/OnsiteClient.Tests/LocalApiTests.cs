@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.Entity.Aggregates.ExternalScreenAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
+using Velraren.OnsiteClient.LocalServices;
+using Velraren.OnsiteClient.Model;
+using Velraren.OnsiteClient.Model.WebApiClient;
+using Velraren.OnsiteClient.Repository;
+using WebApiClient;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    /// <summary>
+    /// The local Web API started on a free 127.0.0.1 port, called through the 006 models as the main app does
+    /// (WebApiLocalGlobalFilter sends the signed-in local user and the selected event in the headers).
+    /// </summary>
+    public class LocalApiTests : IClassFixture<LocalApiTests.LocalApi>
+    {
+        private static string NewId() => Guid.NewGuid().ToString("N");
+
+        public class LocalApi
+        {
+            public Uri Host { get; }
+
+            public LocalApi()
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                Host = new Uri($"http://127.0.0.1:{port}/");
+                LocalApiHost.Start(Host.ToString());
+
+                var user = new LoginUser { Id = NewId(), UserId = NewId(), UserName = "tester", TokenExpiresTime = DateTime.Now.AddDays(1) };
+                new LoginUserRepository().InsertAsync(user).Wait();
+                ClientRuntimes.LoadCurrentSettings();
+                ClientRuntimes.Settings.ClientToken = user.Id;
+
+                // 只注册这里用到的接口（其他测试类给设备接口注册了各自的地址）
+                foreach (var type in new[] { typeof(IExtScreenTemplateClientApi) })
+                {
+                    HttpApi.Register(type.FullName, type).ConfigureHttpApiConfig(c =>
+                    {
+                        c.GlobalFilters.Add(new WebApiLocalGlobalFilter());
+                        c.HttpHost = Host;
+                        c.FormatOptions.UseCamelCase = false;
+                        c.FormatOptions.DateTimeFormat = "yyyy'-'MM'-'dd'T'HH':'mm':'ss.FFFFFFFK";
+                    });
+                }
+            }
+        }
+
+        private readonly LocalApi _api;
+
+        public LocalApiTests(LocalApi api)
+        {
+            _api = api;
+        }
+
+        [Fact]
+        public async Task Request_without_the_client_credentials_is_refused()
+        {
+            using (var client = new HttpClient())
+            {
+                var response = await client.GetAsync(new Uri(_api.Host, "/api/screen/GetDiffExternalScreenCount?bventId=x&lastUpdateTime="));
+                Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+                Assert.StartsWith("Basic", response.Headers.WwwAuthenticate.Single().ToString());
+            }
+        }
+
+        [Fact]
+        public async Task Screen_templates_of_an_event_are_listed_without_a_screen_type_and_one_is_fetched_by_id()
+        {
+            var bventId = NewId();
+            var templateId = NewId();
+            var template = new ScreenStyleTemplate { Id = templateId, BventId = bventId, Name = "欢迎屏", ScreenType = ScreenTypes.GeneralCheckin, Width = 1920, Height = 1080,
+                CheckinSetting = new ScreenCheckinSetting { Id = NewId(), ScreenTemplateId = templateId } };
+            await new ExternalScreenRepository().BatchSaveAsync(new List<ScreenStyleTemplate> { template });
+            var model = new ExtScreenTemplateModel();
+
+            var listed = await model.GetScreenStyleTemplatesAsync(bventId);
+            Assert.Equal(new[] { templateId }, listed.Select(t => t.Id));
+
+            var fetched = await model.GetScreenTemplateAsync(templateId);
+            Assert.Equal("欢迎屏", fetched.Name);
+        }
+    }
+}
