@@ -6,6 +6,10 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExternalScreenAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.LocalServices;
@@ -44,7 +48,7 @@ namespace OnsiteClient.Tests
                 ClientRuntimes.Settings.ClientToken = user.Id;
 
                 // 只注册这里用到的接口（其他测试类给设备接口注册了各自的地址）
-                foreach (var type in new[] { typeof(IExtScreenTemplateClientApi) })
+                foreach (var type in new[] { typeof(IExtScreenTemplateClientApi), typeof(IDeliveryClientApi) })
                 {
                     HttpApi.Register(type.FullName, type).ConfigureHttpApiConfig(c =>
                     {
@@ -90,6 +94,44 @@ namespace OnsiteClient.Tests
 
             var fetched = await model.GetScreenTemplateAsync(templateId);
             Assert.Equal("欢迎屏", fetched.Name);
+        }
+
+        [Fact]
+        public async Task Search_only_scan_then_SingleCheckin_through_DeliveryModel_checks_in_at_the_selected_event()
+        {
+            var bventId = NewId();
+            await new BventRepository().InsertAsync(new Bvent { Id = bventId });
+            var point = new CheckinPoint
+            {
+                Id = NewId(), BventId = bventId, Name = "报到处", Type = CheckinPointTypes.Register, Status = "Enable", CheckinRangeType = CheckinRangeType.All
+            };
+            await new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point });
+            var attendee = new Attendee
+            {
+                Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, FullName = "李四",
+                Status = RegStatus.Registered.Code, CheckinStatus = CheckinStatus.UnSignedIn.Code, CheckinCode = "7" + DateTime.Now.Ticks.ToString().Substring(6)
+            };
+            var attendees = new AttendeeRepository();
+            await attendees.BatchSaveAttendeeAsync(bventId, new List<Attendee> { attendee }, false);
+            ClientRuntimes.Settings.SelectedBventId = bventId;
+            var model = new DeliveryModel();
+
+            var found = await model.SearchCheckinAsync(new ScanRecord
+            {
+                BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
+                DeviceId = "test", DeviceName = "test", ScanCode = attendee.CheckinCode, ScanTime = DateTime.Now, SearchOnly = true
+            });
+            Assert.Equal(attendee.AttendeeId, found.SearchResult.Single().AttendeeId);
+
+            var result = await model.SingleCheckinAsync(new SingleCheckinCommand
+            {
+                CheckinPointId = point.Id, AttendeeId = attendee.AttendeeId, ScanRecordId = found.ScanRecord.Id, Direction = CheckinDirections.In, InputType = "搜索"
+            });
+
+            Assert.Equal(MatchStatus.Success, result.ScanRecord.MatchStatus);
+            var stored = await new CheckinRecordRepository(attendees, null, new CheckinPointRepository()).GetAsync(result.CheckinRecord.Id);
+            Assert.Equal(attendee.AttendeeId, stored.AttendeeId);
+            Assert.Equal(found.ScanRecord.Id, stored.ScanRecordId);
         }
     }
 }
