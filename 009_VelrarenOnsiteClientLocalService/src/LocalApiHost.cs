@@ -15,6 +15,7 @@ namespace Velraren.OnsiteClient.LocalServices
     /// </summary>
     public static class LocalApiHost
     {
+        // 主程序存活期间一直提供服务
         private static IDisposable _webApp;
 
         public static void Start(string uri)
@@ -28,12 +29,6 @@ namespace Velraren.OnsiteClient.LocalServices
                 config.DependencyResolver = new AutofacDependencyResolver(container);
                 app.UseWebApi(config);
             });
-        }
-
-        public static void Stop()
-        {
-            _webApp?.Dispose();
-            _webApp = null;
         }
 
         private static IContainer BuildContainer()
