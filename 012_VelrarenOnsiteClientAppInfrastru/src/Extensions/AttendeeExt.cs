@@ -9,6 +9,9 @@ using System.Reflection;
 
 namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
 {
+    /// <summary>
+    /// 参会人扩展
+    /// </summary>
     public static class AttendeeExt
     {
         /// <summary>
@@ -84,7 +87,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         }
 
         /// <summary>
-        /// 转换查询条件
+        /// 转换查询条件：每个字段一个条件，组内以 groupOperatorType 连接
         /// </summary>
         public static AttendeeConditionGroup TransfCondition(this List<BventField> bventFields, string fieldValue, string groupOperatorType = "OR", string operatorType = "EQ")
             => ExhibitorExt.TransfCondition(bventFields, fieldValue, groupOperatorType, operatorType);
