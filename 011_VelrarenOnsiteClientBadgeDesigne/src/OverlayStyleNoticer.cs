@@ -8,7 +8,9 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         //局部覆盖
         Part = 2,
         //全量覆盖
-        Full = 3
+        Full = 3,
+        //警示
+        Warning = 4
     }
 
     /// <summary>

@@ -174,7 +174,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// Re-raises the overlay's action with this cell as sender and passes the original event
         /// data through.
         /// </summary>
-        private void _ucTableCellOperateLayer_DeleteClick(object sender, EventArgs e)
+        private void _ucTableCellOperateLayer_DeleteClick(object sender, System.EventArgs e)
         {
             if (this.Deleting != null)
             {
@@ -182,7 +182,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void _ucTableCellOperateLayer_EditClick(object sender, EventArgs e)
+        private void _ucTableCellOperateLayer_EditClick(object sender, System.EventArgs e)
         {
             if (this.Editing != null)
             {
@@ -190,7 +190,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void UcCardStyleTableCell_Disposed(object sender, EventArgs e)
+        private void UcCardStyleTableCell_Disposed(object sender, System.EventArgs e)
         {
             Application.RemoveMessageFilter(this);
         }
@@ -199,7 +199,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// Selection only moves from false to true here, so clicking a selected cell keeps it
         /// selected but still raises Click.
         /// </summary>
-        private void picThumb_Click(object sender, EventArgs e)
+        private void picThumb_Click(object sender, System.EventArgs e)
         {
             if (!_supportEdit && !this.Selected)
             {

@@ -230,7 +230,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 }
         }
 
-        private void switchButtonOpenDuplexPrint_SwitchStateChanged(object sender, EventArgs e)
+        private void switchButtonOpenDuplexPrint_SwitchStateChanged(object sender, System.EventArgs e)
         {
             panelChangeCanvas.Visible = switchButtonOpenDuplexPrint.Opened;
             btnChangeToFrontCanvas.IsSelected = true;
@@ -412,7 +412,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
 
         #region event
 
-        private void picUploadBackgroundImage_Click(object sender, EventArgs e)
+        private void picUploadBackgroundImage_Click(object sender, System.EventArgs e)
         {
             if (_activedCanvas != null)
             {
@@ -489,7 +489,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         }
 
 
-        private void panelUploadBackgroundImage_SizeChanged(object sender, EventArgs e)
+        private void panelUploadBackgroundImage_SizeChanged(object sender, System.EventArgs e)
         {
             if (panelUploadBackgroundImage.Width > 0 && lblUploadBackgroundImage.Visible)
             {
@@ -498,7 +498,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void ucImagePreviewEditLayer_ViewImageStateChanged(object sender, EventArgs e)
+        private void ucImagePreviewEditLayer_ViewImageStateChanged(object sender, System.EventArgs e)
         {
             if (_activedCanvas != null)
             {
@@ -507,7 +507,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void ucImagePreviewEditLayer_Deleting(object sender, EventArgs e)
+        private void ucImagePreviewEditLayer_Deleting(object sender, System.EventArgs e)
         {
             if (_activedCanvas != null)
             {
@@ -519,7 +519,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void btnAddField_Click(object sender, EventArgs e)
+        private void btnAddField_Click(object sender, System.EventArgs e)
         {
             if (_activedCanvas != null && sender != null)
             {

@@ -11,7 +11,7 @@ using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Drawing;
-using Velraren.OnsiteClient.AppInfrastructure.BadgeTemplateCoverGenerator;
+using static Velraren.OnsiteClient.AppInfrastructure.BadgeTemplateCoverGenerator;
 
 namespace Velraren.OnsiteClient.BadgeDesigner
 {
@@ -39,7 +39,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 顺时针旋转90度
         /// </summary>
-        private void btnClockwise90_Click(object sender, EventArgs e)
+        private void btnClockwise90_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleRotateLayer())
             {
@@ -53,7 +53,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 逆时针旋转90度
         /// </summary>
-        private void btnAntiClockwise90_Click(object sender, EventArgs e)
+        private void btnAntiClockwise90_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleRotateLayer())
             {
@@ -93,7 +93,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 更改字体
         /// </summary>
-        private void cbFont_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbFont_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer() && cbFont.SelectedItem != null)
             {
@@ -119,7 +119,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 更改二维码字段名称
         /// </summary>
-        private void cbQrCodeFieldName_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbQrCodeFieldName_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedQrCodeLayer() && cbQrCodeFieldName.SelectedValue != null)
             {
@@ -133,7 +133,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 字体大小
         /// </summary>
-        private void ntbFontSize_TextChanged(object sender, EventArgs e)
+        private void ntbFontSize_TextChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer() && ntbFontSize.Value > 0)
             {
@@ -148,7 +148,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 字体颜色
         /// </summary>
-        private void btnFontColor_Click(object sender, EventArgs e)
+        private void btnFontColor_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -169,7 +169,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 字体加粗
         /// </summary>
-        private void btnFontBold_Click(object sender, EventArgs e)
+        private void btnFontBold_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -215,7 +215,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 字体斜体
         /// </summary>
-        private void btnFontItalic_Click(object sender, EventArgs e)
+        private void btnFontItalic_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -260,7 +260,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 字体下划线
         /// </summary>
-        private void btnFontUnderLine_Click(object sender, EventArgs e)
+        private void btnFontUnderLine_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -305,7 +305,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 自适应宽度
         /// </summary>
-        private void switchButtonFontAutoSize_SwitchStateChanged(object sender, EventArgs e)
+        private void switchButtonFontAutoSize_SwitchStateChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -318,7 +318,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 是否扩展二维码跳转链接
         /// </summary>
-        private void txtExtendUrl_TextChanged(object sender, EventArgs e)
+        private void txtExtendUrl_TextChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedQrCodeLayer())
             {
@@ -330,7 +330,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 是否扩展二维码跳转链接
         /// </summary>
-        private void switchButtonEnableExtendUrl_SwitchStateChanged(object sender, EventArgs e)
+        private void switchButtonEnableExtendUrl_SwitchStateChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedQrCodeLayer())
             {
@@ -342,7 +342,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本水平居左
         /// </summary>
-        private void btnTextAlignLeft_Click(object sender, EventArgs e)
+        private void btnTextAlignLeft_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -355,7 +355,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本水平垂直居中
         /// </summary>
-        private void btnTextAlignCenter_Click(object sender, EventArgs e)
+        private void btnTextAlignCenter_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -368,7 +368,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本水平居右
         /// </summary>
-        private void btnTextAlignRight_Click(object sender, EventArgs e)
+        private void btnTextAlignRight_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -381,7 +381,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本左上角对位
         /// </summary>
-        private void btnTextAlignLeftTop_Click(object sender, EventArgs e)
+        private void btnTextAlignLeftTop_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -394,7 +394,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本右下角对位
         /// </summary>
-        private void btnTextAlignRightBottom_Click(object sender, EventArgs e)
+        private void btnTextAlignRightBottom_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -407,7 +407,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本左下角对位
         /// </summary>
-        private void btnTextAlignBottomLeft_Click(object sender, EventArgs e)
+        private void btnTextAlignBottomLeft_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -420,7 +420,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本右上角对位
         /// </summary>
-        private void btnTextAlignTopRight_Click(object sender, EventArgs e)
+        private void btnTextAlignTopRight_Click(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -433,7 +433,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 文本设置
         /// </summary>
-        private void tbCustomeText_TextChanged(object sender, EventArgs e)
+        private void tbCustomeText_TextChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer())
             {
@@ -457,7 +457,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// X左边距
         /// </summary>
-        private void tbX_TextChanged(object sender, EventArgs e)
+        private void tbX_TextChanged(object sender, System.EventArgs e)
         {
             double inputValue;
             if (IsSelectSingleLayer()
@@ -476,7 +476,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// Y上边距
         /// </summary>
-        private void tbY_TextChanged(object sender, EventArgs e)
+        private void tbY_TextChanged(object sender, System.EventArgs e)
         {
             double inputValue;
             if (IsSelectSingleLayer()
@@ -496,7 +496,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 宽度
         /// </summary>
-        private void tbWidth_TextChanged(object sender, EventArgs e)
+        private void tbWidth_TextChanged(object sender, System.EventArgs e)
         {
             double inputValue;
             if (IsSelectSingleLayer()
@@ -515,7 +515,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 高度
         /// </summary>
-        private void tbHeight_TextChanged(object sender, EventArgs e)
+        private void tbHeight_TextChanged(object sender, System.EventArgs e)
         {
             double inputValue;
             if (IsSelectSingleLayer()
@@ -547,7 +547,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 顶部对齐
         /// </summary>
-        private void btnAlignTop_Click(object sender, EventArgs e)
+        private void btnAlignTop_Click(object sender, System.EventArgs e)
         {
             if (IsSelectAnyLayer())
             {
@@ -573,7 +573,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 纵向居中
         /// </summary>
-        private void btnAlignHorizontalCenter_Click(object sender, EventArgs e)
+        private void btnAlignHorizontalCenter_Click(object sender, System.EventArgs e)
         {
             if (IsSelectAnyLayer())
             {
@@ -602,7 +602,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 底部对齐
         /// </summary>
-        private void btnAlignBottom_Click(object sender, EventArgs e)
+        private void btnAlignBottom_Click(object sender, System.EventArgs e)
         {
             if (IsSelectAnyLayer())
             {
@@ -630,7 +630,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 左对齐
         /// </summary>
-        private void btnAlignLeft_Click(object sender, EventArgs e)
+        private void btnAlignLeft_Click(object sender, System.EventArgs e)
         {
             if (IsSelectAnyLayer())
             {
@@ -656,7 +656,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 横向居中
         /// </summary>
-        private void btnAlignVCenter_Click(object sender, EventArgs e)
+        private void btnAlignVCenter_Click(object sender, System.EventArgs e)
         {
             if (IsSelectAnyLayer())
             {
@@ -687,7 +687,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 右对齐
         /// </summary>
-        private void btnAlignRight_Click(object sender, EventArgs e)
+        private void btnAlignRight_Click(object sender, System.EventArgs e)
         {
             if (IsSelectAnyLayer())
             {
@@ -768,7 +768,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void tbCanvasWidth_TextChanged(object sender, EventArgs e)
+        private void tbCanvasWidth_TextChanged(object sender, System.EventArgs e)
         {
             int inputValue;
             if (_activedCanvas != null
@@ -788,7 +788,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void tbCanvasHeight_TextChanged(object sender, EventArgs e)
+        private void tbCanvasHeight_TextChanged(object sender, System.EventArgs e)
         {
             int inputValue;
             if (_activedCanvas != null
@@ -811,7 +811,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 丢失焦点时，确保画布尺寸输入合法
         /// </summary>
-        private void tbCanvasWidth_LostFocus(object sender, EventArgs e)
+        private void tbCanvasWidth_LostFocus(object sender, System.EventArgs e)
         {
             var tempValue = 0.0;
             if (string.IsNullOrEmpty(this.tbCanvasWidth.Text.Trim())
@@ -825,7 +825,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// <summary>
         /// 丢失焦点时，确保画布尺寸输入合法
         /// </summary>
-        private void tbCanvasHeight_LostFocus(object sender, EventArgs e)
+        private void tbCanvasHeight_LostFocus(object sender, System.EventArgs e)
         {
             var tempValue = 0.0;
             if (string.IsNullOrEmpty(this.tbCanvasHeight.Text.Trim())
@@ -839,13 +839,13 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         #endregion
 
         #region 水平均分
-        private void btnHAverage_Click(object sender, EventArgs e)
+        private void btnHAverage_Click(object sender, System.EventArgs e)
         {
         }
         #endregion
 
         #region 竖直均分
-        private void btnVAverage_Click(object sender, EventArgs e)
+        private void btnVAverage_Click(object sender, System.EventArgs e)
         {
         } 
         #endregion
@@ -865,7 +865,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void panelSystemDesigns_Click(object sender, EventArgs e)
+        private void panelSystemDesigns_Click(object sender, System.EventArgs e)
         {
             panelSystemDesigns.Focus();
         }

@@ -9,7 +9,7 @@
  * property tab control aligned with the canvas container.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.BadgeTemplateCoverGenerator;
+using static Velraren.OnsiteClient.AppInfrastructure.BadgeTemplateCoverGenerator;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.BadgeDesigner.EventArgs;
 using Velraren.OnsiteClient.BadgeDesigner.Layers;

@@ -2149,7 +2149,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             this.topScaleRuler.ReferLinePaddingHeight = 0;
             this.topScaleRuler.RulerOrientation = System.Windows.Forms.Orientation.Horizontal;
             this.topScaleRuler.ScaleFont = new System.Drawing.Font("宋体", 9F);
-            this.topScaleRuler.ScaleTextAlignment = Velraren.OnsiteClient.AppInfrastructure.Enums.ScaleTextAlignment.Right;
+            this.topScaleRuler.ScaleTextAlignment = Velraren.OnsiteClient.BadgeDesigner.ScaleTextAlignment.Right;
             this.topScaleRuler.ScaleTextPaddingHeight = 10;
             this.topScaleRuler.ShowMousePosition = true;
             this.topScaleRuler.Size = new System.Drawing.Size(1260, 30);
@@ -2197,7 +2197,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             this.leftScaleRuler.ReferLinePaddingHeight = 0;
             this.leftScaleRuler.RulerOrientation = System.Windows.Forms.Orientation.Vertical;
             this.leftScaleRuler.ScaleFont = new System.Drawing.Font("宋体", 9F);
-            this.leftScaleRuler.ScaleTextAlignment = Velraren.OnsiteClient.AppInfrastructure.Enums.ScaleTextAlignment.Left;
+            this.leftScaleRuler.ScaleTextAlignment = Velraren.OnsiteClient.BadgeDesigner.ScaleTextAlignment.Left;
             this.leftScaleRuler.ScaleTextPaddingHeight = 10;
             this.leftScaleRuler.ShowMousePosition = true;
             this.leftScaleRuler.Size = new System.Drawing.Size(30, 820);

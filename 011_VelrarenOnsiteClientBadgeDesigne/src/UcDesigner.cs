@@ -1,6 +1,5 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.BventImages;
-using Velraren.OnsiteClient.AppInfrastructure.Client;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
@@ -208,7 +207,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             }
         }
 
-        private void NtbMinFontSize_TextChanged(object sender, EventArgs e)
+        private void NtbMinFontSize_TextChanged(object sender, System.EventArgs e)
         {
             if (IsSelectedSingleTextLayer() && ntbMinFontSize.Value > 0)
             {

@@ -588,7 +588,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		/// </summary>
 		/// <param name="px"></param>
 		/// <returns></returns>
-		public static double PixelToMillimeters(int px)
+		public static double PixelToMillimeters(this int px)
 		{
 			var dpi = GetLogPiex();
 			var mm = px * 25.4 / dpi; //毫米数=像素*25.4/dpi
