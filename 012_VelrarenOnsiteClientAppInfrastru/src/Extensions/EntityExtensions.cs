@@ -5,14 +5,6 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
 {
     public static class EntityExtensions
     {
-        /// <summary>
-        /// 实体字段的显示名称：资源键为 实体类型名_字段名，没有时为字段名
-        /// </summary>
-        public static string GetEntityDisplayName<T>(this string fieldName)
-        {
-            return Resource.ResourceVisitor.GetString(typeof(T).Name + "_" + fieldName, fieldName);
-        }
-
         public static string GetEntityStringValue(string fieldName, Dictionary<string, string> attendeeKeyWithValue)
         {
             var v = "";
