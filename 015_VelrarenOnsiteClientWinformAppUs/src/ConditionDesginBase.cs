@@ -1,6 +1,5 @@
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
-using Velraren.OnsiteClient.Entity.Validation;
 using Velraren.OnsiteClient.WinformApp.UserControls.Handlers;
 using System;
 using System.Drawing;

@@ -9,7 +9,6 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
-using Velraren.OnsiteClient.Entity.Enums;
 using System;
 using System.Collections.Generic;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;

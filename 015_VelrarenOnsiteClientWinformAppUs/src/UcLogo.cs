@@ -13,7 +13,6 @@ using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.BaseControls;
-using Velraren.OnsiteClient.Infrastructure.Settings;
 using Velraren.OnsiteClient.Views;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls

@@ -14,12 +14,10 @@ using Velraren.OnsiteClient.BaseControls;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Velraren.OnsiteClient.AppInfrastructure.ThreadDispatcher;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Entity;
-using Velraren.OnsiteClient.WinformApp.Core.Api;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
 {

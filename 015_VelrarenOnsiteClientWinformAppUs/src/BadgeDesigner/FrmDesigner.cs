@@ -26,7 +26,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.LocalServices;
-using Velraren.OnsiteClient.WinformApp.Extensions;
 using Velraren.OnsiteClient.WinformApp.Properties;
 using Newtonsoft.Json.Linq;
 

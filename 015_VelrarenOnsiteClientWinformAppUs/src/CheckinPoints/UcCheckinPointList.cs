@@ -17,12 +17,10 @@ using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
-using Velraren.OnsiteClient.Entity.Enum;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;
-using Velraren.OnsiteClient.WinformApp.Helper;
 using Velraren.OnsiteClient.WinformApp.Properties;
 using System;
 using System.Collections.Generic;
@@ -31,9 +29,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Velraren.OnsiteClient.AppInfrastructure.Const;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
-using Velraren.OnsiteClient.Entity.Aggregates.ClerkAggregate;
 using Velraren.OnsiteClient.WinformApp.UserControls.Delivery;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints

@@ -16,20 +16,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
-    using Velraren.OnsiteClient.Entity.Aggregates.ConfigAggregate;
     using Velraren.OnsiteClient.Infrastructure.Extensions;
     using Velraren.OnsiteClient.Presenters;
-    using Velraren.OnsiteClient.Presenters.AttendeeSign;
     using Velraren.OnsiteClient.Presenters.ExternalDevice;
-    using Velraren.OnsiteClient.Repository.Entity.ConfigRepository;
-    using Velraren.OnsiteClient.Repository.Repository;
     using Velraren.OnsiteClient.Views;
-    using Velraren.OnsiteClient.Repository.Entity.OnsiteRepository;
-    using Velraren.OnsiteClient.Model.Attendees.Query;
     using Velraren.OnsiteClient.AppInfrastructure.Resource;
     using Velraren.OnsiteClient.WinformApp.Properties;
-    using Velraren.OnsiteClient.Model.AttendeeStatistics;
-    using Velraren.OnsiteClient.Model.AttendeeQrUpdateSet;
     using Velraren.OnsiteClient.BaseControls;
     /// <summary>
     /// The frm bind rfid code.

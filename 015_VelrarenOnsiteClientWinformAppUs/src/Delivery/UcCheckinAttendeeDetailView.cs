@@ -24,7 +24,6 @@ using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;
 using Velraren.OnsiteClient.WinformApp.Properties;
-using Velraren.OnsiteClient.WinformApp.UserControls.Delivery.OfflinePay;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

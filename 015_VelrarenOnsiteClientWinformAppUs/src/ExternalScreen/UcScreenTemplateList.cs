@@ -18,7 +18,6 @@ using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints;
-using Velraren.OnsiteClient.WinformApp.Views;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,8 +3,6 @@
  * builds the title and close labels, and then places a detail panel for that task below them.
  * Clicking the close label sets a Cancel result, which ends the dialog.
  */
-using Velraren.OnsiteClient.AppInfrastructure.Helpers;
-using Velraren.OnsiteClient.AppInfrastructure.Objects;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity;
 using System;

@@ -16,8 +16,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
-using Velraren.OnsiteClient.WinformApp.UserControls.Records;
-using Velraren.OnsiteClient.WinformApp.UserControls.SearchAttendees;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Presenters;
-using Velraren.OnsiteClient.WinformApp.Controllers;
 using Velraren.OnsiteClient.WinformApp.UserControls.Attendees;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge

@@ -18,7 +18,6 @@ using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Presenters.Print.EventArgs;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;
-using Velraren.OnsiteClient.WinformApp.Util;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 {

@@ -9,14 +9,12 @@
  * update status indicators in the background.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.Components;
 using Velraren.OnsiteClient.AppInfrastructure.EventArgs;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
-using Velraren.OnsiteClient.BadgeDesigner.Models;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Cef;
 using Velraren.OnsiteClient.Entity.Aggregates;

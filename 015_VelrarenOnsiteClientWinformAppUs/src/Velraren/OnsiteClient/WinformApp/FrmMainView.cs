@@ -4,7 +4,6 @@
  * method here has an empty virtual body, so it does nothing unless a derived form overrides it.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.Helpers;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Infrastructure;

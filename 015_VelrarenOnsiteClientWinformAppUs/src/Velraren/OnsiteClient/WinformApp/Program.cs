@@ -5,12 +5,8 @@
  * main form. A later copy shows a notice and brings the running copy's window forward.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.CommonMessages;
-using Velraren.OnsiteClient.AppInfrastructure.Helpers;
-using Velraren.OnsiteClient.AppInfrastructure.Model;
 using Velraren.OnsiteClient.AppInfrastructure.Win32;
 using Velraren.OnsiteClient.Infrastructure;
-using Velraren.OnsiteClient.Infrastructure.AppHelper;
 using System;
 using System.IO;
 using System.Diagnostics;
