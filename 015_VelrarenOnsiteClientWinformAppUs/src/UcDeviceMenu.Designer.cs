@@ -29,11 +29,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         private void InitializeComponent()
         {
             this.flowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
-            this.ucMenuItemIdCardReader = new Velraren.OnsiteClient.WinformApp.UserControls.UcDeviceMenuItem();
-            this.ucMenuItemGate = new Velraren.OnsiteClient.WinformApp.UserControls.UcDeviceMenuItem();
-            this.ucMenuItemCamera = new Velraren.OnsiteClient.WinformApp.UserControls.UcDeviceMenuItem();
-            this.ucMenuItemPrinter = new Velraren.OnsiteClient.WinformApp.UserControls.UcDeviceMenuItem();
-            this.ucMenuItemRfid = new Velraren.OnsiteClient.WinformApp.UserControls.UcDeviceMenuItem();
+            this.ucMenuItemIdCardReader = new Velraren.OnsiteClient.WinformApp.UserControls.UcMenuItem();
+            this.ucMenuItemGate = new Velraren.OnsiteClient.WinformApp.UserControls.UcMenuItem();
+            this.ucMenuItemCamera = new Velraren.OnsiteClient.WinformApp.UserControls.UcMenuItem();
+            this.ucMenuItemPrinter = new Velraren.OnsiteClient.WinformApp.UserControls.UcMenuItem();
+            this.ucMenuItemRfid = new Velraren.OnsiteClient.WinformApp.UserControls.UcMenuItem();
             this.flowLayoutPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -193,10 +193,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         #endregion
 
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel;
-        private UcDeviceMenuItem ucMenuItemIdCardReader;
-        private UcDeviceMenuItem ucMenuItemGate;
-        private UcDeviceMenuItem ucMenuItemCamera;
-        private UcDeviceMenuItem ucMenuItemPrinter;
-        private UcDeviceMenuItem ucMenuItemRfid;
+        private UcMenuItem ucMenuItemIdCardReader;
+        private UcMenuItem ucMenuItemGate;
+        private UcMenuItem ucMenuItemCamera;
+        private UcMenuItem ucMenuItemPrinter;
+        private UcMenuItem ucMenuItemRfid;
     }
 }

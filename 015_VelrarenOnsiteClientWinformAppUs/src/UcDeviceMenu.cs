@@ -40,9 +40,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         {
             foreach (Control item in this.flowLayoutPanel.Controls)
             {
-                if (item is UcDeviceMenuItem)
+                if (item is UcMenuItem)
                 {
-                    UcDeviceMenuItem ucMenuItem = (UcDeviceMenuItem)item;
+                    UcMenuItem ucMenuItem = (UcMenuItem)item;
                     // Old panels are deselected and disposed before InitMenu swaps in new ones; a
                     // LinkControl that is not a UcBase is left undisposed.
                     ucMenuItem.IsSelected = false;
@@ -101,9 +101,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                 Title = ResourceVisitor.GetString("DeviceView_Menu_RfidReader", "RFID读卡器"),
             };
 
-            // Every child of flowLayoutPanel must be a UcDeviceMenuItem, because this loop casts
+            // Every child of flowLayoutPanel must be a UcMenuItem, because this loop casts
             // each one.
-            foreach (UcDeviceMenuItem item in this.flowLayoutPanel.Controls)
+            foreach (UcMenuItem item in this.flowLayoutPanel.Controls)
             {
                 // Removing before adding leaves exactly one subscription per entry, even after
                 // repeated InitMenu calls.
@@ -126,7 +126,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         {
             // Deselection notifications (e.Selected false) are ignored, so only the newly chosen
             // entry is reported.
-            if (e.Selected && sender is UcDeviceMenuItem ucMenuItem)
+            if (e.Selected && sender is UcMenuItem ucMenuItem)
             {
                 OnSelectedMenuChanged(new SelectedMenuChangedEventArgs(ucMenuItem));
             }

@@ -25,7 +25,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
     /// <summary>
     ///     顶级菜单项控件
     /// </summary>
-    public class UcDeviceMenuItem : UcBase, ISupportSelectControl, ISupportFoldControl, IMenuItemView
+    public class UcMenuItem : UcBase, ISupportSelectControl, ISupportFoldControl, IMenuItemView
     {
         /// <summary>
         ///     默认图片
@@ -59,7 +59,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
 
         private IContainer components;
 
-        public UcDeviceMenuItem()
+        public UcMenuItem()
         {
             // InitializeComponent assigns BackColor and Font through the overridden setters, so
             // Transparent and the bold 14px font become the recorded defaults. That bold font also
@@ -523,7 +523,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             this.lblMenuItem.MouseEnter += new System.EventHandler(this.LblMenuItem_MouseEnter);
             this.lblMenuItem.MouseLeave += new System.EventHandler(this.LblMenuItem_MouseLeave);
             // 
-            // UcDeviceMenuItem
+            // UcMenuItem
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.Color.Transparent;
@@ -532,7 +532,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             this.Cursor = System.Windows.Forms.Cursors.Hand;
             this.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
             this.Margin = new System.Windows.Forms.Padding(0);
-            this.Name = "UcDeviceMenuItem";
+            this.Name = "UcMenuItem";
             this.Size = new System.Drawing.Size(220, 40);
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).EndInit();
             this.ResumeLayout(false);
