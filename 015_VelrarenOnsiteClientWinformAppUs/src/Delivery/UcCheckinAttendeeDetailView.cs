@@ -33,6 +33,8 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.Entity.Aggregates;
+using BadgeAggregate = Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
+using CheckinPointAggregate = Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery

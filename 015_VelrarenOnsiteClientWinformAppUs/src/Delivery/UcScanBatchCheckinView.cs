@@ -32,7 +32,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         private readonly ScanBatchCheckinPersenter _persenter;
         public CheckInModes CheckInMode;
 
-        private UcCertificateReciveInfo _ucCertificateReciveInfo;
+        private UcBadgeCollectInfo _ucCertificateReciveInfo;
         private UcBadgeCollectInfo _ucBadgeCollectInfo;
 
         List<Attendee> ShowAttendees;
@@ -439,6 +439,20 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             var frmQuestionMessageBox = new FrmQuestionMessageBox()
             {
                 Message = string.Format(tipsMessage, allSelectedAttendeeCount, hasCertificateAttendeeCount),
+                Descrption = tipsMessageRemark,
+                OkButtonText = ResourceVisitor.GetString("System_Btn_Confirm", "确认领取"),
+            };
+            return frmQuestionMessageBox.ShowDialog() == DialogResult.OK;
+        }
+
+        public bool ShowCollectBadgeWarningOfNotPrinted(long allSelectedAttendeeCount, long notPrinted)
+        {
+            var tipsMessage = ResourceVisitor.GetString("BatchCollectBadges_Tips_NotPrinted", "您选择的{0}人中有{1}人尚未制证");
+            var tipsMessageRemark = ResourceVisitor.GetString("BatchCollectBadges_Tips_NotPrinted_Remark", "未制证的人员领取时需先打印证件");
+
+            var frmQuestionMessageBox = new FrmQuestionMessageBox()
+            {
+                Message = string.Format(tipsMessage, allSelectedAttendeeCount, notPrinted),
                 Descrption = tipsMessageRemark,
                 OkButtonText = ResourceVisitor.GetString("System_Btn_Confirm", "确认领取"),
             };
