@@ -95,6 +95,14 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             return UIHelper.MillimetersToPixel(mm, horizontal ? g.DpiX : g.DpiY);
         }
 
+        /// <summary>
+        /// 图层保存的文字对齐方式(ContentAlignment的整数值)
+        /// </summary>
+        public static ContentAlignment GetContentAlignment(this BadgePaperDetail layer)
+        {
+            return (ContentAlignment)layer.TextAlign;
+        }
+
         private static IEnumerable<BadgePaperDetail> GetLayers(BadgeTemplate design)
         {
             return (design.Papers ?? new List<BadgePaper>()).SelectMany(p => p.Layers ?? new List<BadgePaperDetail>());

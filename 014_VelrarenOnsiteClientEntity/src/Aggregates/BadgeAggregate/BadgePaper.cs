@@ -18,12 +18,12 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
         /// <summary>
         /// 宽(毫米)
         /// </summary>
-        public double Width { get; set; }
+        public decimal Width { get; set; }
 
         /// <summary>
         /// 高(毫米)
         /// </summary>
-        public double Height { get; set; }
+        public decimal Height { get; set; }
 
         public string BgImagePath { get; set; }
 
