@@ -6,6 +6,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
 using Velraren.OnsiteClient.LocalServicesCore.Services;
 using Velraren.OnsiteClient.Repository;
 using Xunit;
@@ -23,24 +24,26 @@ namespace OnsiteClient.Tests
         private readonly CheckinRecordRepository _records;
         private readonly DeliveryService _service;
 
+        // ExhibitorRepository does not compile yet (004 Compile Remove list): the organization paths get null
         public DeliveryServiceTests()
         {
             _records = new CheckinRecordRepository(_attendees, null, _points);
             var bvents = new BventRepository();
-            _service = new DeliveryService(new DeliveryRecordRepository(), _attendees, bvents, _points, _records,
+            _service = new DeliveryService(new DeliveryRecordRepository(), _attendees, null, bvents, _points, _records,
                 new ScanRecordRepository(), new ScanLogRepository(), new OffLineScanRecordRepository(), new OffLineScanRecordGroupRepository(),
                 new TemperatureMeasurementRecordRepository(_records, _attendees, _points),
-                new BventStatisticsService(_records, _points, bvents));
+                new BventStatisticsService(_records, _points, bvents, null));
         }
 
-        /// <summary>一个活动、一个只允许签到一次的报到点（或不限次数、检查进出方向的安检点）、一位报名成功的参会人</summary>
+        /// <summary>一个活动、一个只允许签到一次的报到点（或不限次数、检查进出方向的会场）、一位报名成功的参会人</summary>
         private async Task<(string BventId, CheckinPoint Point, Attendee Attendee)> ArrangeAsync(bool checkDirection = false)
         {
             var bventId = NewId();
             await new BventRepository().InsertAsync(new Bvent { Id = bventId });
             var point = new CheckinPoint
             {
-                Id = NewId(), BventId = bventId, Name = "报到处", Type = CheckinPointTypes.Register, Status = "Enable",
+                Id = NewId(), BventId = bventId, Name = checkDirection ? "会场" : "报到处", Status = "Enable",
+                Type = checkDirection ? CheckinPointTypes.Meeting : CheckinPointTypes.Register,
                 CheckinRangeType = CheckinRangeType.All, UseCheckinTimes = !checkDirection, CheckinTimes = 1, CheckDirection = checkDirection
             };
             await _points.InsertRangeAsync(new List<CheckinPoint> { point });
@@ -127,6 +130,24 @@ namespace OnsiteClient.Tests
             Assert.Equal(MatchStatus.Success, leave.CheckinMatchStatus);
             Assert.Equal(CheckinDirections.Out, leave.CheckinResult.Direction);
             Assert.Equal(MatchStatus.Repeat, (await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode))).CheckinMatchStatus);
+        }
+
+        [Fact]
+        public async Task Signed_and_unsigned_lists_and_point_progress_follow_the_check_in()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync();
+            var query = new CheckinPointAttendeeQuery { MainBventId = bventId, CheckinPointId = point.Id, PageNo = 1, PageSize = 20 };
+            Assert.Equal(attendee.AttendeeId, (await _service.GetSignedAttendeesAsync(query)).List.Single().AttendeeId);
+
+            await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode));
+
+            Assert.Empty((await _service.GetSignedAttendeesAsync(query)).List);
+            query.IsSignedIn = true;
+            var signed = (await _service.GetSignedAttendeesAsync(query)).List.Single();
+            Assert.Equal(attendee.AttendeeId, signed.AttendeeId);
+            Assert.NotNull(signed.FirstCheckinTime);
+            var progress = (await _service.GetCheckinPointCheckinProgressStatisticsAsync(bventId)).Single();
+            Assert.Equal(new[] { 1, 1, 0 }, new[] { progress.ShouldCheckinAttendeeCount, progress.CheckinAttendeeCount, (int)progress.NotCheckinAttendeeCount });
         }
     }
 }
