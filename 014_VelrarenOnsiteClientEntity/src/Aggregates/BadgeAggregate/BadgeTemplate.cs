@@ -35,6 +35,18 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
         public double CorrectPrintOffsetX { get; set; }
 
         /// <summary>
+        /// 是否启用双面打印
+        /// </summary>
+        public bool IsOpenDuplexPrint { get; set; }
+
+        /// <summary>
+        /// 来源模板(模板库)的Id与名称
+        /// </summary>
+        public string FromSystemDesignId { get; set; }
+
+        public string FromSystemDesignTitle { get; set; }
+
+        /// <summary>
         /// 封面图片
         /// </summary>
         public string CoverPath { get; set; }
