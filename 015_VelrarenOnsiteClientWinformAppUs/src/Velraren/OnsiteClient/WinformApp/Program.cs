@@ -7,7 +7,11 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Win32;
 using Velraren.OnsiteClient.Infrastructure;
+using Velraren.OnsiteClient.LocalServices;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.Presenters.Monitors;
 using System;
+using System.Configuration;
 using System.IO;
 using System.Diagnostics;
 using System.Reflection;
@@ -85,13 +89,17 @@ namespace Velraren.OnsiteClient.WinformApp
             Mutex instanceMutex = new Mutex(true, "BB9FBA53-5DDB-442B-9D22-48A31D36F29A", out createNew);
             if (createNew)
             {
+                RemoteApiFactory.Initialize(ClientRuntimes.IsOverseas());
+                LocalApiHost.Start(ConfigurationManager.AppSettings["LocalApiSiteUri"]);
                 //弹出登录窗口
                 FrmLogin frmLogin = new FrmLogin();
                 if (frmLogin.ShowDialog() == DialogResult.OK)
                 {
+                    RefreshTokenMonitor.Default.Start();
                     try
                     {
                         FrmMain frmMain = new FrmMain();
+                        ClientRuntimes.MainForm = frmMain;
                         // Carries the login dialog's IsCancelUpgrade flag into the main form
                         // before its message loop starts.
                         frmMain.IsDisableDectectNewVersion = frmLogin.IsCancelUpgrade;
