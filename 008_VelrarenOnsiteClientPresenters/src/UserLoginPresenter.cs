@@ -5,6 +5,7 @@ using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity.Aggregates.AppAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.Model;
