@@ -23,7 +23,7 @@ using System.Linq;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
 {
-    public class UcAccessRecordStatisticsView : UcSupportPagingBase, ICheckinPointCheckinProgressStatisticsView
+    public class UcAccessRecordStatisticsView : UcSupportPagingBase, ICheckinPointCheckinProgressStatisticsView, IBventStatisticsView
     {
         /// <summary>
         /// Pager placed in the bottom row of the main table, with this view as its CurrentView;
@@ -85,6 +85,27 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
         {
             get { return "Access"; }
         }
+
+        public BventStatistics DataContext { get; set; }
+
+        public string SearchAccessKeywords => SearchKeywords;
+
+        public DateTime? TimeFrom => null;
+
+        public DateTime? TimeTo => null;
+
+        public bool IsQueryAll => true;
+
+        /// <summary>
+        /// 活动总人数与已入场人数来自 presenter 给的 DataContext
+        /// </summary>
+        public void RenderView()
+        {
+            if (DataContext != null)
+            {
+                ShowBventCheckinProgress(DataContext.TotalAttendeeCount, DataContext.TotalAttendeeCountOfAttended);
+            }
+        }
         /// <summary>
         /// 构造方法
         /// </summary>
@@ -105,6 +126,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
             // Row 4 of the main table is the 64 px strip the designer leaves empty for this pager.
             this.tableLayoutPanelMain.Controls.Add(_ucPageMove, 0, 4);
             Title = "门禁统计";
+            _persenter = new CheckinPointCheckinStatisticsPersenter(this);
             this.lblAllCount.Tag = 0L;
             this.lblCheckinCount.Tag = 0L;
         }

@@ -48,21 +48,21 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
             {
                 MainContainer?.SetNavSubTitle($"{ResourceVisitor.GetString("ReportView_Visitor_LatestUpdateTimeTitle", "更新于")}{DataContext.Statistics.LatestUpdateTime:MM.dd HH:mm}");
                 MainContainer?.SetRefreshBtnVisible(true);
-            	lblAllAttendeeCount.Text = $"{DataContext.Statistics.AttendeeCount + getrandom()}";
+            	lblAllAttendeeCount.Text = $"{DataContext.Statistics.AttendeeCount}";
                 
-                lblCheckinCount.Text = $"{DataContext.Statistics.AttendeeCountOfSignedIn + getrandom()}";
-                lblUnCheckinCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfSignedIn + getrandom()}"; ;
+                lblCheckinCount.Text = $"{DataContext.Statistics.AttendeeCountOfSignedIn}";
+                lblUnCheckinCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfSignedIn}"; ;
 
-                lblAccessOfAttendedCount.Text = $"{DataContext.Statistics.AttendeeCountOfAttended + getrandom()}";
-                lblAccessOfUnAttendedCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfAttended + getrandom()}";
+                lblAccessOfAttendedCount.Text = $"{DataContext.Statistics.AttendeeCountOfAttended}";
+                lblAccessOfUnAttendedCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfAttended}";
 
-                lblPrintedCount.Text = $"{DataContext.Statistics.AttendeeCountOfPrinted + getrandom()}";
-                lblNotPrintedCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfPrinted + getrandom()}";
+                lblPrintedCount.Text = $"{DataContext.Statistics.AttendeeCountOfPrinted}";
+                lblNotPrintedCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfPrinted}";
 
                 if (IsQueryAll)
                 {
-                    lblCertificateReceviedCount.Text = $"{DataContext.Statistics.AttendeeCountOfReceivedCertificate + getrandom()}";
-                    lblCertificateNotReceviedCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfReceivedCertificate + getrandom()}";
+                    lblCertificateReceviedCount.Text = $"{DataContext.Statistics.AttendeeCountOfReceivedCertificate}";
+                    lblCertificateNotReceviedCount.Text = $"{DataContext.Statistics.AttendeeCount - DataContext.Statistics.AttendeeCountOfReceivedCertificate}";
                 }
                 else
                 {

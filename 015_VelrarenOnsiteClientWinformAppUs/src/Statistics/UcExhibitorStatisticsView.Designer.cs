@@ -3,6 +3,23 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
     partial class UcExhibitorStatisticsView
     {
         /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// 设计器生成的方法
         /// </summary>
         private void InitializeComponent()
@@ -1741,5 +1758,90 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
             this.ResumeLayout(false);
 
         }
+
+        private Velraren.OnsiteClient.BaseControls.AutoDrawBorderPanel autoDrawBorderPanel1;
+        private Velraren.OnsiteClient.BaseControls.AutoDrawBorderTableLayoutPanel autoDrawBorderTableLayoutPanel1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAttendedCount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCheckPointName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCheckinCount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCountOfAttendedOut;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRecordCountOfAttended;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colRecordCountOfAttendedOut;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
+        private Velraren.OnsiteClient.BaseControls.DataGridViewEx dgvAttendeeTypeStatics;
+        private Velraren.OnsiteClient.BaseControls.DataGridViewEx dgvCheckinPointAccessStatics;
+        private Velraren.OnsiteClient.BaseControls.DataGridViewEx dgvCheckinPointStatics;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel10;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel11;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel2;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel3;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel4;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel6;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel7;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel8;
+        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel9;
+        private System.Windows.Forms.Label label1;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblAllExhibitorCountTitle;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblExhibitor;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblExhibitorCheckInTitle;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblExhibitorMember;
+        private System.Windows.Forms.Label lblExportAccessStats;
+        private System.Windows.Forms.Label lblExportCheckinStats;
+        private System.Windows.Forms.Label lblExportExhibitorCategoryStas;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblTotalAttendeesTitle;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblTotalBadgesCollectedTitle;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblTotalBadgesPrintedTitle;
+        private System.Windows.Forms.Label lblTotalCertificateCountOfNotPrint;
+        private System.Windows.Forms.Label lblTotalCertificateCountOfNotRecived;
+        private System.Windows.Forms.Label lblTotalCertificateCountOfPrint;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblTotalCertificateCountOfPrintTitle;
+        private System.Windows.Forms.Label lblTotalCertificateCountOfRecived;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblTotalCertificateCountOfRecivedTitle;
+        private System.Windows.Forms.Label lblTotalExhibitorCount;
+        private System.Windows.Forms.Label lblTotalExhibitorCountOfCheckin;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblTotalExhibitorCountOfCheckinTitle;
+        private System.Windows.Forms.Label lblTotalExhibitorCountOfNotCheckin;
+        private System.Windows.Forms.Label lblTotalExhibitorMemberCount;
+        private System.Windows.Forms.Label lblTotalExhibitorMemberCountOfAttended;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblTotalExhibitorMemberCountOfAttendedTitle;
+        private System.Windows.Forms.Label lblTotalExhibitorMemberCountOfNotAttended;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblUnAttendedCountTitle;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblUnCheckinCountTitle;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblUnPrintedCountTitle;
+        private Velraren.OnsiteClient.BaseControls.MouseEnterStyleExLabel lblUnReceivedCountTitle;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel5;
+        private Velraren.OnsiteClient.BaseControls.RoundPanel panelAll;
+        private Velraren.OnsiteClient.BaseControls.RoundPanel panelDetails;
+        private Velraren.OnsiteClient.BaseControls.AutoDrawBorderPanel panelExportAccessStats;
+        private Velraren.OnsiteClient.BaseControls.AutoDrawBorderPanel panelExportAtteTypeStats;
+        private Velraren.OnsiteClient.BaseControls.AutoDrawBorderPanel panelExportCheckinStats;
+        private System.Windows.Forms.Label queryAll;
+        private System.Windows.Forms.Label queryToday;
+        private Velraren.OnsiteClient.BaseControls.RoundPanel roundPanel1;
+        private Velraren.OnsiteClient.BaseControls.RoundPanel roundPanel2;
+        private Velraren.OnsiteClient.BaseControls.RoundPanel roundPanel3;
+        private Velraren.OnsiteClient.BaseControls.RoundPanel roundPanel4;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
+        private System.Windows.Forms.TabPage taExhibitorCategory;
+        private System.Windows.Forms.TabPage tabAccess;
+        private Velraren.OnsiteClient.BaseControls.TabControlEx tabContainer;
+        private System.Windows.Forms.TabPage tabcheckin;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private Velraren.OnsiteClient.BaseControls.AutoDrawBorderTableLayoutPanel tableLayoutPanelMain;
+        private Velraren.OnsiteClient.BaseControls.CanClearDateTimePicker timeFrom;
+        private Velraren.OnsiteClient.BaseControls.CanClearDateTimePicker timeTo;
+        private Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints.UcSearchInput ucSearchInput;
+        private Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints.UcSearchInput ucSearchInputAccess;
+        private Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints.UcSearchInput ucSearchInputExhibitorCategory;
     }
 }

@@ -1,6 +1,8 @@
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity.Statistics;
+using Velraren.OnsiteClient.Infrastructure.Extensions;
+using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
 using System;
 using System.Collections.Generic;
@@ -11,6 +13,94 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
 {
     public partial class UcExhibitorStatisticsView : UcBase, IExhibitorStatisticsView
     {
+        private readonly ExhibitorStatisticsPersenter _persenter;
+
+        public ExhibitorStatistics DataContext { get; set; }
+        public string CheckinPointType => "";
+        public string SearchKeywords { get; private set; }
+        public string SearchAccessKeywords { get; private set; }
+        public string SearchTypeNameKeywords { get; private set; }
+        public DateTime? TimeFrom => timeFrom.Value.IsNull() ? (DateTime?)null : timeFrom.Value;
+        public DateTime? TimeTo => timeTo.Value.IsNull() ? (DateTime?)null : timeTo.Value;
+        /// <summary>
+        /// 未限定时间段时为全部统计
+        /// </summary>
+        public bool IsQueryAll => TimeFrom == null && TimeTo == null;
+
+        public UcExhibitorStatisticsView()
+        {
+            InitializeComponent();
+            _persenter = new ExhibitorStatisticsPersenter(this);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!DesignMode)
+            {
+                RefreshView();
+            }
+        }
+
+        public void RenderView()
+        {
+            RenderStatistics();
+        }
+
+        public async void RefreshView()
+        {
+            await _persenter.RefreshExhibitorStatistics();
+        }
+
+        private void Export(Func<string, bool> export)
+        {
+            saveFileDialog.Filter = "Excel|*.xlsx";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK && export(saveFileDialog.FileName))
+            {
+                ShowMessage("导出成功");
+            }
+        }
+
+        private void lblExportCheckinStats_Click(object sender, EventArgs e) => Export(_persenter.ExportCheckinStats);
+
+        private void lblExportAccessStats_Click(object sender, EventArgs e) => Export(_persenter.ExportAttendedStats);
+
+        private void lblExportAtteTypeStats_Click(object sender, EventArgs e) => Export(_persenter.ExportExportAtteTypeStats);
+
+        private void ucSearchInput_Search(object sender, CheckinPoints.SearchEventArgs e)
+        {
+            SearchKeywords = e.SearchText;
+            RenderStatistics();
+        }
+
+        private void ucSearchInputAccess_Search(object sender, CheckinPoints.SearchEventArgs e)
+        {
+            SearchAccessKeywords = e.SearchText;
+            RenderStatistics();
+        }
+
+        private void ucSearchInputAttendeeType_Search(object sender, CheckinPoints.SearchEventArgs e)
+        {
+            SearchTypeNameKeywords = e.SearchText;
+            RenderStatistics();
+        }
+
+        private void queryAll_Click(object sender, EventArgs e)
+        {
+            timeFrom.Value = timeFrom.MinDate;
+            timeTo.Value = timeTo.MinDate;
+        }
+
+        private void queryToday_Click(object sender, EventArgs e)
+        {
+            timeFrom.Value = DateTime.Today;
+            timeTo.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+        }
+
+        private void timeFrom_ValueChanged(object sender, EventArgs e) => RefreshView();
+
+        private void timeTo_ValueChanged(object sender, EventArgs e) => RefreshView();
+
         private void RenderStatistics()
         {
             if (DataContext != null && DataContext.Statistics != null)
