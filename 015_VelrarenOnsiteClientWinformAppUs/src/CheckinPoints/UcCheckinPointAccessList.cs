@@ -362,7 +362,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
         /// </summary>
         private void BtnCreateCheckinPoint_Click(object sender, EventArgs e)
         {
-            var ucUpdate = new UcCreateCheckinPoint("", "Access");
+            var ucUpdate = new UcCreateCheckinPoint("", CheckinPointType);
             ucUpdate.SaveSuccessed += UcUpdate_SaveSuccessed;
             MainContainer.ShowView(ucUpdate);
         }
@@ -457,7 +457,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
                     }
                     // Edit loads the existing point by id. Copy (below) passes the same id to the
                     // create view as its source.
-                    var ucUpdate = new UcUpdateCheckinPoint(checkinPoint.Id, "Access");
+                    var ucUpdate = new UcUpdateCheckinPoint(checkinPoint.Id, CheckinPointType);
                     ucUpdate.SaveSuccessed += UcUpdate_SaveSuccessed;
                     MainContainer.ShowView(ucUpdate);
                 }
@@ -468,7 +468,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
                         MessageBox.Show("当前网络连接有问题，请检查网络！", "警告", MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                         return;
                     }
-                    var ucUpdate = new UcCreateCheckinPoint(checkinPoint.Id, "Access");
+                    var ucUpdate = new UcCreateCheckinPoint(checkinPoint.Id, CheckinPointType);
                     ucUpdate.SaveSuccessed += UcUpdate_SaveSuccessed;
                     MainContainer.ShowView(ucUpdate);
                 }
