@@ -118,8 +118,8 @@ namespace Velraren.OnsiteClient.Presenters
                 dr[BventFieldExt.GetAttendeeFieldDisplayName("FullName")] = item.Attendee?.FullName;
                 dr[BventFieldExt.GetAttendeeFieldDisplayName("Mobile")] = item.Attendee?.Mobile;
                 dr[BventFieldExt.GetAttendeeFieldDisplayName("Email")] = item.Attendee?.Email;
-                dr[BventFieldExt.GetAttendeeFieldDisplayName("Company")] = item.Attendee?.AttendeeCompanyName;
-                dr[BventFieldExt.GetAttendeeFieldDisplayName("AttendeeOrgName")] = item.Attendee?.AttendeeOrgName;
+                dr[BventFieldExt.GetAttendeeFieldDisplayName("Company")] = item.Attendee?.Company;
+                dr[BventFieldExt.GetAttendeeFieldDisplayName("AttendeeOrgName")] = item.Attendee?.AttendeeOrganizationName;
                 dr[BventFieldExt.GetAttendeeFieldDisplayName("AttendeeTypeName")] = item.Attendee?.AttendeeTypeName;
                 dr[BventFieldExt.GetEntityDisplayName<CertificateReceiveRecord>("ReceiveName")] = item.ReceiveName ?? ""; // 领证人姓名
                 dr[BventFieldExt.GetEntityDisplayName<CertificateReceiveRecord>("ReceiveMobile")] = item.ReceiveMobile ?? ""; // 领证人手机号

@@ -91,7 +91,7 @@ namespace Velraren.OnsiteClient.Presenters
                         var curPathField = regFields.FirstOrDefault(p => p.FieldName == f.FieldName && p.RegPathId == attendee.RegistrationPathId);
                         if (curPathField != null)
                         {
-                            isAdd.IsNeeded = curPathField.IsNeeded();
+                            isAdd.OpenFunctionalVerification = curPathField.IsNeeded() ? isAdd.OpenFunctionalVerification | OpenFuncVerify.Need : isAdd.OpenFunctionalVerification & ~OpenFuncVerify.Need;
                         }
                     }
                     else

@@ -2,6 +2,7 @@ using Velraren.OnsiteClient.AppInfrastructure;
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
+using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AppAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;

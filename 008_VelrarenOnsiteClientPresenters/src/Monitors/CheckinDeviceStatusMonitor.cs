@@ -4,6 +4,7 @@ using Velraren.OnsiteClient.AppInfrastructure;
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.DeviceAggregate;
+using DeviceAggregate = Velraren.OnsiteClient.Entity.Aggregates.DeviceAggregate;
 using Velraren.OnsiteClient.Entity.Statistics;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Model.WebApiClient;

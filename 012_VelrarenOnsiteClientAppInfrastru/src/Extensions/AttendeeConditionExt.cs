@@ -12,9 +12,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
     {
         //注意。在现场客户端，为了提高界面性能，搜索结果要求只在本地搜索，所以，和公共接口保持的搜索条件存在差异
         const string _spiltStr = "|";
-        public static AttendeeConditionGroup BuildCondition(Entity.Aggregates.BventAggregate.Bvent bvent,
+        public static AttendeeConditionGroup BuildCondition(this Entity.Aggregates.BventAggregate.Bvent bvent,
                                                             AttendeeCondition SearchCondition,
-                                                            string SearchQuery,
+                                                            string SearchQuery = null,
                                                             AttendeeExhibitionFilters? ExhibitionAttendeeFilter = null)
         {
             var isExHibitionAttendeeFilter = bvent?.IndustryType == IndustryType.Exhibition.Code;

@@ -94,9 +94,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         }
 
         /// <summary>
-        /// 通过字段获取值：布尔字段转为 bool，空值取字段默认值
+        /// 通过字段获取值：布尔字段转为 bool，空值取字段默认值；showViewMask 时个人信息字段打码
         /// </summary>
-        public static object GetAttendeeFieldValue(this Attendee attendee, BventField field, bool ifEmptyReturnDefault = true)
+        public static object GetAttendeeFieldValue(this Attendee attendee, BventField field, bool ifEmptyReturnDefault = true, bool showViewMask = false)
         {
             var value = attendee.GetAttendeeFieldValue(field.FieldName);
 
@@ -108,7 +108,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             {
                 value = field.DefaultValue;
             }
-            return value;
+            return showViewMask ? MaskViewValue(field.FieldName, value) : value;
         }
 
         /// <summary>
@@ -168,10 +168,14 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         }
 
         /// <summary>
-        /// 字段格式化
+        /// 字段格式化；showViewMask 时个人信息字段打码
         /// </summary>
-        public static object GetFormatedFieldValue(this Attendee attendee, BventField field, object value, bool showFullAddress = false)
+        public static object GetFormatedFieldValue(this Attendee attendee, BventField field, object value, bool showFullAddress = false, bool showViewMask = false)
         {
+            if (showViewMask)
+            {
+                value = MaskViewValue(field.FieldName, value);
+            }
             if (FieldDataType.ConvertDataType(field.FieldType) == FieldDataType.Bool)
             {
                 return (bool)value ? "是" : "否";
@@ -254,5 +258,51 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// </summary>
         public static AttendeeConditionGroup TransfCondition(this List<BventField> bventFields, string fieldValue, string groupOperatorType = "OR", string operatorType = "EQ")
             => ExhibitorExt.TransfCondition(bventFields, fieldValue, groupOperatorType, operatorType);
+
+        /// <summary>
+        /// 打码的个人信息字段
+        /// </summary>
+        private static readonly string[] _maskFieldNames = { "Mobile", "AlternateMobile", "Email", "AlternateEmail", "IdNumber", "Passport" };
+
+        /// <summary>
+        /// 界面打码：五位及以上保留前三后二，如 abcdefg 为 abc***fg；不足五位为 ***
+        /// </summary>
+        private static object MaskViewValue(string fieldName, object value)
+        {
+            var v = value?.ToString();
+            if (!_maskFieldNames.Contains(fieldName) || string.IsNullOrEmpty(v))
+            {
+                return value;
+            }
+            return v.Length >= 5 ? v.Substring(0, 3) + "***" + v.Substring(v.Length - 2, 2) : "***";
+        }
+
+        /// <summary>
+        /// 领证人邮寄地址：国家 省份 城市 区(取地区名称)，showDetailAddress 时加详细地址
+        /// </summary>
+        public static string GetFullExpressAddress(this Attendee attendee, bool showDetailAddress)
+        {
+            var info = attendee.ApplyCardRecipientInfo;
+            if (info == null)
+            {
+                return "";
+            }
+            var names = new[] { info.ExpressCountry, info.ExpressProvince, info.ExpressCity, info.ExpressArea }
+                .Select(code => ResourceVisitor.TryGetAddress(code ?? "", out var address) ? address.Name + " " : code);
+            return string.Concat(names) + (showDetailAddress ? info.ExpressAddress + " " : "");
+        }
+
+        /// <summary>
+        /// 背景审核(110)状态文本
+        /// </summary>
+        public static string GetAttendee110AuditStr(this Attendee attendee)
+        {
+            var status = attendee.BackgroundReviewStatus;
+            if (string.IsNullOrWhiteSpace(status))
+            {
+                return "";
+            }
+            return ResourceVisitor.GetString(Entity.Aggregates.BaseEnumerationV2.GetResourceKey<BgAuditStatus>(status), Entity.Aggregates.BaseEnumerationV2.GetName<BgAuditStatus>(status));
+        }
     }
 }

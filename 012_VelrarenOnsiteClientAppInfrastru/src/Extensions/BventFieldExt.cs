@@ -305,7 +305,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// <param name="checkinPoint"></param>
         /// <param name="allFields"></param>
         /// <returns></returns>
-        public static CheckinDisplayFieldViewModel GetExhibitorCheckinDisplayFields(CheckinPoint checkinPoint, List<BventField> allFields)
+        public static CheckinDisplayFieldViewModel GetExhibitorCheckinDisplayFields(this CheckinPoint checkinPoint, List<BventField> allFields)
         {
             CheckinDisplayFieldViewModel view = new CheckinDisplayFieldViewModel
             {
@@ -368,7 +368,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// <param name="leftFields"></param>
         /// <param name="rightFields"></param>
         /// <returns></returns>
-        public static CheckinDisplayViewModel GetCheckinDisplayInfo(List<BventField> leftFields, List<BventField> rightFields)
+        public static CheckinDisplayViewModel GetCheckinDisplayInfo(this List<BventField> leftFields, List<BventField> rightFields)
         {
             CheckinDisplayViewModel info = new CheckinDisplayViewModel();
 

@@ -10,6 +10,11 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
     {
         public string Name { get; set; }
 
+        /// <summary>
+        /// 注册流程
+        /// </summary>
+        public string RegPathId { get; set; }
+
         [Ignore]
         public List<AttendeeTypeItem> Items { get; set; }
 
@@ -35,5 +40,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         /// 分组类别(GroupCategoriesCodes)
         /// </summary>
         public string GroupCategoriesCode { get; set; }
+
+        /// <summary>
+        /// 语言
+        /// </summary>
+        public string Language { get; set; }
     }
 }

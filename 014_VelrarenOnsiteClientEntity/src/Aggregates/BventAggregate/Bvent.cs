@@ -39,6 +39,11 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         /// </summary>
         public DateTime? LastVisitTime { get; set; }
 
+        /// <summary>
+        /// 是否开启背景审核
+        /// </summary>
+        public bool IsOpenBackgroundAudit { get; set; }
+
         [Ignore]
         public List<BventField> BventFields { get; set; }
 

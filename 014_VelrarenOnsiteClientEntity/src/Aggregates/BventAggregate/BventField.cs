@@ -18,6 +18,8 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         public static readonly BventField CardImageField = new BventField { FieldName = "CardImage" };
         public static readonly BventField WeixinCardImageField = new BventField { FieldName = "WeixinCardImage" };
         public static readonly BventField SignImagePathField = new BventField { FieldName = "SignImagePath" };
+        public static readonly BventField EventDateField = new BventField { FieldName = "EventDate" };
+        public static readonly BventField AttendeeTypeField = new BventField { FieldName = "AttendeeType" };
 
         #endregion
 
@@ -69,6 +71,15 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         public string VerifyCombinatorialTagsStr { get; set; }
 
         public string FileExtensionsDataStr { get; set; }
+
+        /// <summary>
+        /// 输入提示文本、字段Id(字段名 + groupId)、支持的上传文件类型
+        /// </summary>
+        public string Description { get; set; }
+
+        public string FieldId { get; set; }
+
+        public string FileExtensions { get; set; }
 
         /// <summary>
         /// 查询/显示用: 字段分组、选项字典、不可编辑(不存储)

@@ -11,9 +11,9 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate
 
         public string CheckinPointId { get; set; }
 
-        public string Temperature { get; set; }
+        public decimal? Temperature { get; set; }
 
-        public DateTime TemperatureTime { get; set; }
+        public DateTime? TemperatureTime { get; set; }
 
         public string CheckinStatus { get; set; }
 

@@ -225,5 +225,53 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate
         /// </summary>
         [Ignore]
         public List<CertificateStatistics> CertificateStatistics { get; set; }
+
+        /// <summary>
+        /// 报名状态文本(中/英): 已报名为报名成功; 未报名时为已取消、待审核、需修改信息、审核拒绝或未注册
+        /// </summary>
+        [Ignore]
+        public string StatusStr => GetStatus().Name;
+
+        [Ignore]
+        public string StatusStrEn => GetStatus() == AttendeeAggregate.RegStatus.Registered ? "Registered"
+            : GetStatus() == AttendeeAggregate.RegStatus.Cancelled ? "Cancelled"
+            : GetStatus() == AttendeeAggregate.AuditStatus.PendingApproval ? "Pending approval"
+            : GetStatus() == AttendeeAggregate.AuditStatus.NeedEditInfo ? "Information to be modified"
+            : GetStatus() == AttendeeAggregate.AuditStatus.Denied ? "Denied" : "Unregistered";
+
+        /// <summary>
+        /// 签到状态文本(中/英)
+        /// </summary>
+        [Ignore]
+        public string CheckinStatusStr => CheckinStatus == DeliveryAggregate.CheckinStatus.SignedIn.Code
+            ? DeliveryAggregate.CheckinStatus.SignedIn.Name : DeliveryAggregate.CheckinStatus.UnSignedIn.Name;
+
+        [Ignore]
+        public string CheckinStatusStrEn => CheckinStatus == DeliveryAggregate.CheckinStatus.SignedIn.Code ? "Checked in" : "Not checked in";
+
+        private BaseEnumerationV2 GetStatus()
+        {
+            if (Status == AttendeeAggregate.RegStatus.Registered.Code)
+            {
+                return AttendeeAggregate.RegStatus.Registered;
+            }
+            if (Status == AttendeeAggregate.RegStatus.Cancelled.Code)
+            {
+                return AttendeeAggregate.RegStatus.Cancelled;
+            }
+            if (AuditStatus == AttendeeAggregate.AuditStatus.UnApproved.Code || AuditStatus == AttendeeAggregate.AuditStatus.PendingApproval.Code)
+            {
+                return AttendeeAggregate.AuditStatus.PendingApproval;
+            }
+            if (AuditStatus == AttendeeAggregate.AuditStatus.NeedEditInfo.Code)
+            {
+                return AttendeeAggregate.AuditStatus.NeedEditInfo;
+            }
+            if (AuditStatus == AttendeeAggregate.AuditStatus.Denied.Code)
+            {
+                return AttendeeAggregate.AuditStatus.Denied;
+            }
+            return AttendeeAggregate.RegStatus.Unregistered;
+        }
     }
 }

@@ -12,9 +12,9 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys
 
         public string CheckInPointName { get; set; }
 
-        public string Temperature { get; set; }
+        public decimal? Temperature { get; set; }
 
-        public DateTime TemperatureTime { get; set; }
+        public DateTime? TemperatureTime { get; set; }
 
         public string CheckinStatus { get; set; }
 
