@@ -22,10 +22,20 @@ display() {
   fi
 }
 
+# Badges print to the default CUPS queue: a cups-pdf queue writes each job as a PDF into ~/PDF.
+printer() {
+  pgrep -x cupsd >/dev/null || cupsd
+  if ! lpstat -p PDF >/dev/null 2>&1; then
+    lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+  fi
+  lpadmin -d PDF
+}
+
 case "${1:-test}" in
   test)
     install
     display
+    printer
     dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
     local_log=$(mktemp)
     set +e
