@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # ./build.sh test   installs what the build needs, builds everything and runs all tests
-# ./build.sh start  builds, then starts the program from its start (the launcher) under Mono
+# ./build.sh start  builds, starts the cloud platform stand-in, then the program from its start (the launcher)
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -51,7 +51,14 @@ case "${1:-test}" in
     install
     display
     dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
-    cd bin && exec mono OnsiteClient.Launcher.exe
+    cd bin
+    # the cloud platform's stand-in (stubs/CloudPlatform) first, then the launcher
+    mono OnsiteClient.CloudPlatform.exe &
+    for _ in $(seq 1 50); do
+      curl -sf http://127.0.0.1:18080/Api/Security/Keys/v1/PublicKey >/dev/null && break
+      sleep 0.2
+    done
+    mono OnsiteClient.Launcher.exe
     ;;
   *) echo "usage: ./build.sh test|start" >&2; exit 2 ;;
 esac
