@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
 install() {
-  local pkgs="mono-complete libgdiplus xvfb xauth fonts-noto-cjk cups printer-driver-cups-pdf opencv-data libgtk-3-0 gcc"
+  local pkgs="mono-complete libgdiplus xvfb xauth fonts-noto-cjk cups printer-driver-cups-pdf opencv-data libgtk-3-0 gcc curl"
   # shellcheck disable=SC2086
   if ! dpkg -s $pkgs >/dev/null 2>&1; then
     apt-get update -qq
