@@ -1,12 +1,12 @@
 #!/usr/bin/env bash
 # ./build.sh test   installs what the build needs, builds everything and runs all tests
-# ./build.sh start  builds, then starts the program from its start (the launcher) under Mono
+# ./build.sh start  builds, starts the cloud platform stand-in, then the program from its start (the launcher)
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
 install() {
-  local pkgs="mono-complete libgdiplus xvfb xauth fonts-noto-cjk cups printer-driver-cups-pdf opencv-data libgtk-3-0 gcc"
+  local pkgs="mono-complete libgdiplus xvfb xauth fonts-noto-cjk cups printer-driver-cups-pdf opencv-data libgtk-3-0 gcc curl"
   # shellcheck disable=SC2086
   if ! dpkg -s $pkgs >/dev/null 2>&1; then
     apt-get update -qq
@@ -22,10 +22,20 @@ display() {
   fi
 }
 
+# Badges print to the default CUPS queue: a cups-pdf queue writes each job as a PDF into ~/PDF.
+printer() {
+  pgrep -x cupsd >/dev/null || cupsd
+  if ! lpstat -p PDF >/dev/null 2>&1; then
+    lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+  fi
+  lpadmin -d PDF
+}
+
 case "${1:-test}" in
   test)
     install
     display
+    printer
     dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
     local_log=$(mktemp)
     set +e
@@ -41,7 +51,14 @@ case "${1:-test}" in
     install
     display
     dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
-    cd bin && exec mono OnsiteClient.Launcher.exe
+    cd bin
+    # the cloud platform's stand-in (stubs/CloudPlatform) first, then the launcher
+    mono OnsiteClient.CloudPlatform.exe &
+    for _ in $(seq 1 50); do
+      curl -sf http://127.0.0.1:18080/Api/Security/Keys/v1/PublicKey >/dev/null && break
+      sleep 0.2
+    done
+    mono OnsiteClient.Launcher.exe
     ;;
   *) echo "usage: ./build.sh test|start" >&2; exit 2 ;;
 esac
