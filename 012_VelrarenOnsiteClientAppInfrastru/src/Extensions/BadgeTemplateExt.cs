@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Velraren.OnsiteClient.AppInfrastructure.BventImages;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 
@@ -15,6 +17,43 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
     /// </summary>
     public static class BadgeTemplateExt
     {
+        /// <summary>
+        /// 纸张的绘制者(胸卡设计器提供，程序启动时设置)
+        /// </summary>
+        public static IBadgeCanvasPainter CanvasPainter { get; set; }
+
+        /// <summary>
+        /// 将纸张绘制到打印的画布：参会人的字段值、二维码(一证一码时为证件号)，偏移量为毫米
+        /// </summary>
+        public static void PrintCanvasToGraphics(this BadgePaper paper, Graphics g, bool disableEvent, string certificateNo, bool active, Attendee attendee, double offsetX, double offsetY)
+        {
+            CanvasPainter.PrintCanvasToGraphics(paper, g, disableEvent, certificateNo, active, attendee, offsetX, offsetY);
+        }
+
+        /// <summary>
+        /// 由正面生成封面图片，save 为 true 时保存到封面图片的本地文件
+        /// </summary>
+        public static Image GetDesignCoverImage(this BadgeTemplate design, bool save)
+        {
+            var paper = design.FrontStyle;
+            if (paper == null)
+            {
+                return null;
+            }
+            var image = new Bitmap(UIHelper.MillimetersToPixel((double)paper.Width), UIHelper.MillimetersToPixel((double)paper.Height));
+            image.SetResolution((float)UIHelper.GetLogPiex(), (float)UIHelper.GetLogPiex());
+            using (var g = Graphics.FromImage(image))
+            {
+                g.Clear(Color.White);
+                paper.PrintCanvasToGraphics(g, true, "", false, null, 0, 0);
+            }
+            if (save)
+            {
+                image.Save(design.GetDesignCoverImageFilePath(), ImageFormat.Png);
+            }
+            return image;
+        }
+
         /// <summary>
         /// 胸卡设计图片(背景图、自定义图片)的本地路径
         /// </summary>
