@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Newtonsoft.Json;
+using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.BadgeDesigner.Layers;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Xunit;
@@ -12,15 +15,19 @@ namespace OnsiteClient.Tests
 {
     public class BadgeDesignerTests
     {
-        [Fact]
-        public void TemplateSavedFromDesignerLayers_ReadsBackAndRendersDecodableQrCode()
+        public BadgeDesignerTests()
         {
-            const string attendeeCode = "A20261218001";
-            var textDetail = CanvasConverter.ConvertFromBventField(BventField.CustomTextField);
-            textDetail.Text = "张三";
+            // 与主程序启动时相同：胸卡设计器提供纸张的绘制
+            BadgeTemplateExt.CanvasPainter = new BadgeCanvasPainter();
+        }
+
+        [Fact]
+        public void TemplateSavedFromDesignerLayers_ReadsBackAndPrintsAttendeeQrCode()
+        {
+            var attendee = new Attendee { CheckinCode = "A20261218001", FullName = "张三" };
+            var textDetail = CanvasConverter.ConvertFromBventField(new BventField { FieldName = nameof(Attendee.FullName), DisplayName = "姓名" });
             textDetail.Left = 5; textDetail.Top = 5; textDetail.Width = 80; textDetail.Height = 10;
             var qrDetail = CanvasConverter.ConvertFromBventField(BventField.CodeImageField);
-            qrDetail.Text = attendeeCode;
             qrDetail.Left = 20; qrDetail.Top = 40; qrDetail.Width = 50; qrDetail.Height = 50;
             var canvas = new Canvas("paper1", new Size(90, 120), new List<LayerBase>
             {
@@ -28,25 +35,27 @@ namespace OnsiteClient.Tests
                 LayerFactory.CreateLayer("paper1", "qr1", qrDetail)
             });
 
-            // 保存：画布 -> 正面纸张(含图层) JSON；读回：JSON -> 纸张 -> 画布
-            var saved = JsonConvert.SerializeObject(CanvasConverter.ConvertToBadgeStyle(canvas, BadgePaperTypes.Front));
-            var readBack = CanvasConverter.ConvertFromBadgeStyle(JsonConvert.DeserializeObject<BadgePaper>(saved));
+            // 保存：画布 -> 正面纸张(含图层) -> 模板 JSON；读回：JSON -> 模板(图层不因 FrontStyle 而重复)
+            var template = new BadgeTemplate { Papers = new List<BadgePaper> { CanvasConverter.ConvertToBadgeStyle(canvas, BadgePaperTypes.Front) } };
+            var readBack = JsonConvert.DeserializeObject<BadgeTemplate>(JsonConvert.SerializeObject(template));
 
-            Assert.Equal(2, readBack.Layers.Length);
-            Assert.IsType<QrCodeLayer>(readBack.Layers[1]);
+            Assert.Equal(2, readBack.FrontStyle.Layers.Count);
+            Assert.Equal(attendee.CheckinCode, PrintAndDecode(readBack.FrontStyle, attendee, "", false));
+            // 一证一码：二维码为 AcCode + 证件号(签到时按长度 38 识别)
+            var certificateNo = Guid.NewGuid().ToString("N");
+            Assert.Equal("AcCode" + certificateNo, PrintAndDecode(readBack.FrontStyle, attendee, certificateNo, true));
+        }
+
+        private static string PrintAndDecode(BadgePaper paper, Attendee attendee, string certificateNo, bool active)
+        {
             using (var bitmap = new Bitmap(UIHelper.MillimetersToPixel(90), UIHelper.MillimetersToPixel(120)))
             {
                 using (var g = Graphics.FromImage(bitmap))
                 {
                     g.Clear(Color.White);
-                    foreach (var layer in readBack.Layers)
-                    {
-                        layer.Paint(g);
-                    }
+                    paper.PrintCanvasToGraphics(g, disableEvent: true, certificateNo, active, attendee, 0, 0);
                 }
-                var result = new BarcodeReader().Decode(bitmap);
-                Assert.NotNull(result);
-                Assert.Equal(attendeeCode, result.Text);
+                return new BarcodeReader().Decode(bitmap)?.Text;
             }
         }
     }

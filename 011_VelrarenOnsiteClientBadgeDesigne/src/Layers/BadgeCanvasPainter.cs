@@ -24,29 +24,19 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             var visitor = string.IsNullOrWhiteSpace(paper.BventId) ? null : BventImageVisitorFactory.GetEventImageVisitor(paper.BventId);
             var canvas = CanvasConverter.ConvertFromBadgeStyle(paper, visitor?.BadgeTemplateBasePath ?? "");
             int dx = UIHelper.MillimetersToPixel(offsetX), dy = UIHelper.MillimetersToPixel(offsetY);
-            var state = g.Save();
-            try
+            // 与设计器画布(UcCanvas)相同，按图层的像素坐标绘制
+            if (canvas.ShowBackgroundImage && canvas.BackgroundImage != null)
             {
-                // 图层的坐标是屏幕像素(UIHelper 的 dpi)，按此换算到打印机等画布的实际尺寸
-                g.PageUnit = GraphicsUnit.Inch;
-                g.PageScale = 1f / (float)UIHelper.GetLogPiex();
-                if (canvas.ShowBackgroundImage && canvas.BackgroundImage != null)
-                {
-                    g.DrawImage(canvas.BackgroundImage, dx, dy, UIHelper.MillimetersToPixel(canvas.Size.Width), UIHelper.MillimetersToPixel(canvas.Size.Height));
-                }
-                foreach (var layer in canvas.Layers)
-                {
-                    if (attendee != null)
-                    {
-                        FillAttendeeValue(layer, attendee, certificateNo, active, visitor);
-                    }
-                    layer.Move(dx, dy);
-                    layer.Paint(g);
-                }
+                g.DrawImage(canvas.BackgroundImage, dx, dy, UIHelper.MillimetersToPixel(canvas.Size.Width), UIHelper.MillimetersToPixel(canvas.Size.Height));
             }
-            finally
+            foreach (var layer in canvas.Layers)
             {
-                g.Restore(state);
+                if (attendee != null)
+                {
+                    FillAttendeeValue(layer, attendee, certificateNo, active, visitor);
+                }
+                layer.Move(dx, dy);
+                layer.Paint(g);
             }
         }
 

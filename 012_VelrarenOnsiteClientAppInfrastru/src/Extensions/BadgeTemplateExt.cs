@@ -41,7 +41,6 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 return null;
             }
             var image = new Bitmap(UIHelper.MillimetersToPixel((double)paper.Width), UIHelper.MillimetersToPixel((double)paper.Height));
-            image.SetResolution((float)UIHelper.GetLogPiex(), (float)UIHelper.GetLogPiex());
             using (var g = Graphics.FromImage(image))
             {
                 g.Clear(Color.White);

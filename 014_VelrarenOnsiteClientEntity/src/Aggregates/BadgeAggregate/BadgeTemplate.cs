@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json;
 using Velraren.OnsiteClient.Entity.Attributes;
 
 namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
@@ -66,13 +67,13 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
         /// <summary>
         /// 正面
         /// </summary>
-        [Ignore]
+        [JsonIgnore, Ignore]
         public BadgePaper FrontStyle => Papers?.FirstOrDefault(p => p.Type == BadgePaperTypes.Front);
 
         /// <summary>
         /// 背面
         /// </summary>
-        [Ignore]
+        [JsonIgnore, Ignore]
         public BadgePaper SideStyle => Papers?.FirstOrDefault(p => p.Type == BadgePaperTypes.Side);
 
         /// <summary>
