@@ -7,6 +7,7 @@
  * afterwards.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
+using Resource = Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;

@@ -1,3 +1,4 @@
+using Velraren.OnsiteClient.AppInfrastructure;
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity.Aggregates.Certificate;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.AppInfrastructure;
+using Resource = Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
 

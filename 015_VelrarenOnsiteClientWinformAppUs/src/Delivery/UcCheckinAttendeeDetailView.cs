@@ -35,6 +35,9 @@ using System.Windows.Forms;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using BadgeAggregate = Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using CheckinPointAggregate = Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using BventAggregate = Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using DeliveryAggregate = Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using AttendeeAggregate = Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery

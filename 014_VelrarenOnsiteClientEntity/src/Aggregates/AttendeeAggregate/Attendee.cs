@@ -306,6 +306,18 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
         [Ignore]
         public bool CanCollectCertificate => Status == RegStatus.Registered.Code && !string.IsNullOrWhiteSpace(CertificateId) && CertificateStatus != "4";
 
+        /// <summary>
+        /// 证件已制证(含已领取)
+        /// </summary>
+        [Ignore]
+        public bool CertificatePrinted => CertificateStatus == "3" || CertificateStatus == "4";
+
+        /// <summary>
+        /// 证件已领取
+        /// </summary>
+        [Ignore]
+        public bool CertificateRecived => CertificateStatus == "4";
+
         [Ignore]
         public string StringField1 { get; set; }
 

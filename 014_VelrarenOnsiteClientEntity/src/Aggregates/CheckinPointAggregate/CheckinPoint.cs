@@ -111,6 +111,31 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate
         /// </summary>
         public bool UseOffLineCheckIn { get; set; }
 
+        /// <summary>
+        /// 签到后采集照片
+        /// </summary>
+        public bool IsCollectPhoto { get; set; }
+
+        /// <summary>
+        /// 签到后匹配RFID
+        /// </summary>
+        public bool IsMatchRfid { get; set; }
+
+        /// <summary>
+        /// 签到后自动匹配RFID(参会人还没有RFID时)
+        /// </summary>
+        public bool AutoMatchRfid { get; set; }
+
+        /// <summary>
+        /// 是否开启领证
+        /// </summary>
+        public bool UseReceiveCertificate { get; set; }
+
+        /// <summary>
+        /// 是否可下载参会人清单
+        /// </summary>
+        public bool CanDownloadAttendeeInfo { get; set; }
+
         [Ignore]
         public List<CheckinFieldSetting> FieldSettings { get; set; }
 
