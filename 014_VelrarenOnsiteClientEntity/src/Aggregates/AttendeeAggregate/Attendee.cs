@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 using Velraren.OnsiteClient.Entity.Attributes;
 
 namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
@@ -762,6 +763,92 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
 
         [Ignore]
         public string TextField30 { get; set; }
+
+        /// <summary>
+        /// 姓、中间名、名(新增参会人时提交)
+        /// </summary>
+        [Ignore]
+        public string FirstName { get; set; }
+
+        [Ignore]
+        public string MiddleName { get; set; }
+
+        [Ignore]
+        public string LastName { get; set; }
+
+        /// <summary>
+        /// 入场状态(AttendStatus)、入场时间、主会议入场状态
+        /// </summary>
+        [Ignore]
+        public string AttendStatus { get; set; }
+
+        [Ignore]
+        public DateTime? AttendedTime { get; set; }
+
+        [Ignore]
+        public string MainAttendStatus { get; set; }
+
+        /// <summary>
+        /// 证件类型
+        /// </summary>
+        [Ignore]
+        public string CertificateTypeId { get; set; }
+
+        [Ignore]
+        public string CertificateTypeName { get; set; }
+
+        /// <summary>
+        /// 接送、住宿备注与站点
+        /// </summary>
+        [Ignore]
+        public string HotelNote { get; set; }
+
+        [Ignore]
+        public string ArriveNote { get; set; }
+
+        [Ignore]
+        public string ReturnNote { get; set; }
+
+        [Ignore]
+        public string ArriveAtTheStation { get; set; }
+
+        [Ignore]
+        public string ReturnArrivalStation { get; set; }
+
+        [Ignore]
+        public string InboundDeparttureStation { get; set; }
+
+        [Ignore]
+        public string ReturnJourneyDepartureStation { get; set; }
+
+        [Ignore]
+        public bool? IsNeedStayDesignatedHotel { get; set; }
+
+        [Ignore]
+        public bool? IsNeedReceptionCome { get; set; }
+
+        [Ignore]
+        public bool? IsNeedReceptionReturn { get; set; }
+
+        /// <summary>
+        /// 制证收件人信息(JSON)及其领取人编号
+        /// </summary>
+        [Ignore]
+        public string ApplyCardRecipientInfoStr { get; set; }
+
+        [Ignore]
+        public ApplyCardRecipientInfoMerge ApplyCardRecipientInfo => string.IsNullOrWhiteSpace(ApplyCardRecipientInfoStr)
+            ? null : JsonConvert.DeserializeObject<ApplyCardRecipientInfoMerge>(ApplyCardRecipientInfoStr);
+
+        [Ignore]
+        public string RecipientNumber { get; set; }
+
+        /// <summary>
+        /// AttendeeType(JSON)中的人员类型
+        /// </summary>
+        [Ignore]
+        public List<AttendeeTypeMerge> AttendeeTypeList => string.IsNullOrWhiteSpace(AttendeeType)
+            ? new List<AttendeeTypeMerge>() : JsonConvert.DeserializeObject<List<AttendeeTypeMerge>>(AttendeeType);
 
         #endregion
     }

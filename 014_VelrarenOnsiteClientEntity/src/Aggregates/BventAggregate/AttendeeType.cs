@@ -10,6 +10,11 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
     {
         public string Name { get; set; }
 
+        /// <summary>
+        /// 注册流程
+        /// </summary>
+        public string RegPathId { get; set; }
+
         [Ignore]
         public List<AttendeeTypeItem> Items { get; set; }
 

@@ -2,5 +2,9 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 {
     public class AttendeeTypeItem
     {
+        /// <summary>
+        /// 门票/商品Id
+        /// </summary>
+        public string ItemId { get; set; }
     }
 }
