@@ -61,5 +61,13 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Interfaces
         /// <param name="timeTo">创建时间到</param>
         /// <returns>参展单位的分类统计</returns>
         Task<CategStatsOfExhibitor> GetCategStatsOfExhibitorAsync(string bventId, DateTime? timeFrom, DateTime? timeTo);
+        /// <summary>
+        /// 得到数据总览
+        /// </summary>
+        /// <param name="bventId">活动Id</param>
+        /// <param name="timeFrom">创建时间从</param>
+        /// <param name="timeTo">创建时间到</param>
+        /// <returns>数据总览</returns>
+        Task<BventStatistics> GetAllStatisticsAsync(string bventId, DateTime? timeFrom, DateTime? timeTo);
     }
 }

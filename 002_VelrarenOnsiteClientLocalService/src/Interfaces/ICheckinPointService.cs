@@ -121,5 +121,18 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Interfaces
         /// <param name="checkinPointId">签到点ID</param>
         /// <returns>授权二维码</returns>
         Task<string> GetAuthQrCodeAsync(string checkinPointId);
+        /// <summary>
+        /// 保存签到点（新增或更新）
+        /// </summary>
+        /// <param name="checkinPoint">签到点</param>
+        /// <returns>操作结果</returns>
+        Task<bool> AddOrUpdateAsync(CheckinPoint checkinPoint);
+
+        /// <summary>
+        /// 编辑单位签到点
+        /// </summary>
+        /// <param name="checkinPoint">签到点</param>
+        /// <returns>操作结果</returns>
+        Task<bool> EditOrganizationCheckinPointAsync(CheckinPoint checkinPoint);
     }
 }

@@ -141,6 +141,41 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             return result;
         }
 
+        /// <summary>
+        /// 数据总览：本地签到记录的签到、入场合计，参展单位数及各签到点统计（由两个分类统计汇总）
+        /// </summary>
+        public async Task<BventStatistics> GetAllStatisticsAsync(string bventId, DateTime? timeFrom, DateTime? timeTo)
+        {
+            var ofAttendee = await GetCategStatsOfAttendeeAsync(bventId, timeFrom, timeTo);
+            var ofExhibitor = await GetCategStatsOfExhibitorAsync(bventId, timeFrom, timeTo);
+            //安检点：参会人与参展人员的进出统计合为一项
+            foreach (var item in ofAttendee.AttendStatisticsList)
+            {
+                var exhibitorItem = ofExhibitor.AttendStatisticsList.FirstOrDefault(p => p.CheckinPointId == item.CheckinPointId);
+                if (exhibitorItem != null)
+                {
+                    item.ExhibitorMemberCountOfAttended = exhibitorItem.ExhibitorMemberCountOfAttended;
+                    item.ExhibitorMemberRecordCountOfAttended = exhibitorItem.ExhibitorMemberRecordCountOfAttended;
+                    item.ExhibitorMemberCountOfAttendedOut = exhibitorItem.ExhibitorMemberCountOfAttendedOut;
+                    item.ExhibitorMemberRecordCountOfAttendedOut = exhibitorItem.ExhibitorMemberRecordCountOfAttendedOut;
+                }
+            }
+            return new BventStatistics
+            {
+                BventId = bventId,
+                LatestUpdateTime = DateTime.Now,
+                TotalAttendeeCountOfCheckin = await _checkinRecordRepository.GetTotalAttendeeCountOfCheckinAsync(bventId, "", timeFrom, timeTo),
+                TotalAttendeeCountOfAttended = await _checkinRecordRepository.GetTotalAttendeeCountOfAttendedAsync(bventId, "", timeFrom, timeTo),
+                TotalExhibitorCount = ofExhibitor.AttendeeTypeStatisticsList.Sum(p => p.ExhibitorCount),
+                TotalExhibitorMemberCountOfCheckin = await _checkinRecordRepository.GetTotalExhibitorMemberCountOfCheckinAsync(bventId, "", timeFrom, timeTo),
+                TotalExhibitorMemberCountOfAttended = await _checkinRecordRepository.GetTotalExhibitorMemberCountOfAttendedAsync(bventId, "", timeFrom, timeTo),
+                TotalExhibitorCountOfCheckin = await _checkinRecordRepository.GetTotalOrganizationCountOfCheckinAsync(bventId, "", timeFrom, timeTo),
+                CheckinStatisticsList = ofAttendee.CheckinStatisticsList,
+                AttendStatisticsList = ofAttendee.AttendStatisticsList,
+                OrganizationCheckinStatisticsList = ofExhibitor.OrganizationCheckinStatisticsList
+            };
+        }
+
         private static T Of<T>(CheckinPoint point) where T : CheckinStatisticsBase, new()
         {
             return new T

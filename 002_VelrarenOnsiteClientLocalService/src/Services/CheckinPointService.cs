@@ -12,6 +12,7 @@ using Velraren.OnsiteClient.LocalServicesCore.DataSync;
 using WebApiClient;
 using static Velraren.OnsiteClient.AppInfrastructure.Builtin;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RequestQuery.CheckinPoint;
 
 namespace Velraren.OnsiteClient.LocalServicesCore.Services
 {
@@ -233,6 +234,64 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 }
                 );
             return result != null ? result.Id : "";
+        }
+
+        /// <summary>
+        /// 保存签到点(本地): 已有则更新, 否则新增
+        /// </summary>
+        public async Task<bool> AddOrUpdateAsync(CheckinPoint checkinPoint)
+        {
+            checkinPoint.LatestUpdatedDate = DateTime.Now;
+            if (await this._repository.GetAsync(checkinPoint.Id) != null)
+            {
+                return await this._repository.UpdateAsync(checkinPoint);
+            }
+            return !string.IsNullOrWhiteSpace(await this._repository.InsertAsync(checkinPoint));
+        }
+
+        /// <summary>
+        /// 编辑单位签到点: 提交到平台, 成功后更新本地
+        /// </summary>
+        public async Task<bool> EditOrganizationCheckinPointAsync(CheckinPoint checkinPoint)
+        {
+            var request = new CreateOrUpdateCheckinPointRequest
+            {
+                Id = checkinPoint.Id,
+                BventId = checkinPoint.BventId,
+                LoginAccount = checkinPoint.Account,
+                Password = checkinPoint.Password,
+                Name = checkinPoint.Name,
+                Type = checkinPoint.Type,
+                BindBventId = checkinPoint.BindBventId,
+                Status = checkinPoint.Status,
+                IsNeededReceiveInfo = checkinPoint.IsNeededReceiveInfo,
+                IsNeededReceiveName = checkinPoint.IsNeededReceiveName,
+                IsNeededReceiveMobile = checkinPoint.IsNeededReceiveMobile,
+                IsNeededCheckinInfo = checkinPoint.IsNeededCheckinInfo,
+                IsNeededCheckinName = checkinPoint.IsNeededCheckinName,
+                IsNeededCheckinPhone = checkinPoint.IsNeededCheckinPhone,
+                UseBatchCheckin = checkinPoint.UseBatchCheckin
+            };
+            request.LocationSetting.Name = checkinPoint.Location;
+            request.CheckInVerifySetting.UseCheckinTimes = checkinPoint.UseCheckinTimes;
+            request.CheckInVerifySetting.CheckinTimes = checkinPoint.CheckinTimes;
+            request.CheckInVerifySetting.CheckDirection = checkinPoint.CheckDirection;
+            request.CheckInVerifySetting.UseOfflineCheckIn = checkinPoint.UseOffLineCheckIn;
+            request.CheckInDisplaySetting.LeftCheckInDisplay = checkinPoint.LeftCheckinDisplay;
+            request.CheckInDisplaySetting.RightCheckInDisplay = checkinPoint.RightCheckinDisplay;
+            request.AfterOperationSetting.UsePrintBadge.Use = checkinPoint.IsPrint;
+            request.AfterOperationSetting.UsePrintBadge.PrintMode = checkinPoint.PrintMode;
+            request.AfterOperationSetting.UsePrintBadge.TemplateType = checkinPoint.PrintTemplateType;
+            request.AfterOperationSetting.UsePrintBadge.TemplateId = checkinPoint.PrintTemplateId;
+            request.AfterOperationSetting.DeliveryItemSetting.DeliveryMode = checkinPoint.DeliveryMode;
+
+            var result = await HttpApi.Resolve<ICheckinPointApi>().EditOrganizationCheckinPointAsync(request);
+            if (result)
+            {
+                checkinPoint.LatestUpdatedDate = DateTime.Now;
+                await this._repository.UpdateAsync(checkinPoint);
+            }
+            return result;
         }
     }
 }

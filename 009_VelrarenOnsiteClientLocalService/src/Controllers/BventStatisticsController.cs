@@ -72,5 +72,14 @@ namespace Velraren.OnsiteClient.LocalServices.Controllers
             var statistics = await _bventStatisticsService.GetCategStatsOfExhibitorAsync(request.BventId, request.TimeFrom, request.TimeTo);
             return this.Ok(statistics);
         }
+
+        [HttpPost]
+        [Route("AllStatistics")]
+        public async Task<IHttpActionResult> GetAllStatisticsAsync([FromBody] GetOnsiteStatisticsRequest request)
+        {
+            //签到统计监视器发送空请求：取客户端选中的活动
+            var statistics = await _bventStatisticsService.GetAllStatisticsAsync(request?.BventId ?? this.BventId, request?.TimeFrom, request?.TimeTo);
+            return this.Ok(statistics);
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web.Http;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
 
 namespace Velraren.OnsiteClient.LocalServices.Controllers
@@ -137,6 +138,22 @@ namespace Velraren.OnsiteClient.LocalServices.Controllers
         {
             var url = await _checkinPointService.GetAuthQrCodeAsync(checkinPointId);
             return this.Ok(url);
+        }
+
+        [HttpPost]
+        [Route("AddOrUpdateAsync")]
+        public async Task<IHttpActionResult> AddOrUpdateAsync([FromBody] CheckinPoint checkinPoint)
+        {
+            var ok = await _checkinPointService.AddOrUpdateAsync(checkinPoint);
+            return this.Ok(ok);
+        }
+
+        [HttpPost]
+        [Route("EditOrganizationCheckinPoint")]
+        public async Task<IHttpActionResult> EditOrganizationCheckinPointAsync([FromBody] CheckinPoint checkinPoint)
+        {
+            var ok = await _checkinPointService.EditOrganizationCheckinPointAsync(checkinPoint);
+            return this.Ok(ok);
         }
     }
 }
