@@ -25,6 +25,18 @@ namespace Velraren.OnsiteClient.Repository
             {
                 attendee.MainBventId = mainBventId;
             }
+            //拉取的参会人只带 attendeeId(存为Id)与主会议: 参会人Id与所属会议照 AttendeeService.IncBatchSaveAttesAsync 补齐
+            foreach (var attendee in attendees)
+            {
+                if (string.IsNullOrWhiteSpace(attendee.AttendeeId))
+                {
+                    attendee.AttendeeId = attendee.Id;
+                }
+                if (string.IsNullOrWhiteSpace(attendee.BventId))
+                {
+                    attendee.BventId = attendee.MainBventId;
+                }
+            }
             if (!fullPull)
             {
                 return (await BatchSaveAsync(attendees)).Count;
