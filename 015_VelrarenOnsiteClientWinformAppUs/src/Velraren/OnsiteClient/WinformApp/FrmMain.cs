@@ -19,6 +19,7 @@ using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Cef;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using BventAggregate = Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
