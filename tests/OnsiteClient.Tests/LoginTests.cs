@@ -80,12 +80,12 @@ namespace OnsiteClient.Tests
         }
 
         [Fact]
-        public void Wrong_password_shows_the_presenters_error_and_saves_no_token()
+        public void Wrong_password_shows_the_sign_in_error_and_saves_no_token()
         {
             var (result, error) = Login("demo", "wrong-password");
 
             Assert.NotEqual(DialogResult.OK, result);
-            Assert.False(string.IsNullOrWhiteSpace(error));
+            Assert.Equal("用户名或密码错误", error);
             Assert.True(string.IsNullOrWhiteSpace(ClientRuntimes.Settings.ClientToken));
         }
     }

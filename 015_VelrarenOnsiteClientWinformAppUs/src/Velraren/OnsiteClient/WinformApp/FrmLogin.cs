@@ -162,8 +162,9 @@ namespace Velraren.OnsiteClient.WinformApp
                 }
                 catch (Exception ex)
                 {
+                    // 与 FrmBase.HandleException 一样取内层异常的消息（模型把本地接口的错误包在“网络异常”里）
                     this.ErrorType = LoginErrorType.System;
-                    this.ErrorMsg = ex.Message;
+                    this.ErrorMsg = ex.InnerException?.Message ?? ex.Message;
                     ok = false;
                 }
             }
