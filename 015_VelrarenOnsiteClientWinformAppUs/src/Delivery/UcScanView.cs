@@ -2,6 +2,7 @@ using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.BaseControls;
+using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Presenters;
@@ -163,7 +164,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// </summary>
         private void ShowSearchResult(SearchCheckinResult result)
         {
-            var fields = this._persenter.CheckinFieldSettings ?? new List<Entity.Aggregates.BventAggregate.BventField>();
+            var fields = this._persenter.CheckinFieldSettings ?? new List<BventField>();
             if (result == null || result.CheckinMatchStatus == "InvalidInput")
             {
                 this.ucCheckinResultView.Visible = false;
