@@ -1397,7 +1397,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                     Remark = remark
                 };
                 var result = await _persenter.UploadAvatarAsync(attendeeFileRequest);
-                if (!result)
+                if (string.IsNullOrWhiteSpace(result))
                 {
                     ShowMessage("上传图片失败");
                     return;
