@@ -210,6 +210,14 @@ namespace OnsiteClient.CloudPlatform
                 return newest == null ? (object)JValue.CreateNull() : newest.v;
             });
             Map("GET " + Api + "devices/timeservice", r => new JValue(DateTime.Now));
+            // 签到设备上报（上线/离线）：按 Id 保存，没有 Id 的分配一个，返回保存后的设备
+            Map("POST " + Api + "devices/savecheckindevice", r =>
+            {
+                var device = r.Json;
+                if (string.IsNullOrEmpty(Str(device, "Id"))) device["Id"] = Guid.NewGuid().ToString();
+                Put("checkinDevices", device);
+                return device;
+            });
 
             // 文件站点：上传（multipart）与下载（{path} 或 {width}x0/crop_true/{path}，原图返回）
             Map("POST /files", UploadFile);
