@@ -300,7 +300,7 @@ namespace Velraren.OnsiteClient.Presenters
             };
             var extractList = View.DataContext.CategStats.AttendeeTypeStatisticsList;
             var dt = new System.Data.DataTable();
-            dt.Columns.Add(new System.Data.DataColumn(nameof(Entity.Domain.Attendee.AttendeeTypeName).GetAttendeeFieldDisplayName()));
+            dt.Columns.Add(new System.Data.DataColumn(nameof(Entity.Aggregates.AttendeeAggregate.Attendee.AttendeeTypeName).GetAttendeeFieldDisplayName()));
             dt.Columns.Add(new System.Data.DataColumn(ResourceVisitor.GetString("Dgv_Cloumn_AttendeeCount", "注册数")));
             dt.Columns.Add(new System.Data.DataColumn(ResourceVisitor.GetString("Dgv_Cloumn_AttendeeCountOfCheckin", "已签到")));
             dt.Columns.Add(new System.Data.DataColumn(ResourceVisitor.GetString("Dgv_Cloumn_PrintedCount", "已打印")));
@@ -309,7 +309,7 @@ namespace Velraren.OnsiteClient.Presenters
             foreach (var item in extractList)
             {
                 var row = dt.NewRow();
-                row[nameof(Entity.Domain.Attendee.AttendeeTypeName).GetAttendeeFieldDisplayName()] = item.TypeName;
+                row[nameof(Entity.Aggregates.AttendeeAggregate.Attendee.AttendeeTypeName).GetAttendeeFieldDisplayName()] = item.TypeName;
                 row[ResourceVisitor.GetString("Dgv_Cloumn_AttendeeCount", "注册数")] = item.AttendeeCount;
                 row[ResourceVisitor.GetString("Dgv_Cloumn_AttendeeCountOfCheckin", "已签到")] = item.SignedInCount;
                 row[ResourceVisitor.GetString("Dgv_Cloumn_PrintedCount", "已打印")] = item.PrintedCount;

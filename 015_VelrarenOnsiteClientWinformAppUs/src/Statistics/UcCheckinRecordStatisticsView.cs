@@ -2,6 +2,8 @@ using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity.Statistics;
+using Velraren.OnsiteClient.Infrastructure.Extensions;
+using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
 using System;
 using System.Collections.Generic;
@@ -24,6 +26,120 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
             new KeyValuePair<string, string>(ResourceVisitor.GetString("System_Enum_CheckinPointType_Restaurant", "餐饮签到"), "Restaurant"),
             new KeyValuePair<string, string>(ResourceVisitor.GetString("System_Enum_CheckinPointType_Stay", "住宿签到"), "Stay")
         };
+
+        #endregion
+
+        #region Constructor(s)
+
+        private readonly AttendeeStatisticsPersenter _persenter;
+
+        public UcCheckinRecordStatisticsView()
+        {
+            InitializeComponent();
+            _persenter = new AttendeeStatisticsPersenter(this);
+            cmbCheckinPointType.DisplayMember = "Key";
+            cmbCheckinPointType.ValueMember = "Value";
+            cmbCheckinPointType.DataSource = Types;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public AttendeeStatistics DataContext { get; set; }
+        public string CheckinPointType => cmbCheckinPointType.SelectedValue as string;
+        public string SearchKeywords { get; private set; }
+        public string SearchAttendeeTypeKeywords { get; private set; }
+        public string SearchAccessKeywords { get; private set; }
+        public string SearchTagKeywords { get; private set; }
+        public DateTime? TimeFrom => timeFrom.Value.IsNull() ? (DateTime?)null : timeFrom.Value;
+        public DateTime? TimeTo => timeTo.Value.IsNull() ? (DateTime?)null : timeTo.Value;
+        /// <summary>
+        /// 未限定时间段时为全部统计
+        /// </summary>
+        public bool IsQueryAll => TimeFrom == null && TimeTo == null;
+
+        #endregion
+
+        #region Event Handler(s)
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!DesignMode)
+            {
+                RefreshView();
+            }
+        }
+
+        public void RenderView()
+        {
+            BindingData();
+        }
+
+        public async void RefreshView()
+        {
+            await _persenter.RefreshAttendeeStatistics();
+        }
+
+        private void Export(Func<string, bool> export)
+        {
+            saveFileDialog.Filter = "Excel|*.xlsx";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK && export(saveFileDialog.FileName))
+            {
+                ShowMessage("导出成功");
+            }
+        }
+
+        private void lblExportCheckinStats_Click(object sender, EventArgs e) => Export(_persenter.ExportCheckinStats);
+
+        private void lblExportAccessStats_Click(object sender, EventArgs e) => Export(_persenter.ExportAttendedStats);
+
+        private void lblExportAtteTypeStats_Click(object sender, EventArgs e) => Export(_persenter.ExportExportAtteTypeStats);
+
+        private void lblExportTagStats_Click(object sender, EventArgs e) => Export(_persenter.ExportCheckinTagStats);
+
+        private void ucSearchInput_Search(object sender, CheckinPoints.SearchEventArgs e)
+        {
+            SearchKeywords = e.SearchText;
+            BindingData();
+        }
+
+        private void ucSearchInputAccess_Search(object sender, CheckinPoints.SearchEventArgs e)
+        {
+            SearchAccessKeywords = e.SearchText;
+            BindingData();
+        }
+
+        private void ucSearchInputAttendeeType_Search(object sender, CheckinPoints.SearchEventArgs e)
+        {
+            SearchAttendeeTypeKeywords = e.SearchText;
+            BindingData();
+        }
+
+        private void ucSearchInputTag_Search(object sender, CheckinPoints.SearchEventArgs e)
+        {
+            SearchTagKeywords = e.SearchText;
+            BindingData();
+        }
+
+        private void cmbCheckinPointType_SelectedIndexChanged(object sender, EventArgs e) => BindingData();
+
+        private void queryAll_Click(object sender, EventArgs e)
+        {
+            timeFrom.Value = timeFrom.MinDate;
+            timeTo.Value = timeTo.MinDate;
+        }
+
+        private void queryToday_Click(object sender, EventArgs e)
+        {
+            timeFrom.Value = DateTime.Today;
+            timeTo.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+        }
+
+        private void timeFrom_ValueChanged(object sender, EventArgs e) => RefreshView();
+
+        private void timeTo_ValueChanged(object sender, EventArgs e) => RefreshView();
 
         #endregion
 
