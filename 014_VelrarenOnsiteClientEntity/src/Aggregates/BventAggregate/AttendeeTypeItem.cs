@@ -2,5 +2,16 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
 {
     public class AttendeeTypeItem
     {
+        /// <summary>
+        /// 门票（或物品）Id
+        /// </summary>
+        public string ItemId { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// 门票编码
+        /// </summary>
+        public string TicketCode { get; set; }
     }
 }
