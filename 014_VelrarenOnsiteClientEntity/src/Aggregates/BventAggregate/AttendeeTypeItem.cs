@@ -3,7 +3,7 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
     public class AttendeeTypeItem
     {
         /// <summary>
-        /// 门票（或物品）Id
+        /// 门票/商品Id
         /// </summary>
         public string ItemId { get; set; }
 
