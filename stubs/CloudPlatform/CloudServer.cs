@@ -200,6 +200,20 @@ namespace OnsiteClient.CloudPlatform
             Map("GET " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() != "getdetaildiffpage" ? NotFound(r)
                 : Page(OfBvent("screenTemplates", r.Arg(0), Long(r.Arg(4))), Int(r.Arg(2)), Int(r.Arg(3))));
 
+            // 现场统计：参会人数为该会议存有的参会人，已签到人数为推送上来的签到记录里不同的参会人
+            Map("POST " + Api + "statistics/onsiteattendeestatistics", r =>
+            {
+                var bventId = Str(r.Json, "BventId");
+                var signedIn = OfBvent("checkinRecords", bventId, null)
+                    .Where(c => Str(c, "Direction") != "Out").Select(c => Str(c, "AttendeeId")).Distinct().Count();
+                return new JObject
+                {
+                    ["LatestUpdateTime"] = Now(),
+                    ["AttendeeCount"] = OfBvent("attendees", bventId, null).Count(),
+                    ["AttendeeCountOfSignedIn"] = signedIn,
+                };
+            });
+
             // 设备：升级包、服务器时间
             Map("GET " + Api + "devices/getappserverdiffversioninfo", r =>
             {

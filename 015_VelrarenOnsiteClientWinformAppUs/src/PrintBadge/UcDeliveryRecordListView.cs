@@ -21,6 +21,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 {
