@@ -241,7 +241,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 iDataBinder.AddSpecColumn(this.colAction.Index, this.colAction, "操作");
                 iDataBinder.AddSpecColumn(this.colRemove.Index, this.colRemove, ResourceVisitor.GetString("AttendeeList_Btn_Remove", "移除"));
                 iDataBinder.AddSpecColumn(this.colFullName.Index, this.colFullName, "FullName");
-                await iDataBinder.Bind(doAfterBindCheckinInfo: false, doAfterBindOtherDataInfo: false);
+                await iDataBinder.Bind();
 
                 refreshSelectStatusInfo();
 #pragma warning restore CS4014 // 由于此调用不会等待，因此在调用完成前将继续执行当前方法

@@ -32,6 +32,11 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate
 
         public string AttendeeOrganizationTypeId { get; set; }
 
+        /// <summary>
+        /// 单位报名记录的参会人Id (查看单位的打印、签到记录时用)
+        /// </summary>
+        public string AttendeeId { get; set; }
+
         public string Status { get; set; }
 
         public int DisabledStatus { get; set; }
