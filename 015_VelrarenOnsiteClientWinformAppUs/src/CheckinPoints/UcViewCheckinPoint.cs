@@ -23,7 +23,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
     using Infrastructure;
     using Entity.Aggregates.UserAggregate;
     using System.Threading.Tasks;
-    using BaseControls.LocalModels;
     using AppInfrastructure.Extensions;
     using static AppInfrastructure.ClientRuntimes;
 

@@ -1,6 +1,7 @@
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Views;
 using System;
 using System.Windows.Forms;
 
@@ -9,7 +10,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
     /// <summary>
     /// 签到员的签到页面: 承载所选签到点的扫描页面
     /// </summary>
-    public class UcScanViewContainer : UcBase
+    public class UcScanViewContainer : UcBase, IMenuLinkView
     {
         private UcScanView _scanView;
 
@@ -22,6 +23,24 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            this.ShowScanView();
+        }
+
+        /// <summary>
+        /// 重新打开所选签到点的扫描页面
+        /// </summary>
+        public void RefreshView()
+        {
+            this.ShowScanView();
+        }
+
+        private void ShowScanView()
+        {
+            if (this._scanView != null)
+            {
+                this.Controls.Remove(this._scanView);
+                this._scanView.Dispose();
+            }
             // 签到点详情由扫描页面的签到行为器加载
             this._scanView = new UcScanView(new CheckinPoint { Id = ClientRuntimes.Settings.SelectedCheckPointId })
             {
