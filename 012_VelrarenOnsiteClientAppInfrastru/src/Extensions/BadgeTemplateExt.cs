@@ -48,7 +48,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             if (save)
             {
-                image.Save(design.GetDesignCoverImageFilePath(), ImageFormat.Png);
+                // 经托管的文件流保存(Mono 下路径中的反斜杠由 MONO_IOMAP 处理)
+                using (var stream = File.Create(design.GetDesignCoverImageFilePath()))
+                {
+                    image.Save(stream, ImageFormat.Png);
+                }
             }
             return image;
         }
