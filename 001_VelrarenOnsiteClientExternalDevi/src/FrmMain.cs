@@ -620,12 +620,12 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
 
 
         /// <summary>
-        /// Every 1000 ms. The owner counts as alive only if a process with that id also has the
-        /// expected name, so a reused id from another program is not mistaken for it.
+        /// Every 1000 ms. The owner counts as alive while a process with its id runs; its name is
+        /// not compared, because other processes may see the owner under its runtime's name.
         /// </summary>
         private void timerCheckActive_Tick(object sender, EventArgs e)
         {
-            if (Process.GetProcesses().Where(p => p.Id == _startArgument.OwnerProcessId).Any(p => p.ProcessName == _startArgument.OwnerProcessName))
+            if (Process.GetProcesses().Any(p => p.Id == _startArgument.OwnerProcessId))
             {
                 return;
             }

@@ -1,5 +1,4 @@
 using System;
-using Velraren.OnsiteClient.AppInfrastructure.Messages;
 
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;

@@ -6,7 +6,6 @@
  * the event subscription in step and undo their changes when a step throws.
  */
 using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
-using Velraren.OnsiteClient.BaseControls.Encrypt.Hex;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

@@ -6,7 +6,6 @@
  * MessageBody with a fixed Type string and send the JSON, either blocking or awaitable. The Type
  * strings must match what the main application dispatches on.
  */
-using Velraren.OnsiteClient.AppInfrastructure.Configuration;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.AppInfrastructure.EventArgs;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
