@@ -23,6 +23,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Enums
         WingGate = 8,
         // 闸机（通道读头）
         Gate = 9,
+        gate = Gate,
         IDCardReader = IdCardReader
     }
 }

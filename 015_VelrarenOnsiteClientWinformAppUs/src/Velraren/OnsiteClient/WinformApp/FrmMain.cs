@@ -227,6 +227,7 @@ namespace Velraren.OnsiteClient.WinformApp
             lkExhibitionAttendee.Text = ResourceVisitor.GetString("DataManage_Menu_WebLink_ExhibitorMembers", "管理展商证件");
             #endregion
 
+            ExternalDeviceMonitor.Instance.StartExternalDevice();
             // Chooses the first screen: check-in point picker, event list, or the main layout.
             InitView();
         }
