@@ -23,11 +23,23 @@ namespace OnsiteClient.Tests
 {
     /// <summary>
     /// 008 ModelContainer registers every local client API at LocalApiSiteUri for the whole process,
-    /// so tests that build presenters run alone, after the tests that register their own hosts.
+    /// so tests that build presenters run alone, after the tests that register their own hosts,
+    /// against one local Web API started there with a signed-in local user.
     /// </summary>
     [CollectionDefinition("ModelContainer", DisableParallelization = true)]
-    public class ModelContainerCollection
+    public class ModelContainerCollection : ICollectionFixture<ModelContainerCollection.LocalApiAtSiteUri>
     {
+        public class LocalApiAtSiteUri
+        {
+            public LocalApiAtSiteUri()
+            {
+                LocalApiHost.Start(ConfigurationManager.AppSettings["LocalApiSiteUri"]);
+                var user = new LoginUser { Id = Guid.NewGuid().ToString("N"), UserId = Guid.NewGuid().ToString("N"), UserName = "presenters", TokenExpiresTime = DateTime.Now.AddDays(1) };
+                new LoginUserRepository().InsertAsync(user).Wait();
+                ClientRuntimes.LoadCurrentSettings();
+                ClientRuntimes.Settings.ClientToken = user.Id;
+            }
+        }
     }
 
     /// <summary>
@@ -46,11 +58,6 @@ namespace OnsiteClient.Tests
         {
             // 001 Logger writes into Logs/ beside the assembly
             Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"));
-            LocalApiHost.Start(ConfigurationManager.AppSettings["LocalApiSiteUri"]);
-            var user = new LoginUser { Id = NewId(), UserId = NewId(), UserName = "gate", TokenExpiresTime = DateTime.Now.AddDays(1) };
-            await new LoginUserRepository().InsertAsync(user);
-            ClientRuntimes.LoadCurrentSettings();
-            ClientRuntimes.Settings.ClientToken = user.Id;
 
             var bventId = NewId();
             await new BventRepository().InsertAsync(new Bvent { Id = bventId });
