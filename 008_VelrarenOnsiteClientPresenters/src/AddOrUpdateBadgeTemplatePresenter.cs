@@ -308,7 +308,7 @@ namespace Velraren.OnsiteClient.Presenters
                     //2.同时缓存封面图片到对应打印模板的图片目录
                     //1）计算封面图路径所在的目录 eg: PrintTemplats/image.jpg ==>PrintTemplats
                     var vister = BventImageVisitorFactory.GetEventImageVisitor(design.BventId);
-                    var targetFile = vister.BadgeTemplateBasePath.Trim('/', '\\')
+                    var targetFile = vister.BadgeTemplateBasePath.TrimEnd('/', '\\')
                                         + "/" + design.CoverPath.Trim('/', '\\').GetAvatarRealPath();
                     targetFile = targetFile.Replace("\\", "/");
                     var targetDir = Path.GetDirectoryName(targetFile);

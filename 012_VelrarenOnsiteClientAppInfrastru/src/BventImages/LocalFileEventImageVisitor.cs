@@ -76,12 +76,12 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages
                     {
                         dir = Path.Combine(dir, Constants.DefaultConstant.CoverImageDirectoryName);
                     }
-                    baseDir = dir.Trim(new[] { '/', '\\' });
+                    baseDir = dir.TrimEnd(new[] { '/', '\\' });
                     localFullPath = baseDir + "/" + fileName;
                 }
                 else
                 {
-                    baseDir = BasePath.Trim(new[] { '/', '\\' });
+                    baseDir = BasePath.TrimEnd(new[] { '/', '\\' });
                     localFullPath = baseDir + "/" + fileName;
                 }
                 if (!IsInsideDirectory(baseDir, localFullPath))

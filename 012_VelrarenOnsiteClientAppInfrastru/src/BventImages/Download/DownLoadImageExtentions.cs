@@ -34,7 +34,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Download
 
         public static void AddImgDownloadQueue(this string bventId, string fileId)
         {
-            var baseDir = bventId.GetEventImageBaseDirectory().Trim(new[] { '/', '\\' });
+            var baseDir = bventId.GetEventImageBaseDirectory().TrimEnd(new[] { '/', '\\' });
             var localPath = baseDir + "/" + fileId;
             var root = Path.GetFullPath(baseDir + "/");
             if (!Path.GetFullPath(localPath).StartsWith(root, System.StringComparison.OrdinalIgnoreCase))

@@ -30,7 +30,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Upload
                 localPath = string.Format("{0}{1}", Security.GetMd5(localPath, false), ext);
             }
 
-            var baseDir = (string.IsNullOrEmpty(destDir) ? EventImageVisitor.BasePath : destDir).Trim(new[] { '/', '\\' });
+            var baseDir = (string.IsNullOrEmpty(destDir) ? EventImageVisitor.BasePath : destDir).TrimEnd(new[] { '/', '\\' });
             var fullPath = baseDir + "/" + localPath.Trim(new[] { '/', '\\' });
             var root = Path.GetFullPath(baseDir + "/");
             if (!Path.GetFullPath(fullPath).StartsWith(root, StringComparison.OrdinalIgnoreCase))

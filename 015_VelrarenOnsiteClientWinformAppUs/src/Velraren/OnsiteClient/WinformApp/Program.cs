@@ -5,7 +5,9 @@
  * main form. A later copy shows a notice and brings the running copy's window forward.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Win32;
+using Velraren.OnsiteClient.BadgeDesigner.Layers;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.LocalServices;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
@@ -80,6 +82,7 @@ namespace Velraren.OnsiteClient.WinformApp
                 return;
             }
             ClientRuntimes.Startup(pWinVersion);
+            BadgeTemplateExt.CanvasPainter = new BadgeCanvasPainter();
 
             ClearLogFile();
             // 检查是否重复启动
