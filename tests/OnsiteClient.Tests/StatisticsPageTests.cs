@@ -19,6 +19,8 @@ using Velraren.OnsiteClient.Entity.Statistics;
 using Velraren.OnsiteClient.LocalServices;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync.Push;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.Filters;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis;
 using Velraren.OnsiteClient.Model;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Model.WebApiClient;
@@ -47,15 +49,24 @@ namespace OnsiteClient.Tests
             public Servers()
             {
                 // the stand-in in its own AppDomain, as LoginTests does (System.Web's HttpUtility under Mono)
+                // on free ports (other runs may hold App.config's): the remote APIs the page's path calls are pointed at it
+                var cloud = FreeHost();
                 _domain = AppDomain.CreateDomain("cloud-statistics", null, AppDomain.CurrentDomain.SetupInformation);
+                _domain.SetData("port", cloud.Port);
                 _domain.DoCallBack(StartServer);
                 ClientRuntimes.LoadCurrentSettings();
                 RemoteApiFactory.Initialize();
+                foreach (var type in new[] { typeof(IBventStatisticsProxyApi), typeof(IDeliveryProxyApi) })
+                {
+                    HttpApi.Register(type.FullName, type).ConfigureHttpApiConfig(c =>
+                    {
+                        c.GlobalFilters.Add(new WebApiRemoteGlobalFilter());
+                        c.HttpHost = cloud;
+                        c.FormatOptions.DateTimeFormat = "yyyy'-'MM'-'dd'T'HH':'mm':'ss.FFFFFFFK";
+                    });
+                }
 
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                var host = new Uri($"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/");
-                probe.Stop();
+                var host = FreeHost();
                 LocalApiHost.Start(host.ToString());
 
                 var user = new LoginUser { Id = NewId(), UserId = NewId(), UserName = "tester", TokenExpiresTime = DateTime.Now.AddDays(1) };
@@ -76,13 +87,22 @@ namespace OnsiteClient.Tests
                 }
             }
 
+            private static Uri FreeHost()
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                var host = new Uri($"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/");
+                probe.Stop();
+                return host;
+            }
+
             private static void StartServer()
             {
                 var dir = Path.Combine(Path.GetTempPath(), "statistics-test-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 File.WriteAllText(Path.Combine(dir, "seed.json"), "{}");
                 _server = new CloudServer(Path.Combine(dir, "seed.json"), Path.Combine(dir, "state.json"), Path.Combine(dir, "files"));
-                _server.Start(47831);
+                _server.Start((int)AppDomain.CurrentDomain.GetData("port"));
             }
 
             public void Dispose() => AppDomain.Unload(_domain);
@@ -124,12 +144,14 @@ namespace OnsiteClient.Tests
             Assert.True(view.DataContext != null && view.DataContext != previous, "the statistics did not load");
         }
 
+        private static T Run<T>(Func<Task<T>> work) => Task.Run(work).GetAwaiter().GetResult();
+
         private static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
 
         [Fact]
-        public async Task A_pushed_check_in_raises_the_checked_in_total_and_its_points_count_by_one()
+        public void A_pushed_check_in_raises_the_checked_in_total_and_its_points_count_by_one()
         {
-            var (bventId, point, attendee) = await SeedAsync();
+            var (bventId, point, attendee) = Run(SeedAsync);
             using (var form = new Form())
             {
                 var view = new UcCheckinRecordStatisticsView { Dock = DockStyle.Fill };
@@ -138,20 +160,23 @@ namespace OnsiteClient.Tests
                 WaitForStatistics(view, null);
                 var before = long.Parse(Find<Label>(view, "lblCheckinCount").Text);
 
-                // the check-in flow: scan (search only), then check in the attendee found
-                var model = new DeliveryModel();
-                var found = await model.SearchCheckinAsync(new ScanRecord
+                // the check-in flow: scan (search only), then check in the attendee found; then the data sync pushes the
+                // new check-in record to the platform (off the UI thread: the form's synchronization context is not pumped here)
+                Run(async () =>
                 {
-                    BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
-                    DeviceId = "test", DeviceName = "test", ScanCode = attendee.CheckinCode, ScanTime = DateTime.Now, SearchOnly = true
+                    var model = new DeliveryModel();
+                    var found = await model.SearchCheckinAsync(new ScanRecord
+                    {
+                        BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
+                        DeviceId = "test", DeviceName = "test", ScanCode = attendee.CheckinCode, ScanTime = DateTime.Now, SearchOnly = true
+                    });
+                    await model.SingleCheckinAsync(new SingleCheckinCommand
+                    {
+                        CheckinPointId = point.Id, AttendeeId = attendee.AttendeeId, ScanRecordId = found.ScanRecord.Id, Direction = CheckinDirections.In, InputType = "搜索"
+                    });
+                    var attendees = new AttendeeRepository();
+                    return await new CheckinRecordPush(new CheckinRecordRepository(attendees, null, new CheckinPointRepository()), new AttendeeAddLogRepository()).PushAsync(bventId);
                 });
-                await model.SingleCheckinAsync(new SingleCheckinCommand
-                {
-                    CheckinPointId = point.Id, AttendeeId = attendee.AttendeeId, ScanRecordId = found.ScanRecord.Id, Direction = CheckinDirections.In, InputType = "搜索"
-                });
-                // the data sync pushes the new check-in record to the platform
-                var attendees = new AttendeeRepository();
-                await new CheckinRecordPush(new CheckinRecordRepository(attendees, null, new CheckinPointRepository()), new AttendeeAddLogRepository()).PushAsync(bventId);
 
                 var shown = view.DataContext;
                 view.RefreshView();
@@ -164,9 +189,9 @@ namespace OnsiteClient.Tests
         }
 
         [Fact]
-        public async Task Export_of_the_check_in_point_statistics_writes_an_xlsx_holding_the_listed_rows()
+        public void Export_of_the_check_in_point_statistics_writes_an_xlsx_holding_the_listed_rows()
         {
-            await SeedAsync();
+            Run(SeedAsync);
             using (var form = new Form())
             {
                 var view = new UcCheckinRecordStatisticsView { Dock = DockStyle.Fill };
