@@ -33,6 +33,11 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.Entity.Aggregates;
+using BadgeAggregate = Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
+using CheckinPointAggregate = Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using BventAggregate = Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using DeliveryAggregate = Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using AttendeeAggregate = Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
@@ -1392,7 +1397,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                     Remark = remark
                 };
                 var result = await _persenter.UploadAvatarAsync(attendeeFileRequest);
-                if (!result)
+                if (string.IsNullOrWhiteSpace(result))
                 {
                     ShowMessage("上传图片失败");
                     return;

@@ -40,5 +40,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         /// 分组类别(GroupCategoriesCodes)
         /// </summary>
         public string GroupCategoriesCode { get; set; }
+
+        /// <summary>
+        /// 语言
+        /// </summary>
+        public string Language { get; set; }
     }
 }

@@ -7,11 +7,11 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BventAggregate
         /// </summary>
         public string ItemId { get; set; }
 
+        /// <summary>
+        /// 名称、门票Code
+        /// </summary>
         public string Name { get; set; }
 
-        /// <summary>
-        /// 门票编码
-        /// </summary>
         public string TicketCode { get; set; }
     }
 }
