@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.Extensions;
+using Velraren.OnsiteClient.BadgeDesigner.Layers;
+using Velraren.OnsiteClient.Entity;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
+using Velraren.OnsiteClient.LocalServices;
+using Velraren.OnsiteClient.Model.Interfaces;
+using Velraren.OnsiteClient.Model.WebApiClient;
+using Velraren.OnsiteClient.Presenters;
+using Velraren.OnsiteClient.Presenters.Print;
+using Velraren.OnsiteClient.Repository;
+using Velraren.OnsiteClient.Views;
+using Velraren.OnsiteClient.Views.EventArgs;
+using WebApiClient;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    /// <summary>
+    /// Test classes that register client APIs (HttpApi registrations are global) run one after another.
+    /// </summary>
+    [CollectionDefinition(Name)]
+    public class LocalClientApiCollection
+    {
+        public const string Name = "local client APIs";
+    }
+
+    /// <summary>
+    /// 008 presenters over the local Web API started on a free 127.0.0.1 port, every local client API registered as
+    /// ModelContainer registers it (the test App.config names no LocalApiSiteUri, so the host is set here).
+    /// </summary>
+    [Collection(LocalClientApiCollection.Name)]
+    public class PresenterTests : IClassFixture<PresenterTests.LocalApi>
+    {
+        private static string NewId() => Guid.NewGuid().ToString("N");
+
+        public class LocalApi
+        {
+            public LocalApi()
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                var host = new Uri($"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/");
+                probe.Stop();
+                LocalApiHost.Start(host.ToString());
+
+                var user = new LoginUser { Id = NewId(), UserId = NewId(), UserName = "tester", TokenExpiresTime = DateTime.Now.AddDays(1) };
+                new LoginUserRepository().InsertAsync(user).Wait();
+                ClientRuntimes.LoadCurrentSettings();
+                ClientRuntimes.Settings.ClientToken = user.Id;
+
+                ModelContainer.GetComponent<IAttendeeModel>();
+                foreach (var type in typeof(ILocalClientApi).Assembly.GetTypes().Where(t => t.IsInterface && typeof(ILocalClientApi).IsAssignableFrom(t) && t != typeof(ILocalClientApi)))
+                {
+                    HttpApi.Register(type.FullName, type).ConfigureHttpApiConfig(c =>
+                    {
+                        c.GlobalFilters.Add(new WebApiLocalGlobalFilter());
+                        c.HttpHost = host;
+                        c.FormatOptions.UseCamelCase = false;
+                        c.FormatOptions.DateTimeFormat = "yyyy'-'MM'-'dd'T'HH':'mm':'ss.FFFFFFFK";
+                    });
+                }
+            }
+        }
+
+        /// <summary>The attendee list as a view shows it: the presenter sets DataSource; the condition is the event's own.</summary>
+        private class FakeAttendeeListView : IAttendeeListView
+        {
+            public string SearchQuery { get; set; }
+            public string ScreenQuery { get; set; }
+            public AttendeeConditionGroup BuildCondition() => ClientRuntimes.Settings.SelectedBvent.BuildCondition(null, SearchQuery);
+            public Dictionary<string, string> AttendeeTypes { get; set; }
+            public Dictionary<string, string> Tickets { get; set; }
+            public void ShowOrHidePrintTaskStatusView(bool show) { }
+            public List<BventField> ShowFields { get; set; }
+            public Task<List<Attendee>> GetSelectedAttendeesAsync() => Task.FromResult(new List<Attendee>());
+            public string SelectedSubBventId { get; set; }
+            public AttendeeExhibitionFilters ExhibitionAttendeeFilter { get; set; }
+            public int CurrentPageIndex { get; set; }
+            public int PageSize { get; set; }
+            public long Total { get; set; }
+            public int PageCount => 1;
+            public void PageMoveTo(int pageIndex) { }
+            public void PageMoveToPrev() { }
+            public void PageMoveToNext() { }
+            public void PageMoveToFirst() { }
+            public void PageMoveToLast() { }
+            public bool IsFirstPage => true;
+            public bool IsLastPage => true;
+            public void RefreshCurrentPage() { }
+            public event EventHandler<PageMovingEventArgs> PageMoving;
+            public bool IsSelectedAllPage { get; set; }
+            public object DataSource { get; set; }
+            public void ShowMessage(string message, string title = "提示") { }
+            public void ShowWarning(string warning, string title = "警告") { }
+            public void ShowError(string error, string title = "错误") { }
+            public DialogResult ShowQuestion(string question, string title = "提示", MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1) => DialogResult.OK;
+            public void HandleException(Exception ex) => throw ex;
+            public void ShowWaiting() { }
+            public bool HasWaitLayer() => false;
+            public void ShowProgress(int progress, string useState = "", bool showInWaitingLayer = true) { }
+            public void HideProgress() { }
+            public void HideWaiting() { }
+            public Action<Action> UiInvoke => a => a();
+            public ToolTip DefaultToolTip => null;
+            public string Title { get; set; }
+            public bool Loaded => true;
+        }
+
+        private static async Task<Bvent> SelectNewBventAsync()
+        {
+            var bvent = new Bvent { Id = NewId(), Title = "年会" };
+            await new BventRepository().InsertAsync(bvent);
+            ClientRuntimes.Settings.SelectedBventId = bvent.Id;
+            ClientRuntimes.Settings.SelectedBvent = bvent;
+            return bvent;
+        }
+
+        private static Attendee NewAttendee(string bventId, string name, string status) => new Attendee
+        {
+            Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, FullName = name, Status = status,
+            CheckinCode = "8" + Guid.NewGuid().ToString("N").Substring(0, 10)
+        };
+
+        [Fact]
+        public async Task Attendee_list_loads_a_page_of_the_events_attendees_matching_the_search_without_cancelled_ones()
+        {
+            var bvent = await SelectNewBventAsync();
+            await new AttendeeRepository().BatchSaveAttendeeAsync(bvent.Id, new List<Attendee>
+            {
+                NewAttendee(bvent.Id, "张三", RegStatus.Registered.Code),
+                NewAttendee(bvent.Id, "张四", RegStatus.Unregistered.Code),
+                NewAttendee(bvent.Id, "张五", RegStatus.Cancelled.Code),
+                NewAttendee(bvent.Id, "李六", RegStatus.Registered.Code)
+            }, false);
+            var view = new FakeAttendeeListView { SelectedSubBventId = bvent.Id, PageSize = 10, SearchQuery = "张" };
+            var presenter = new AttendeeListPersenter(view);
+
+            await presenter.MoveToFirstAsync();
+
+            var page = Assert.IsType<PaginatedItemsBody<Attendee>>(view.DataSource);
+            Assert.Equal(new[] { "张三", "张四" }, page.List.Select(a => a.FullName).OrderBy(n => n));
+            Assert.Equal(2, page.TotalCount);
+            Assert.Equal(1, view.CurrentPageIndex);
+        }
+
+        [Fact]
+        public async Task QuickPrintWorker_prints_a_stored_template_for_an_attendee_to_the_default_cups_pdf_queue()
+        {
+            // 与主程序启动时相同：胸卡设计器提供纸张的绘制
+            BadgeTemplateExt.CanvasPainter = new BadgeCanvasPainter();
+            var bvent = await SelectNewBventAsync();
+            var attendee = NewAttendee(bvent.Id, "王五", RegStatus.Registered.Code);
+            await new AttendeeRepository().BatchSaveAttendeeAsync(bvent.Id, new List<Attendee> { attendee }, false);
+            var nameDetail = CanvasConverter.ConvertFromBventField(new BventField { FieldName = nameof(Attendee.FullName), DisplayName = "姓名" });
+            nameDetail.Left = 5; nameDetail.Top = 5; nameDetail.Width = 80; nameDetail.Height = 10;
+            var paperId = NewId();
+            var canvas = new Canvas(paperId, new Size(90, 120), new List<LayerBase> { LayerFactory.CreateLayer(paperId, NewId(), nameDetail) });
+            var templateId = NewId();
+            var paper = CanvasConverter.ConvertToBadgeStyle(canvas, BadgePaperTypes.Front);
+            paper.TemplateId = templateId;
+            await new BadgeRepository().BatchSaveBadgeTemplatesAsync(new List<BadgeTemplate>
+            {
+                new BadgeTemplate { Id = templateId, BventId = bvent.Id, Title = "胸卡", Papers = new List<BadgePaper> { paper } }
+            });
+            var template = await ModelContainer.GetComponent<IBadgeTemplateModel>().GetBadgeTemplate(templateId);
+            var pdfFolder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            var before = Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf") : new string[0];
+            var succeeded = 0;
+            var worker = new QuickPrintWorker(attendee, template, "QuickPrint");
+            worker.PrintSuccessed += (s, e) => Interlocked.Increment(ref succeeded);
+
+            worker.Print();
+
+            Assert.Equal(1, succeeded);
+            string[] added = new string[0];
+            // 打印机对象建了预览窗体，当前线程的同步上下文成了 WinForms 的(没有消息循环)，此后不再 await
+            for (var i = 0; i < 60 && added.Length == 0; i++)
+            {
+                Thread.Sleep(500);
+                added = Directory.Exists(pdfFolder) ? Directory.GetFiles(pdfFolder, "*.pdf").Except(before).ToArray() : added;
+            }
+            Assert.Single(added);
+            Assert.True(new FileInfo(added[0]).Length > 0);
+        }
+    }
+}
