@@ -21,6 +21,7 @@ namespace OnsiteClient.Tests
 {
     // A check-in written by DeliveryService is uploaded by CheckinRecordPush, through the remote APIs that
     // RemoteApiFactory registers from the test's App.config (ApiSiteUri), to the cloud platform stand-in.
+    [Collection("CloudPlatformPort")]
     public class CheckinRecordPushTests
     {
         private const int Port = 47831;

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Autofac;
+using OnsiteClient.CloudPlatform;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.Repository;
+using Velraren.OnsiteClient.Repository.Interfaces;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    // One stand-in for the class: a listener started again at once on the same port can find it still held (TIME_WAIT under Mono).
+    public sealed class SeededCloudFixture : IDisposable
+    {
+        public const int Port = 47831;
+        private readonly CloudServer _server;
+
+        public SeededCloudFixture()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "sync-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            _server = new CloudServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CloudPlatform.seed.json"),
+                Path.Combine(dir, "state.json"), Path.Combine(dir, "files"));
+            _server.Start(Port);
+            RemoteApiFactory.Initialize();
+        }
+
+        public void Dispose() => _server.Dispose();
+    }
+
+    // 002's services, wired as 009's LocalApiHost wires them, against the cloud platform stand-in started
+    // with its own seed file on the port the test App.config names (ApiSiteUri).
+    [Collection("CloudPlatformPort")]
+    public class EventSyncTests : IClassFixture<SeededCloudFixture>, IDisposable
+    {
+        private const string SeededBventId = "3a0f0000-0000-4000-8000-0000000000b1";
+        private const string SeededTopOrgId = "3a0f0000-0000-4000-8000-000000000001";
+
+        private readonly IContainer _container;
+
+        public EventSyncTests()
+        {
+            ClientRuntimes.LoadCurrentSettings();
+            ClientRuntimes.Settings.SelectedBventId = SeededBventId;
+
+            var builder = new ContainerBuilder();
+            builder.RegisterAssemblyTypes(typeof(AttendeeRepository).Assembly).Where(t => t.Name.EndsWith("Repository")).AsImplementedInterfaces();
+            builder.RegisterAssemblyTypes(typeof(IBventService).Assembly).Where(t => t.Name.EndsWith("Service")).AsImplementedInterfaces();
+            builder.RegisterAssemblyTypes(typeof(IBventService).Assembly).Where(t => t.Name == "BventDiffDataSyncManager").AsImplementedInterfaces().SingleInstance();
+            _container = builder.Build();
+        }
+
+        public void Dispose() => _container.Dispose();
+
+        private async Task RefreshSeededEventAsync()
+        {
+            await _container.Resolve<IBventService>().RefreshAsync(SeededTopOrgId, SeededBventId);
+            Assert.True(await _container.Resolve<IAttendeeService>().FullRefreshAsync(SeededBventId));
+        }
+
+        [Fact]
+        public async Task Full_refresh_of_an_event_finds_the_seeded_attendees_in_the_local_store()
+        {
+            await RefreshSeededEventAsync();
+
+            var stored = await _container.Resolve<IAttendeeRepository>().GetAllAttendeesAsync(SeededBventId);
+            Assert.Equal(new[] { "张三", "李四", "王五" }.OrderBy(p => p), stored.Select(p => p.FullName).OrderBy(p => p));
+            Assert.Contains(stored, p => p.AttendeeId == "3a0f0000-0000-4000-8000-000000000501" && p.CheckinCode == "10000001");
+        }
+
+        [Fact]
+        public async Task CancelCheckin_undoes_a_check_in()
+        {
+            var bventId = Guid.NewGuid().ToString("N");
+            await _container.Resolve<IBventRepository>().InsertAsync(new Bvent { Id = bventId });
+            var point = new CheckinPoint { Id = Guid.NewGuid().ToString("N"), BventId = bventId, Name = "报到处", Type = CheckinPointTypes.Register, CheckinRangeType = CheckinRangeType.All };
+            await _container.Resolve<ICheckinPointRepository>().InsertRangeAsync(new List<CheckinPoint> { point });
+            var attendee = new Attendee
+            {
+                Id = Guid.NewGuid().ToString("N"), AttendeeId = Guid.NewGuid().ToString("N"), BventId = bventId, MainBventId = bventId, AttendeeRole = 1,
+                Status = RegStatus.Registered.Code, PayStatus = PayStatus.Paid.Code, CheckinCode = "7" + DateTime.Now.Ticks.ToString().Substring(6)
+            };
+            var attendees = _container.Resolve<IAttendeeRepository>();
+            await attendees.BatchSaveAttendeeAsync(bventId, new List<Attendee> { attendee }, false);
+            var records = _container.Resolve<ICheckinRecordRepository>();
+
+            var checkin = await _container.Resolve<IDeliveryService>().SearchCheckinAsync(new ScanRecord
+            {
+                BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, ScanCode = attendee.CheckinCode, ScanTime = DateTime.Now
+            });
+            Assert.Equal(MatchStatus.Success, checkin.CheckinMatchStatus);
+            Assert.Equal(CheckinStatus.SignedIn.Code, (await attendees.GetAttendeeByIdAsync(bventId, attendee.AttendeeId)).CheckinStatus);
+
+            var cancelled = await _container.Resolve<IAttendeeService>().CancelCheckinAsync(bventId, new CancelCheckinRquest
+            {
+                BventId = bventId, AttendeeId = attendee.AttendeeId, CheckinPointId = point.Id, AttendeeRole = attendee.AttendeeRole, BindAttendeeId = attendee.AttendeeId
+            });
+
+            Assert.True(cancelled);
+            Assert.Equal(0, await records.GetAttendeeCheckinTimesAsync(bventId, attendee.AttendeeId, point.Id));
+            Assert.Equal(CheckinStatus.UnSignedIn.Code, (await attendees.GetAttendeeByIdAsync(bventId, attendee.AttendeeId)).CheckinStatus);
+        }
+    }
+}
