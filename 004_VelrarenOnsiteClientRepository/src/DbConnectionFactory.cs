@@ -15,6 +15,19 @@ namespace Velraren.OnsiteClient.Repository
 	{
 		private static readonly SecureString SecureString = BuildSecureString();
 
+		// System.Data.SQLite 2.x 按参数名区分大小写地匹配(SQLiteParameterCollection.NoCase 默认 false),
+		// 而 SQL 中的参数名与 Dapper 传入的属性名大小写常不一致(如 @attendeeid / attendeeId): 每条新命令按不区分大小写匹配
+		static DbConnectionFactory()
+		{
+			SQLiteConnection.Changed += (sender, e) =>
+			{
+				if (e.EventType == SQLiteConnectionEventType.NewCommand && e.Command is SQLiteCommand command)
+				{
+					command.Parameters.NoCase = true;
+				}
+			};
+		}
+
 		public static SQLiteConnection GetSQLiteConnection(Type type, string dbPath, IEnumerable<EventFieldToSqliteColumn> extendColumns)
 		{
 			var dbDir = Path.GetDirectoryName(dbPath);

@@ -149,5 +149,17 @@ namespace OnsiteClient.Tests
             var progress = (await _service.GetCheckinPointCheckinProgressStatisticsAsync(bventId)).Single();
             Assert.Equal(new[] { 1, 1, 0 }, new[] { progress.ShouldCheckinAttendeeCount, progress.CheckinAttendeeCount, (int)progress.NotCheckinAttendeeCount });
         }
+
+        [Fact]
+        public async Task Records_of_an_attendee_are_found_by_SQL_whose_parameter_names_differ_in_case_from_Dapper_s()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync();
+            var checkin = await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode));
+
+            // "where attendeeid=@attendeeid" with the parameter attendeeId: System.Data.SQLite 2.x matches names by case unless told not to
+            var found = await _service.GetCheckinRecordByAttendeeIdAsync(attendee.AttendeeId, CheckinDirections.In, point.Id);
+
+            Assert.Equal(checkin.CheckinResult.Id, found.Single().Id);
+        }
     }
 }
