@@ -10,6 +10,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
 using Velraren.OnsiteClient.Entity.Aggregates.ExternalScreenAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.LocalServices;
@@ -132,6 +133,27 @@ namespace OnsiteClient.Tests
             var stored = await new CheckinRecordRepository(attendees, null, new CheckinPointRepository()).GetAsync(result.CheckinRecord.Id);
             Assert.Equal(attendee.AttendeeId, stored.AttendeeId);
             Assert.Equal(found.ScanRecord.Id, stored.ScanRecordId);
+        }
+
+        [Fact]
+        public async Task Each_scan_sent_to_SearchCheckin_is_listed_in_the_scan_log()
+        {
+            var bventId = NewId();
+            await new BventRepository().InsertAsync(new Bvent { Id = bventId });
+            var point = new CheckinPoint { Id = NewId(), BventId = bventId, Name = "报到处", Type = CheckinPointTypes.Register, Status = "Enable", CheckinRangeType = CheckinRangeType.All };
+            await new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point });
+            ClientRuntimes.Settings.SelectedBventId = bventId;
+            var model = new DeliveryModel();
+
+            var result = await model.SearchCheckinAsync(new ScanRecord
+            {
+                BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
+                DeviceId = "test", DeviceName = "test", ScanCode = "no-such-code", ScanTime = DateTime.Now
+            });
+
+            var log = (await model.SearchScanLogAsync(1, 20, new ScanLogQuery { CheckinPointId = point.Id })).List.Single();
+            Assert.Equal("no-such-code", log.ScanCode);
+            Assert.Equal(result.CheckinMatchStatus, log.MatchStatus);
         }
     }
 }

@@ -30,6 +30,8 @@ namespace Velraren.OnsiteClient.LocalServices.Controllers
         public async Task<IHttpActionResult> SearchCheckinAsync([FromBody] ScanRecord scanRecord)
         {
             var result = await _deliveryService.SearchCheckinAsync(scanRecord);
+            //每次扫码记一条扫码日志(扫码日志列表与 ScanLogPush 的来源)
+            await _deliveryService.CreateScanLogAsync(this.BventId, result);
             return this.Ok(result);
         }
 
