@@ -200,6 +200,20 @@ namespace OnsiteClient.CloudPlatform
             Map("GET " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() != "getdetaildiffpage" ? NotFound(r)
                 : Page(OfBvent("screenTemplates", r.Arg(0), Long(r.Arg(4))), Int(r.Arg(2)), Int(r.Arg(3))));
 
+            // 现场统计：参会人数为该会议存有的参会人，已签到人数为推送上来的签到记录里不同的参会人
+            Map("POST " + Api + "statistics/onsiteattendeestatistics", r =>
+            {
+                var bventId = Str(r.Json, "BventId");
+                var signedIn = OfBvent("checkinRecords", bventId, null)
+                    .Where(c => Str(c, "Direction") != "Out").Select(c => Str(c, "AttendeeId")).Distinct().Count();
+                return new JObject
+                {
+                    ["LatestUpdateTime"] = Now(),
+                    ["AttendeeCount"] = OfBvent("attendees", bventId, null).Count(),
+                    ["AttendeeCountOfSignedIn"] = signedIn,
+                };
+            });
+
             // 设备：升级包、服务器时间
             Map("GET " + Api + "devices/getappserverdiffversioninfo", r =>
             {
@@ -210,6 +224,14 @@ namespace OnsiteClient.CloudPlatform
                 return newest == null ? (object)JValue.CreateNull() : newest.v;
             });
             Map("GET " + Api + "devices/timeservice", r => new JValue(DateTime.Now));
+            // 签到设备上报（上线/离线）：按 Id 保存，没有 Id 的分配一个，返回保存后的设备
+            Map("POST " + Api + "devices/savecheckindevice", r =>
+            {
+                var device = r.Json;
+                if (string.IsNullOrEmpty(Str(device, "Id"))) device["Id"] = Guid.NewGuid().ToString();
+                Put("checkinDevices", device);
+                return device;
+            });
 
             // 文件站点：上传（multipart）与下载（{path} 或 {width}x0/crop_true/{path}，原图返回）
             Map("POST /files", UploadFile);

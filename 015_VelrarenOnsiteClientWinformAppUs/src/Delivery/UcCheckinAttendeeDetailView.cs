@@ -24,7 +24,6 @@ using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;
 using Velraren.OnsiteClient.WinformApp.Properties;
-using Velraren.OnsiteClient.WinformApp.UserControls.Delivery.OfflinePay;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -34,6 +33,11 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.Entity.Aggregates;
+using BadgeAggregate = Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
+using CheckinPointAggregate = Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using BventAggregate = Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using DeliveryAggregate = Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using AttendeeAggregate = Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
@@ -1393,7 +1397,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                     Remark = remark
                 };
                 var result = await _persenter.UploadAvatarAsync(attendeeFileRequest);
-                if (!result)
+                if (string.IsNullOrWhiteSpace(result))
                 {
                     ShowMessage("上传图片失败");
                     return;

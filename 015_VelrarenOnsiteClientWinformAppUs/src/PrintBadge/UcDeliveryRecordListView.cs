@@ -16,13 +16,12 @@ using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
-using Velraren.OnsiteClient.WinformApp.UserControls.Records;
-using Velraren.OnsiteClient.WinformApp.UserControls.SearchAttendees;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 {

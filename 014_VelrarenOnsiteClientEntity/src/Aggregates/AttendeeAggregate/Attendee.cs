@@ -287,6 +287,37 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
         [Ignore]
         public List<SimpleAttendee> BventList { get; set; }
 
+        /// <summary>
+        /// 背景审核状态(BgAuditStatus)
+        /// </summary>
+        [Ignore]
+        public string BackgroundReviewStatus { get; set; }
+
+        /// <summary>
+        /// 证件状态文本
+        /// </summary>
+        [Ignore]
+        public string CertificateStatusStr => CertificateStatus == "1" || CertificateStatus == "2" ? "未制证"
+            : CertificateStatus == "3" ? "已制证" : CertificateStatus == "4" ? "已领取" : "";
+
+        /// <summary>
+        /// 可领取证件: 报名成功、已生成证件且未领取
+        /// </summary>
+        [Ignore]
+        public bool CanCollectCertificate => Status == RegStatus.Registered.Code && !string.IsNullOrWhiteSpace(CertificateId) && CertificateStatus != "4";
+
+        /// <summary>
+        /// 证件已制证(含已领取)
+        /// </summary>
+        [Ignore]
+        public bool CertificatePrinted => CertificateStatus == "3" || CertificateStatus == "4";
+
+        /// <summary>
+        /// 证件已领取
+        /// </summary>
+        [Ignore]
+        public bool CertificateRecived => CertificateStatus == "4";
+
         [Ignore]
         public string StringField1 { get; set; }
 
