@@ -159,6 +159,10 @@ namespace Velraren.OnsiteClient.WinformApp
                 try
                 {
                     ok = await login();
+                    if (ok && !ClientRuntimes.IsClerk())
+                    {
+                        await this.SelectOrganizationAsync();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -174,6 +178,24 @@ namespace Velraren.OnsiteClient.WinformApp
                 return;
             }
             this.RenderErrorMsg();
+        }
+
+        /// <summary>
+        /// 主账号登录后确定所在组织：保留上次的组织（仍在可选列表中时），否则取第一个；会议列表按该组织读取
+        /// </summary>
+        private async Task SelectOrganizationAsync()
+        {
+            var orgs = await _presenter.GetPlannerOrgsAsync() ?? new List<Organization>();
+            var org = orgs.FirstOrDefault(x => x.Id == ClientRuntimes.Settings.TopOrgId) ?? orgs.FirstOrDefault();
+            if (org == null)
+            {
+                return;
+            }
+            ClientRuntimes.Settings.OrganizationList = orgs;
+            ClientRuntimes.Settings.TopOrgId = org.Id;
+            ClientRuntimes.Settings.CurrentOrganization = org;
+            ClientRuntimes.SaveCurrentSettings();
+            await _presenter.SwitchOrganizationAsync(org.Id);
         }
 
         private void btnSendCode_Click(object sender, EventArgs e)
