@@ -9,18 +9,17 @@
  * update status indicators in the background.
  */
 using Velraren.OnsiteClient.AppInfrastructure;
-using Velraren.OnsiteClient.AppInfrastructure.Components;
 using Velraren.OnsiteClient.AppInfrastructure.EventArgs;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
-using Velraren.OnsiteClient.BadgeDesigner.Models;
 using Velraren.OnsiteClient.BaseControls;
 using Velraren.OnsiteClient.Cef;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using BventAggregate = Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
@@ -227,6 +226,7 @@ namespace Velraren.OnsiteClient.WinformApp
             lkExhibitionAttendee.Text = ResourceVisitor.GetString("DataManage_Menu_WebLink_ExhibitorMembers", "管理展商证件");
             #endregion
 
+            ExternalDeviceMonitor.Instance.StartExternalDevice();
             // Chooses the first screen: check-in point picker, event list, or the main layout.
             InitView();
         }
