@@ -40,6 +40,8 @@ namespace AForge.Video.DirectShow
                     using (var loaded = Image.FromFile(file))
                     {
                         _image = new Bitmap(loaded);
+                        // 采集卡的帧是内存中新建的位图（96 dpi）；图片文件可能不带分辨率（为 0）
+                        _image.SetResolution(96, 96);
                     }
                 }
             }
