@@ -26,7 +26,6 @@ namespace OnsiteClient.Tests
     /// The local Web API started on a free 127.0.0.1 port, called through the 006 models as the main app does
     /// (WebApiLocalGlobalFilter sends the signed-in local user and the selected event in the headers).
     /// </summary>
-    [Collection(LocalClientApiCollection.Name)]
     public class LocalApiTests : IClassFixture<LocalApiTests.LocalApi>
     {
         private static string NewId() => Guid.NewGuid().ToString("N");

@@ -17,7 +17,6 @@ using Xunit;
 namespace OnsiteClient.Tests
 {
     /// <summary>006 models against a small HTTP listener standing in for the local Web API.</summary>
-    [Collection(LocalClientApiCollection.Name)]
     public class ModelTests
     {
         private class Received

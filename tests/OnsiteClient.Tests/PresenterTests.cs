@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -15,66 +13,23 @@ using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
-using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
-using Velraren.OnsiteClient.LocalServices;
 using Velraren.OnsiteClient.Model.Interfaces;
-using Velraren.OnsiteClient.Model.WebApiClient;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Presenters.Print;
 using Velraren.OnsiteClient.Repository;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;
-using WebApiClient;
 using Xunit;
 
 namespace OnsiteClient.Tests
 {
     /// <summary>
-    /// Test classes that register client APIs (HttpApi registrations are global) run one after another.
+    /// 008 presenters over the local Web API that the ModelContainer collection starts at LocalApiSiteUri.
     /// </summary>
-    [CollectionDefinition(Name)]
-    public class LocalClientApiCollection
-    {
-        public const string Name = "local client APIs";
-    }
-
-    /// <summary>
-    /// 008 presenters over the local Web API started on a free 127.0.0.1 port, every local client API registered as
-    /// ModelContainer registers it (the test App.config names no LocalApiSiteUri, so the host is set here).
-    /// </summary>
-    [Collection(LocalClientApiCollection.Name)]
-    public class PresenterTests : IClassFixture<PresenterTests.LocalApi>
+    [Collection("ModelContainer")]
+    public class PresenterTests
     {
         private static string NewId() => Guid.NewGuid().ToString("N");
-
-        public class LocalApi
-        {
-            public LocalApi()
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                var host = new Uri($"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/");
-                probe.Stop();
-                LocalApiHost.Start(host.ToString());
-
-                var user = new LoginUser { Id = NewId(), UserId = NewId(), UserName = "tester", TokenExpiresTime = DateTime.Now.AddDays(1) };
-                new LoginUserRepository().InsertAsync(user).Wait();
-                ClientRuntimes.LoadCurrentSettings();
-                ClientRuntimes.Settings.ClientToken = user.Id;
-
-                ModelContainer.GetComponent<IAttendeeModel>();
-                foreach (var type in typeof(ILocalClientApi).Assembly.GetTypes().Where(t => t.IsInterface && typeof(ILocalClientApi).IsAssignableFrom(t) && t != typeof(ILocalClientApi)))
-                {
-                    HttpApi.Register(type.FullName, type).ConfigureHttpApiConfig(c =>
-                    {
-                        c.GlobalFilters.Add(new WebApiLocalGlobalFilter());
-                        c.HttpHost = host;
-                        c.FormatOptions.UseCamelCase = false;
-                        c.FormatOptions.DateTimeFormat = "yyyy'-'MM'-'dd'T'HH':'mm':'ss.FFFFFFFK";
-                    });
-                }
-            }
-        }
 
         /// <summary>The attendee list as a view shows it: the presenter sets DataSource; the condition is the event's own.</summary>
         private class FakeAttendeeListView : IAttendeeListView
