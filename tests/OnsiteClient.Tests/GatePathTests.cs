@@ -27,18 +27,36 @@ namespace OnsiteClient.Tests
     /// against one local Web API started there with a signed-in local user.
     /// </summary>
     [CollectionDefinition("ModelContainer", DisableParallelization = true)]
-    public class ModelContainerCollection : ICollectionFixture<ModelContainerCollection.LocalApiAtSiteUri>
+    public class ModelContainerCollection : ICollectionFixture<ModelContainerCollection.SignedIn>
     {
-        public class LocalApiAtSiteUri
+        public class SignedIn
         {
-            public LocalApiAtSiteUri()
+            public SignedIn()
             {
-                LocalApiHost.Start(ConfigurationManager.AppSettings["LocalApiSiteUri"]);
+                LocalApiAtSiteUri.EnsureStarted();
                 var user = new LoginUser { Id = Guid.NewGuid().ToString("N"), UserId = Guid.NewGuid().ToString("N"), UserName = "presenters", TokenExpiresTime = DateTime.Now.AddDays(1) };
                 new LoginUserRepository().InsertAsync(user).Wait();
                 ClientRuntimes.LoadCurrentSettings();
                 ClientRuntimes.Settings.ClientToken = user.Id;
             }
+        }
+    }
+
+    /// <summary>
+    /// The local Web API at LocalApiSiteUri, started once for the test process: LocalApiHost has no stop, and a
+    /// second start at the same address fails.
+    /// </summary>
+    public static class LocalApiAtSiteUri
+    {
+        private static readonly Lazy<bool> Started = new Lazy<bool>(() =>
+        {
+            LocalApiHost.Start(ConfigurationManager.AppSettings["LocalApiSiteUri"]);
+            return true;
+        });
+
+        public static void EnsureStarted()
+        {
+            _ = Started.Value;
         }
     }
 

@@ -32,7 +32,7 @@ namespace OnsiteClient.Tests
                 _domain.DoCallBack(StartServer);
                 ClientRuntimes.LoadCurrentSettings();
                 RemoteApiFactory.Initialize();
-                LocalApiHost.Start(System.Configuration.ConfigurationManager.AppSettings["LocalApiSiteUri"]);
+                LocalApiAtSiteUri.EnsureStarted();
             }
 
             private static void StartServer()
