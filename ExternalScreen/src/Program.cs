@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;
+using Velraren.OnsiteClient.AppInfrastructure.Extensions;
+using Velraren.OnsiteClient.BadgeDesigner.Layers;
 
 namespace Velraren.OnsiteClient.ExternalScreen
 {
@@ -25,6 +27,7 @@ namespace Velraren.OnsiteClient.ExternalScreen
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             ClientRuntimes.Startup();
+            BadgeTemplateExt.CanvasPainter = new BadgeCanvasPainter();
 
             Application.Run(new FrmCheckinScreen(argument, new ScreenMessageClient(argument)));
         }
