@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.Entity;
+using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
 using Velraren.OnsiteClient.Repository.Interfaces;
@@ -17,6 +18,20 @@ namespace Velraren.OnsiteClient.Repository
     /// </summary>
     public class AttendeeRepository : BaseRepository<Attendee>, IAttendeeRepository
     {
+        /// <summary>
+        /// 入场状态与证件列: 本仓储的查询与更新读写它们, 参会人实体中不存储(不在 Attendee2Repository 的 INSERT 列中), 作为扩展列建在表中
+        /// </summary>
+        public AttendeeRepository()
+        {
+            ExtendColumns = new List<EventFieldToSqliteColumn>
+            {
+                new EventFieldToSqliteColumn { PropertyName = nameof(Attendee.AttendStatus), PropertyType = typeof(string) },
+                new EventFieldToSqliteColumn { PropertyName = nameof(Attendee.CertificateId), PropertyType = typeof(string) },
+                new EventFieldToSqliteColumn { PropertyName = nameof(Attendee.CertificateStatus), PropertyType = typeof(string) },
+                new EventFieldToSqliteColumn { PropertyName = "CertificateNo", PropertyType = typeof(string) }
+            };
+        }
+
         private const string KeywordsWhere = " (FullName like @keyWords or Mobile like @keyWords or Email like @keyWords or CheckinCode like @keyWords or Company like @keyWords or IdNumber like @keyWords or RfidCode like @keyWords) ";
 
         public async Task<int> BatchSaveAttendeeAsync(string mainBventId, List<Attendee> attendees, bool fullPull)

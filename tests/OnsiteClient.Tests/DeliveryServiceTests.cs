@@ -161,5 +161,18 @@ namespace OnsiteClient.Tests
 
             Assert.Equal(checkin.CheckinResult.Id, found.Single().Id);
         }
+
+        [Fact]
+        public async Task Check_in_at_an_access_point_marks_the_attendee_attended()
+        {
+            var (bventId, point, attendee) = await ArrangeAsync();
+            point.Type = CheckinPointTypes.Access;
+            await _points.UpdateAsync(point);
+
+            var result = await _service.SearchCheckinAsync(Scan(bventId, point, attendee.CheckinCode));
+
+            Assert.Equal(MatchStatus.Success, result.CheckinMatchStatus);
+            Assert.Equal(AttendStatus.Attended.Code, (await _attendees.GetAttendeeByIdAsync(bventId, attendee.AttendeeId)).AttendStatus);
+        }
     }
 }
