@@ -18,6 +18,12 @@ using Xunit;
 
 namespace OnsiteClient.Tests
 {
+    // The classes that start the cloud stand-in on the App.config port run one after another, apart from the parallel ones.
+    [CollectionDefinition("CloudPlatformPort", DisableParallelization = true)]
+    public class CloudPlatformPortCollection
+    {
+    }
+
     // One stand-in for the class: a listener started again at once on the same port can find it still held (TIME_WAIT under Mono).
     public sealed class SeededCloudFixture : IDisposable
     {
