@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls
 {
-    public partial class UCFieldConditionBetween : Velraren.OnsiteClient.WinformApp.UserControls.Attendees.ConditionDesginBase
+    public partial class UCFieldConditionBetween : ConditionDesginBase
     {
         private EventJoinEditor EditorFirst {  get; set; }
         private EventJoinEditor EditorSecond { get; set; }

@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls
 {
-    public partial class UCFieldConditionCompare : Velraren.OnsiteClient.WinformApp.UserControls.Attendees.ConditionDesginBase
+    public partial class UCFieldConditionCompare : ConditionDesginBase
     {
         /// <summary>
         /// Null until InitEditor runs; GetConditionValue reads it only when IsValid is set, which

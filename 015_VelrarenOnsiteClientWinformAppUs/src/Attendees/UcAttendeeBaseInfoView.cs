@@ -83,8 +83,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         {
             if (this.DataContext != null)
             {
-                Bvent bvent = Settings.SelectedBvent;
-                isExhibition = Settings.IsExhibitionBvent;
+                Bvent bvent = ClientRuntimes.Settings.SelectedBvent;
+                isExhibition = ClientRuntimes.Settings.IsExhibitionBvent;
 
                 // The role's string form is compared with the exhibitor member code; this flag
                 // drives the inserted organization rows, the removed check-in rows and the

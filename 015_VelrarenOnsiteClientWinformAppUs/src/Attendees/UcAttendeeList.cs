@@ -110,8 +110,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             InitializeComponent();
 
             _persenter = new MainAttendeeListPersenter(this);
-            _statusView = new UcPrintTaskStatusView(isAutoExit: true, isShowStatusText: true) { Dock = DockStyle.Fill };
-            _printTaskStatusOfflineAttendeesView = new UcPrintTaskStatusView(isAutoExit: true, isShowStatusText: true) { Dock = DockStyle.Fill };
+            _statusView = new UcPrintTaskStatusView(true, true) { Dock = DockStyle.Fill };
+            _printTaskStatusOfflineAttendeesView = new UcPrintTaskStatusView(true, true) { Dock = DockStyle.Fill };
 
             // Row 0 of both layouts is reserved for the status strip and is 70 px in the designer.
             // Row 1 holds the buttons and row 2 the list, which is where the sub-views below are

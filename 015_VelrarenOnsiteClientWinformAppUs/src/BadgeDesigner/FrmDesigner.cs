@@ -59,7 +59,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
 
             // The designer gets an empty template array and goes into row 1 of the layout table,
             // under the 30-pixel top bar in row 0 that holds the close button.
-            _ucDesigner = new UcDesigner(_ownerDesign.DataContext, Settings.SelectedBvent, bventFields, new BadgeTemplate[] { }) { Dock = DockStyle.Fill };
+            _ucDesigner = new UcDesigner(_ownerDesign.DataContext, ClientRuntimes.Settings.SelectedBvent, bventFields, new BadgeTemplate[] { }) { Dock = DockStyle.Fill };
             tableLayoutPanelAll.Controls.Add(_ucDesigner, 0, 1);
             // Closing reuses the close button handler, so closing from inside the designer gets
             // the same unsaved-changes prompt.
@@ -321,7 +321,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             // Test printing builds a throwaway template from the event args alone, so the owner's
             // DataContext, including its title, is left untouched.
             var template = new BadgeTemplate();
-            template.BventId = Settings.SelectedBventId;
+            template.BventId = ClientRuntimes.Settings.SelectedBventId;
             template.IsOpenDuplexPrint = e.IsOpenDuplexPrint;
             template.CorrectPrintOffsetX = e.CorrectPrintOffsetX;
             template.Papers = new List<BadgePaper>();
@@ -357,7 +357,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
         {
             // The guide appears on every showing until the user closes it with OK, which persists
             // the flag through Settings.
-            if (!Settings.IsShowedCardDesignNoviceBoot)
+            if (!ClientRuntimes.Settings.IsShowedCardDesignNoviceBoot)
             {
                 var screen = Screen.FromControl(this);
                 // The canvas size editor's position is relative to the designer, so adding the
@@ -371,8 +371,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                 {
                     if (frm.ShowDialog(this) == DialogResult.OK)
                     {
-                        Settings.IsShowedCardDesignNoviceBoot = true;
-                        Settings.SaveCurrentSettings();
+                        ClientRuntimes.Settings.IsShowedCardDesignNoviceBoot = true;
+                        ClientRuntimes.Settings.SaveCurrentSettings();
                     }
                 }
             }

@@ -214,7 +214,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             this.autoPanel_account.BackColor = System.Drawing.Color.Transparent;
             this.autoPanel_account.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.autoPanel_account.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(227)))), ((int)(((byte)(227)))));
-            this.autoPanel_account.BorderType = Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Create;
+            this.autoPanel_account.BorderType = Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.None;
             this.autoPanel_account.Controls.Add(this.tbName);
             this.autoPanel_account.Location = new System.Drawing.Point(34, 43);
             this.autoPanel_account.Margin = new System.Windows.Forms.Padding(60, 14, 3, 3);

@@ -330,7 +330,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             // the save create new records, and afterwards this screen holds the copy. FrontStyle
             // must be non-null here.
             DataContext.Id = "";
-            DataContext.FrontStyle.Version = 0;
+            DataContext.FrontStyle.Version = "0";
             DataContext.CreatedDate = DateTime.Now;
             // One timestamp is used for every date, so the copy's created and updated times are
             // equal.

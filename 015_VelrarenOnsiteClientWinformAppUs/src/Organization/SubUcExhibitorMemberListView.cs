@@ -28,6 +28,7 @@ using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.WinformApp.UserControls.Attendees;
 using Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints;
+using Velraren.OnsiteClient.WinformApp.UserControls.Delivery;
 using Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge;
 using System;
 using System.Collections.Concurrent;

@@ -34,6 +34,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 
         public Dictionary<string, string> Tickets { get; set; }
 
+        public Dictionary<string, string> ExhibitorTypes { get; set; }
+
         public List<BventField> AllFields { get; set; }
 
         AttendeeSearchPersenter _persenter { get; set; }

@@ -205,7 +205,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             this.autoDrawBorderPanel1.BackColor = System.Drawing.Color.Transparent;
             this.autoDrawBorderPanel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.autoDrawBorderPanel1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(227)))), ((int)(((byte)(227)))));
-            this.autoDrawBorderPanel1.BorderType = Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Left1 | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Right1 | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Bottom1 | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Top1;
+            this.autoDrawBorderPanel1.BorderType = Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Left | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Right | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Bottom | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Top;
             this.autoDrawBorderPanel1.Controls.Add(this.cmbBox_CheckPoints);
             this.autoDrawBorderPanel1.Location = new System.Drawing.Point(32, 86);
             this.autoDrawBorderPanel1.Margin = new System.Windows.Forms.Padding(0);
@@ -250,7 +250,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             this.autoDrawBorderPanel5.BackColor = System.Drawing.Color.Transparent;
             this.autoDrawBorderPanel5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.autoDrawBorderPanel5.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(227)))), ((int)(((byte)(227)))));
-            this.autoDrawBorderPanel5.BorderType = Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Left1 | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Right1 | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Bottom1 | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Top1;
+            this.autoDrawBorderPanel5.BorderType = Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Left | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Right | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Bottom | Velraren.OnsiteClient.AppInfrastructure.Enums.BorderType.Top;
             this.autoDrawBorderPanel5.Controls.Add(this.cmbBox_DeliveryMode);
             this.autoDrawBorderPanel5.Location = new System.Drawing.Point(32, 247);
             this.autoDrawBorderPanel5.Margin = new System.Windows.Forms.Padding(0);

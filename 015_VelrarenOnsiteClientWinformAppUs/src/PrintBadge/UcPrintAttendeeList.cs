@@ -44,7 +44,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             
             // With no selected event the null-conditional gives null, the comparison is false, and
             // the plain attendee list is used.
-            _isExhibition = ClientRuntimes.Settings.SelectedBvent?.IndustryType == BventAggregate.IndustryType.Exhibition.Code;
+            _isExhibition = ClientRuntimes.Settings.SelectedBvent?.IndustryType == Entity.Aggregates.BventAggregate.IndustryType.Exhibition.Code;
             if (_isExhibition)
             {
                 _attendeeView = new SubUcAttendeeView();

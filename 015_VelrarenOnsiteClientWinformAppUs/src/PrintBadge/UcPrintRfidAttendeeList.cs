@@ -117,7 +117,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
                     attendee.FullName,
                     attendee.Mobile,
                     attendee.Email,
-                    Velraren.OnsiteClient.Entity.Aggregates.BaseEnumerationV2.GetName(attendee.CheckinStatus),
+                    Velraren.OnsiteClient.Entity.Aggregates.BaseEnumerationV2.GetName<Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.CheckinStatus>(attendee.CheckinStatus),
                     attendee.PrintCount > 0 ? "已打印" : "未打印",
                     !string.IsNullOrWhiteSpace(attendee.RfidCode) ? "已匹卡" : "未匹卡"
                 };

@@ -41,7 +41,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 
         private void picBindRfid_Click(object sender, EventArgs e)
         {
-            var ucBindRfidAttendeeList = new UcBindRfidAttendeeList();
+            var ucBindRfidAttendeeList = new UcPrintRfidAttendeeList();
             MainContainer.ShowView(ucBindRfidAttendeeList);
         }
 

@@ -817,6 +817,9 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
         public DateTime? AttendedTime { get; set; }
 
         [Ignore]
+        public string AttendedTimeStr => AttendedTime?.ToString("yyyy-MM-dd HH:mm:ss");
+
+        [Ignore]
         public string MainAttendStatus { get; set; }
 
         /// <summary>

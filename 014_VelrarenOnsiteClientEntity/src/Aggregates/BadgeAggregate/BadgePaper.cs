@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Velraren.OnsiteClient.Entity.Attributes;
 
@@ -32,6 +33,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
         public string AiFilePath { get; set; }
 
         public string Version { get; set; }
+
+        public DateTime CreateTime { get; set; }
+
+        public DateTime UpdateTime { get; set; }
 
         /// <summary>
         /// 图层, 存于BadgePaperDetail表

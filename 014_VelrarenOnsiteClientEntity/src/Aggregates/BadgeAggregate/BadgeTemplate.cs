@@ -52,6 +52,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate
         /// </summary>
         public string CoverPath { get; set; }
 
+        public string ConditionId { get; set; }
+
+        public int? ApplyJoinPriority { get; set; }
+
         /// <summary>
         /// 纸张(正面、背面), 存于BadgePaper表
         /// </summary>
