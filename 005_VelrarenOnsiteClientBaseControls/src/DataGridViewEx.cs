@@ -51,7 +51,7 @@ namespace Velraren.OnsiteClient.BaseControls
                 {
                     for (int i = 0; i < Columns.Count; i++)
                     {
-                        Columns[i].Width = (int)(Columns[i].Width * zoomrate);
+                        Columns[i].Width = Math.Max(Columns[i].MinimumWidth, (int)(Columns[i].Width * zoomrate));
                     }
                     PerWidth = Width;
                 }
