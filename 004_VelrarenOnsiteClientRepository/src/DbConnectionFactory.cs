@@ -46,20 +46,17 @@ namespace Velraren.OnsiteClient.Repository
 				Directory.CreateDirectory(dbDir);
 			}
 
-			if (!File.Exists(dbPath))
+			// A new file gets its password before any other connection opens it: the lock is held until then.
+			var conn = new SQLiteConnection($"Data Source={dbPath}");
+			lock (string.Intern(dbPath))
 			{
-				lock (string.Intern(dbPath))
+				if (!File.Exists(dbPath))
 				{
-					if (!File.Exists(dbPath))
-					{
-						isCreateNewFile = true;
-						SQLiteConnection.CreateFile(dbPath);
-					}
+					isCreateNewFile = true;
+					SQLiteConnection.CreateFile(dbPath);
 				}
-			}
 			/////////////////////////////////////////////
 
-			var conn = new SQLiteConnection($"Data Source={dbPath}");
 			// https://system.data.sqlite.org/index.html/wiki/AboutEncryption
 			if (isCreateNewFile)
 			{
@@ -84,6 +81,7 @@ namespace Velraren.OnsiteClient.Repository
 					// ignored
 				}
 				conn.Open();
+			}
 			}
 
 			conn.EnsureTableAndIndexExisted(type, extendColumns);
