@@ -24,15 +24,11 @@ namespace OnsiteClient.Tests
     [Collection("CloudPlatformPort")]
     public class CheckinRecordPushTests
     {
-        private const int Port = 47831;
+        private const int Port = CloudAtSiteUri.Port;
 
         [Fact]
         public async Task Check_in_pushed_by_CheckinRecordPush_is_held_by_the_cloud()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "push-test-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "seed.json"), "{}");
-
             var bventId = Guid.NewGuid().ToString("N");
             var attendees = new AttendeeRepository();
             var points = new CheckinPointRepository();
@@ -56,22 +52,19 @@ namespace OnsiteClient.Tests
             });
             Assert.Equal(MatchStatus.Success, checkin.CheckinMatchStatus);
 
-            using (var server = new CloudServer(Path.Combine(dir, "seed.json"), Path.Combine(dir, "state.json"), Path.Combine(dir, "files")))
+            CloudAtSiteUri.EnsureStarted();
+            RemoteApiFactory.Initialize();
+
+            var pushed = await new CheckinRecordPush(records, new AttendeeAddLogRepository()).PushAsync(bventId);
+
+            Assert.Equal(checkin.CheckinResult.Id, pushed.Single().Id);
+            Assert.False((await records.GetAsync(checkin.CheckinResult.Id)).NeedUpload);
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
             {
-                server.Start(Port);
-                RemoteApiFactory.Initialize();
-
-                var pushed = await new CheckinRecordPush(records, new AttendeeAddLogRepository()).PushAsync(bventId);
-
-                Assert.Equal(checkin.CheckinResult.Id, pushed.Single().Id);
-                Assert.False((await records.GetAsync(checkin.CheckinResult.Id)).NeedUpload);
-                using (var web = new WebClient { Encoding = Encoding.UTF8 })
-                {
-                    var page = JObject.Parse(web.DownloadString($"http://127.0.0.1:{Port}/Api/MobileHttpAggregator/CheckinRecords/GetDiffPage/{bventId}/1/500/0"));
-                    var held = page["List"].Single();
-                    Assert.Equal(checkin.CheckinResult.Id, (string)held["Id"]);
-                    Assert.Equal(attendee.AttendeeId, (string)held["AttendeeId"]);
-                }
+                var page = JObject.Parse(web.DownloadString($"http://127.0.0.1:{Port}/Api/MobileHttpAggregator/CheckinRecords/GetDiffPage/{bventId}/1/500/0"));
+                var held = page["List"].Single();
+                Assert.Equal(checkin.CheckinResult.Id, (string)held["Id"]);
+                Assert.Equal(attendee.AttendeeId, (string)held["AttendeeId"]);
             }
         }
     }

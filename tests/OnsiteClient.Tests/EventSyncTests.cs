@@ -24,23 +24,49 @@ namespace OnsiteClient.Tests
     {
     }
 
-    // One stand-in for the class: a listener started again at once on the same port can find it still held (TIME_WAIT under Mono).
-    public sealed class SeededCloudFixture : IDisposable
+    // The classes that use the cloud stand-in share one, started once for the test process on the App.config
+    // port: a listener started again at once on the same port can find it still held (TIME_WAIT under Mono).
+    public sealed class SeededCloudFixture
     {
-        public const int Port = 47831;
-        private readonly CloudServer _server;
+        public const int Port = CloudAtSiteUri.Port;
 
         public SeededCloudFixture()
         {
-            var dir = Path.Combine(Path.GetTempPath(), "sync-test-" + Guid.NewGuid().ToString("N"));
+            CloudAtSiteUri.EnsureStarted();
+            RemoteApiFactory.Initialize();
+        }
+    }
+
+    /// <summary>
+    /// The cloud stand-in with the seed file, in its own AppDomain: under Mono, System.Web's HttpUtility (the
+    /// stand-in parses forms with it) swaps in the web configuration system, after which the domain's
+    /// appSettings read empty.
+    /// </summary>
+    public static class CloudAtSiteUri
+    {
+        public const int Port = 47831;
+        private static CloudServer _server;
+
+        private static readonly Lazy<AppDomain> Domain = new Lazy<AppDomain>(() =>
+        {
+            var domain = AppDomain.CreateDomain("cloud", null, AppDomain.CurrentDomain.SetupInformation);
+            domain.DoCallBack(StartServer);
+            return domain;
+        });
+
+        private static void StartServer()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "cloud-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             _server = new CloudServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CloudPlatform.seed.json"),
                 Path.Combine(dir, "state.json"), Path.Combine(dir, "files"));
             _server.Start(Port);
-            RemoteApiFactory.Initialize();
         }
 
-        public void Dispose() => _server.Dispose();
+        public static void EnsureStarted()
+        {
+            _ = Domain.Value;
+        }
     }
 
     // 002's services, wired as 009's LocalApiHost wires them, against the cloud platform stand-in started
