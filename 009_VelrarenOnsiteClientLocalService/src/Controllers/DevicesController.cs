@@ -15,6 +15,8 @@ namespace Velraren.OnsiteClient.LocalServices.Controllers
             _deviceService = deviceService;
         }
 
+        // the device's offline report follows the logout, when no local user is signed in any more
+        [AllowAnonymous]
         [HttpPost]
         [Route("SaveCheckinDevice")]
         public async Task<IHttpActionResult> SaveCheckinDeviceAsync([FromBody] CheckinDevice device)

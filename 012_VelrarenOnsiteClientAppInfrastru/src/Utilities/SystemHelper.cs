@@ -14,6 +14,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
     {
         public static string Detect3264()
         {
+            // System.Management's WMI query is Windows-only (Mono throws NotImplementedException)
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return Environment.Is64BitOperatingSystem ? "64" : "32";
             ManagementObjectSearcher searcher = new ManagementObjectSearcher();
 
             searcher.Query.QueryString = "select AddressWidth from Win32_Processor";

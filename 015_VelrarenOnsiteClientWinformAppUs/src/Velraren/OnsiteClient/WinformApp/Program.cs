@@ -221,7 +221,8 @@ namespace Velraren.OnsiteClient.WinformApp
             // RESTART. Main treats that like no argument and goes to the launcher. Returns false
             // only if the start throws.
             Application.ExitThread();
-            var updateurl = Process.GetCurrentProcess().MainModule.FileName;
+            // the exe itself: under Mono the process's main module is the runtime
+            var updateurl = Assembly.GetExecutingAssembly().Location;
             var start = new ProcessStartInfo
             {
                 FileName = updateurl,
