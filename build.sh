@@ -6,11 +6,28 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
 install() {
-  local pkgs="mono-complete libgdiplus xvfb xauth fonts-noto-cjk cups printer-driver-cups-pdf opencv-data libgtk-3-0 gcc curl"
+  local pkgs="mono-complete libgdiplus xvfb xauth fonts-noto-cjk fonts-wqy-microhei cups printer-driver-cups-pdf opencv-data libgtk-3-0 gcc curl"
   # shellcheck disable=SC2086
   if ! dpkg -s $pkgs >/dev/null 2>&1; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends $pkgs >/dev/null
+  fi
+}
+
+# The designers ask for 微软雅黑 (Microsoft YaHei) in fixed-height labels: WenQuanYi Micro Hei has metrics that fit them,
+# where the Noto CJK fallback's taller lines leave Mono's labels blank.
+fonts() {
+  local conf=/etc/fonts/conf.d/99-microsoft-yahei.conf
+  if [ ! -f "$conf" ]; then
+    cat > "$conf" <<'XML'
+<?xml version="1.0"?>
+<!DOCTYPE fontconfig SYSTEM "fonts.dtd">
+<fontconfig>
+  <alias binding="same"><family>微软雅黑</family><prefer><family>WenQuanYi Micro Hei</family></prefer></alias>
+  <alias binding="same"><family>Microsoft YaHei</family><prefer><family>WenQuanYi Micro Hei</family></prefer></alias>
+</fontconfig>
+XML
+    fc-cache -f >/dev/null 2>&1 || true
   fi
 }
 
@@ -34,6 +51,7 @@ printer() {
 case "${1:-test}" in
   test)
     install
+    fonts
     display
     printer
     dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
@@ -49,6 +67,7 @@ case "${1:-test}" in
     ;;
   start)
     install
+    fonts
     display
     dotnet build OnsiteClient.sln -nologo -v:q -clp:ErrorsOnly
     cd bin
