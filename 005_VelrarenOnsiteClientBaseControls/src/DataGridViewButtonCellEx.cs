@@ -92,7 +92,8 @@ namespace Velraren.OnsiteClient.BaseControls
             string errorText, DataGridViewCellStyle cellStyle,
             DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
-            base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            // 文本由下面自绘: 基类不画内容 (Mono 的基类内容绘制读取单元格自身 Style, 未设置时为 null)
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
             if (rowIndex >= 0)
             {
                 graphics.FillRectangle(new SolidBrush(cellStyle.BackColor), cellBounds);

@@ -204,14 +204,39 @@ namespace OnsiteClient.CloudPlatform
             Map("POST " + Api + "statistics/onsiteattendeestatistics", r =>
             {
                 var bventId = Str(r.Json, "BventId");
-                var signedIn = OfBvent("checkinRecords", bventId, null)
-                    .Where(c => Str(c, "Direction") != "Out").Select(c => Str(c, "AttendeeId")).Distinct().Count();
+                var signedIn = SignedIn(bventId, null);
                 return new JObject
                 {
                     ["LatestUpdateTime"] = Now(),
                     ["AttendeeCount"] = OfBvent("attendees", bventId, null).Count(),
                     ["AttendeeCountOfSignedIn"] = signedIn,
                 };
+            });
+            // 会议签到统计：应签为该会议存有的参会人，已签为签到记录里不同的参会人
+            Map("POST " + Api + "statistics/bventcheckinstatistics", r =>
+            {
+                var bventId = Str(r.Json, "BventId");
+                int all = OfBvent("attendees", bventId, null).Count(), signedIn = SignedIn(bventId, null);
+                return new JObject { ["BventId"] = bventId, ["AttendeeCount"] = all, ["CheckInedAttendeeCount"] = signedIn, ["UnCheckInedAttendeeCount"] = Math.Max(0, all - signedIn) };
+            });
+            // {bventId}/CheckinPointCheckinProgressStatistics：各签到点（或请求中的签到点）的签到进度
+            Map("POST " + Api + "statistics", r =>
+            {
+                if (r.Arg(1)?.ToLowerInvariant() != "checkinpointcheckinprogressstatistics") return NotFound(r);
+                var ids = (r.Json.GetValue("CheckinPointIds", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList();
+                var all = OfBvent("attendees", r.Arg(0), null).Count();
+                var items = OfBvent("checkinPoints", r.Arg(0), null).Where(p => ids == null || ids.Contains(Str(p, "Id"))).Select(p =>
+                {
+                    var signedIn = SignedIn(r.Arg(0), Str(p, "Id"));
+                    return new JObject
+                    {
+                        ["BventId"] = r.Arg(0), ["BindBventId"] = Str(p, "BindBventId"), ["CheckinPointId"] = Str(p, "Id"),
+                        ["CheckinPointName"] = Str(p, "Name"), ["CheckinPointType"] = Str(p, "Type"), ["Status"] = Str(p, "Status"),
+                        ["ShouldCheckinAttendeeCount"] = all, ["CheckinAttendeeCount"] = signedIn, ["NotCheckinAttendeeCount"] = Math.Max(0, all - signedIn),
+                        ["CheckinRecordCount"] = OfBvent("checkinRecords", r.Arg(0), null).Count(c => Str(c, "CheckinPointId") == Str(p, "Id")),
+                    };
+                });
+                return Page(items, Int(r.Json, "PageNo"), Int(r.Json, "PageSize"));
             });
 
             // 设备：升级包、服务器时间
@@ -568,6 +593,13 @@ namespace OnsiteClient.CloudPlatform
         private IEnumerable<JObject> OfBvent(string collection, string bventId, long? ticks)
         {
             return Newer(Col(collection), ticks).Where(x => Str(x, "BventId") == bventId || Str(x, "MainBventId") == bventId);
+        }
+
+        /// <summary>推送上来的签到记录（不含签出）里不同参会人的数目，checkinPointId 为空时不分签到点</summary>
+        private int SignedIn(string bventId, string checkinPointId)
+        {
+            return OfBvent("checkinRecords", bventId, null).Where(c => Str(c, "Direction") != "Out" && (checkinPointId == null || Str(c, "CheckinPointId") == checkinPointId))
+                .Select(c => Str(c, "AttendeeId")).Distinct().Count();
         }
 
         private static IEnumerable<JObject> Newer(IEnumerable<JObject> items, long? ticks)
