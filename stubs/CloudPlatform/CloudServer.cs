@@ -199,6 +199,9 @@ namespace OnsiteClient.CloudPlatform
             // externalscreen/{bventId}/GetDetailDiffPage/{pageNo}/{pageSize}/{updateTimeTicks}
             Map("GET " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() != "getdetaildiffpage" ? NotFound(r)
                 : Page(OfBvent("screenTemplates", r.Arg(0), Long(r.Arg(4))), Int(r.Arg(2)), Int(r.Arg(3))));
+            // 核销记录查询：deliveries/{bventId}/SearchDeliveryRecords/{pageNo}/{pageSize}，存有的核销记录分页
+            Map("POST " + Api + "deliveries", r => r.Arg(1)?.ToLowerInvariant() != "searchdeliveryrecords" ? NotFound(r)
+                : Page(OfBvent("deliveryRecords", r.Arg(0), null), Int(r.Arg(2)), Int(r.Arg(3))));
 
             // 现场统计：参会人数为该会议存有的参会人，已签到人数为推送上来的签到记录里不同的参会人
             Map("POST " + Api + "statistics/onsiteattendeestatistics", r =>

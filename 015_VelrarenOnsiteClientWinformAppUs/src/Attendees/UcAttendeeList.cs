@@ -117,6 +117,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             // Row 1 holds the buttons and row 2 the list, which is where the sub-views below are
             // placed.
             tableLayoutPanelMain.Controls.Add(_statusView, 0, 0);
+            // The designer's empty panelTable holds row 2; taken out, it leaves that cell to the sub-views below
+            // (Mono's layout moves a second control given an occupied cell to the next row, hidden or not).
+            tableLayoutPanelMain.Controls.Remove(panelTable);
 
             panelMainOfflineAttendees.Controls.Add(_printTaskStatusOfflineAttendeesView, 0, 0);
             // Both strips share one Closing handler, so closing either strip hides both.
