@@ -3,7 +3,8 @@
 // memory with the callbacks it is given. A try feeds a tag with InjectTag: every reader that is
 // collecting buffers the report and raises its report event (1) on a pool thread, one event at a
 // time, as a device's library would. A no-wait stop raises the stop event (3). Lamp outputs are
-// accepted and dropped.
+// accepted and dropped. A try from another process appends "EPC [direction]" lines to the file named
+// by the environment variable AERFID_TAG_FILE.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -67,7 +68,43 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
 
         public static int RDR_BuffMode_StartReportCollection(UIntPtr hr)
         {
+            StartTagFileFeed();
             return WithReader(hr, r => r.Collecting = true);
+        }
+
+        private static Timer _tagFileFeed;
+
+        /// <summary>
+        /// For a try from outside the process: from the first start of collection, each line "EPC [direction]"
+        /// appended to the file named by the environment variable AERFID_TAG_FILE is fed as InjectTag does.
+        /// </summary>
+        private static void StartTagFileFeed()
+        {
+            var file = Environment.GetEnvironmentVariable("AERFID_TAG_FILE");
+            lock (Sync)
+            {
+                if (string.IsNullOrEmpty(file) || _tagFileFeed != null)
+                {
+                    return;
+                }
+                var fed = System.IO.File.Exists(file) ? System.IO.File.ReadAllLines(file).Length : 0;
+                var feedSync = new object();
+                _tagFileFeed = new Timer(_ =>
+                {
+                    lock (feedSync)
+                    {
+                        var lines = System.IO.File.Exists(file) ? System.IO.File.ReadAllLines(file) : new string[0];
+                        for (; fed < lines.Length; fed++)
+                        {
+                            var parts = lines[fed].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                            if (parts.Length > 0)
+                            {
+                                InjectTag(parts[0], parts.Length > 1 ? byte.Parse(parts[1]) : (byte)1);
+                            }
+                        }
+                    }
+                }, null, 200, 200);
+            }
         }
 
         public static int RDR_BuffMode_StopReportCollectionNoWait(UIntPtr hr)

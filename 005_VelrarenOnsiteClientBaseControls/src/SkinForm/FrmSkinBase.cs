@@ -132,6 +132,19 @@ namespace Velraren.OnsiteClient.BaseControls.SkinForm
             }
         }
 
+        /// <summary>
+        /// A form shown minimized (the launcher, the device manager) stays off screen on Windows. X11 without a
+        /// window manager (Xvfb) cannot iconify, so there the form is loaded and then hidden.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            // read before the show: once mapped there, the state reads back as Normal
+            bool minimized = WindowState == FormWindowState.Minimized;
+            base.SetVisibleCore(value);
+            if (value && minimized && Environment.OSVersion.Platform != PlatformID.Win32NT)
+                base.SetVisibleCore(false);
+        }
+
         protected override void OnClosing(CancelEventArgs e)
         {
             // The base handler runs first. Errors from closing the shadow or from the animation

@@ -1,0 +1,279 @@
+// Tests of the programs that talk to the main app over IPC: the device manager (001) as the process that
+// ExternalDeviceMonitor starts, and the external screen's form (ExternalScreen) with DisplayScreenTemplatePresenter.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.Enums;
+using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
+using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;
+using Velraren.OnsiteClient.AppInfrastructure.IPC;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeviceAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.ExternalScreenAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.ExhibitorAggregate;
+using Velraren.OnsiteClient.ExternalScreen;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.Model.Interfaces;
+using Velraren.OnsiteClient.Model.WebApiClient;
+using Velraren.OnsiteClient.Presenters;
+using Velraren.OnsiteClient.Repository;
+using Velraren.OnsiteClient.WinformApp.UserControls.Attendees;
+using WebApiClient;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    [Collection("ModelContainer")]
+    public class ProcessesTests
+    {
+        private static string NewId() => Guid.NewGuid().ToString("N");
+
+        /// <summary>An event with one register point and one registered attendee with the given codes.</summary>
+        private static async Task<(string BventId, CheckinPoint Point, Attendee Attendee)> SeedAsync(string checkinCode, string rfidCode)
+        {
+            var bventId = NewId();
+            await new BventRepository().InsertAsync(new Bvent { Id = bventId });
+            var point = new CheckinPoint { Id = NewId(), BventId = bventId, Name = "东门", Type = CheckinPointTypes.Register, Status = "Enable", CheckinRangeType = CheckinRangeType.All };
+            await new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point });
+            var attendee = new Attendee
+            {
+                Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, FullName = "王五", CheckinCode = checkinCode, RfidCode = rfidCode,
+                Status = RegStatus.Registered.Code, CheckinStatus = CheckinStatus.UnSignedIn.Code
+            };
+            await new AttendeeRepository().BatchSaveAttendeeAsync(bventId, new List<Attendee> { attendee }, false);
+            return (bventId, point, attendee);
+        }
+
+        private static async Task<List<CheckinRecord>> CheckinRecordsAsync(string bventId, string attendeeId)
+        {
+            var attendees = new AttendeeRepository();
+            return (await new CheckinRecordRepository(attendees, null, new CheckinPointRepository()).GetListAsync(null))
+                .Where(r => r.BventId == bventId && r.AttendeeId == attendeeId).ToList();
+        }
+
+        /// <summary>
+        /// The controllers that the other tests through the started local Web API leave out: a call through the 006
+        /// models (the devices' interface has no model) reaching each one's service, the last two the cloud's stand-in.
+        /// </summary>
+        [Fact]
+        public async Task Statistics_exhibitor_print_users_devices_and_system_controllers_answer_the_models_from_their_services()
+        {
+            var (bventId, point, attendee) = await SeedAsync("4" + DateTime.Now.Ticks.ToString().Substring(7), null);
+            var exhibitor = new Exhibitor { Id = NewId(), BventId = bventId, Name = "展商乙" };
+            await new ExhibitorRepository(new AttendeeRepository()).BatchSaveExhibitorsAsync(bventId, new List<Exhibitor> { exhibitor });
+            ClientRuntimes.Settings.SelectedBventId = bventId;
+            CloudAtSiteUri.EnsureStarted();
+            RemoteApiFactory.Initialize();
+
+            var statistics = await ModelContainer.GetComponent<ICheckinPointCheckinStatisticsModel>().GetCategStatsOfAttendeeAsync(bventId, null, null);
+            Assert.Equal(point.Id, statistics.CheckinStatisticsList.Single().CheckinPointId);
+            Assert.Equal("展商乙", (await ModelContainer.GetComponent<IExhibitorModel>().GetExhibitorByIdAsync(bventId, exhibitor.Id)).Name);
+            var print = ModelContainer.GetComponent<IPrintModel>();
+            Assert.True(await print.SavePrintRecordAsync(new PrintRecordDetail { Id = NewId(), BventId = bventId, AttendeeId = attendee.AttendeeId, CheckinCode = attendee.CheckinCode }));
+            Assert.Equal(attendee.CheckinCode, (await print.GetAttendeePrintRecordsAsync(attendee.AttendeeId)).Single().CheckinCode);
+            var login = ModelContainer.GetComponent<ILoginModel>();
+            Assert.Equal(ClientRuntimes.Settings.ClientToken, (await login.LoadCurrentLoginUser()).Body.Data.Id);
+            Assert.InRange(await HttpApi.Resolve<IDeviceClientApi>().GetServerTimeAsync(), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+            Assert.Contains(await login.GetPlannerOrgsAsync(), o => o.Name == "演示主办方");
+        }
+
+        /// <summary>
+        /// The main app's side in an AppDomain whose base is a copy of the test folder: ExternalDeviceMonitor starts
+        /// the device manager from there, and the add-attendee page (015) listens for its data.
+        /// </summary>
+        public class MainAppSide : MarshalByRefObject
+        {
+            private readonly BlockingCollection<DeviceDataMessage> _data = new BlockingCollection<DeviceDataMessage>();
+            private UcAddAttendeeWebView _page;
+
+            public void StartDeviceManager(string token, string bventId, string checkinPointId)
+            {
+                // the device manager reads the signed-in user and the selected event and point from these settings
+                ClientRuntimes.LoadCurrentSettings();
+                ClientRuntimes.Settings.ClientToken = token;
+                ClientRuntimes.Settings.SelectedBventId = bventId;
+                ClientRuntimes.Settings.SelectedCheckPointId = checkinPointId;
+                ClientRuntimes.SaveCurrentSettings();
+                // the page first: its presenter has handled the data when it is taken here
+                _page = new UcAddAttendeeWebView((UcAttendeeList)null);
+                ExternalDeviceMonitor.Instance.ReciveDeviceData += (s, e) => _data.Add(e.DeviceData);
+                ExternalDeviceMonitor.Instance.StartExternalDevice();
+            }
+
+            public void StartIdCardReader()
+            {
+                ExternalDeviceMonitor.Instance.StartExternalDevice(new DeviceStartArgument { DeviceType = DeviceType.IdCardReader, DeviceName = "身份证阅读器" });
+            }
+
+            /// <summary>The Source of the next data of the given device type, null after 30 s.</summary>
+            public string Next(DeviceType type)
+            {
+                while (_data.TryTake(out var data, TimeSpan.FromSeconds(30)))
+                {
+                    if (data.DeviceType == type)
+                        return data.Source;
+                }
+                return null;
+            }
+
+            public string[] PageScripts() => _page.Browser.ExecutedScripts.ToArray();
+
+            public void Stop() => ExternalDeviceMonitor.Instance.StopExternalDeviceManager();
+        }
+
+        [Fact]
+        public async Task Device_manager_process_checks_in_a_tag_at_the_gate_and_sends_a_card_to_the_add_attendee_page_over_IPC()
+        {
+            var epc = Guid.NewGuid().ToString("N").Substring(0, 24).ToUpper();
+            var (bventId, point, attendee) = await SeedAsync(null, epc);
+            var gate = new Gate
+            {
+                Id = NewId(), GateName = "东门闸机", DeviceType = "G302", CommunicationMode = "TCP/IP", Ip = "127.0.0.1", Port = "6000",
+                IsDirectionCheck = true, IsCheckIn = true, WarnInterval = "5", WarnContinue = "5"
+            };
+            await new DeviceGateRepository().InsertAsync(gate);
+
+            // the device manager's folder: the test folder, the ID card reader's library (built into bin/) with the card
+            // beside it, and the device manager's settings pointing at this process's local Web API
+            var dir = Path.Combine(Path.GetTempPath(), "edm-" + NewId());
+            Directory.CreateDirectory(Path.Combine(dir, "Logs"));
+            var testDir = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (var file in Directory.GetFiles(testDir).Where(f => new[] { ".dll", ".exe", ".config", ".so" }.Any(f.EndsWith)))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            File.Copy(Path.Combine(testDir, "..", "libsdtapi.so"), Path.Combine(dir, "libsdtapi.so"));
+            var edmConfig = Path.Combine(dir, "OnsiteClient.ExternalDeviceManager.exe.config");
+            File.WriteAllText(edmConfig, Regex.Replace(File.ReadAllText(edmConfig), "http://127\\.0\\.0\\.1:\\d+/", ConfigurationManager.AppSettings["LocalApiSiteUri"]));
+            var tagFile = Path.Combine(dir, "tags.txt");
+            Environment.SetEnvironmentVariable("AERFID_TAG_FILE", tagFile);
+
+            var domain = AppDomain.CreateDomain("main-app", null, new AppDomainSetup
+            {
+                ApplicationBase = dir + Path.DirectorySeparatorChar,
+                ConfigurationFile = Path.Combine(dir, "OnsiteClient.Tests.dll.config")
+            });
+            var main = (MainAppSide)domain.CreateInstanceAndUnwrap(typeof(MainAppSide).Assembly.FullName, typeof(MainAppSide).FullName);
+            try
+            {
+                main.StartDeviceManager(ClientRuntimes.Settings.ClientToken, bventId, point.Id);
+                // its gate reader reports the gate connected once the device manager runs (and its IPC client is up)
+                for (int i = 0; i < 150 && (await new DeviceGateRepository().GetAsync(gate.Id)).Status != "已连接"; i++)
+                    await Task.Delay(200);
+
+                File.AppendAllText(tagFile, epc + " 1\n");
+                var gateInfo = JsonConvert.DeserializeObject<GateCheckinInfo>(main.Next(DeviceType.Gate) ?? "{}");
+                Assert.Equal(attendee.AttendeeId, gateInfo.Attendee?.AttendeeId);
+                Assert.Equal(MatchStatus.Success, gateInfo.CheckinMatchStatus);
+                Assert.Equal(point.Id, (await CheckinRecordsAsync(bventId, attendee.AttendeeId)).Single().CheckinPointId);
+
+                File.WriteAllText(Path.Combine(dir, "idcard.txt"), "Name=赵六\nGender=男\nCode=110101199001011234\n");
+                main.StartIdCardReader();
+                Assert.NotNull(main.Next(DeviceType.IdCardReader));
+                Assert.Contains("that.WebSetFullInfo({name:'赵六',id:'110101199001011234'})", main.PageScripts());
+            }
+            finally
+            {
+                main.Stop();
+                AppDomain.Unload(domain);
+                Environment.SetEnvironmentVariable("AERFID_TAG_FILE", null);
+                await new DeviceGateRepository().DeleteAsync(gate.Id);
+                try { Directory.Delete(dir, true); } catch { }
+            }
+        }
+
+        /// <summary>The external screen's process side: its form, in an AppDomain of its own as in its own process.</summary>
+        public class ScreenSide : MarshalByRefObject
+        {
+            private FrmCheckinScreen _form;
+
+            public void Open(string argumentJson, string token)
+            {
+                ClientRuntimes.LoadCurrentSettings();
+                ClientRuntimes.Settings.ClientToken = token;
+                var argument = JsonConvert.DeserializeObject<ExternalScreenStartArgument>(argumentJson);
+                _form = new FrmCheckinScreen(argument, new ScreenMessageClient(argument));
+                _form.Show();
+                for (int i = 0; i < 150 && _form.DataContext == null; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+            }
+
+            /// <summary>Calls the form's JS object as the screen's page does, from a thread of the browser's.</summary>
+            public void CallPage(string method, params object[] args) => Task.Run(() => _form.Browser.InvokeJsObjectMethod("extScreen", method, args)).Wait();
+
+            public string[] PageScripts() => _form.Browser.ExecutedScripts.ToArray();
+
+            public void Close() => _form?.Dispose();
+        }
+
+        /// <summary>
+        /// ExternalScreenMonitor starts its IPC server when its type is first touched, which Mono does when it compiles
+        /// a method that reads Instance: a method of its own, compiled after the port name is set.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static ExternalScreenMonitor ScreenMonitor() => ExternalScreenMonitor.Instance;
+
+        [Fact]
+        public async Task Screen_form_checks_in_a_scanned_code_and_a_face_checkin_reaches_the_main_app_as_ScreenCheckinSuccess()
+        {
+            var scanned = await SeedAsync("6" + DateTime.Now.Ticks.ToString().Substring(7), null);
+            var template = new ScreenStyleTemplate
+            {
+                Id = NewId(), BventId = scanned.BventId, Name = "签到屏", ScreenType = ScreenTypes.GeneralCheckin, Width = 1920, Height = 1080
+            };
+            template.CheckinSetting = new ScreenCheckinSetting { Id = NewId(), ScreenTemplateId = template.Id };
+            await new ExternalScreenRepository().BatchSaveAsync(new List<ScreenStyleTemplate> { template });
+            var face = new Attendee
+            {
+                Id = NewId(), AttendeeId = NewId(), BventId = scanned.BventId, MainBventId = scanned.BventId, FullName = "孙七", CheckinCode = "5" + DateTime.Now.Ticks.ToString().Substring(7),
+                Status = RegStatus.Registered.Code, CheckinStatus = CheckinStatus.UnSignedIn.Code
+            };
+            await new AttendeeRepository().BatchSaveAttendeeAsync(scanned.BventId, new List<Attendee> { face }, false);
+
+            // the main app's side: its monitor's IPC server, here under a name of this test's own
+            IpcServerOptions.ExternalScreenOptions.PortName = "OnsiteTestScreenIpc" + NewId();
+            var successes = new BlockingCollection<ExScreenCheckinResultMessage>();
+            EventHandler<ExScreenCheckinResultEventArgs> received = (s, e) => successes.Add(e.Message);
+            ScreenMonitor().ExtScreenCheckinSuccessMessage += received;
+            var argument = new ExternalScreenStartArgument
+            {
+                BventId = scanned.BventId, CheckinPointId = scanned.Point.Id, State = ScreenState.Displaying, ScreenTemplateId = template.Id, ScreenType = template.ScreenType,
+                IpcPortName = IpcServerOptions.ExternalScreenOptions.PortName, IpcRoute = IpcServerOptions.ExternalScreenOptions.Route
+            };
+            var domain = AppDomain.CreateDomain("screen", null, AppDomain.CurrentDomain.SetupInformation);
+            var screen = (ScreenSide)domain.CreateInstanceAndUnwrap(typeof(ScreenSide).Assembly.FullName, typeof(ScreenSide).FullName);
+            try
+            {
+                screen.Open(JsonConvert.SerializeObject(argument), ClientRuntimes.Settings.ClientToken);
+
+                screen.CallPage("Checkin", scanned.Attendee.CheckinCode, "扫码");
+                Assert.Equal(scanned.Point.Id, (await CheckinRecordsAsync(scanned.BventId, scanned.Attendee.AttendeeId)).Single().CheckinPointId);
+                Assert.Contains(screen.PageScripts(), s => s.StartsWith("util.checkinSucceed('" + scanned.Attendee.AttendeeId + "'"));
+
+                screen.CallPage("DoFaceCheckin", face.CheckinCode);
+                Assert.True(successes.TryTake(out var success, TimeSpan.FromSeconds(10)));
+                Assert.Equal(face.AttendeeId, success.Attendee.AttendeeId);
+                Assert.Equal(MatchStatus.Success, success.CheckInStatus);
+            }
+            finally
+            {
+                ScreenMonitor().ExtScreenCheckinSuccessMessage -= received;
+                screen.Close();
+                AppDomain.Unload(domain);
+            }
+        }
+    }
+}
