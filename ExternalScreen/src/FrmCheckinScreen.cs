@@ -55,7 +55,8 @@ namespace Velraren.OnsiteClient.ExternalScreen
             base.OnLoad(e);
             // 显示在最后一个显示器上并最大化
             Screen screen = Screen.AllScreens[Screen.AllScreens.Length - 1];
-            this.Location = screen.Bounds.Location;
+            // the whole screen also where no window manager maximizes (Xvfb)
+            this.Bounds = screen.Bounds;
             this.WindowState = FormWindowState.Maximized;
             _presenter.InitView();
         }

@@ -192,6 +192,32 @@ namespace OnsiteClient.Tests
             }
         }
 
+        /// <summary>The main app starts a monitor's IPC server again when a closed screen or an ended device manager exits.</summary>
+        [Fact]
+        public void Ipc_server_started_again_after_a_stop_takes_messages()
+        {
+            var options = new IpcServerOptions { Name = "IpcRestart", PortName = "OnsiteTestIpc" + NewId(), Route = "Test" };
+            var server = new IpcMessageServer(options);
+            var received = new BlockingCollection<string>();
+            server.RecivedRemoteMessage += (s, e) => received.Add(e.Message);
+            server.Start();
+            server.Stop();
+            server.Start();
+            var domain = AppDomain.CreateDomain("ipc-client", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var client = (IpcMessageTests.ClientSide)domain.CreateInstanceAndUnwrap(typeof(IpcMessageTests.ClientSide).Assembly.FullName, typeof(IpcMessageTests.ClientSide).FullName);
+                client.Send(options.Name, options.PortName, options.Route, "again");
+                Assert.True(received.TryTake(out var message, TimeSpan.FromSeconds(10)));
+                Assert.Equal("again", message);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                server.Stop();
+            }
+        }
+
         /// <summary>The external screen's process side: its form, in an AppDomain of its own as in its own process.</summary>
         public class ScreenSide : MarshalByRefObject
         {

@@ -2,6 +2,7 @@ using Velraren.OnsiteClient.Infrastructure;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
@@ -48,7 +49,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
             }
 
             ChannelServices.RegisterChannel(_remotingIpcChannel, false);//注册Channel 
-            RemotingConfiguration.RegisterWellKnownServiceType(typeof(SendMessageService), $"ipc://{ServerOptions.PortName}/{ServerOptions.Route}", WellKnownObjectMode.Singleton);//服务端向客户端广播消息 
+            // Mono refuses to register a URI twice ("Uri already in use"), as a start after Stop would
+            var wellKnownUri = $"ipc://{ServerOptions.PortName}/{ServerOptions.Route}";
+            if (!RemotingConfiguration.GetRegisteredWellKnownServiceTypes().Any(t => t.ObjectUri == wellKnownUri))
+                RemotingConfiguration.RegisterWellKnownServiceType(typeof(SendMessageService), wellKnownUri, WellKnownObjectMode.Singleton);//服务端向客户端广播消息 
             //客户端对象 
             if (_messageService == null)
             {
