@@ -52,7 +52,10 @@ namespace Velraren.OnsiteClient.BaseControls
             InitializeComponent();
             SetStyle(ControlStyles.UserPaint | ControlStyles.Opaque
                    | ControlStyles.SupportsTransparentBackColor |ControlStyles.AllPaintingInWmPaint, true);
-            this.CreateControl();
+            // Mono/X11: a handle made before the control has a parent is a top-level window that
+            // is never shown again once hidden and re-parented, so the handle waits for the parent there.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                this.CreateControl();
         }
 
         protected override void OnPaint(PaintEventArgs pe)

@@ -185,6 +185,25 @@ namespace OnsiteClient.CloudPlatform
                 x => Str(x, "AttendeeId") == Str(r.Json, "AttendeeId") && Str(x, "CheckinPointId") == Str(r.Json, "CheckinPointId")));
             Map("POST " + Api + "print/batchsaveorupdateprintrecorddetail", r => Store("printRecords", r.Json, "PrintRecords"));
             Map("POST " + Api + "print/batchuploadprinttasks", r => Store("printTasks", r.Json, "PrintTasks"));
+            // 胸卡模板：设计器保存的模板按 Id 存下，删除、一证一码开关改它
+            Map("POST " + Api + "badge/saveorupdatebadgetemplate", r =>
+            {
+                var template = r.Json;
+                template["LatestUpdatedDate"] = Now();
+                Put("badgeTemplates", template);
+                return true;
+            });
+            Map("GET " + Api + "badge/deletebadgetemplate", r => Remove("badgeTemplates", x => Str(x, "Id") == r.Query["templateId"]));
+            Map("POST " + Api + "badge/updatebadgetemplateispersoncode", r =>
+            {
+                var template = Col("badgeTemplates").FirstOrDefault(x => Str(x, "Id") == Str(r.Json, "Id"));
+                if (template == null) return false;
+                template = (JObject)template.DeepClone();
+                template["IsPersonCode"] = r.Json.GetValue("IsPersonCode", StringComparison.OrdinalIgnoreCase);
+                template["LatestUpdatedDate"] = Now();
+                Put("badgeTemplates", template);
+                return true;
+            });
 
             // 差量分页拉取：{bventId}/{pageNo}/{pageSize}/{latestUpdateTimeTicks}
             DiffPage("checkinpoints/getallcheckinpointsdiffpage", "checkinPoints");

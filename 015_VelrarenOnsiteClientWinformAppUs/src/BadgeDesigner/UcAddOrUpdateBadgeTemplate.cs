@@ -367,6 +367,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             ShowMessage(ResourceVisitor.GetString("System_Tips_SaveSuccessful", "保存成功！"), "提示");
             SaveSucceed?.Invoke(this, new EventArgs());
             MainContainer.GoBack(false);
+            // Mono: a modal form disposed without closing leaves its owner disabled
+            _frmDesigner.DialogResult = DialogResult.OK;
             _frmDesigner.Dispose();
             Dispose();
         }
