@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
@@ -59,8 +60,15 @@ namespace OnsiteClient.Tests
             File.WriteAllText(Path.Combine(_dir, "upgrade.flag"), JsonConvert.SerializeObject(flag), Encoding.UTF8);
         }
 
+        // Xlib's error handler is one for the process: Mono's WinForms in the launcher's domain sets it to a delegate of
+        // that domain, which an X error in this domain would call after the unload (the thread is then left broken).
+        [DllImport("libX11")]
+        private static extern IntPtr XSetErrorHandler(IntPtr handler);
+
         private void RunLauncher()
         {
+            var xErrorHandler = XSetErrorHandler(IntPtr.Zero);
+            XSetErrorHandler(xErrorHandler);
             var domain = AppDomain.CreateDomain("launcher", null, new AppDomainSetup { ApplicationBase = _dir + Path.DirectorySeparatorChar });
             try
             {
@@ -69,6 +77,7 @@ namespace OnsiteClient.Tests
             finally
             {
                 AppDomain.Unload(domain);
+                XSetErrorHandler(xErrorHandler);
             }
         }
 

@@ -1,0 +1,174 @@
+// Tests of the main app's start (issue 13): login through FrmLogin, then the event list and main window of FrmMain.
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.Infrastructure.Extensions;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.Model.Interfaces;
+using Velraren.OnsiteClient.Presenters;
+using Velraren.OnsiteClient.Presenters.Monitors;
+using Velraren.OnsiteClient.Repository;
+using Velraren.OnsiteClient.WinformApp;
+using Velraren.OnsiteClient.WinformApp.UserControls;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    /// <summary>
+    /// The main app's login: FrmLogin drives UserLoginPresenter through the local Web API (LocalApiSiteUri of the
+    /// test's App.config) to the cloud platform stand-in holding the seeded account demo/demo123.
+    /// </summary>
+    [Collection("ModelContainer")]
+    public class LoginTests : IDisposable
+    {
+        private const string SeededBventId = "3a0f0000-0000-4000-8000-0000000000b1";
+        private readonly string _token;
+
+        public LoginTests()
+        {
+            CloudAtSiteUri.EnsureStarted();
+            RemoteApiFactory.Initialize();
+            _token = ClientRuntimes.Settings.ClientToken;
+            // as at a first start: no event chosen yet, so FrmMain opens on its event list
+            ClientRuntimes.Settings.SelectedBventId = "";
+            ClientRuntimes.Settings.SelectedBvent = null;
+        }
+
+        public void Dispose() => ClientRuntimes.Settings.ClientToken = _token;
+
+        /// <summary>
+        /// Runs posted continuations on the thread that pumps it. Mono's WindowsFormsSynchronizationContext posts to one
+        /// control made by the first thread that used the class: in the full run another test's thread, which no one pumps.
+        /// (Each new control installs that context unless WindowsFormsSynchronizationContext.AutoInstall is off.)
+        /// </summary>
+        private sealed class PumpedContext : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<(SendOrPostCallback callback, object state)> _posted = new ConcurrentQueue<(SendOrPostCallback, object)>();
+
+            public override void Post(SendOrPostCallback d, object state) => _posted.Enqueue((d, state));
+
+            /// <summary>Pumps messages and runs what was posted here until done or the time is up.</summary>
+            public bool PumpUntil(Func<bool> done, int seconds)
+            {
+                var until = DateTime.Now.AddSeconds(seconds);
+                while (!done() && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    while (_posted.TryDequeue(out var work))
+                    {
+                        work.callback(work.state);
+                    }
+                    Thread.Sleep(20);
+                }
+                return done();
+            }
+        }
+
+        /// <summary>Runs the job on this thread with posted continuations coming back to it through the PumpedContext.</summary>
+        private static T Pumped<T>(Func<PumpedContext, T> job)
+        {
+            var previous = SynchronizationContext.Current;
+            var context = new PumpedContext();
+            SynchronizationContext.SetSynchronizationContext(context);
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                return job(context);
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        /// <summary>Types the account into FrmLogin, clicks 登录 and pumps messages until the dialog closes or shows an error.</summary>
+        private static (DialogResult result, string error) Login(string account, string password)
+        {
+            ClientRuntimes.Settings.ClientToken = "";
+            return Pumped(context =>
+            {
+                using (var frm = new FrmLogin { EnableShadowStyle = false })
+                {
+                    frm.Show();
+                    frm.Account = account;
+                    frm.Password = password;
+                    var error = (Label)frm.Controls["lblError"];
+                    ((Button)frm.Controls["btnLogin"]).PerformClick();
+                    context.PumpUntil(() => frm.DialogResult != DialogResult.None || error.Visible, 60);
+                    return (frm.DialogResult, error.Visible ? error.Text : null);
+                }
+            });
+        }
+
+        [Fact]
+        public void Seeded_account_logs_in_and_the_token_is_saved()
+        {
+            var (result, error) = Login("demo", "demo123");
+
+            Assert.True(error == null, error);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.False(string.IsNullOrWhiteSpace(ClientRuntimes.Settings.ClientToken));
+            Assert.Equal("demo", ClientRuntimes.Settings.CurrentLoginUser.AccountName);
+        }
+
+        [Fact]
+        public void Wrong_password_shows_the_sign_in_error_and_saves_no_token()
+        {
+            var (result, error) = Login("demo", "wrong-password");
+
+            Assert.NotEqual(DialogResult.OK, result);
+            Assert.Equal("用户名或密码错误", error);
+            Assert.True(string.IsNullOrWhiteSpace(ClientRuntimes.Settings.ClientToken));
+        }
+
+        /// <summary>
+        /// After the login FrmMain shows the event list; entering the seeded event switches into it (its data pulled from
+        /// the cloud stand-in into the local store) and opens the main layout with the menu built for a planner.
+        /// </summary>
+        [Fact]
+        public void Entering_the_seeded_event_from_the_main_windows_list_pulls_it_and_opens_the_menu()
+        {
+            Assert.Equal(DialogResult.OK, Login("demo", "demo123").result);
+            var entered = DateTime.Now.AddSeconds(-1);
+            try
+            {
+                Pumped(context =>
+                {
+                    using (var frm = new FrmMain())
+                    {
+                        frm.Show();
+                        var list = frm.Controls.OfType<UcEventList>().Single();
+                        var bvents = (ListView)list.Controls["listBvents"];
+                        Assert.True(context.PumpUntil(() => bvents.Items.Count > 0, 30), "the event list stayed empty");
+                        bvents.Items.Cast<ListViewItem>().Single(i => i.Text == "2025 演示大会").Selected = true;
+                        ((Button)list.Controls["btnEnter"]).PerformClick();
+
+                        var layout = frm.Controls.Find("tableLayoutPanelAll", true).Single();
+                        Assert.True(context.PumpUntil(() => layout.Visible && frm.Controls.OfType<UcEventList>().IsEmpty(), 60), "the main layout did not open");
+                        var menuItems = frm.Controls.Find("ucMenu", true).Single().Controls.Find("flowLayoutPanel", true).Single().Controls.OfType<UcMenuItem>().ToList();
+                        Assert.Contains(menuItems, m => m.Visible && m.IsSelected && m.LinkControl != null);
+                        return 0;
+                    }
+                });
+
+                Assert.Equal(SeededBventId, ClientRuntimes.Settings.SelectedBventId);
+                Assert.Equal("2025 演示大会", ClientRuntimes.Settings.SelectedBvent.Title);
+                Assert.True(new BventRepository().GetAsync(SeededBventId).Result.LastVisitTime > entered);
+                Assert.Contains(new CheckinPointRepository().GetAllCheckinPointsAsync(SeededBventId).Result, p => p.Name == "主入口签到");
+            }
+            finally
+            {
+                // leave the event as FrmMain's switch-out does: its data syncs stop
+                CheckinStatisticsMonitor.Default.Stop();
+                OutSidePrintTaskMonitor.Default.Stop();
+                ModelContainer.GetComponent<IBventModel>().SwitchBventAsync(SeededBventId, "").Wait();
+                ClientRuntimes.Settings.SelectedBventId = "";
+                ClientRuntimes.Settings.SelectedBvent = null;
+            }
+        }
+    }
+}
