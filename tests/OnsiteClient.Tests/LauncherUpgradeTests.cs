@@ -63,7 +63,7 @@ namespace OnsiteClient.Tests
         // Xlib's error handler is one for the process: Mono's WinForms in the launcher's domain sets it to a delegate of
         // that domain, which an X error in this domain would call after the unload (the thread is then left broken).
         [DllImport("libX11")]
-        private static extern IntPtr XSetErrorHandler(IntPtr handler);
+        internal static extern IntPtr XSetErrorHandler(IntPtr handler);
 
         private void RunLauncher()
         {

@@ -1,6 +1,5 @@
 // Tests of the main app's start (issue 13): login through FrmLogin, then the event list and main window of FrmMain.
 using System;
-using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,57 +38,19 @@ namespace OnsiteClient.Tests
 
         public void Dispose() => ClientRuntimes.Settings.ClientToken = _token;
 
-        /// <summary>
-        /// Runs posted continuations on the thread that pumps it. Mono's WindowsFormsSynchronizationContext posts to one
-        /// control made by the first thread that used the class: in the full run another test's thread, which no one pumps.
-        /// (Each new control installs that context unless WindowsFormsSynchronizationContext.AutoInstall is off.)
-        /// </summary>
-        private sealed class PumpedContext : SynchronizationContext
+        /// <summary>Runs the job on this thread with posted continuations coming back to it (PumpedContext).</summary>
+        private static T Pumped<T>(Func<T> job)
         {
-            private readonly ConcurrentQueue<(SendOrPostCallback callback, object state)> _posted = new ConcurrentQueue<(SendOrPostCallback, object)>();
-
-            public override void Post(SendOrPostCallback d, object state) => _posted.Enqueue((d, state));
-
-            /// <summary>Pumps messages and runs what was posted here until done or the time is up.</summary>
-            public bool PumpUntil(Func<bool> done, int seconds)
-            {
-                var until = DateTime.Now.AddSeconds(seconds);
-                while (!done() && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    while (_posted.TryDequeue(out var work))
-                    {
-                        work.callback(work.state);
-                    }
-                    Thread.Sleep(20);
-                }
-                return done();
-            }
-        }
-
-        /// <summary>Runs the job on this thread with posted continuations coming back to it through the PumpedContext.</summary>
-        private static T Pumped<T>(Func<PumpedContext, T> job)
-        {
-            var previous = SynchronizationContext.Current;
-            var context = new PumpedContext();
-            SynchronizationContext.SetSynchronizationContext(context);
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            try
-            {
-                return job(context);
-            }
-            finally
-            {
-                WindowsFormsSynchronizationContext.AutoInstall = true;
-                SynchronizationContext.SetSynchronizationContext(previous);
-            }
+            var result = default(T);
+            PumpedContext.Run(() => result = job());
+            return result;
         }
 
         /// <summary>Types the account into FrmLogin, clicks 登录 and pumps messages until the dialog closes or shows an error.</summary>
         private static (DialogResult result, string error) Login(string account, string password)
         {
             ClientRuntimes.Settings.ClientToken = "";
-            return Pumped(context =>
+            return Pumped(() =>
             {
                 using (var frm = new FrmLogin { EnableShadowStyle = false })
                 {
@@ -98,7 +59,7 @@ namespace OnsiteClient.Tests
                     frm.Password = password;
                     var error = (Label)frm.Controls["lblError"];
                     ((Button)frm.Controls["btnLogin"]).PerformClick();
-                    context.PumpUntil(() => frm.DialogResult != DialogResult.None || error.Visible, 60);
+                    WinformAppDialogsTests.PumpUntil(() => frm.DialogResult != DialogResult.None || error.Visible, 60000);
                     return (frm.DialogResult, error.Visible ? error.Text : null);
                 }
             });
@@ -136,19 +97,19 @@ namespace OnsiteClient.Tests
             var entered = DateTime.Now.AddSeconds(-1);
             try
             {
-                Pumped(context =>
+                Pumped(() =>
                 {
                     using (var frm = new FrmMain())
                     {
                         frm.Show();
                         var list = frm.Controls.OfType<UcEventList>().Single();
                         var bvents = (ListView)list.Controls["listBvents"];
-                        Assert.True(context.PumpUntil(() => bvents.Items.Count > 0, 30), "the event list stayed empty");
+                        Assert.True(WinformAppDialogsTests.PumpUntil(() => bvents.Items.Count > 0, 30000), "the event list stayed empty");
                         bvents.Items.Cast<ListViewItem>().Single(i => i.Text == "2025 演示大会").Selected = true;
                         ((Button)list.Controls["btnEnter"]).PerformClick();
 
                         var layout = frm.Controls.Find("tableLayoutPanelAll", true).Single();
-                        Assert.True(context.PumpUntil(() => layout.Visible && frm.Controls.OfType<UcEventList>().IsEmpty(), 60), "the main layout did not open");
+                        Assert.True(WinformAppDialogsTests.PumpUntil(() => layout.Visible && frm.Controls.OfType<UcEventList>().IsEmpty(), 60000), "the main layout did not open");
                         var menuItems = frm.Controls.Find("ucMenu", true).Single().Controls.Find("flowLayoutPanel", true).Single().Controls.OfType<UcMenuItem>().ToList();
                         Assert.Contains(menuItems, m => m.Visible && m.IsSelected && m.LinkControl != null);
                         return 0;

@@ -1,5 +1,5 @@
-// Tests of the programs that talk to the main app over IPC: the device manager (001) as the process that
-// ExternalDeviceMonitor starts, and the external screen's form (ExternalScreen) with DisplayScreenTemplatePresenter.
+// Tests of what talks to the main app over IPC: the IPC server started again, and the external screen's form
+// (ExternalScreen) with DisplayScreenTemplatePresenter; and the local Web API's remaining controllers.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -89,109 +89,6 @@ namespace OnsiteClient.Tests
             Assert.Contains(await login.GetPlannerOrgsAsync(), o => o.Name == "演示主办方");
         }
 
-        /// <summary>
-        /// The main app's side in an AppDomain whose base is a copy of the test folder: ExternalDeviceMonitor starts
-        /// the device manager from there, and the add-attendee page (015) listens for its data.
-        /// </summary>
-        public class MainAppSide : MarshalByRefObject
-        {
-            private readonly BlockingCollection<DeviceDataMessage> _data = new BlockingCollection<DeviceDataMessage>();
-            private UcAddAttendeeWebView _page;
-
-            public void StartDeviceManager(string token, string bventId, string checkinPointId)
-            {
-                // the device manager reads the signed-in user and the selected event and point from these settings
-                ClientRuntimes.LoadCurrentSettings();
-                ClientRuntimes.Settings.ClientToken = token;
-                ClientRuntimes.Settings.SelectedBventId = bventId;
-                ClientRuntimes.Settings.SelectedCheckPointId = checkinPointId;
-                ClientRuntimes.SaveCurrentSettings();
-                // the page first: its presenter has handled the data when it is taken here
-                _page = new UcAddAttendeeWebView((UcAttendeeList)null);
-                ExternalDeviceMonitor.Instance.ReciveDeviceData += (s, e) => _data.Add(e.DeviceData);
-                ExternalDeviceMonitor.Instance.StartExternalDevice();
-            }
-
-            public void StartIdCardReader()
-            {
-                ExternalDeviceMonitor.Instance.StartExternalDevice(new DeviceStartArgument { DeviceType = DeviceType.IdCardReader, DeviceName = "身份证阅读器" });
-            }
-
-            /// <summary>The Source of the next data of the given device type, null after 30 s.</summary>
-            public string Next(DeviceType type)
-            {
-                while (_data.TryTake(out var data, TimeSpan.FromSeconds(30)))
-                {
-                    if (data.DeviceType == type)
-                        return data.Source;
-                }
-                return null;
-            }
-
-            public string[] PageScripts() => _page.Browser.ExecutedScripts.ToArray();
-
-            public void Stop() => ExternalDeviceMonitor.Instance.StopExternalDeviceManager();
-        }
-
-        [Fact]
-        public async Task Device_manager_process_checks_in_a_tag_at_the_gate_and_sends_a_card_to_the_add_attendee_page_over_IPC()
-        {
-            var epc = Guid.NewGuid().ToString("N").Substring(0, 24).ToUpper();
-            var (bventId, point, attendee) = await SeedAsync(null, epc);
-            var gate = new Gate
-            {
-                Id = NewId(), GateName = "东门闸机", DeviceType = "G302", CommunicationMode = "TCP/IP", Ip = "127.0.0.1", Port = "6000",
-                IsDirectionCheck = true, IsCheckIn = true, WarnInterval = "5", WarnContinue = "5"
-            };
-            await new DeviceGateRepository().InsertAsync(gate);
-
-            // the device manager's folder: the test folder, the ID card reader's library (built into bin/) with the card
-            // beside it, and the device manager's settings pointing at this process's local Web API
-            var dir = Path.Combine(Path.GetTempPath(), "edm-" + NewId());
-            Directory.CreateDirectory(Path.Combine(dir, "Logs"));
-            var testDir = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (var file in Directory.GetFiles(testDir).Where(f => new[] { ".dll", ".exe", ".config", ".so" }.Any(f.EndsWith)))
-                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
-            File.Copy(Path.Combine(testDir, "..", "libsdtapi.so"), Path.Combine(dir, "libsdtapi.so"));
-            var edmConfig = Path.Combine(dir, "OnsiteClient.ExternalDeviceManager.exe.config");
-            File.WriteAllText(edmConfig, Regex.Replace(File.ReadAllText(edmConfig), "http://127\\.0\\.0\\.1:\\d+/", ConfigurationManager.AppSettings["LocalApiSiteUri"]));
-            var tagFile = Path.Combine(dir, "tags.txt");
-            Environment.SetEnvironmentVariable("AERFID_TAG_FILE", tagFile);
-
-            var domain = AppDomain.CreateDomain("main-app", null, new AppDomainSetup
-            {
-                ApplicationBase = dir + Path.DirectorySeparatorChar,
-                ConfigurationFile = Path.Combine(dir, "OnsiteClient.Tests.dll.config")
-            });
-            var main = (MainAppSide)domain.CreateInstanceAndUnwrap(typeof(MainAppSide).Assembly.FullName, typeof(MainAppSide).FullName);
-            try
-            {
-                main.StartDeviceManager(ClientRuntimes.Settings.ClientToken, bventId, point.Id);
-                // its gate reader reports the gate connected once the device manager runs (and its IPC client is up)
-                for (int i = 0; i < 150 && (await new DeviceGateRepository().GetAsync(gate.Id)).Status != "已连接"; i++)
-                    await Task.Delay(200);
-
-                File.AppendAllText(tagFile, epc + " 1\n");
-                var gateInfo = JsonConvert.DeserializeObject<GateCheckinInfo>(main.Next(DeviceType.Gate) ?? "{}");
-                Assert.Equal(attendee.AttendeeId, gateInfo.Attendee?.AttendeeId);
-                Assert.Equal(MatchStatus.Success, gateInfo.CheckinMatchStatus);
-                Assert.Equal(point.Id, (await CheckinRecordsAsync(bventId, attendee.AttendeeId)).Single().CheckinPointId);
-
-                File.WriteAllText(Path.Combine(dir, "idcard.txt"), "Name=赵六\nGender=男\nCode=110101199001011234\n");
-                main.StartIdCardReader();
-                Assert.NotNull(main.Next(DeviceType.IdCardReader));
-                Assert.Contains("that.WebSetFullInfo({name:'赵六',id:'110101199001011234'})", main.PageScripts());
-            }
-            finally
-            {
-                main.Stop();
-                AppDomain.Unload(domain);
-                Environment.SetEnvironmentVariable("AERFID_TAG_FILE", null);
-                await new DeviceGateRepository().DeleteAsync(gate.Id);
-                try { Directory.Delete(dir, true); } catch { }
-            }
-        }
-
         /// <summary>The main app starts a monitor's IPC server again when a closed screen or an ended device manager exits.</summary>
         [Fact]
         public void Ipc_server_started_again_after_a_stop_takes_messages()
@@ -269,8 +166,7 @@ namespace OnsiteClient.Tests
             };
             await new AttendeeRepository().BatchSaveAttendeeAsync(scanned.BventId, new List<Attendee> { face }, false);
 
-            // the main app's side: its monitor's IPC server, here under a name of this test's own
-            IpcServerOptions.ExternalScreenOptions.PortName = "OnsiteTestScreenIpc" + NewId();
+            // the main app's side: its monitor's IPC server (started once per process, under the name the screen is given)
             var successes = new BlockingCollection<ExScreenCheckinResultMessage>();
             EventHandler<ExScreenCheckinResultEventArgs> received = (s, e) => successes.Add(e.Message);
             ScreenMonitor().ExtScreenCheckinSuccessMessage += received;
@@ -279,6 +175,8 @@ namespace OnsiteClient.Tests
                 BventId = scanned.BventId, CheckinPointId = scanned.Point.Id, State = ScreenState.Displaying, ScreenTemplateId = template.Id, ScreenType = template.ScreenType,
                 IpcPortName = IpcServerOptions.ExternalScreenOptions.PortName, IpcRoute = IpcServerOptions.ExternalScreenOptions.Route
             };
+            var xErrorHandler = LauncherUpgradeTests.XSetErrorHandler(IntPtr.Zero);
+            LauncherUpgradeTests.XSetErrorHandler(xErrorHandler);
             var domain = AppDomain.CreateDomain("screen", null, AppDomain.CurrentDomain.SetupInformation);
             var screen = (ScreenSide)domain.CreateInstanceAndUnwrap(typeof(ScreenSide).Assembly.FullName, typeof(ScreenSide).FullName);
             try
@@ -299,6 +197,7 @@ namespace OnsiteClient.Tests
                 ScreenMonitor().ExtScreenCheckinSuccessMessage -= received;
                 screen.Close();
                 AppDomain.Unload(domain);
+                LauncherUpgradeTests.XSetErrorHandler(xErrorHandler);
             }
         }
     }

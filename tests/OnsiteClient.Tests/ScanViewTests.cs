@@ -53,19 +53,22 @@ namespace OnsiteClient.Tests
             };
             new AttendeeRepository().BatchSaveAttendeeAsync(bvent.Id, new List<Attendee> { attendee }, false).Wait();
 
-            using (var view = new UcScanView(point))
+            PumpedContext.Run(() =>
             {
-                var known = Assert.IsType<UcCheckinAttendeeDetailView>(Scan(view, attendee.CheckinCode));
-                Assert.Equal(MatchStatus.Success, known.CheckinStatus);
-                Assert.Equal(attendee.AttendeeId, known.DataContext.AttendeeId);
-                Assert.Equal(attendee.AttendeeId, known.CheckinRecord.AttendeeId);
+                using (var view = new UcScanView(point))
+                {
+                    var known = Assert.IsType<UcCheckinAttendeeDetailView>(Scan(view, attendee.CheckinCode));
+                    Assert.Equal(MatchStatus.Success, known.CheckinStatus);
+                    Assert.Equal(attendee.AttendeeId, known.DataContext.AttendeeId);
+                    Assert.Equal(attendee.AttendeeId, known.CheckinRecord.AttendeeId);
 
-                Assert.IsType<UcCheckinNotFoundView>(Scan(view, "7" + NewId().Substring(0, 10)));
+                    Assert.IsType<UcCheckinNotFoundView>(Scan(view, "7" + NewId().Substring(0, 10)));
 
-                var again = Assert.IsType<UcCheckinAttendeeDetailView>(Scan(view, attendee.CheckinCode));
-                Assert.Equal(MatchStatus.ExceededTimes, again.CheckinStatus);
-                Assert.Null(again.CheckinRecord);
-            }
+                    var again = Assert.IsType<UcCheckinAttendeeDetailView>(Scan(view, attendee.CheckinCode));
+                    Assert.Equal(MatchStatus.ExceededTimes, again.CheckinStatus);
+                    Assert.Null(again.CheckinRecord);
+                }
+            });
         }
     }
 }
