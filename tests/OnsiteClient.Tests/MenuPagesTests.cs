@@ -33,28 +33,8 @@ namespace OnsiteClient.Tests
     {
         private static string NewId() => Guid.NewGuid().ToString("N");
 
-        /// <summary>What the pages' presenters call on any view; warnings are kept to be asserted.</summary>
-        private abstract class FakeView : IViewBase
-        {
-            public List<string> Warnings { get; } = new List<string>();
-            public void ShowMessage(string message, string title = "提示") => Warnings.Add(message);
-            public void ShowWarning(string warning, string title = "警告") => Warnings.Add(warning);
-            public void ShowError(string error, string title = "错误") => Warnings.Add(error);
-            public DialogResult ShowQuestion(string question, string title = "提示", MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1) => DialogResult.OK;
-            public void HandleException(Exception ex) => throw ex;
-            public void ShowWaiting() { }
-            public bool HasWaitLayer() => false;
-            public void ShowProgress(int progress, string useState = "", bool showInWaitingLayer = true) { }
-            public void HideProgress() { }
-            public void HideWaiting() { }
-            public Action<Action> UiInvoke => a => a();
-            public ToolTip DefaultToolTip => null;
-            public string Title { get; set; }
-            public bool Loaded => true;
-        }
-
         /// <summary>The records page (UcCheckinRecordListView) as its presenter sees it.</summary>
-        private class FakeRecordListView : FakeView, ICheckinRecordListView
+        private class FakeRecordListView : FakePagedView, ICheckinRecordListView
         {
             public string RecordType => "";
             public List<CheckinPoint> CheckinPoints { get; set; }
@@ -63,21 +43,6 @@ namespace OnsiteClient.Tests
             public List<ExportType> ExportTypes { get; set; }
             public List<BventField> ShowFields { get; set; }
             public void RenderView() { }
-            public int CurrentPageIndex { get; set; }
-            public int PageSize { get; set; } = 20;
-            public long Total { get; set; }
-            public int PageCount => 1;
-            public void PageMoveTo(int pageIndex) { }
-            public void PageMoveToPrev() { }
-            public void PageMoveToNext() { }
-            public void PageMoveToFirst() { }
-            public void PageMoveToLast() { }
-            public bool IsFirstPage => true;
-            public bool IsLastPage => true;
-            public void RefreshCurrentPage() { }
-            public event EventHandler<PageMovingEventArgs> PageMoving;
-            public bool IsSelectedAllPage { get; set; }
-            public object DataSource { get; set; }
         }
 
         /// <summary>The attendee statistics page (UcCheckinRecordStatisticsView), whole event.</summary>

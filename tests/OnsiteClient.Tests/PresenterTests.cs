@@ -32,7 +32,7 @@ namespace OnsiteClient.Tests
         private static string NewId() => Guid.NewGuid().ToString("N");
 
         /// <summary>The attendee list as a view shows it: the presenter sets DataSource; the condition is the event's own.</summary>
-        private class FakeAttendeeListView : IAttendeeListView
+        private class FakeAttendeeListView : FakePagedView, IAttendeeListView
         {
             public string SearchQuery { get; set; }
             public string ScreenQuery { get; set; }
@@ -44,35 +44,6 @@ namespace OnsiteClient.Tests
             public Task<List<Attendee>> GetSelectedAttendeesAsync() => Task.FromResult(new List<Attendee>());
             public string SelectedSubBventId { get; set; }
             public AttendeeExhibitionFilters ExhibitionAttendeeFilter { get; set; }
-            public int CurrentPageIndex { get; set; }
-            public int PageSize { get; set; }
-            public long Total { get; set; }
-            public int PageCount => 1;
-            public void PageMoveTo(int pageIndex) { }
-            public void PageMoveToPrev() { }
-            public void PageMoveToNext() { }
-            public void PageMoveToFirst() { }
-            public void PageMoveToLast() { }
-            public bool IsFirstPage => true;
-            public bool IsLastPage => true;
-            public void RefreshCurrentPage() { }
-            public event EventHandler<PageMovingEventArgs> PageMoving;
-            public bool IsSelectedAllPage { get; set; }
-            public object DataSource { get; set; }
-            public void ShowMessage(string message, string title = "提示") { }
-            public void ShowWarning(string warning, string title = "警告") { }
-            public void ShowError(string error, string title = "错误") { }
-            public DialogResult ShowQuestion(string question, string title = "提示", MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1) => DialogResult.OK;
-            public void HandleException(Exception ex) => throw ex;
-            public void ShowWaiting() { }
-            public bool HasWaitLayer() => false;
-            public void ShowProgress(int progress, string useState = "", bool showInWaitingLayer = true) { }
-            public void HideProgress() { }
-            public void HideWaiting() { }
-            public Action<Action> UiInvoke => a => a();
-            public ToolTip DefaultToolTip => null;
-            public string Title { get; set; }
-            public bool Loaded => true;
         }
 
         private static async Task<Bvent> SelectNewBventAsync()
