@@ -16,7 +16,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
     public class UcPrintTaskListView : UcSupportPagingBase, IPrintTaskListView
     {
         private readonly PrintTaskListPersenter _persenter;
-        private readonly UcPageMove _ucPageMove;
         private readonly DataGridViewEx _dgvTasks = new DataGridViewEx
         {
             Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false,
@@ -32,12 +31,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             _dgvTasks.Columns.Add("colPrinted", "已打印");
             _dgvTasks.Columns.Add("colLastPrintTime", "最后打印时间");
             _dgvTasks.CellDoubleClick += DgvTasks_CellDoubleClick;
-            _ucPageMove = new UcPageMove { CurrentView = this, Anchor = AnchorStyles.None };
+            var ucPageMove = new UcPageMove { CurrentView = this, Anchor = AnchorStyles.None };
+            PageControl = ucPageMove;
             var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 2 };
             layout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             layout.RowStyles.Add(new RowStyle(SizeType.Absolute, 60F));
             layout.Controls.Add(_dgvTasks, 0, 0);
-            layout.Controls.Add(_ucPageMove, 0, 1);
+            layout.Controls.Add(ucPageMove, 0, 1);
             Controls.Add(layout);
             _persenter = new PrintTaskListPersenter(this);
         }
@@ -61,7 +61,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
                     _dgvTasks.Rows[index].Tag = task;
                 }
             }
-            _ucPageMove.RefreshPageMove();
             base.DoBindData(entites);
         }
 
