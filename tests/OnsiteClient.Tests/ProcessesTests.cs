@@ -1,5 +1,6 @@
-// Tests of what talks to the main app over IPC: the IPC server started again, and the external screen's form
-// (ExternalScreen) with DisplayScreenTemplatePresenter; and the local Web API's remaining controllers.
+// Tests of what talks to the main app over IPC: the IPC server started again, the device manager (001) as the process
+// that ExternalDeviceMonitor starts, and the external screen's form (ExternalScreen) with DisplayScreenTemplatePresenter;
+// and the local Web API's remaining controllers.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -112,6 +113,86 @@ namespace OnsiteClient.Tests
             {
                 AppDomain.Unload(domain);
                 server.Stop();
+            }
+        }
+
+        /// <summary>
+        /// The device manager as the main app starts it, from this folder through this process's ExternalDeviceMonitor,
+        /// with the add-attendee page (015) listening for its data.
+        /// </summary>
+        [Fact]
+        public async Task Device_manager_process_checks_in_a_tag_at_the_gate_and_sends_a_card_to_the_add_attendee_page_over_IPC()
+        {
+            // the page, with no WinForms context put on this thread (Mono's would post the awaits below to another thread)
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var page = new UcAddAttendeeWebView((UcAttendeeList)null);
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            var epc = Guid.NewGuid().ToString("N").Substring(0, 24).ToUpper();
+            var (bventId, point, attendee) = await SeedAsync(null, epc);
+            var gate = new Gate
+            {
+                Id = NewId(), GateName = "东门闸机", DeviceType = "G302", CommunicationMode = "TCP/IP", Ip = "127.0.0.1", Port = "6000",
+                IsDirectionCheck = true, IsCheckIn = true, WarnInterval = "5", WarnContinue = "5"
+            };
+            await new DeviceGateRepository().InsertAsync(gate);
+            LocalApiAtSiteUri.EnsureStarted();
+
+            // beside the tests: the ID card reader's library (built into bin/), the device manager's settings pointing at
+            // this process's local Web API, and the files the RFID reader's and the card reader's stand-ins read
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            if (!File.Exists(Path.Combine(dir, "libsdtapi.so")))
+                File.Copy(Path.Combine(dir, "..", "libsdtapi.so"), Path.Combine(dir, "libsdtapi.so"));
+            var edmConfig = Path.Combine(dir, "OnsiteClient.ExternalDeviceManager.exe.config");
+            File.WriteAllText(edmConfig, Regex.Replace(File.ReadAllText(edmConfig), "http://127\\.0\\.0\\.1:\\d+/", ConfigurationManager.AppSettings["LocalApiSiteUri"]));
+            var tagFile = Path.Combine(Path.GetTempPath(), "tags-" + NewId());
+            var cardFile = Path.Combine(Path.GetTempPath(), "idcard-" + NewId());
+            Environment.SetEnvironmentVariable("AERFID_TAG_FILE", tagFile);
+            Environment.SetEnvironmentVariable("SDTAPI_CARD_FILE", cardFile);
+            // the device manager reads the selected event and point from the settings
+            ClientRuntimes.Settings.SelectedBventId = bventId;
+            ClientRuntimes.Settings.SelectedCheckPointId = point.Id;
+            ClientRuntimes.SaveCurrentSettings();
+
+            var monitor = ExternalDeviceMonitor.Instance;
+            monitor.StopExternalDeviceManager(); // one that a main window of another test started
+            var data = new BlockingCollection<DeviceDataMessage>();
+            EventHandler<ReciveDeviceDataEventArgs> received = (s, e) => data.Add(e.DeviceData);
+            monitor.ReciveDeviceData += received;
+            string Next(DeviceType type)
+            {
+                while (data.TryTake(out var next, TimeSpan.FromSeconds(30)))
+                {
+                    if (next.DeviceType == type)
+                        return next.Source;
+                }
+                return null;
+            }
+            try
+            {
+                monitor.StartExternalDevice();
+                // its gate reader reports the gate connected once the device manager runs (and its IPC client is up)
+                for (int i = 0; i < 150 && (await new DeviceGateRepository().GetAsync(gate.Id)).Status != "已连接"; i++)
+                    await Task.Delay(200);
+
+                File.AppendAllText(tagFile, epc + " 1\n");
+                var gateInfo = JsonConvert.DeserializeObject<GateCheckinInfo>(Next(DeviceType.Gate) ?? "{}");
+                Assert.Equal(attendee.AttendeeId, gateInfo.Attendee?.AttendeeId);
+                Assert.Equal(MatchStatus.Success, gateInfo.CheckinMatchStatus);
+                Assert.Equal(point.Id, (await CheckinRecordsAsync(bventId, attendee.AttendeeId)).Single().CheckinPointId);
+
+                File.WriteAllText(cardFile, "Name=赵六\nGender=男\nCode=110101199001011234\n");
+                monitor.StartExternalDevice(new DeviceStartArgument { DeviceType = DeviceType.IdCardReader, DeviceName = "身份证阅读器" });
+                Assert.NotNull(Next(DeviceType.IdCardReader));
+                Assert.Contains("that.WebSetFullInfo({name:'赵六',id:'110101199001011234'})", page.Browser.ExecutedScripts.ToArray());
+            }
+            finally
+            {
+                monitor.ReciveDeviceData -= received;
+                monitor.StopExternalDeviceManager();
+                page.Dispose();
+                Environment.SetEnvironmentVariable("AERFID_TAG_FILE", null);
+                Environment.SetEnvironmentVariable("SDTAPI_CARD_FILE", null);
+                await new DeviceGateRepository().DeleteAsync(gate.Id);
             }
         }
 
