@@ -91,6 +91,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             this.panelStatus.Controls.Add(this.lblStatus);
             this.panelStatus.Controls.Add(this.picStatus);
             this.panelStatus.Controls.Add(this.btnContinue);
+            this.panelStatus.Controls.Add(this.panelOrderUnpaid);
+            this.panelStatus.Controls.Add(this.btnUnregistered);
             this.panelStatus.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelStatus.Location = new System.Drawing.Point(0, 0);
             this.panelStatus.Margin = new System.Windows.Forms.Padding(0);
@@ -330,7 +332,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             this.flowLayoutPanel.Controls.Add(this.btnViewPrintBadgeRecord);
             this.flowLayoutPanel.Controls.Add(this.btnViewDeliveryRecord);
             this.flowLayoutPanel.Controls.Add(this.btnReciveCertificate);
-            this.flowLayoutPanel.Controls.Add(this.panelOrderUnpaid);
             this.flowLayoutPanel.Location = new System.Drawing.Point(0, 0);
             this.flowLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
             this.flowLayoutPanel.Name = "flowLayoutPanel";
@@ -606,7 +607,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             // 
             // panelOrderUnpaid
             // 
-            this.panelOrderUnpaid.Controls.Add(this.btnUnregistered);
             this.panelOrderUnpaid.Controls.Add(this.btnPay);
             this.panelOrderUnpaid.Controls.Add(this.btnShowOrder);
             this.panelOrderUnpaid.Controls.Add(this.lblEdit);
@@ -652,6 +652,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             this.btnUnregistered.ToolTipText = null;
             this.btnUnregistered.UseVisualStyleBackColor = false;
             this.btnUnregistered.Visible = false;
+            this.btnUnregistered.Click += new System.EventHandler(this.btnUnregistered_Click);
             // 
             // btnPay
             // 

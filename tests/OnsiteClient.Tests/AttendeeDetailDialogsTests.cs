@@ -1,0 +1,98 @@
+// The attendee detail view after a scan (015 UcCheckinAttendeeDetailView) and the dialogs its banner buttons open:
+// an unpaid attendee gets the pay and view-order buttons, an unregistered one at an organizer's event the reason button.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.Constants;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
+using Velraren.OnsiteClient.Repository;
+using Velraren.OnsiteClient.WinformApp.UserControls.Delivery;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    [Collection("ModelContainer")]
+    public class AttendeeDetailDialogsTests
+    {
+        private static string NewId() => Guid.NewGuid().ToString("N");
+
+        private static Control Field(object view, string name) =>
+            (Control)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
+        [Fact]
+        public void An_unpaid_scan_offers_pay_and_orders_and_an_unregistered_one_opens_its_reason()
+        {
+            var bvent = new Bvent { Id = NewId(), Title = "主办方大会", IsMaster = true };
+            new BventRepository().InsertAsync(bvent).Wait();
+            ClientRuntimes.Settings.SelectedBventId = bvent.Id;
+            ClientRuntimes.Settings.SelectedBvent = bvent;
+            ClientRuntimes.Settings.CurrentLoginUser = ClientRuntimes.Settings.CurrentLoginUser ?? new LoginUser { UserName = "presenters" };
+            var point = new CheckinPoint
+            {
+                Id = NewId(), BventId = bvent.Id, Name = "主会场", Type = CheckinPointTypes.Register, Status = "Enable",
+                CheckinRangeType = CheckinRangeType.All, DeliveryMode = DeliveryType.Not.Code
+            };
+            new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point }).Wait();
+            Attendee Unregistered(string payStatus) => new Attendee
+            {
+                Id = NewId(), AttendeeId = NewId(), BventId = EventConstant.MergeBventId, MainBventId = bvent.Id, FullName = "钱七",
+                Status = RegStatus.Unregistered.Code, AuditStatus = AuditStatus.Approved.Code, PayStatus = payStatus,
+                CheckinCode = "7" + NewId().Substring(0, 10)
+            };
+            var unpaid = Unregistered(PayStatus.Unpaid.Code);
+            var unregistered = Unregistered(PayStatus.Paid.Code);
+            new AttendeeRepository().BatchSaveAttendeeAsync(bvent.Id, new List<Attendee> { unpaid, unregistered }, false).Wait();
+
+            PumpedContext.Run(() =>
+            {
+                using (var host = new Form { Width = 1300, Height = 800 })
+                {
+                    var view = new UcScanView(point) { Dock = DockStyle.Fill };
+                    host.Controls.Add(view);
+                    host.Show();
+                    UcCheckinAttendeeDetailView Scan(string code)
+                    {
+                        var task = view.DoSearchCheckinAsync("回车签到", code);
+                        Assert.True(WinformAppDialogsTests.PumpUntil(() => task.IsCompleted));
+                        task.GetAwaiter().GetResult();
+                        var detail = Field(view, "ucCheckinResultView").Controls.OfType<UcCheckinAttendeeDetailView>().Single();
+                        Assert.True(WinformAppDialogsTests.PumpUntil(() => Field(detail, "lblErrorMsg").Visible), "no status shown");
+                        return detail;
+                    }
+
+                    var unpaidView = Scan(unpaid.CheckinCode);
+                    Assert.Equal(MatchStatus.OrderUnpaid, unpaidView.CheckinStatus);
+                    Assert.True(Field(unpaidView, "btnPay").Visible && Field(unpaidView, "btnShowOrder").Visible);
+
+                    var reasonView = Scan(unregistered.CheckinCode);
+                    Assert.Equal(MatchStatus.Unregistered, reasonView.CheckinStatus);
+                    var reasonButton = Field(reasonView, "btnUnregistered");
+                    Assert.True(reasonButton.Visible);
+                    string[] reasons = null;
+                    var timer = new Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var frm = Application.OpenForms.OfType<FrmUnregisteredReason>().FirstOrDefault(f => f.Visible);
+                        if (frm == null) return;
+                        timer.Stop();
+                        reasons = ((DataGridView)Field(frm, "dgvReason")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value as string).ToArray();
+                        frm.Close();
+                    };
+                    timer.Start();
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reasonButton, new object[] { EventArgs.Empty });
+                    timer.Dispose();
+                    Assert.NotNull(reasons);
+                    Assert.Equal(new[] { "未注册", "审核通过" }, reasons.Take(2));
+                    Assert.Equal("已支付", reasons[3]);
+                }
+            });
+        }
+    }
+}
