@@ -687,7 +687,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             this.btnPay.Text = "线下支付";
             this.btnPay.ToolTipText = null;
             this.btnPay.UseVisualStyleBackColor = false;
-            this.btnPay.Visible = false;
             this.btnPay.Click += new System.EventHandler(this.btnPay_Click);
             // 
             // btnShowOrder

@@ -331,9 +331,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             SetCanotCheckinStatus(ResourceVisitor.GetString("MatchStatus_Unpaid", "您当前会议报名未付款"));
             panelOrderUnpaid.Visible = true;
-            // The panel sits in the banner where continue was placed, with its pay button shown.
             panelOrderUnpaid.Location = btnContinue.Location;
-            btnPay.Visible = true;
 
             btnContinue.Location = new Point(panelOrderUnpaid.Right + DefaultSpaceHeight, 18);
         }
