@@ -331,6 +331,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             SetCanotCheckinStatus(ResourceVisitor.GetString("MatchStatus_Unpaid", "您当前会议报名未付款"));
             panelOrderUnpaid.Visible = true;
+            panelOrderUnpaid.Location = btnContinue.Location;
 
             btnContinue.Location = new Point(panelOrderUnpaid.Right + DefaultSpaceHeight, 18);
         }
