@@ -169,7 +169,8 @@ namespace OnsiteClient.Tests
             }
             try
             {
-                monitor.StartExternalDevice();
+                // as the main window starts it: with the ID card reader
+                monitor.StartExternalDevice(new DeviceStartArgument { DeviceType = DeviceType.IdCardReader, DeviceName = "身份证读卡器" });
                 // its gate reader reports the gate connected once the device manager runs (and its IPC client is up)
                 for (int i = 0; i < 150 && (await new DeviceGateRepository().GetAsync(gate.Id)).Status != "已连接"; i++)
                     await Task.Delay(200);
@@ -181,7 +182,6 @@ namespace OnsiteClient.Tests
                 Assert.Equal(point.Id, (await CheckinRecordsAsync(bventId, attendee.AttendeeId)).Single().CheckinPointId);
 
                 File.WriteAllText(cardFile, "Name=赵六\nGender=男\nCode=110101199001011234\n");
-                monitor.StartExternalDevice(new DeviceStartArgument { DeviceType = DeviceType.IdCardReader, DeviceName = "身份证阅读器" });
                 Assert.NotNull(Next(DeviceType.IdCardReader));
                 Assert.Contains("that.WebSetFullInfo({name:'赵六',id:'110101199001011234'})", page.Browser.ExecutedScripts.ToArray());
             }

@@ -226,7 +226,8 @@ namespace Velraren.OnsiteClient.WinformApp
             lkExhibitionAttendee.Text = ResourceVisitor.GetString("DataManage_Menu_WebLink_ExhibitorMembers", "管理展商证件");
             #endregion
 
-            ExternalDeviceMonitor.Instance.StartExternalDevice();
+            // the device manager, with the ID card reader that the add-attendee page and the screens take cards from
+            ExternalDeviceMonitor.Instance.StartExternalDevice(new DeviceStartArgument { DeviceType = Velraren.OnsiteClient.AppInfrastructure.Enums.DeviceType.IdCardReader, DeviceName = "身份证读卡器" });
             // Chooses the first screen: check-in point picker, event list, or the main layout.
             InitView();
         }
