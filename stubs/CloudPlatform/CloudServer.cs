@@ -2,7 +2,8 @@
 // a small HTTP server on 127.0.0.1. It reads its data (account, organisations, events, fields, attendee
 // types, check-in points, attendees, ...) from a seed file at start, keeps every record clients push
 // (in memory and in a state file, so a restart keeps them) and answers only from what it holds.
-// Sign-in is a plain stand-in: the seeded account with its password gets a token.
+// Sign-in is a plain stand-in: the seeded account with its password gets a token; a seeded clerk account
+// (with its check-in point) gets a user code for the clerk's token.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -102,6 +103,21 @@ namespace OnsiteClient.CloudPlatform
             Map("GET /api/security/keys/v1/publickey", r => Biz(Convert.ToBase64String(
                 SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(_rsa.Public).GetDerEncoded())));
             Map("POST /connect/token", Token);
+            // 签到员登录：签到员账号（# 开头，带所负责的签到点）与密码换一个用户码，再以 custom_user_code 换令牌
+            Map("POST " + Api + "checkinpoints/checkinclerklogin", r =>
+            {
+                var a = Col("accounts").FirstOrDefault(x => !string.IsNullOrEmpty(Str(x, "CheckinPointId"))
+                    && Str(x, "AccountName") == Str(r.Json, "Account") && Str(x, "Password") == Str(r.Json, "Password"));
+                var point = a == null ? null : Col("checkinPoints").FirstOrDefault(p => Str(p, "Id") == Str(a, "CheckinPointId"));
+                if (point == null) return BizFail("账号或密码错误");
+                var code = new JObject { ["Id"] = Guid.NewGuid().ToString("N"), ["AccountId"] = Str(a, "AccountId"), ["LatestUpdatedDate"] = Now() };
+                Put("userCodes", code);
+                return Biz(new JObject
+                {
+                    ["UserCode"] = code["Id"], ["AccountId"] = Str(a, "AccountId"), ["BventId"] = Str(point, "BventId"),
+                    ["CheckinPointId"] = Str(point, "Id"), ["TopOrgId"] = Str(point, "TopOrgId"),
+                });
+            });
             Map("GET /connect/userinfo", r =>
             {
                 var account = AccountOfToken(r);
@@ -375,6 +391,11 @@ namespace OnsiteClient.CloudPlatform
                     var old = Col("tokens").FirstOrDefault(t => Str(t, "RefreshToken") == form["refresh_token"]);
                     account = old == null ? null : Col("accounts").FirstOrDefault(a => Str(a, "AccountId") == Str(old, "AccountId"));
                     if (account == null) return TokenError("invalid_grant", "刷新令牌无效");
+                    break;
+                case "custom_user_code":
+                    var code = Col("userCodes").FirstOrDefault(c => Str(c, "Id") == form["authCode"] && Str(c, "AccountId") == form["loginUserId"]);
+                    account = code == null ? null : Col("accounts").FirstOrDefault(a => Str(a, "AccountId") == Str(code, "AccountId"));
+                    if (account == null) return TokenError("invalid_grant", "用户码无效");
                     break;
                 default:
                     return TokenError("unsupported_grant_type", "云平台替身不支持此登录方式：" + form["grant_type"]);

@@ -61,7 +61,7 @@ namespace Velraren.OnsiteClient.WinformApp
             this.chkClerk.Name = "chkClerk";
             this.chkClerk.Size = new System.Drawing.Size(90, 21);
             this.chkClerk.TabIndex = 1;
-            this.chkClerk.Text = "签到员登录";
+            this.chkClerk.Text = "主账号ID登录";
             this.chkClerk.CheckedChanged += new System.EventHandler(this.chkClerk_CheckedChanged);
             // 
             // txtTenantId

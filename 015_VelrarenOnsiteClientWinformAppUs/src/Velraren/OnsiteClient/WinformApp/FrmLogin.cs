@@ -1,7 +1,9 @@
 /*
  * The login dialog that Program shows first and FrmMain shows again on a re-login. It holds the
  * account/password and the account/code login (the code is sent after FrmAuthCode's picture check),
- * a tenant id box for a clerk account, the service type and language choices the presenter keeps,
+ * a tenant id box for an account under a main account id (a clerk signs in without it, with an
+ * account starting with #; the clerk's event is then pulled), the service type and language
+ * choices the presenter keeps,
  * and an error label that the presenter's ErrorMsg fills through RenderErrorMsg. A saved client token
  * makes the presenter ask for an automatic login when the dialog is shown. The dialog closes as OK
  * once a login succeeds (the presenter has then saved the token and the user into RuntimeSettings).
@@ -43,7 +45,7 @@ namespace Velraren.OnsiteClient.WinformApp
             set => this.chkClerk.Checked = value;
         }
         /// <summary>
-        /// 签到员登录时为输入的主账号ID，否则为账号本身
+        /// 主账号ID登录时为输入的主账号ID，否则为账号本身（签到员以 # 开头的账号登录，不用主账号ID）
         /// </summary>
         public string TenantId
         {
@@ -162,6 +164,11 @@ namespace Velraren.OnsiteClient.WinformApp
                     if (ok && !ClientRuntimes.IsClerk())
                     {
                         await this.SelectOrganizationAsync();
+                    }
+                    else if (ok)
+                    {
+                        // 签到员：拉取所负责会议的数据，主窗体的签到点列表读本地的签到点
+                        await _presenter.ExecuteActivedBventDataSyncAsync();
                     }
                 }
                 catch (Exception ex)

@@ -1,0 +1,80 @@
+// Tests of the clerk's path (issue 16): a clerk account (# and the account of the cloud's check-in clerk) signs in
+// through FrmLogin, and the clerk's own details go through FrmClerkInfo into the settings that FrmUserInfoClerk shows.
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.Model.Interfaces;
+using Velraren.OnsiteClient.Presenters;
+using Velraren.OnsiteClient.WinformApp;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    [Collection("ModelContainer")]
+    public class ClerkTests
+    {
+        private const string SeededBventId = "3a0f0000-0000-4000-8000-0000000000b1";
+        private const string SeededPointId = "3a0f0000-0000-4000-8000-000000000401";
+
+        /// <summary>
+        /// The seeded clerk #clerk/clerk123 signs in as a clerk of the seeded event and its check-in point, whose
+        /// point the clerk's check-in point list (the main window's first page for a clerk) offers; the details the
+        /// clerk enters in FrmClerkInfo are saved and shown by FrmUserInfoClerk. The saved settings are put back after.
+        /// </summary>
+        [Fact]
+        public void A_clerk_signs_in_to_its_check_in_point_and_its_details_are_kept()
+        {
+            CloudAtSiteUri.EnsureStarted();
+            RemoteApiFactory.Initialize();
+            LocalApiAtSiteUri.EnsureStarted();
+            ClientRuntimes.SaveCurrentSettings();
+            var saved = File.ReadAllText(RuntimeSettings.SettingsFilePath);
+            try
+            {
+                ClientRuntimes.Settings.ClientToken = "";
+                PumpedContext.Run(() =>
+                {
+                    using (var frm = new FrmLogin { EnableShadowStyle = false })
+                    {
+                        frm.Show();
+                        frm.Account = "#clerk";
+                        frm.Password = "clerk123";
+                        var error = (Label)frm.Controls["lblError"];
+                        ((Button)frm.Controls["btnLogin"]).PerformClick();
+                        WinformAppDialogsTests.PumpUntil(() => frm.DialogResult == DialogResult.OK || error.Visible, 60000);
+                        Assert.True(frm.DialogResult == DialogResult.OK, error.Text);
+                    }
+                });
+                Assert.True(ClientRuntimes.IsClerk());
+                Assert.Equal(SeededBventId, ClientRuntimes.Settings.SelectedBventId);
+                Assert.Equal(SeededPointId, ClientRuntimes.Settings.CurrentLoginUser.CheckinPointId);
+                var points = Task.Run(() => ModelContainer.GetComponent<ICheckinPointModel>()
+                    .GetPaginatedClerkCheckinPointsAsync(1, 20, SeededBventId, SeededPointId)).Result;
+                Assert.Contains(points.List, p => p.Name == "主入口签到");
+
+                using (var frm = new FrmClerkInfo { EnableShadowStyle = false })
+                {
+                    frm.Show();
+                    frm.Controls.Find("txtName", true).Single().Text = "王五";
+                    frm.Controls.Find("txtMobile", true).Single().Text = "13900000009";
+                    WinformAppDialogsTests.Click(frm, "btnEnter_Click");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Assert.Equal("王五", RuntimeSettings.LoadCurrentSettings().CurrentClerkUser.Name);
+                using (var frm = new FrmUserInfoClerk { EnableShadowStyle = false })
+                {
+                    frm.Show();
+                    Assert.Contains("王五  13900000009", frm.Controls.Find("lblOrg", true).Single().Text);
+                }
+            }
+            finally
+            {
+                File.WriteAllText(RuntimeSettings.SettingsFilePath, saved);
+                ClientRuntimes.LoadCurrentSettings();
+            }
+        }
+    }
+}
