@@ -176,6 +176,24 @@ namespace OnsiteClient.CloudPlatform
             Map("POST " + Api + "attendee/addattendeesbyonsite", AddAttendees);
             Map("POST " + Api + "attendee/batchupdateattendees", UpdateAttendees);
 
+            // 订单（现场收费）：某会议（BusinessId）的订单，可按参会人筛选，isReturnAll 时不分页
+            Map("POST /api/webaggregator/registration/admin/order/getorders", r =>
+            {
+                var q = r.Json;
+                var attendeeId = Str(q, "attendeeId");
+                var items = OfBvent("orders", Str(q, "BusinessId"), null)
+                    .Where(o => string.IsNullOrEmpty(attendeeId) || Str(o, "AttendeeId") == attendeeId)
+                    .Select(o =>
+                    {
+                        var order = (JObject)o.DeepClone();
+                        order["OrderId"] = Str(o, "Id");
+                        return order;
+                    }).ToList();
+                return Bool(q, "isReturnAll") ? Page(items, 1, Math.Max(items.Count, 1)) : Page(items, Int(q, "PageNo"), Int(q, "PageSize"));
+            });
+            // 线下支付：该参会人的待付款订单改为已付款；参会人没有待付款订单后为已支付，审核已通过的随之报名成功
+            Map("POST /api/webaggregator/registration/admin/order/batchchangeordertoofflinepay", OfflinePay);
+
             // 客户端推送的记录：保存，并由下面的差量分页接口返回
             Map("POST " + Api + "deliveries/batchsaveorupdatecheckinrecord", r => Store("checkinRecords", r.Json, "CheckInRecords"));
             Map("POST " + Api + "deliveries/batchsaveorupdatescanrecord", r => Store("scanRecords", r.Json, "ScanRecords"));
@@ -218,9 +236,48 @@ namespace OnsiteClient.CloudPlatform
             // externalscreen/{bventId}/GetDetailDiffPage/{pageNo}/{pageSize}/{updateTimeTicks}
             Map("GET " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() != "getdetaildiffpage" ? NotFound(r)
                 : Page(OfBvent("screenTemplates", r.Arg(0), Long(r.Arg(4))), Int(r.Arg(2)), Int(r.Arg(3))));
-            // 核销记录查询：deliveries/{bventId}/SearchDeliveryRecords/{pageNo}/{pageSize}，存有的核销记录分页
-            Map("POST " + Api + "deliveries", r => r.Arg(1)?.ToLowerInvariant() != "searchdeliveryrecords" ? NotFound(r)
-                : Page(OfBvent("deliveryRecords", r.Arg(0), null), Int(r.Arg(2)), Int(r.Arg(3))));
+            // 核销记录查询：deliveries/{bventId}/SearchDeliveryRecords/{pageNo}/{pageSize}，存有的核销记录分页；
+            // 核销：deliveries/DeliveryAttendeeItems，存为一条核销记录
+            Map("POST " + Api + "deliveries", r =>
+            {
+                if (r.Arg(0)?.ToLowerInvariant() == "deliveryattendeeitems") return DeliverItems(r.Json);
+                return r.Arg(1)?.ToLowerInvariant() != "searchdeliveryrecords" ? NotFound(r)
+                    : Page(OfBvent("deliveryRecords", r.Arg(0), null), Int(r.Arg(2)), Int(r.Arg(3)));
+            });
+            // deliveries/{bventId}/GetAttendeeSkuItems/{attendeeId}：参会人的商品与已核销数；deliveries/{bventId}/DeliveryRecords/{attendeeId}：参会人的核销记录
+            Map("GET " + Api + "deliveries", r =>
+            {
+                switch (r.Arg(1)?.ToLowerInvariant())
+                {
+                    case "getattendeeskuitems": return AttendeeSkuItems(r.Arg(0), r.Arg(2));
+                    case "deliveryrecords": return new JArray(OfBvent("deliveryRecords", r.Arg(0), null).Where(d => Str(d, "AttendeeId") == r.Arg(2)));
+                    default: return NotFound(r);
+                }
+            });
+
+            // 展商（ES 查询）：该会议存有的展商按请求的条件筛选后分页，每个展商以字段名、值成对返回
+            Map("POST /api/atteapi/attendee/organization/es/search", r =>
+            {
+                var q = r.Json;
+                var conditions = Children(q, "conditionGroups").SelectMany(g => Children(g, "conditions")).ToList();
+                var fields = (q.GetValue("returnFields", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList();
+                var page = Page(OfBvent("exhibitors", Str(q, "bventId"), null).Where(e => conditions.All(c => Matches(e, c))),
+                    Int(q, "pageIndex"), Int(q, "pageSize"));
+                var reply = Biz(new JArray(page["List"].Children<JObject>().Select(e => new JObject
+                {
+                    ["Fields"] = new JArray(e.Properties().Where(p => fields == null || fields.Contains(p.Name))
+                        .Select(p => new JObject { ["FieldName"] = p.Name, ["FieldValue"] = p.Value })),
+                })));
+                reply["Pager"] = new JObject { ["PageIndex"] = page["PageNo"], ["PageSize"] = page["PageSize"], ["TotalCount"] = page["TotalCount"] };
+                return reply;
+            });
+            // 证件领取记录：该会议存有的记录，latestUpdatedDateStart（含）之后更新的，分页
+            Map("POST " + Api + "exhibitor/querycertificaterecords", r =>
+            {
+                var q = r.Json;
+                var items = OfBvent("certificateReceiveRecords", Str(q, "bventId"), TicksOf(q, "latestUpdatedDateStart") - 1);
+                return Biz(Page(items, Int(q, "pageIndex"), Int(q, "pageSize"))["List"]);
+            });
 
             // 现场统计：参会人数为该会议存有的参会人，已签到人数为推送上来的签到记录里不同的参会人
             Map("POST " + Api + "statistics/onsiteattendeestatistics", r =>
@@ -520,6 +577,93 @@ namespace OnsiteClient.CloudPlatform
             return Biz("");
         }
 
+        private object OfflinePay(Request r)
+        {
+            lock (_lock)
+            {
+                var attendeeId = Str(r.Json, "AttendeeId");
+                var ids = (r.Json.GetValue("OrderIds", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList() ?? new List<string>();
+                var orders = Col("orders").Where(o => ids.Contains(Str(o, "Id"))).ToList();
+                if (ids.Count == 0 || orders.Count != ids.Distinct().Count() || orders.Any(o => Str(o, "AttendeeId") != attendeeId)) return BizFail("订单不存在");
+                if (orders.Any(o => Str(o, "OrderStatus") != "UnPaid")) return BizFail("只有待付款的订单可以线下支付");
+                foreach (var old in orders)
+                {
+                    var order = (JObject)old.DeepClone();
+                    order["OrderStatus"] = "Paid";
+                    order["PayType"] = "Offline";
+                    order["OperationUserInformation"] = Str(r.Json, "OperationUserInformation");
+                    order["LatestUpdatedDate"] = Now();
+                    Put("orders", order);
+                }
+
+                var found = Col("attendees").FirstOrDefault(a => Str(a, "attendeeId") == attendeeId);
+                if (found != null && !Col("orders").Any(o => Str(o, "AttendeeId") == attendeeId && Str(o, "OrderStatus") == "UnPaid"))
+                {
+                    var attendee = (JObject)found.DeepClone();
+                    Set(attendee, "PayStatus", "Paid");
+                    Set(attendee, "OrderStatus", "Paid");
+                    if (Str(attendee, "Status") == "Unregistered" && new[] { null, "", "Approved" }.Contains(Str(attendee, "AuditStatus"))) Set(attendee, "Status", "Registered");
+                    attendee["updateTime"] = Now();
+                    Put("attendees", attendee);
+                }
+            }
+            return Biz(true);
+        }
+
+        /// <summary>参会人的商品：已付款订单里的数量按 Sku 合计，已核销数为该参会人核销记录里的数量，Orders 为含该商品的各订单</summary>
+        private JArray AttendeeSkuItems(string bventId, string attendeeId)
+        {
+            var delivered = OfBvent("deliveryRecords", bventId, null).Where(d => Str(d, "AttendeeId") == attendeeId)
+                .SelectMany(d => Children(d, "Details")).ToList();
+            var lines = OfBvent("orders", bventId, null).Where(o => Str(o, "AttendeeId") == attendeeId)
+                .SelectMany(o => Children(o, "Items").Select(i => new { Order = o, Item = i }));
+            return new JArray(lines.GroupBy(x => Str(x.Item, "ItemSkuId")).Select(g => new JObject
+            {
+                ["SkuId"] = g.Key, ["SkuName"] = Str(g.First().Item, "ItemSkuName"),
+                ["Quantity"] = g.Where(x => new[] { "Paid", "Completed" }.Contains(Str(x.Order, "OrderStatus"))).Sum(x => Dec(x.Item, "ItemQuantity")),
+                ["WriteOffTotal"] = delivered.Where(d => Str(d, "ItemId") == g.Key).Sum(d => Dec(d, "Quantity")),
+                ["Orders"] = new JArray(g.Select(x => new JObject
+                {
+                    ["OrderId"] = Str(x.Order, "Id"), ["ItemType"] = Str(x.Item, "ItemType"), ["ItemSkuId"] = g.Key,
+                    ["ItemSkuName"] = Str(x.Item, "ItemSkuName"), ["ItemQuantity"] = Dec(x.Item, "ItemQuantity"), ["Status"] = Str(x.Order, "OrderStatus"),
+                })),
+            }));
+        }
+
+        /// <summary>核销：每件商品不超过未核销数，存为一条核销记录（含明细）并返回它</summary>
+        private object DeliverItems(JObject command)
+        {
+            lock (_lock)
+            {
+                string bventId = Str(command, "BventId"), attendeeId = Str(command, "AttendeeId");
+                var owned = AttendeeSkuItems(bventId, attendeeId).Children<JObject>().ToList();
+                var items = Children(command, "AttendeeItems").ToList();
+                foreach (var item in items)
+                {
+                    var sku = owned.FirstOrDefault(s => Str(s, "SkuId") == Str(item, "ItemId"));
+                    var left = sku == null ? 0 : Dec(sku, "Quantity") - Dec(sku, "WriteOffTotal");
+                    if (Dec(item, "Quantity") <= 0 || Dec(item, "Quantity") > left)
+                        return new Reply(400, new JObject { ["error"] = new JObject { ["code"] = "400", ["message"] = $"{Str(item, "ItemName")} 可核销数量为 {left}" } });
+                }
+                if (items.Count == 0) return new Reply(400, new JObject { ["error"] = new JObject { ["code"] = "400", ["message"] = "没有要核销的商品" } });
+
+                var id = Guid.NewGuid().ToString();
+                var record = new JObject { ["Id"] = id };
+                foreach (var k in new[] { "BventId", "AttendeeId", "DeliveryMode", "DeviceId", "CheckinPointId", "CheckinRecordId", "CheckinCode", "Remark" })
+                    record[k] = Str(command, k);
+                record["ItemSpeciesCount"] = items.Select(i => Str(i, "ItemId")).Distinct().Count();
+                record["ItemQuantity"] = items.Sum(i => Dec(i, "Quantity"));
+                record["Details"] = new JArray(items.Select(i => new JObject
+                {
+                    ["Id"] = Guid.NewGuid().ToString(), ["BventId"] = bventId, ["RecordId"] = id, ["ItemId"] = Str(i, "ItemId"),
+                    ["ItemName"] = Str(i, "ItemName"), ["Quantity"] = Dec(i, "Quantity"), ["Remark"] = Str(i, "Remark"),
+                }));
+                record["CreatedDate"] = record["LatestUpdatedDate"] = Now();
+                Put("deliveryRecords", record);
+                return record;
+            }
+        }
+
         private static string ColumnOf(string entityName)
         {
             if (string.IsNullOrEmpty(entityName)) return "";
@@ -643,6 +787,19 @@ namespace OnsiteClient.CloudPlatform
             };
         }
 
+        /// <summary>ES 查询条件：fieldAction 1 为等于，13 为不早于（时间）</summary>
+        private static bool Matches(JObject rec, JObject condition)
+        {
+            var value = Str(rec, Str(condition, "fieldName"));
+            var wanted = Str(condition, "fieldValue");
+            switch (Str(condition, "fieldAction"))
+            {
+                case "1": return value == wanted;
+                case "13": return Ticks(value) >= Ticks(wanted);
+                default: throw new NotSupportedException("云平台替身不支持此查询条件：" + Str(condition, "fieldAction"));
+            }
+        }
+
         private static JObject Biz(object returnObj)
         {
             return new JObject { ["SysCode"] = 1000, ["IsSuccess"] = true, ["BusinessCode"] = 0, ["ReturnObj"] = JToken.FromObject(returnObj) };
@@ -677,6 +834,23 @@ namespace OnsiteClient.CloudPlatform
         {
             if (t == null || t.Type == JTokenType.Null) return "";
             return t is JValue v ? Convert.ToString(v.Value, CultureInfo.InvariantCulture) : t.ToString(Formatting.None);
+        }
+
+        private static IEnumerable<JObject> Children(JObject o, string name)
+        {
+            return (o.GetValue(name, StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>();
+        }
+
+        /// <summary>设置属性，已有（不论大小写）的沿用其名</summary>
+        private static void Set(JObject o, string name, string value)
+        {
+            var existing = o.Properties().FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+            o[existing?.Name ?? name] = value;
+        }
+
+        private static decimal Dec(JObject o, string name)
+        {
+            return decimal.TryParse(Str(o, name), NumberStyles.Number, CultureInfo.InvariantCulture, out var d) ? d : 0;
         }
 
         private static bool Bool(JObject o, string name)

@@ -105,7 +105,7 @@ namespace OnsiteClient.Tests
             await RefreshSeededEventAsync();
 
             var stored = await _container.Resolve<IAttendeeRepository>().GetAllAttendeesAsync(SeededBventId);
-            Assert.Equal(new[] { "张三", "李四", "王五" }.OrderBy(p => p), stored.Select(p => p.FullName).OrderBy(p => p));
+            Assert.Equal(new[] { "张三", "李四", "王五", "赵六" }.OrderBy(p => p), stored.Select(p => p.FullName).OrderBy(p => p));
             Assert.Contains(stored, p => p.AttendeeId == "3a0f0000-0000-4000-8000-000000000501" && p.CheckinCode == "10000001");
         }
 

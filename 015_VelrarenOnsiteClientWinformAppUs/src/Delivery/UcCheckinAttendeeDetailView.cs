@@ -1460,7 +1460,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
 
             var frm = new FrmUnpaid(checkAttendeeOrder, true)
             {
-                Pay = (string[] orderIds) => _persenter.BatchChangeOrderToOfflinePayAsync(this.DataContext.AttendeeId, attendeeId, orderIds, CheckinPoint).ConfigureAwait(false).GetAwaiter().GetResult()
+                // off the UI thread: the presenter's awaits resume on the UI context, which this wait blocks
+                Pay = (string[] orderIds) => Task.Run(() => _persenter.BatchChangeOrderToOfflinePayAsync(this.DataContext.AttendeeId, attendeeId, orderIds, CheckinPoint)).GetAwaiter().GetResult()
             };
             if (frm.ShowDialog() != DialogResult.OK) return;
 

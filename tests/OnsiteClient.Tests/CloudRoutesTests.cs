@@ -1,0 +1,96 @@
+// Jobs of the seeded event that go through the local Web API to the cloud stand-in: an attendee's goods to hand
+// out (核销商品), an unpaid order paid offline (现场收费), and the exhibitor and certificate-receive pullers.
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.Infrastructure;
+using Velraren.OnsiteClient.LocalServicesCore.DataSync;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.Model.Interfaces;
+using Velraren.OnsiteClient.Presenters;
+using Velraren.OnsiteClient.Repository;
+using Xunit;
+
+namespace OnsiteClient.Tests
+{
+    [Collection("ModelContainer")]
+    public class CloudRoutesTests
+    {
+        private const string SeededBventId = "3a0f0000-0000-4000-8000-0000000000b1";
+        private const string ZhangSan = "3a0f0000-0000-4000-8000-000000000501";
+        private const string ZhaoLiu = "3a0f0000-0000-4000-8000-000000000504";
+
+        public CloudRoutesTests()
+        {
+            CloudAtSiteUri.EnsureStarted();
+            RemoteApiFactory.Initialize();
+            ClientRuntimes.Settings.SelectedBventId = SeededBventId;
+        }
+
+        [Fact]
+        public async Task An_attendee_s_paid_goods_are_listed_and_a_hand_out_counts_against_them()
+        {
+            var model = ModelContainer.GetComponent<IDeliveryRecordModel>();
+            var bag = Assert.Single(await model.GetAttendeeSkuItemsAsync(ZhangSan));
+            Assert.Equal("会议资料袋", bag.SkuName);
+            Assert.Equal(2, bag.Quantity);
+
+            var record = await model.DeliverAttendeeItemsAsync(new DeliveryAttendeeItemsCommand
+            {
+                BventId = SeededBventId, AttendeeId = ZhangSan, DeliveryMode = DeliveryType.Hand.Code,
+                AttendeeItems = new[] { new DeliveryAttendeeItem { ItemId = bag.SkuId, ItemName = bag.SkuName, Quantity = 1 } }.ToList()
+            });
+
+            Assert.Equal(1, record.ItemQuantity);
+            Assert.Equal(bag.WriteOffTotal + 1, (await model.GetAttendeeSkuItemsAsync(ZhangSan)).Single().WriteOffTotal);
+        }
+
+        [Fact]
+        public async Task An_unpaid_order_paid_offline_leaves_the_attendee_paid_and_registered()
+        {
+            NetConnectionMonitor.Instance.Start();
+            var clock = Stopwatch.StartNew();
+            while (!NetConnectionMonitor.Instance.IsConnectedToInternet && clock.Elapsed < TimeSpan.FromSeconds(15)) Thread.Sleep(200);
+            var model = ModelContainer.GetComponent<IAttendeeModel>();
+
+            var unpaid = Assert.Single(await model.GetUnPaidOrderListAsync(SeededBventId, ZhaoLiu));
+            Assert.Equal(200, unpaid.Value.Single().TotalAmount);
+
+            Assert.True(await model.BatchChangeOrderToOfflinePayAsync(ZhaoLiu, ZhaoLiu, new[] { unpaid.Key }, null));
+
+            Assert.Empty(await model.GetUnPaidOrderListAsync(SeededBventId, ZhaoLiu));
+            Assert.Equal(OrderStatus.Paid.Code, (await model.GetOrderListAsync(SeededBventId, ZhaoLiu))[unpaid.Key].Single().Status);
+            var stored = await new AttendeeRepository().GetAttendeeByIdAsync(SeededBventId, ZhaoLiu);
+            Assert.Equal(new[] { PayStatus.Paid.Code, RegStatus.Registered.Code }, new[] { stored.PayStatus, stored.Status });
+        }
+
+        [Fact]
+        public async Task The_exhibitor_puller_stores_the_event_s_exhibitors()
+        {
+            var sync = new ExhibitorAggregateDataSync(SeededBventId, new DataTransferStatusRepository(), new ExhibitorRepository(new AttendeeRepository()));
+            await sync.ResetStatusAsync();
+
+            var pulled = Assert.Single(await sync.PullExhibitorsAsync());
+
+            Assert.Equal("演示展商", pulled.Name);
+            Assert.Equal("20000001", (await new ExhibitorRepository(new AttendeeRepository()).GetAsync(pulled.Id)).CheckinCode);
+        }
+
+        [Fact]
+        public async Task The_certificate_receive_puller_stores_the_event_s_records()
+        {
+            var repository = new CertificateReceiveRecordRepository(new AttendeeRepository());
+            var sync = new CertificateReceiveRecordDataSync(SeededBventId, new DataTransferStatusRepository(), repository);
+            await sync.ResetStatusAsync();
+
+            var pulled = Assert.Single(await sync.PullCertificateReceiveRecordsAsync());
+
+            Assert.Equal("孙八", (await repository.GetRecordByCertificateIdAsync(SeededBventId, pulled.AttendeeId)).ReceiveName);
+        }
+    }
+}
