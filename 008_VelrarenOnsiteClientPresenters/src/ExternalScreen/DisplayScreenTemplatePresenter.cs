@@ -780,10 +780,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                 }
 
                 var result = CheckinAsync(code, type).Result;
-                if (IsSelfHelpCheckinScreen)
-                    RenderSelfCheckinResultView(result);
-                else
-                    RenderCheckinResultView(result);
+                RenderSelfCheckinResultView(result);
             }
             catch (Exception e)
             {
