@@ -59,10 +59,7 @@ namespace OnsiteClient.Tests
                     host.Show();
                     UcCheckinAttendeeDetailView Scan(string code)
                     {
-                        var task = view.DoSearchCheckinAsync("回车签到", code);
-                        Assert.True(WinformAppDialogsTests.PumpUntil(() => task.IsCompleted));
-                        task.GetAwaiter().GetResult();
-                        var detail = Field(view, "ucCheckinResultView").Controls.OfType<UcCheckinAttendeeDetailView>().Single();
+                        var detail = Assert.IsType<UcCheckinAttendeeDetailView>(ScanViewTests.Scan(view, code));
                         Assert.True(WinformAppDialogsTests.PumpUntil(() => Field(detail, "lblErrorMsg").Visible), "no status shown");
                         return detail;
                     }

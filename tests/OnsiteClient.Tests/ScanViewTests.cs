@@ -23,7 +23,7 @@ namespace OnsiteClient.Tests
         private static string NewId() => Guid.NewGuid().ToString("N");
 
         /// <summary>Types a code as the scan box's Enter does and returns the view the result panel then shows.</summary>
-        private static Control Scan(UcScanView view, string code)
+        internal static Control Scan(UcScanView view, string code)
         {
             var task = view.DoSearchCheckinAsync("回车签到", code);
             Assert.True(WinformAppDialogsTests.PumpUntil(() => task.IsCompleted));
