@@ -231,7 +231,7 @@ namespace OnsiteClient.Tests
         private static ExternalScreenMonitor ScreenMonitor() => ExternalScreenMonitor.Instance;
 
         [Fact]
-        public async Task Screen_form_checks_in_a_scanned_code_and_a_face_checkin_reaches_the_main_app_as_ScreenCheckinSuccess()
+        public async Task Screen_form_checks_in_a_scanned_code_and_a_face_and_each_reaches_the_main_app_as_ScreenCheckinSuccess()
         {
             var scanned = await SeedAsync("6" + DateTime.Now.Ticks.ToString().Substring(7), null);
             var template = new ScreenStyleTemplate
@@ -267,6 +267,8 @@ namespace OnsiteClient.Tests
                 screen.CallPage("Checkin", scanned.Attendee.CheckinCode, "扫码");
                 Assert.Equal(scanned.Point.Id, (await CheckinRecordsAsync(scanned.BventId, scanned.Attendee.AttendeeId)).Single().CheckinPointId);
                 Assert.Contains(screen.PageScripts(), s => s.StartsWith("util.checkinSucceed('" + scanned.Attendee.AttendeeId + "'"));
+                Assert.True(successes.TryTake(out var scannedSuccess, TimeSpan.FromSeconds(10)));
+                Assert.Equal(scanned.Attendee.AttendeeId, scannedSuccess.Attendee.AttendeeId);
 
                 screen.CallPage("DoFaceCheckin", face.CheckinCode);
                 Assert.True(successes.TryTake(out var success, TimeSpan.FromSeconds(10)));

@@ -780,7 +780,10 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                 }
 
                 var result = CheckinAsync(code, type).Result;
-                RenderSelfCheckinResultView(result);
+                if (IsSelfHelpCheckinScreen)
+                    RenderSelfCheckinResultView(result);
+                else
+                    RenderCheckinResultView(result);
             }
             catch (Exception e)
             {
