@@ -279,7 +279,7 @@ namespace OnsiteClient.Tests
             {
                 ScreenMonitor().ExtScreenCheckinSuccessMessage -= received;
                 screen.Close();
-                AppDomain.Unload(domain);
+                // the domain is left loaded: Mono's unload of it now and then waits for ever on one of its threads
                 LauncherUpgradeTests.XSetErrorHandler(xErrorHandler);
             }
         }
