@@ -1,4 +1,7 @@
 using System;
+using Newtonsoft.Json;
+using Velraren.OnsiteClient.AppInfrastructure.Enums;
+using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;
 using Velraren.OnsiteClient.AppInfrastructure.IPC;
 using Velraren.OnsiteClient.AppInfrastructure.IPC.Messages;
@@ -15,6 +18,7 @@ namespace Velraren.OnsiteClient.ExternalScreen
 
         public event EventHandler<DisplayCheckinResultMessage> DisplayCheckinResult;
         public event EventHandler<ActivedCheckinPointChangedMessage> ActiveCheckinPointChanged;
+        public event EventHandler<IdCardInfo> IdCardRecived;
 
         public ScreenMessageClient(ExternalScreenStartArgument argument)
         {
@@ -43,6 +47,13 @@ namespace Velraren.OnsiteClient.ExternalScreen
                         if (_messageParser.TryParse<ActivedCheckinPointChangedMessage>(e.Message, out var changed))
                         {
                             ActiveCheckinPointChanged?.Invoke(this, changed.Body);
+                        }
+                        break;
+                    case "ReciveDeviceData":
+                        // 主程序转发给自助签到屏的身份证数据
+                        if (_messageParser.TryParse<DeviceDataMessage>(e.Message, out var data) && data.Body.DeviceType == DeviceType.IdCardReader)
+                        {
+                            IdCardRecived?.Invoke(this, JsonConvert.DeserializeObject<IdCardInfo>(data.Body.Source));
                         }
                         break;
                 }

@@ -196,6 +196,47 @@ namespace OnsiteClient.Tests
             }
         }
 
+        /// <summary>
+        /// A self-help screen as the main app starts it, in its own process: an ID card that the main app hands on to it
+        /// checks its holder in at the screen's point.
+        /// </summary>
+        [Fact]
+        public async Task Self_help_screen_process_checks_in_the_holder_of_an_id_card_that_the_main_app_hands_on()
+        {
+            var code = "110101" + DateTime.Now.Ticks.ToString().Substring(6);
+            var (bventId, point, attendee) = await SeedAsync(code, null);
+            var template = new ScreenStyleTemplate { Id = NewId(), BventId = bventId, Name = "自助签到", ScreenType = ScreenTypes.SelfHelpCheckin, Width = 1920, Height = 1080 };
+            template.CheckinSetting = new ScreenCheckinSetting { Id = NewId(), ScreenTemplateId = template.Id, CheckinPointIdOfAttendee = point.Id };
+            await new ExternalScreenRepository().BatchSaveAsync(new List<ScreenStyleTemplate> { template });
+            LocalApiAtSiteUri.EnsureStarted();
+            // the screen's settings pointing at this process's local Web API
+            var config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OnsiteClient.ExternalScreen.exe.config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "(\"LocalApiSiteUri\" value=\")[^\"]*", "${1}" + ConfigurationManager.AppSettings["LocalApiSiteUri"]));
+            ClientRuntimes.Settings.SelectedBventId = bventId;
+            ClientRuntimes.SaveCurrentSettings();
+
+            var monitor = ScreenMonitor();
+            monitor.DisplayScreen(template, point.Id);
+            try
+            {
+                var card = new DeviceDataMessage { DeviceType = DeviceType.IdCardReader, Source = JsonConvert.SerializeObject(new IdCardInfo { Name = "王五", Code = code }) };
+                // handed on again until the screen's IPC client is up and has checked them in
+                for (int i = 0; i < 60 && !(await CheckinRecordsAsync(bventId, attendee.AttendeeId)).Any(); i++)
+                {
+                    monitor.SendIdCardReaderDataMessage(card);
+                    await Task.Delay(1000);
+                }
+                Assert.Equal(point.Id, (await CheckinRecordsAsync(bventId, attendee.AttendeeId)).First().CheckinPointId);
+            }
+            finally
+            {
+                monitor.CloseScreen();
+                // the monitor's IPC server starts again once the screen's process has exited
+                for (int i = 0; i < 50 && monitor.HasScreenActived; i++)
+                    await Task.Delay(100);
+            }
+        }
+
         /// <summary>The external screen's process side: its form, in an AppDomain of its own as in its own process.</summary>
         public class ScreenSide : MarshalByRefObject
         {
