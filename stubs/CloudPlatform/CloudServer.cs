@@ -162,7 +162,7 @@ namespace OnsiteClient.CloudPlatform
             Map("POST " + Api + "bvent/pullbventfieldsforonsitepc", r =>
             {
                 var q = r.Json;
-                var types = (q.GetValue("ProcessTypes", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList();
+                var types = Strings(q, "ProcessTypes");
                 var items = OfBvent("fields", r.Arg(0), TicksOf(q, "LatestUpdatedDate"))
                     .Where(f => types == null || types.Count == 0 || types.Contains(Str(f, "ProcessType")));
                 return Page(items, Int(q, "PageNo"), Int(q, "PageSize"));
@@ -276,7 +276,7 @@ namespace OnsiteClient.CloudPlatform
             {
                 var q = r.Json;
                 var conditions = Children(q, "conditionGroups").SelectMany(g => Children(g, "conditions")).ToList();
-                var fields = (q.GetValue("returnFields", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList();
+                var fields = Strings(q, "returnFields");
                 var page = Page(OfBvent("exhibitors", Str(q, "bventId"), null).Where(e => conditions.All(c => Matches(e, c))),
                     Int(q, "pageIndex"), Int(q, "pageSize"));
                 var reply = Biz(new JArray(page["List"].Children<JObject>().Select(e => new JObject
@@ -318,7 +318,7 @@ namespace OnsiteClient.CloudPlatform
             Map("POST " + Api + "statistics", r =>
             {
                 if (r.Arg(1)?.ToLowerInvariant() != "checkinpointcheckinprogressstatistics") return NotFound(r);
-                var ids = (r.Json.GetValue("CheckinPointIds", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList();
+                var ids = Strings(r.Json, "CheckinPointIds");
                 var all = OfBvent("attendees", r.Arg(0), null).Count();
                 var items = OfBvent("checkinPoints", r.Arg(0), null).Where(p => ids == null || ids.Contains(Str(p, "Id"))).Select(p =>
                 {
@@ -417,7 +417,12 @@ namespace OnsiteClient.CloudPlatform
 
         private static Reply NotFound(Request r)
         {
-            return new Reply(404, new JObject { ["error"] = new JObject { ["code"] = "404", ["message"] = "云平台替身没有这个接口：" + r.Path } });
+            return Error(404, "云平台替身没有这个接口：" + r.Path);
+        }
+
+        private static Reply Error(int status, string message)
+        {
+            return new Reply(status, new JObject { ["error"] = new JObject { ["code"] = status.ToString(CultureInfo.InvariantCulture), ["message"] = message } });
         }
 
         #endregion
@@ -525,7 +530,7 @@ namespace OnsiteClient.CloudPlatform
         {
             lock (_lock)
             {
-                foreach (var rec in (body.GetValue(listName, StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                foreach (var rec in Children(body, listName))
                 {
                     rec["NeedUpload"] = false;
                     rec["UploadTime"] = Now();
@@ -554,7 +559,7 @@ namespace OnsiteClient.CloudPlatform
             var results = new JArray();
             lock (_lock)
             {
-                foreach (var entity in (r.Json.GetValue("Attendees", StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                foreach (var entity in Children(r.Json, "Attendees"))
                 {
                     var attendee = new JObject();
                     foreach (var p in entity.Properties())
@@ -575,17 +580,16 @@ namespace OnsiteClient.CloudPlatform
         {
             lock (_lock)
             {
-                foreach (var change in (r.Json.GetValue("Attendees", StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                foreach (var change in Children(r.Json, "Attendees"))
                 {
                     var id = Str(change, "AttendeeId");
                     var old = Col("attendees").FirstOrDefault(a => Str(a, "attendeeId") == id);
                     if (old == null) return BizFail("参会人不存在：" + id);
                     var attendee = (JObject)old.DeepClone();
-                    foreach (var log in (change.GetValue("Fields", StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>())
+                    foreach (var log in Children(change, "Fields"))
                     {
                         var column = ColumnOf(Str(log, "FieldName"));
-                        var existing = attendee.Properties().FirstOrDefault(p => string.Equals(p.Name, column, StringComparison.OrdinalIgnoreCase));
-                        attendee[existing?.Name ?? column] = Str(log, "Value");
+                        Set(attendee, column, Str(log, "Value"));
                         log["NeedUpload"] = false;
                         log["LatestUpdatedDate"] = Now();
                         if (string.IsNullOrEmpty(Str(log, "Id"))) log["Id"] = Guid.NewGuid().ToString();
@@ -603,7 +607,7 @@ namespace OnsiteClient.CloudPlatform
             lock (_lock)
             {
                 var attendeeId = Str(r.Json, "AttendeeId");
-                var ids = (r.Json.GetValue("OrderIds", StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList() ?? new List<string>();
+                var ids = Strings(r.Json, "OrderIds") ?? new List<string>();
                 var orders = Col("orders").Where(o => ids.Contains(Str(o, "Id"))).ToList();
                 if (ids.Count == 0 || orders.Count != ids.Distinct().Count() || orders.Any(o => Str(o, "AttendeeId") != attendeeId)) return BizFail("订单不存在");
                 if (orders.Any(o => Str(o, "OrderStatus") != "UnPaid")) return BizFail("只有待付款的订单可以线下支付");
@@ -664,9 +668,9 @@ namespace OnsiteClient.CloudPlatform
                     var sku = owned.FirstOrDefault(s => Str(s, "SkuId") == Str(item, "ItemId"));
                     var left = sku == null ? 0 : Dec(sku, "Quantity") - Dec(sku, "WriteOffTotal");
                     if (Dec(item, "Quantity") <= 0 || Dec(item, "Quantity") > left)
-                        return new Reply(400, new JObject { ["error"] = new JObject { ["code"] = "400", ["message"] = $"{Str(item, "ItemName")} 可核销数量为 {left}" } });
+                        return Error(400, $"{Str(item, "ItemName")} 可核销数量为 {left}");
                 }
-                if (items.Count == 0) return new Reply(400, new JObject { ["error"] = new JObject { ["code"] = "400", ["message"] = "没有要核销的商品" } });
+                if (items.Count == 0) return Error(400, "没有要核销的商品");
 
                 var id = Guid.NewGuid().ToString();
                 var record = new JObject { ["Id"] = id };
@@ -705,7 +709,7 @@ namespace OnsiteClient.CloudPlatform
         private object UploadFile(Request r)
         {
             var parts = r.Multipart();
-            if (!parts.TryGetValue("file", out var file) || file.Value == null) return new Reply(400, new JObject { ["error"] = new JObject { ["code"] = "400", ["message"] = "没有文件" } });
+            if (!parts.TryGetValue("file", out var file) || file.Value == null) return Error(400, "没有文件");
             var id = parts.TryGetValue("id", out var given) && given.Value != null && Encoding.UTF8.GetString(given.Value).Trim().Length > 0
                 ? Encoding.UTF8.GetString(given.Value).Trim() : Guid.NewGuid().ToString("N");
             var relative = id + Path.GetExtension(file.Key ?? "");
@@ -860,6 +864,12 @@ namespace OnsiteClient.CloudPlatform
         private static IEnumerable<JObject> Children(JObject o, string name)
         {
             return (o.GetValue(name, StringComparison.OrdinalIgnoreCase) as JArray ?? new JArray()).Children<JObject>();
+        }
+
+        /// <summary>字符串数组属性的各项，没有该属性时为 null</summary>
+        private static List<string> Strings(JObject o, string name)
+        {
+            return (o.GetValue(name, StringComparison.OrdinalIgnoreCase) as JArray)?.Select(t => (string)t).ToList();
         }
 
         /// <summary>设置属性，已有（不论大小写）的沿用其名</summary>
