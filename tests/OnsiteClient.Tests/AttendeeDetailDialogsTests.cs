@@ -11,7 +11,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
-using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.Repository;
 using Velraren.OnsiteClient.WinformApp.UserControls.Delivery;
 using Xunit;
@@ -23,23 +22,16 @@ namespace OnsiteClient.Tests
     {
         private static string NewId() => Guid.NewGuid().ToString("N");
 
-        private static Control Field(object view, string name) =>
-            (Control)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-
         [Fact]
         public void An_unpaid_scan_offers_pay_and_orders_and_an_unregistered_one_opens_its_reason()
         {
             var bvent = new Bvent { Id = NewId(), Title = "主办方大会", IsMaster = true };
-            new BventRepository().InsertAsync(bvent).Wait();
-            ClientRuntimes.Settings.SelectedBventId = bvent.Id;
-            ClientRuntimes.Settings.SelectedBvent = bvent;
-            ClientRuntimes.Settings.CurrentLoginUser = ClientRuntimes.Settings.CurrentLoginUser ?? new LoginUser { UserName = "presenters" };
             var point = new CheckinPoint
             {
                 Id = NewId(), BventId = bvent.Id, Name = "主会场", Type = CheckinPointTypes.Register, Status = "Enable",
                 CheckinRangeType = CheckinRangeType.All, DeliveryMode = DeliveryType.Not.Code
             };
-            new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point }).Wait();
+            ScanViewTests.SelectEvent(bvent, point);
             Attendee Unregistered(string payStatus) => new Attendee
             {
                 Id = NewId(), AttendeeId = NewId(), BventId = EventConstant.MergeBventId, MainBventId = bvent.Id, FullName = "钱七",
@@ -60,17 +52,17 @@ namespace OnsiteClient.Tests
                     UcCheckinAttendeeDetailView Scan(string code)
                     {
                         var detail = Assert.IsType<UcCheckinAttendeeDetailView>(ScanViewTests.Scan(view, code));
-                        Assert.True(WinformAppDialogsTests.PumpUntil(() => Field(detail, "lblErrorMsg").Visible), "no status shown");
+                        Assert.True(WinformAppDialogsTests.PumpUntil(() => WinformAppDialogsTests.Field<Control>(detail, "lblErrorMsg").Visible), "no status shown");
                         return detail;
                     }
 
                     var unpaidView = Scan(unpaid.CheckinCode);
                     Assert.Equal(MatchStatus.OrderUnpaid, unpaidView.CheckinStatus);
-                    Assert.True(Field(unpaidView, "btnPay").Visible && Field(unpaidView, "btnShowOrder").Visible);
+                    Assert.True(WinformAppDialogsTests.Field<Control>(unpaidView, "btnPay").Visible && WinformAppDialogsTests.Field<Control>(unpaidView, "btnShowOrder").Visible);
 
                     var reasonView = Scan(unregistered.CheckinCode);
                     Assert.Equal(MatchStatus.Unregistered, reasonView.CheckinStatus);
-                    var reasonButton = Field(reasonView, "btnUnregistered");
+                    var reasonButton = WinformAppDialogsTests.Field<Control>(reasonView, "btnUnregistered");
                     Assert.True(reasonButton.Visible);
                     string[] reasons = null;
                     var timer = new Timer { Interval = 200 };
@@ -79,7 +71,7 @@ namespace OnsiteClient.Tests
                         var frm = Application.OpenForms.OfType<FrmUnregisteredReason>().FirstOrDefault(f => f.Visible);
                         if (frm == null) return;
                         timer.Stop();
-                        reasons = ((DataGridView)Field(frm, "dgvReason")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value as string).ToArray();
+                        reasons = WinformAppDialogsTests.Field<DataGridView>(frm, "dgvReason").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value as string).ToArray();
                         frm.Close();
                     };
                     timer.Start();

@@ -55,8 +55,6 @@ namespace OnsiteClient.Tests
             public bool Loaded => true;
         }
 
-        private static object Field(object o, string name) =>
-            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
         private static void Click(object o, string handler, object sender) =>
             o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new[] { sender, EventArgs.Empty });
@@ -91,8 +89,8 @@ namespace OnsiteClient.Tests
                     main.Controls.Add(page);
                     main.Show();
                     Assert.True(WinformAppDialogsTests.PumpUntil(() => page.DataContext != null));
-                    ((TipTextBox)Field(page, "tbName")).Text = title;
-                    ((PanelSelectSize)Field(page, "ucSelectSizePanel95x120")).Selected = true;
+                    WinformAppDialogsTests.Field<TipTextBox>(page, "tbName").Text = title;
+                    WinformAppDialogsTests.Field<PanelSelectSize>(page, "ucSelectSizePanel95x120").Selected = true;
                     var saved = false;
                     page.SaveSucceed += (s, e) => saved = true;
 
@@ -104,7 +102,7 @@ namespace OnsiteClient.Tests
                     {
                         var frm = Application.OpenForms.OfType<FrmDesigner>().FirstOrDefault();
                         if (frm == null) return;
-                        var designer = Field(frm, "_ucDesigner");
+                        var designer = WinformAppDialogsTests.Field<object>(frm, "_ucDesigner");
                         if (!acted)
                         {
                             acted = true;

@@ -57,6 +57,22 @@ namespace OnsiteClient.Tests
             return (bventId, point, attendee);
         }
 
+        /// <summary>Points the settings of a program beside the tests at this process's local Web API.</summary>
+        private static void UseThisLocalApi(string exeName)
+        {
+            var config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeName + ".config");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "(\"LocalApiSiteUri\" value=\")[^\"]*", "${1}" + ConfigurationManager.AppSettings["LocalApiSiteUri"]));
+        }
+
+        /// <summary>A screen template of the event, stored as the pull stores it.</summary>
+        private static async Task<ScreenStyleTemplate> SaveScreenTemplateAsync(string bventId, string screenType, string attendeePointId = null)
+        {
+            var template = new ScreenStyleTemplate { Id = NewId(), BventId = bventId, Name = ScreenTypes.GetName(screenType), ScreenType = screenType, Width = 1920, Height = 1080 };
+            template.CheckinSetting = new ScreenCheckinSetting { Id = NewId(), ScreenTemplateId = template.Id, CheckinPointIdOfAttendee = attendeePointId };
+            await new ExternalScreenRepository().BatchSaveAsync(new List<ScreenStyleTemplate> { template });
+            return template;
+        }
+
         private static async Task<List<CheckinRecord>> CheckinRecordsAsync(string bventId, string attendeeId)
         {
             var attendees = new AttendeeRepository();
@@ -142,8 +158,7 @@ namespace OnsiteClient.Tests
             var dir = AppDomain.CurrentDomain.BaseDirectory;
             if (!File.Exists(Path.Combine(dir, "libsdtapi.so")))
                 File.Copy(Path.Combine(dir, "..", "libsdtapi.so"), Path.Combine(dir, "libsdtapi.so"));
-            var edmConfig = Path.Combine(dir, "OnsiteClient.ExternalDeviceManager.exe.config");
-            File.WriteAllText(edmConfig, Regex.Replace(File.ReadAllText(edmConfig), "http://127\\.0\\.0\\.1:\\d+/", ConfigurationManager.AppSettings["LocalApiSiteUri"]));
+            UseThisLocalApi("OnsiteClient.ExternalDeviceManager.exe");
             var tagFile = Path.Combine(Path.GetTempPath(), "tags-" + NewId());
             var cardFile = Path.Combine(Path.GetTempPath(), "idcard-" + NewId());
             Environment.SetEnvironmentVariable("AERFID_TAG_FILE", tagFile);
@@ -205,13 +220,9 @@ namespace OnsiteClient.Tests
         {
             var code = "110101" + DateTime.Now.Ticks.ToString().Substring(6);
             var (bventId, point, attendee) = await SeedAsync(code, null);
-            var template = new ScreenStyleTemplate { Id = NewId(), BventId = bventId, Name = "自助签到", ScreenType = ScreenTypes.SelfHelpCheckin, Width = 1920, Height = 1080 };
-            template.CheckinSetting = new ScreenCheckinSetting { Id = NewId(), ScreenTemplateId = template.Id, CheckinPointIdOfAttendee = point.Id };
-            await new ExternalScreenRepository().BatchSaveAsync(new List<ScreenStyleTemplate> { template });
+            var template = await SaveScreenTemplateAsync(bventId, ScreenTypes.SelfHelpCheckin, point.Id);
             LocalApiAtSiteUri.EnsureStarted();
-            // the screen's settings pointing at this process's local Web API
-            var config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OnsiteClient.ExternalScreen.exe.config");
-            File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "(\"LocalApiSiteUri\" value=\")[^\"]*", "${1}" + ConfigurationManager.AppSettings["LocalApiSiteUri"]));
+            UseThisLocalApi("OnsiteClient.ExternalScreen.exe");
             ClientRuntimes.Settings.SelectedBventId = bventId;
             ClientRuntimes.SaveCurrentSettings();
 
@@ -275,12 +286,7 @@ namespace OnsiteClient.Tests
         public async Task Screen_form_checks_in_a_scanned_code_and_a_face_and_each_reaches_the_main_app_as_ScreenCheckinSuccess()
         {
             var scanned = await SeedAsync("6" + DateTime.Now.Ticks.ToString().Substring(7), null);
-            var template = new ScreenStyleTemplate
-            {
-                Id = NewId(), BventId = scanned.BventId, Name = "签到屏", ScreenType = ScreenTypes.GeneralCheckin, Width = 1920, Height = 1080
-            };
-            template.CheckinSetting = new ScreenCheckinSetting { Id = NewId(), ScreenTemplateId = template.Id };
-            await new ExternalScreenRepository().BatchSaveAsync(new List<ScreenStyleTemplate> { template });
+            var template = await SaveScreenTemplateAsync(scanned.BventId, ScreenTypes.GeneralCheckin);
             var face = new Attendee
             {
                 Id = NewId(), AttendeeId = NewId(), BventId = scanned.BventId, MainBventId = scanned.BventId, FullName = "孙七", CheckinCode = "5" + DateTime.Now.Ticks.ToString().Substring(7),

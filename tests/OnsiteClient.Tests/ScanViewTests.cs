@@ -32,20 +32,26 @@ namespace OnsiteClient.Tests
             return results.Controls.Cast<Control>().Single(c => c is UcCheckinAttendeeDetailView || c is UcCheckinNotFoundView);
         }
 
-        [Fact]
-        public void A_known_code_checks_in_an_unknown_one_is_not_found_and_the_same_code_again_at_a_once_only_point_is_refused()
+        /// <summary>Stores the event and its point and selects the event, as the main window has after a login.</summary>
+        internal static void SelectEvent(Bvent bvent, CheckinPoint point)
         {
-            var bvent = new Bvent { Id = NewId(), Title = "年会" };
             new BventRepository().InsertAsync(bvent).Wait();
             ClientRuntimes.Settings.SelectedBventId = bvent.Id;
             ClientRuntimes.Settings.SelectedBvent = bvent;
             ClientRuntimes.Settings.CurrentLoginUser = ClientRuntimes.Settings.CurrentLoginUser ?? new LoginUser { UserName = "presenters" };
+            new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point }).Wait();
+        }
+
+        [Fact]
+        public void A_known_code_checks_in_an_unknown_one_is_not_found_and_the_same_code_again_at_a_once_only_point_is_refused()
+        {
+            var bvent = new Bvent { Id = NewId(), Title = "年会" };
             var point = new CheckinPoint
             {
                 Id = NewId(), BventId = bvent.Id, Name = "主会场", Type = CheckinPointTypes.Register, Status = "Enable",
                 CheckinRangeType = CheckinRangeType.All, DeliveryMode = DeliveryType.Not.Code, UseCheckinTimes = true, CheckinTimes = 1
             };
-            new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point }).Wait();
+            SelectEvent(bvent, point);
             var attendee = new Attendee
             {
                 Id = NewId(), AttendeeId = NewId(), BventId = bvent.Id, MainBventId = bvent.Id, FullName = "赵六",
