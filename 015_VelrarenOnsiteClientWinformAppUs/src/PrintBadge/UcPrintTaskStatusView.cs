@@ -91,8 +91,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
                 // report later changes.
                 this.RefreshPrintTaskState();
             }
-            // These resource texts replace the designer captions and use an empty fallback, so a
-            // missing key leaves the button or link with no text.
+            // These resource texts replace the designer captions.
             this.btnCancel.Text = ResourceVisitor.GetString("PrintBadgeTask_Btn_CancelAll", "");
             this.lblViewPrintTask.Text = ResourceVisitor.GetString("PrintBadgeTask_Btn_ViewDetail", "");
         }
