@@ -63,6 +63,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
             // 
             // colSelect
             // 
+            this.colSelect.HeaderText = "";
             this.colSelect.Name = "colSelect";
             this.colSelect.Width = 50;
             // 

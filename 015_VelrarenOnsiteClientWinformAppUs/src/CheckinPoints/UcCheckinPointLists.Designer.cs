@@ -104,6 +104,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
             // 
             // colSelect
             // 
+            this.colSelect.HeaderText = "";
             this.colSelect.Name = "colSelect";
             this.colSelect.UseColumnTextForButtonValue = true;
             this.colSelect.Width = 100;
