@@ -94,7 +94,7 @@ namespace OnsiteClient.Tests
         }
 
         [Fact]
-        public async Task The_records_page_lists_a_check_in_and_exports_it_to_an_xlsx_that_reads_back()
+        public async Task The_records_page_lists_a_check_in_and_exports_it_to_an_xlsx_under_display_names_that_reads_back()
         {
             var (_, point, attendee) = await CheckInAtNewEventAsync();
             var view = new FakeRecordListView();
@@ -113,6 +113,7 @@ namespace OnsiteClient.Tests
             var rows = ReadRows(file.Replace(".xlsx", "(1).xlsx"));
             Assert.Equal(2, rows.Count);
             var header = rows[0].ToList();
+            Assert.Equal(new[] { "签到时间", "签到点名称", "签到码", "参会人ID" }, new[] { header[0], header[1], header[8], header.Last() });
             Assert.Equal(point.Name, rows[1][header.IndexOf(nameof(CheckinRecord.CheckInPointName).GetEntityDisplayName<CheckinRecord>())]);
             Assert.Equal(attendee.FullName, rows[1][header.IndexOf(nameof(Attendee.FullName).GetAttendeeFieldDisplayName())]);
             Assert.Equal(attendee.AttendeeId, rows[1].Last());
