@@ -68,20 +68,26 @@ namespace OnsiteClient.Tests
             ClientRuntimes.Settings.SelectedBvent = bvent;
             var point = new CheckinPoint { Id = NewId(), BventId = bvent.Id, Name = "报到处", Type = CheckinPointTypes.Register, Status = "Enable", CheckinRangeType = CheckinRangeType.All };
             await new CheckinPointRepository().InsertRangeAsync(new List<CheckinPoint> { point });
+            return (bvent.Id, point, await CheckInAsync(bvent.Id, point));
+        }
+
+        /// <summary>A new registered attendee of the event checks in at the point by scan.</summary>
+        private static async Task<Attendee> CheckInAsync(string bventId, CheckinPoint point)
+        {
             var attendee = new Attendee
             {
-                Id = NewId(), AttendeeId = NewId(), BventId = bvent.Id, MainBventId = bvent.Id, FullName = "赵六", AttendeeRole = 1,
+                Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, FullName = "赵六", AttendeeRole = 1,
                 Status = RegStatus.Registered.Code, CheckinStatus = CheckinStatus.UnSignedIn.Code, CheckinCode = "7" + DateTime.Now.Ticks.ToString().Substring(6)
             };
-            await new AttendeeRepository().BatchSaveAttendeeAsync(bvent.Id, new List<Attendee> { attendee }, false);
+            await new AttendeeRepository().BatchSaveAttendeeAsync(bventId, new List<Attendee> { attendee }, false);
 
             var checkin = await ModelContainer.GetComponent<IDeliveryModel>().SearchCheckinAsync(new ScanRecord
             {
-                BventId = bvent.Id, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
+                BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, InputType = "扫码", FromType = "pc",
                 DeviceId = "test", DeviceName = "test", ScanCode = attendee.CheckinCode, ScanTime = DateTime.Now
             });
             Assert.Equal(MatchStatus.Success, checkin.CheckinMatchStatus);
-            return (bvent.Id, point, attendee);
+            return attendee;
         }
 
         private static List<string[]> ReadRows(string file)
@@ -116,6 +122,20 @@ namespace OnsiteClient.Tests
             Assert.Equal(point.Name, rows[1][header.IndexOf(nameof(CheckinRecord.CheckInPointName).GetEntityDisplayName<CheckinRecord>())]);
             Assert.Equal(attendee.FullName, rows[1][header.IndexOf(nameof(Attendee.FullName).GetAttendeeFieldDisplayName())]);
             Assert.Equal(attendee.AttendeeId, rows[1].Last());
+        }
+
+        [Fact]
+        public async Task A_search_by_check_in_code_lists_only_that_attendees_records()
+        {
+            var (bventId, point, attendee) = await CheckInAtNewEventAsync();
+            await CheckInAsync(bventId, point);
+            var view = new FakeRecordListView();
+            var presenter = new CheckinRecordListPersenter(view);
+            view.CheckinRecordQuery.KeyWords = attendee.CheckinCode;
+
+            await presenter.MoveToFirstAsync();
+
+            Assert.Equal(attendee.AttendeeId, Assert.IsType<PaginatedItemsBody<CheckinRecordQueryResult>>(view.DataSource).List.Single().AttendeeId);
         }
 
         [Fact]

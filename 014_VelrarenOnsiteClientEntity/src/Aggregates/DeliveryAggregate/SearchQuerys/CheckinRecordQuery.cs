@@ -14,11 +14,11 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.SearchQuerys
 
         public bool IsMaster { get; set; }
 
-        public bool NeedSearchAttendee { get; set; }
+        public bool NeedSearchAttendee => !string.IsNullOrWhiteSpace(KeyWords) && RecordType != "Organization";
 
-        public bool NeedSearchExhibitor { get; set; }
+        public bool NeedSearchExhibitor => !string.IsNullOrWhiteSpace(KeyWords) && RecordType == "Organization";
 
-        public bool NeedSearchCheckPoint { get; set; }
+        public bool NeedSearchCheckPoint => Condition?.CheckInPointIds?.Count > 0;
 
         public CheckinRecordCondition Condition { get; set; }
     }
