@@ -5,6 +5,7 @@ using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.DeviceAggregate;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Views;
+using System;
 
 namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 {
@@ -16,6 +17,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
         {
             _persenter = new DeviceGateLogPersenter(this);
             Title = "出入场记录";
+        }
+
+        // 列在加载时加：构造时表格尚未创建，DataGridViewEx 随尺寸缩放列宽会把先加的列缩到最小
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             AddColumn<GateLog>(nameof(GateLog.GateName));
             AddColumn<GateLog>(nameof(GateLog.AttendeeName));
             AddColumn<GateLog>(nameof(GateLog.Direction));
