@@ -180,6 +180,46 @@ namespace OnsiteClient.CloudPlatform
             });
             Map("POST " + Api + "checkinpoints/createcheckinpointoforganization", SaveCheckinPoint);
             Map("POST " + Api + "checkinpoints/editorganizationcheckinpoint", SaveCheckinPoint);
+            // 签到点归档、恢复、删除（正文为签到点 Id 列表）：改状态（Filing/Enable）或删除标记与更新时间，下次差量拉取带回
+            foreach (var action in new[] { "archive", "restore", "delete" })
+                Map("POST " + Api + "checkinpoints/" + action, r =>
+                {
+                    var ids = r.Items.Values<string>().ToList();
+                    lock (_lock)
+                    {
+                        foreach (var old in OfBvent("checkinPoints", r.Query["bventId"], null).Where(p => ids.Contains(Str(p, "Id"))))
+                        {
+                            var point = (JObject)old.DeepClone();
+                            if (action == "delete") point["IsDeleted"] = true; else point["Status"] = action == "archive" ? "Filing" : "Enable";
+                            point["LatestUpdatedDate"] = Now();
+                            Put("checkinPoints", point);
+                        }
+                    }
+                    return true;
+                });
+            // 网页登录授权码：为令牌的账号发一个用户码，网页以 custom_user_code 凭它与账号 Id 换令牌
+            Map("GET " + Api + "users/authcode", r =>
+            {
+                var account = AccountOfToken(r);
+                if (account == null) return BizFail("未登录");
+                var code = new JObject { ["Id"] = Guid.NewGuid().ToString("N"), ["AccountId"] = Str(account, "AccountId"), ["LatestUpdatedDate"] = Now() };
+                Put("userCodes", code);
+                return Biz(code["Id"]);
+            });
+            // 签到点授权二维码：请求的页面与签到点编成二维码图片存入文件站点，返回其文件名
+            Map("POST " + Api + "users/getauthqrcode", r =>
+            {
+                var q = r.Json;
+                var point = Col("checkinPoints").FirstOrDefault(p => Str(p, "Id") == Str(q, "CheckinPointId"));
+                if (point == null) return Error(400, "签到点不存在");
+                var width = Int(q, "Width");
+                var writer = new ZXing.BarcodeWriter { Format = ZXing.BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = width, Height = width } };
+                var name = Guid.NewGuid().ToString("N") + ".png";
+                Directory.CreateDirectory(_filesDir);
+                using (var image = writer.Write($"{Str(q, "Page")}?checkinPointId={Str(point, "Id")}"))
+                    image.Save(Path.Combine(_filesDir, name), System.Drawing.Imaging.ImageFormat.Png);
+                return new JObject { ["Id"] = name };
+            });
 
             // 参会人
             Map("GET " + Api + "attendee/getattendeecsvbyupdatetime", AttendeeText);
@@ -954,6 +994,8 @@ namespace OnsiteClient.CloudPlatform
             public NameValueCollection Query => _request.QueryString;
 
             public JObject Json => _json ?? (_json = _body.Length == 0 ? new JObject() : ReadJson(Encoding.UTF8.GetString(_body)));
+
+            public JArray Items => JArray.Parse(Encoding.UTF8.GetString(_body));
 
             public NameValueCollection Form => HttpUtility.ParseQueryString(Encoding.UTF8.GetString(_body));
 
