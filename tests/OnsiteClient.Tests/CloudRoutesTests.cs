@@ -1,19 +1,30 @@
 // Jobs of the seeded event that go through the local Web API to the cloud stand-in: an attendee's goods to hand
-// out (核销商品), an unpaid order paid offline (现场收费), and the exhibitor and certificate-receive pullers.
+// out (核销商品), an unpaid order paid offline (现场收费), the exhibitor and certificate-receive pullers, and a
+// check-in point archived and exported (签到点).
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using ICSharpCode.SharpZipLib.Zip;
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.EventArgs;
+using Velraren.OnsiteClient.Entity;
+using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Infrastructure;
+using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Repository;
+using Velraren.OnsiteClient.Views;
 using Xunit;
 
 namespace OnsiteClient.Tests
@@ -91,6 +102,57 @@ namespace OnsiteClient.Tests
             var pulled = Assert.Single(await sync.PullCertificateReceiveRecordsAsync());
 
             Assert.Equal("孙八", (await repository.GetRecordByCertificateIdAsync(SeededBventId, pulled.AttendeeId)).ReceiveName);
+        }
+
+        private class FakeCheckinPointListView : FakePagedView, ICheckinPointListView
+        {
+            public string CheckinPointType { get; set; } = "";
+            public bool IsFiled { get; set; }
+            public string SearchQuery { get; set; } = "";
+            public string ScreenQuery { get; set; } = "";
+            public long TotalCount { get; set; }
+            public void ShowCheckinPointTypeCountStatistics(List<CheckinPointTypeCountStatistics> statistics, int filedCount) { }
+        }
+
+        private class FakeCheckinPointDetailView : FakeView, ICheckinPointDetailView
+        {
+            public string CheckinPointId { get; set; }
+        }
+
+        [Fact]
+        public async Task A_point_archived_from_its_details_is_listed_as_archived_and_their_export_zips_each_point_s_auth_qr_code()
+        {
+            const string branchPoint = "3a0f0000-0000-4000-8000-000000000402";
+            Assert.True(await new CheckinPointDetailPersenter(new FakeCheckinPointDetailView { CheckinPointId = branchPoint }).ArchiveAsync());
+            var view = new FakeCheckinPointListView { IsFiled = true };
+            var presenter = new CheckinPointListPersenter(view);
+            await presenter.MoveToFirstAsync();
+            var archived = ((PaginatedItemsBody<CheckinPoint>)view.DataSource).List.ToList();
+            Assert.Contains(archived, p => p.Id == branchPoint);
+
+            var file = Path.Combine(Path.GetTempPath(), "points-" + Guid.NewGuid().ToString("N") + ".zip");
+            var done = new ManualResetEventSlim();
+            EventHandler<ExportCheckinPointStateChangedEventArgs> onState = (s, e) => { if (e.ExportDataStatus == ExportDataStatusEnum.Completed.Code) done.Set(); };
+            EventBus.Subscribe("ExportCheckinPointStateChanged", onState);
+            try
+            {
+                await presenter.ExportAsync(file, archived);
+                Assert.True(done.Wait(60000));
+            }
+            finally
+            {
+                EventBus.UnSubscribe("ExportCheckinPointStateChanged", onState);
+            }
+            using (var zip = new ZipFile(file))
+            {
+                var codes = zip.Cast<ZipEntry>().Where(e => e.Name.EndsWith("_wx.jpg")).Select(e =>
+                {
+                    var image = new MemoryStream();
+                    zip.GetInputStream(e).CopyTo(image);
+                    return new ZXing.BarcodeReader().Decode(new Bitmap(image)).Text;
+                }).ToList();
+                Assert.All(archived, p => Assert.Single(codes, c => c.EndsWith("checkinPointId=" + p.Id)));
+            }
         }
     }
 }
