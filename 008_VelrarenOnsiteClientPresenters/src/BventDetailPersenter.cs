@@ -180,6 +180,14 @@ namespace Velraren.OnsiteClient.Presenters
             return switchSuccess;
         }
 
+        /// <summary>
+        /// 进入记住的会议：与从会议列表进入一样切换，启动其数据同步
+        /// </summary>
+        public async Task<bool> SwitchInBventAsync()
+        {
+            return await BventModel.SwitchBventAsync("", ClientRuntimes.Settings.SelectedBventId);
+        }
+
         public async Task<bool> ExecuteActivedBventDataSyncAsync()
         {
             return await BventModel.ExecuteDataSyncAsync(ClientRuntimes.Settings.SelectedBventId);

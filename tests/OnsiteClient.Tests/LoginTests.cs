@@ -2,8 +2,10 @@
 using System;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
 using Velraren.OnsiteClient.Model.Interfaces;
@@ -65,6 +67,16 @@ namespace OnsiteClient.Tests
             });
         }
 
+        /// <summary>Leaves the event as FrmMain's switch-out does: its data syncs stop.</summary>
+        private static void LeaveSeededEvent()
+        {
+            CheckinStatisticsMonitor.Default.Stop();
+            OutSidePrintTaskMonitor.Default.Stop();
+            ModelContainer.GetComponent<IBventModel>().SwitchBventAsync(SeededBventId, "").Wait();
+            ClientRuntimes.Settings.SelectedBventId = "";
+            ClientRuntimes.Settings.SelectedBvent = null;
+        }
+
         [Fact]
         public void Seeded_account_logs_in_and_the_token_is_saved()
         {
@@ -84,6 +96,42 @@ namespace OnsiteClient.Tests
             Assert.NotEqual(DialogResult.OK, result);
             Assert.Equal("用户名或密码错误", error);
             Assert.True(string.IsNullOrWhiteSpace(ClientRuntimes.Settings.ClientToken));
+        }
+
+        /// <summary>
+        /// After a restart the event entered before (RuntimeSettings) opens directly, while the account's new login holds
+        /// none: FrmMain switches into it, and a check-in made then is pushed to the cloud stand-in by the event's sync timers.
+        /// </summary>
+        [Fact]
+        public void A_remembered_event_opened_after_a_new_login_has_its_check_ins_pushed_by_the_sync_timers()
+        {
+            Assert.Equal(DialogResult.OK, Login("demo", "demo123").result);
+            ClientRuntimes.Settings.SelectedBventId = SeededBventId;
+            var opened = DateTime.Now;
+            try
+            {
+                Pumped(() =>
+                {
+                    using (var frm = new FrmMain())
+                    {
+                        frm.Show();
+                        // the switch stamps the visit once the syncs are started
+                        Assert.True(WinformAppDialogsTests.PumpUntil(() => Task.Run(() => new BventRepository().GetAsync(SeededBventId)).Result?.LastVisitTime > opened, 60000), "the remembered event was not switched into");
+                        return 0;
+                    }
+                });
+                var records = new CheckinRecordRepository(new AttendeeRepository(), null, new CheckinPointRepository());
+                var id = records.InsertAsync(new CheckinRecord
+                {
+                    BventId = SeededBventId, AttendeeId = "3a0f0000-0000-4000-8000-000000000501", CheckinPointId = "3a0f0000-0000-4000-8000-000000000401", NeedUpload = true
+                }).Result;
+
+                Assert.True(SpinWait.SpinUntil(() => !records.GetAsync(id).Result.NeedUpload, 30000), "the check-in was not pushed");
+            }
+            finally
+            {
+                LeaveSeededEvent();
+            }
         }
 
         /// <summary>
@@ -123,12 +171,7 @@ namespace OnsiteClient.Tests
             }
             finally
             {
-                // leave the event as FrmMain's switch-out does: its data syncs stop
-                CheckinStatisticsMonitor.Default.Stop();
-                OutSidePrintTaskMonitor.Default.Stop();
-                ModelContainer.GetComponent<IBventModel>().SwitchBventAsync(SeededBventId, "").Wait();
-                ClientRuntimes.Settings.SelectedBventId = "";
-                ClientRuntimes.Settings.SelectedBvent = null;
+                LeaveSeededEvent();
             }
         }
     }

@@ -732,6 +732,9 @@ namespace Velraren.OnsiteClient.WinformApp
             {
                 this._presenter.InitView(new string[] { ClientRuntimes.Settings.SelectedBventId });
                 this.tableLayoutPanelAll.Visible = true;
+                // The remembered event is switched into as entering it from the list does, which
+                // starts its data syncs.
+                await _presenter.SwitchInBventAsync().ConfigureAwait(true);
             }
         }
 
