@@ -110,6 +110,19 @@ namespace OnsiteClient.Tests
         }
 
         [Fact]
+        public async Task An_attendee_pulled_with_its_status_only_in_belongs_checks_in()
+        {
+            await RefreshSeededEventAsync();
+            await _container.Resolve<IBventService>().ExecuteDataSyncAsync(SeededBventId);
+
+            var checkin = await _container.Resolve<IDeliveryService>().SearchCheckinAsync(new ScanRecord
+            {
+                BventId = SeededBventId, CheckinPointId = "3a0f0000-0000-4000-8000-000000000401", Direction = CheckinDirections.In, ScanCode = "10000003", ScanTime = DateTime.Now
+            });
+            Assert.Equal(MatchStatus.Success, checkin.CheckinMatchStatus);
+        }
+
+        [Fact]
         public async Task CancelCheckin_undoes_a_check_in()
         {
             var bventId = Guid.NewGuid().ToString("N");

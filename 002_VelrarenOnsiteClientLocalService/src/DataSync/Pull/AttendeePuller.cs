@@ -15,6 +15,7 @@ using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.AppAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
@@ -138,6 +139,17 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 return new();
             }
             var atteendees = paginatedItems.List.OrderBy(p => p.LatestUpdatedDate).ToList();
+            //参会人在本会议的状态在 belongs(Bvent) 中：照 AttendeeService.IncBatchSaveAttesAsync 展开
+            foreach (var attendee in atteendees.Where(p => !string.IsNullOrWhiteSpace(p.Bvent)))
+            {
+                foreach (var belong in JsonConvert.DeserializeObject<List<BventMerge>>(attendee.Bvent).Where(p => p.BventId == mainBventId))
+                {
+                    attendee.AuditStatus = belong.AuditStatus.ChangeEsAuditStatus();
+                    attendee.CheckinStatus = belong.CheckinStatus.ChangeEsCheckinStatus();
+                    attendee.PayStatus = belong.PayStatus.ChangeEsPayStatus();
+                    attendee.Status = belong.Status.ChangeEsRegStatus();
+                }
+            }
             if (atteendees.Any())
             {
                 var fullPull = lastUpdateTime == null || lastUpdateTime == DateTime.MinValue;
