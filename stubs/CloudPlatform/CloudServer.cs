@@ -565,7 +565,7 @@ namespace OnsiteClient.CloudPlatform
                     foreach (var p in entity.Properties())
                     {
                         var column = ColumnOf(p.Name);
-                        if (_attendeeColumns.Contains(column)) attendee[column] = p.Value;
+                        if (_attendeeColumns.TryGetValue(column, out var seeded)) attendee[seeded] = p.Value;
                     }
                     if (string.IsNullOrEmpty(Str(attendee, "attendeeId"))) attendee["attendeeId"] = Guid.NewGuid().ToString();
                     attendee["updateTime"] = Now();
