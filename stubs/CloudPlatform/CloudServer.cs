@@ -7,6 +7,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -118,6 +120,28 @@ namespace OnsiteClient.CloudPlatform
                     ["CheckinPointId"] = Str(point, "Id"), ["TopOrgId"] = Str(point, "TopOrgId"),
                 });
             });
+            // 验证码登录：图片验证码（图上的数字由人读出填回），对了才给账号的手机/邮箱发登录验证码（SendLoginCode），以它换令牌
+            Map("GET /api/authcode/image/code", r =>
+            {
+                var image = new JObject
+                {
+                    ["Id"] = Guid.NewGuid().ToString("N"), ["RandStr"] = Guid.NewGuid().ToString("N"),
+                    ["Text"] = new Random().Next(1000, 10000).ToString(CultureInfo.InvariantCulture), ["LatestUpdatedDate"] = Now(),
+                };
+                Put("imageCodes", image);
+                using (var bmp = new Bitmap(94, 30))
+                using (var g = Graphics.FromImage(bmp))
+                using (var font = new Font(FontFamily.GenericSansSerif, 16, FontStyle.Bold))
+                using (var png = new MemoryStream())
+                {
+                    g.Clear(Color.White);
+                    g.DrawString(Str(image, "Text"), font, Brushes.DarkBlue, 16, 2);
+                    bmp.Save(png, ImageFormat.Png);
+                    return Biz(new JObject { ["Url"] = "data:image/png;base64," + Convert.ToBase64String(png.ToArray()), ["Ticket"] = image["Id"], ["RandStr"] = image["RandStr"] });
+                }
+            });
+            Map("POST /api/authcode/mobile/image-policy-send", r => SendLoginCode(r, "Mobile"));
+            Map("POST /api/authcode/email/image-policy-send", r => SendLoginCode(r, "Email"));
             Map("GET /connect/userinfo", r =>
             {
                 var account = AccountOfToken(r);
@@ -459,6 +483,13 @@ namespace OnsiteClient.CloudPlatform
                     account = code == null ? null : Col("accounts").FirstOrDefault(a => Str(a, "AccountId") == Str(code, "AccountId"));
                     if (account == null) return TokenError("invalid_grant", "用户码无效");
                     break;
+                case "custom_verification_code":
+                    var to = string.IsNullOrEmpty(form["mobile"]) ? form["email"] : form["mobile"];
+                    var sent = Col("loginCodes").FirstOrDefault(c => Str(c, "Code") == form["code"] && string.Equals(Str(c, "To"), to, StringComparison.OrdinalIgnoreCase));
+                    account = sent == null ? null : Col("accounts").FirstOrDefault(a => Str(a, "AccountId") == Str(sent, "AccountId"));
+                    if (account == null) return TokenError("invalid_grant", "验证码错误");
+                    Remove("loginCodes", c => Str(c, "Id") == Str(sent, "Id"));
+                    break;
                 default:
                     return TokenError("unsupported_grant_type", "云平台替身不支持此登录方式：" + form["grant_type"]);
             }
@@ -479,6 +510,25 @@ namespace OnsiteClient.CloudPlatform
         private static Reply TokenError(string error, string description)
         {
             return new Reply(400, new JObject { ["error"] = error, ["error_description"] = description });
+        }
+
+        /// <summary>图片验证码（Ticket、RandStr 与图上的数字，用一次即作废）对了，给该手机/邮箱（by）的账号发一个登录验证码：控制台与状态文件代替短信/邮件</summary>
+        private object SendLoginCode(Request r, string by)
+        {
+            var image = Col("imageCodes").FirstOrDefault(c => Str(c, "Id") == Str(r.Json, "ticket") && Str(c, "RandStr") == Str(r.Json, "randStr"));
+            if (image != null) Remove("imageCodes", c => Str(c, "Id") == Str(image, "Id"));
+            if (image == null || Str(image, "Text") != Str(r.Json, "code")) return BizFail("图片验证码错误");
+            var to = Str(r.Json, by);
+            var account = Col("accounts").FirstOrDefault(a => !string.IsNullOrEmpty(to) && string.Equals(Str(a, by), to, StringComparison.OrdinalIgnoreCase));
+            if (account == null) return BizFail("账号不存在：" + to);
+            var code = new JObject
+            {
+                ["Id"] = Guid.NewGuid().ToString("N"), ["AccountId"] = Str(account, "AccountId"), ["To"] = to,
+                ["Code"] = new Random().Next(100000, 1000000).ToString(CultureInfo.InvariantCulture), ["LatestUpdatedDate"] = Now(),
+            };
+            Put("loginCodes", code);
+            Console.WriteLine($"登录验证码 {code["Code"]} 已发往 {to}");
+            return Biz(true);
         }
 
         private JObject AccountOfToken(Request r)

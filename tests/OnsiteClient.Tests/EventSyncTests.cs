@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Autofac;
+using Newtonsoft.Json.Linq;
 using OnsiteClient.CloudPlatform;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
@@ -58,6 +59,7 @@ namespace OnsiteClient.Tests
         {
             var dir = Path.Combine(Path.GetTempPath(), "cloud-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            AppDomain.CurrentDomain.SetData("state", Path.Combine(dir, "state.json"));
             _server = new CloudServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CloudPlatform.seed.json"),
                 Path.Combine(dir, "state.json"), Path.Combine(dir, "files"));
             _server.Start(Port);
@@ -67,6 +69,9 @@ namespace OnsiteClient.Tests
         {
             _ = Domain.Value;
         }
+
+        /// <summary>The stand-in's state file: what clients pushed and what it issued (picture codes, codes it sent).</summary>
+        public static JObject State => JObject.Parse(File.ReadAllText((string)Domain.Value.GetData("state")));
     }
 
     // 002's services, wired as 009's LocalApiHost wires them, against the cloud platform stand-in started

@@ -2,16 +2,21 @@
 using System;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
+using Velraren.OnsiteClient.LocalServicesCore.Services;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
+using Velraren.OnsiteClient.LocalServicesCore.WebApiClient.ResponseMessage;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Presenters.Monitors;
 using Velraren.OnsiteClient.Repository;
 using Velraren.OnsiteClient.WinformApp;
 using Velraren.OnsiteClient.WinformApp.UserControls;
+using WebApiClient;
 using Xunit;
 
 namespace OnsiteClient.Tests
@@ -84,6 +89,25 @@ namespace OnsiteClient.Tests
             Assert.NotEqual(DialogResult.OK, result);
             Assert.Equal("用户名或密码错误", error);
             Assert.True(string.IsNullOrWhiteSpace(ClientRuntimes.Settings.ClientToken));
+        }
+
+        /// <summary>
+        /// 验证码登录 through LoginUserService: the digits of the picture code (read from the stand-in's state file, as a
+        /// person reads the picture) send a code to the seeded account's mobile; that code signs in once, then it is refused.
+        /// </summary>
+        [Fact]
+        public async Task A_code_sent_to_the_seeded_mobile_signs_in_once()
+        {
+            var service = new LoginUserService(new LoginUserRepository());
+            var picture = (await service.GeAuthCode()).ReturnObj;
+            var text = (string)CloudAtSiteUri.State["imageCodes"].Single(c => (string)c["Id"] == picture.Ticket)["Text"];
+            var request = new AuthCodeRequest { businessType = "VerificationCode", code = text, ticket = picture.Ticket, randStr = picture.RandStr };
+            Assert.True((await service.SendVerificationCode(request, "13800000000", true)).ReturnObj);
+            var code = (string)CloudAtSiteUri.State["loginCodes"].Last["Code"];
+
+            Assert.False(string.IsNullOrEmpty(await service.LoginByCodeAsync("", "13800000000", code, "code-login-test", true)));
+            var refused = await Assert.ThrowsAsync<HttpStatusFailureException>(() => service.LoginByCodeAsync("", "13800000000", code, "code-login-test", true));
+            Assert.Equal("验证码错误", await new RemoteException(refused).GetRemoteException());
         }
 
         /// <summary>
