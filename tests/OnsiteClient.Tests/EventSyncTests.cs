@@ -120,9 +120,15 @@ namespace OnsiteClient.Tests
             await RefreshSeededEventAsync();
             await _container.Resolve<IBventService>().ExecuteDataSyncAsync(SeededBventId);
 
+            const string pointId = "3a0f0000-0000-4000-8000-000000000401", attendeeId = "3a0f0000-0000-4000-8000-000000000503";
             var checkin = await _container.Resolve<IDeliveryService>().SearchCheckinAsync(new ScanRecord
             {
-                BventId = SeededBventId, CheckinPointId = "3a0f0000-0000-4000-8000-000000000401", Direction = CheckinDirections.In, ScanCode = "10000003", ScanTime = DateTime.Now
+                BventId = SeededBventId, CheckinPointId = pointId, Direction = CheckinDirections.In, ScanCode = "10000003", ScanTime = DateTime.Now
+            });
+            // undone, so that the once-only point takes it again in the next run over the same local store
+            await _container.Resolve<IAttendeeService>().CancelCheckinAsync(SeededBventId, new CancelCheckinRquest
+            {
+                BventId = SeededBventId, AttendeeId = attendeeId, CheckinPointId = pointId, AttendeeRole = 1, BindAttendeeId = attendeeId
             });
             Assert.Equal(MatchStatus.Success, checkin.CheckinMatchStatus);
         }
