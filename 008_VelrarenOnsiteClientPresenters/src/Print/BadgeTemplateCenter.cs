@@ -26,7 +26,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
 
         public async Task InitializeAsync(string bventId)
         {
-            var designs = await this._badgeTemplateModel.GetBventBadgeTemplatesAsync(bventId, "");
+            var designs = await this._badgeTemplateModel.GetBventBadgeTemplatesAsync(bventId, "").ConfigureAwait(false);
             if (!_templates.ContainsKey(bventId))
             {
                 _templates.GetOrAdd(bventId, designs);
