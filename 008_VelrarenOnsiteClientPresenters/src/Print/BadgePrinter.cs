@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
+using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.PrintBadgeAggregate;
@@ -29,6 +30,8 @@ namespace Velraren.OnsiteClient.Presenters.Print
             PrintDocument.EndPrint += EndPrint;
             PrintDocument.OriginAtMargins = true; //从原点去到打印边距，原点默认从非打印区开始
             PrintDocument.DefaultPageSettings.Margins = new Margins(0,0,0,0);
+            //纸张为模板的尺寸(百分之一英寸)
+            PrintDocument.DefaultPageSettings.PaperSize = new PaperSize(Design.Title, UIHelper.MillimetersToPixel((double)Design.FrontStyle.Width, 100), UIHelper.MillimetersToPixel((double)Design.FrontStyle.Height, 100));
             DefaultPrintController = new StandardPrintController()
             {
                 
@@ -130,7 +133,23 @@ namespace Velraren.OnsiteClient.Presenters.Print
             {
                 Design.FrontStyle.BventId = Design.BventId;
             }
-            Design.FrontStyle.PrintCanvasToGraphics(g, disableEvent: true,certificateNo,active, attendee, Design.CorrectPrintOffsetX,Design.CorrectPrintOffsetX);
+            PrintPaperToGraphics(g, Design.FrontStyle, certificateNo, active, attendee, Design.CorrectPrintOffsetX, Design.CorrectPrintOffsetX);
+        }
+
+        /// <summary>
+        /// 纸张先绘制到位图，再按毫米尺寸(百分之一英寸)印到打印的画布：libgdiplus 在打印机的画布上绘制的文字错位、被截断
+        /// </summary>
+        private static void PrintPaperToGraphics(Graphics g, BadgePaper paper, string certificateNo, bool active, Attendee attendee, double offsetX, double offsetY)
+        {
+            double width = (double)paper.Width + Math.Abs(offsetX), height = (double)paper.Height + Math.Abs(offsetY);
+            using (var image = new Bitmap(UIHelper.MillimetersToPixel(width), UIHelper.MillimetersToPixel(height)))
+            {
+                using (var bg = Graphics.FromImage(image))
+                {
+                    paper.PrintCanvasToGraphics(bg, disableEvent: true, certificateNo, active, attendee, offsetX, offsetY);
+                }
+                g.DrawImage(image, 0, 0, UIHelper.MillimetersToPixel(width, 100), UIHelper.MillimetersToPixel(height, 100));
+            }
         }
 
         /// <summary>
@@ -149,7 +168,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
                 Design.SideStyle.BventId = Design.BventId;
             }
                 
-            Design.SideStyle.PrintCanvasToGraphics(g, disableEvent: true, certificateNo, active, attendee, Design.CorrectPrintOffsetX, Design.CorrectPrintOffsetX);
+            PrintPaperToGraphics(g, Design.SideStyle, certificateNo, active, attendee, Design.CorrectPrintOffsetX, Design.CorrectPrintOffsetX);
         }
         protected virtual void EndPrint(object sender, PrintEventArgs e)
         {
