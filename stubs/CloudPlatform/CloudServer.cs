@@ -1,9 +1,11 @@
-// Stands in for the cloud platform that can't be had here (its sign-in site, its API and its file site):
+// Stands in for the cloud platform that can't be had here (its sign-in site, its API, its file site and
+// its event site's auto-login):
 // a small HTTP server on 127.0.0.1. It reads its data (account, organisations, events, fields, attendee
 // types, check-in points, attendees, ...) from a seed file at start, keeps every record clients push
 // (in memory and in a state file, so a restart keeps them) and answers only from what it holds.
 // Sign-in is a plain stand-in: the seeded account with its password gets a token; a seeded clerk account
-// (with its check-in point) gets a user code for the clerk's token.
+// (with its check-in point) gets a user code for the clerk's token; the event site's auto-login takes a
+// user code once and redirects (302) to its return address.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -205,6 +207,17 @@ namespace OnsiteClient.CloudPlatform
                 var code = new JObject { ["Id"] = Guid.NewGuid().ToString("N"), ["AccountId"] = Str(account, "AccountId"), ["LatestUpdatedDate"] = Now() };
                 Put("userCodes", code);
                 return Biz(code["Id"]);
+            });
+            // 会议站点自动登录：凭 Users/AuthCode 发给该账号的用户码登录（码只用一次），重定向到 returl
+            Map("GET /home/autologin", r =>
+            {
+                Func<JObject, bool> issued = c => Str(c, "Id") == r.Query["code"] && Str(c, "AccountId") == r.Query["uid"];
+                lock (_lock)
+                {
+                    if (!Col("userCodes").Any(issued)) return Error(401, "用户码无效");
+                    Remove("userCodes", issued);
+                }
+                return new Reply(302, new Uri(r.Query["returl"]));
             });
             // 签到点授权二维码：请求的页面与签到点编成二维码图片存入文件站点，返回其文件名
             Map("POST " + Api + "users/getauthqrcode", r =>
@@ -438,6 +451,7 @@ namespace OnsiteClient.CloudPlatform
             {
                 byte[] bytes;
                 if (reply.Body is byte[] raw) { bytes = raw; ctx.Response.ContentType = "application/octet-stream"; }
+                else if (reply.Body is Uri to) { bytes = new byte[0]; ctx.Response.RedirectLocation = to.AbsoluteUri; }
                 else if (reply.Body is string text) { bytes = Encoding.UTF8.GetBytes(text); ctx.Response.ContentType = "text/plain; charset=utf-8"; }
                 else
                 {
