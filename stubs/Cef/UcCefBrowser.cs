@@ -1,10 +1,14 @@
 // Stand-in for the embedded-Chromium browser control: no page is rendered. It takes the address,
-// raises the load events, records every script it is asked to run, and lets a caller do what a
-// page would: call the methods of the JS objects registered on it, or send a client command.
+// raises the load events (for an http(s) address it also GETs the page and, when the page redirects
+// elsewhere, completes loading the final address), records every script it is asked to run, and lets
+// a caller do what a page would: call the methods of the JS objects registered on it, or send a
+// client command.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.Cef.EventArgs;
 
@@ -39,7 +43,30 @@ namespace Velraren.OnsiteClient.Cef
 
         public void LoadPage(string url)
         {
-            Address = url ?? "";
+            Completed(url ?? "");
+            if (!Uri.TryCreate(Address, UriKind.Absolute, out var uri) || !uri.Scheme.StartsWith("http")) return;
+            // As a browser does: GET the page off the UI thread, following its redirects; when it ends on
+            // another address (an error page too), that address completes loading as well.
+            ThreadPool.QueueUserWorkItem(_ =>
+            {
+                try
+                {
+                    var request = (HttpWebRequest)WebRequest.Create(uri);
+                    try { request.GetResponse().Close(); }
+                    catch (WebException ex) when (ex.Response != null) { ex.Response.Close(); }
+                    if (request.Address != uri)
+                        BeginInvoke((Action)(() => { if (!IsDisposed && Address == uri.OriginalString) Completed(request.Address.AbsoluteUri); }));
+                }
+                catch (Exception)
+                {
+                    // The site is unreachable or the control is gone: nothing more loads.
+                }
+            });
+        }
+
+        private void Completed(string url)
+        {
+            Address = url;
             Invalidate();
             LoadPageCompleted?.Invoke(this, new LoadPageCompletedEventArgs(Address));
         }
@@ -114,7 +141,7 @@ namespace Velraren.OnsiteClient.Cef
         {
             base.OnPaint(e);
             TextRenderer.DrawText(e.Graphics, Address, Font, ClientRectangle, ForeColor,
-                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
         }
     }
 }
