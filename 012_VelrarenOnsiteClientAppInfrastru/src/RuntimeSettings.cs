@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json;
+using Velraren.OnsiteClient.AppInfrastructure.EventArgs;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
+using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 
 namespace Velraren.OnsiteClient.AppInfrastructure
 {
@@ -30,9 +32,39 @@ namespace Velraren.OnsiteClient.AppInfrastructure
 
         public Bvent SelectedBvent { get; set; }
 
-        public string SelectedBventId { get; set; }
+        /// <summary>
+        /// 当前会议；换了会议即发布 ActiveBventChanged。
+        /// </summary>
+        public string SelectedBventId
+        {
+            get { return _selectedBventId; }
+            set
+            {
+                var oldId = _selectedBventId;
+                _selectedBventId = value;
+                if (oldId != value)
+                    EventBus.Publish("ActiveBventChanged", new ActiveBventChangedEventArgs(value, oldId));
+            }
+        }
 
-        public string SelectedCheckPointId { get; set; }
+        private string _selectedBventId;
+
+        /// <summary>
+        /// 当前签到点；换了签到点即发布 ActiveCheckinPointChanged（外接设备管理器、扩展屏随之换到此签到点）。
+        /// </summary>
+        public string SelectedCheckPointId
+        {
+            get { return _selectedCheckPointId; }
+            set
+            {
+                var oldId = _selectedCheckPointId;
+                _selectedCheckPointId = value;
+                if (oldId != value)
+                    EventBus.Publish("ActiveCheckinPointChanged", new ActiveCheckinPointChangedEventArgs(value, oldId));
+            }
+        }
+
+        private string _selectedCheckPointId;
 
         public List<Bvent> SubBventList { get; set; }
 

@@ -163,9 +163,9 @@ namespace OnsiteClient.Tests
             var cardFile = Path.Combine(Path.GetTempPath(), "idcard-" + NewId());
             Environment.SetEnvironmentVariable("AERFID_TAG_FILE", tagFile);
             Environment.SetEnvironmentVariable("SDTAPI_CARD_FILE", cardFile);
-            // the device manager reads the selected event and point from the settings
+            // the device manager reads the selected event from the settings; the point is chosen once it runs
             ClientRuntimes.Settings.SelectedBventId = bventId;
-            ClientRuntimes.Settings.SelectedCheckPointId = point.Id;
+            ClientRuntimes.Settings.SelectedCheckPointId = "";
             ClientRuntimes.SaveCurrentSettings();
 
             var monitor = ExternalDeviceMonitor.Instance;
@@ -189,6 +189,9 @@ namespace OnsiteClient.Tests
                 // its gate reader reports the gate connected once the device manager runs (and its IPC client is up)
                 for (int i = 0; i < 150 && (await new DeviceGateRepository().GetAsync(gate.Id)).Status != "已连接"; i++)
                     await Task.Delay(200);
+                // as 立即签到 stores it: the point reaches the running device manager
+                ClientRuntimes.Settings.SelectedCheckPointId = point.Id;
+                await Task.Delay(1000);
 
                 File.AppendAllText(tagFile, epc + " 1\n");
                 var gateInfo = JsonConvert.DeserializeObject<GateCheckinInfo>(Next(DeviceType.Gate) ?? "{}");

@@ -119,6 +119,14 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalDevice
 
         private void OnActiveBventChanged(object sender, ActiveBventChangedEventArgs args)
         {
+            if (EdmProcessIsActived)
+            {
+                _messageServer.SendMessage(_messageParser.ConvertToString(new MessageBody<ActivedBventChangedMessage>()
+                {
+                    Type = "ActiveBventChanged",
+                    Body = new ActivedBventChangedMessage { ActivedBventId = args.ActivedBventId, OldBventId = args.OldBventId }
+                }));
+            }
         }
 
         public void SendActivedCheckinPointChangedMessage(string activedCheckinPointId, string direction)
