@@ -21,8 +21,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Enums
         RollerGate = 7,
         //CM翼闸
         WingGate = 8,
-        // 闸机（通道读头）
-        Gate = 9,
+        // 闸机（通道读头），即翼闸：设备管理器与主程序同用一值
+        Gate = WingGate,
         gate = Gate,
         IDCardReader = IdCardReader
     }
