@@ -48,6 +48,7 @@ namespace Velraren.OnsiteClient.ExternalScreen
                 _messageClient.DisplayCheckinResult += MessageClient_DisplayCheckinResult;
                 _messageClient.ActiveCheckinPointChanged += MessageClient_ActiveCheckinPointChanged;
                 _messageClient.IdCardRecived += (s, idCardInfo) => _presenter.ReciveCardInfo(idCardInfo);
+                _messageClient.GateAttendeeRecived += (s, attendee) => _presenter.SetActiveAttendeeOfFaceIdentify(attendee);
             }
         }
 

@@ -5,6 +5,7 @@ using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
 using Velraren.OnsiteClient.AppInfrastructure.ExternalScreen;
 using Velraren.OnsiteClient.AppInfrastructure.IPC;
 using Velraren.OnsiteClient.AppInfrastructure.IPC.Messages;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 
 namespace Velraren.OnsiteClient.ExternalScreen
 {
@@ -19,6 +20,7 @@ namespace Velraren.OnsiteClient.ExternalScreen
         public event EventHandler<DisplayCheckinResultMessage> DisplayCheckinResult;
         public event EventHandler<ActivedCheckinPointChangedMessage> ActiveCheckinPointChanged;
         public event EventHandler<IdCardInfo> IdCardRecived;
+        public event EventHandler<SimpleAttendee> GateAttendeeRecived;
 
         public ScreenMessageClient(ExternalScreenStartArgument argument)
         {
@@ -54,6 +56,11 @@ namespace Velraren.OnsiteClient.ExternalScreen
                         if (_messageParser.TryParse<DeviceDataMessage>(e.Message, out var data) && data.Body.DeviceType == DeviceType.IdCardReader)
                         {
                             IdCardRecived?.Invoke(this, JsonConvert.DeserializeObject<IdCardInfo>(data.Body.Source));
+                        }
+                        // 闸机刷卡后要比对人脸（双重校验）的参会人
+                        else if (data != null && data.Body.DeviceType == DeviceType.WingGate && JsonConvert.DeserializeObject<GateCheckinInfo>(data.Body.Source) is GateCheckinInfo gate && gate.UseFaceIdentify)
+                        {
+                            GateAttendeeRecived?.Invoke(this, gate.Attendee);
                         }
                         break;
                 }
