@@ -6,6 +6,7 @@
  */
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
+using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
 using Velraren.OnsiteClient.AppInfrastructure.Win32;
 using Velraren.OnsiteClient.BadgeDesigner.Layers;
 using Velraren.OnsiteClient.Infrastructure;
@@ -221,6 +222,8 @@ namespace Velraren.OnsiteClient.WinformApp
             // RESTART. Main treats that like no argument and goes to the launcher. Returns false
             // only if the start throws.
             Application.ExitThread();
+            // 结束本程序的外接设备管理器（同 CloseApp）：否则它等本程序退出后才自行结束，其间占着设备 IPC 的名字，重启后的程序的设备管理器注册不上
+            ExternalDeviceMonitor.Instance.StopExternalDeviceManager();
             // the exe itself: under Mono the process's main module is the runtime
             var updateurl = Assembly.GetExecutingAssembly().Location;
             var start = new ProcessStartInfo
