@@ -800,9 +800,10 @@ namespace OnsiteClient.CloudPlatform
             return AttendeeColumnOf.TryGetValue(entityName, out var c) ? c : char.ToLowerInvariant(entityName[0]) + entityName.Substring(1);
         }
 
+        // 参会人实体：attendeeId 既是 Id 也是 AttendeeId（调用方读 AttendeeId）
         private static JObject ToEntity(JObject attendee)
         {
-            var entity = new JObject();
+            var entity = new JObject { ["AttendeeId"] = Str(attendee, "attendeeId") };
             foreach (var p in attendee.Properties())
             {
                 var name = AttendeeColumnOf.FirstOrDefault(x => x.Value == p.Name).Key ?? char.ToUpperInvariant(p.Name[0]) + p.Name.Substring(1);
