@@ -1,5 +1,6 @@
 // Jobs of the seeded event that go through the local Web API to the cloud stand-in: an attendee's goods to hand
-// out (核销商品), an unpaid order paid offline (现场收费), and the exhibitor and certificate-receive pullers.
+// out (核销商品), an unpaid order paid offline (现场收费), and the exhibitor and certificate-receive pullers; the
+// seeded exhibition event's exhibitor fields, exhibitors and organisation point (展商签到).
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -24,6 +25,7 @@ namespace OnsiteClient.Tests
         private const string SeededBventId = "3a0f0000-0000-4000-8000-0000000000b1";
         private const string ZhangSan = "3a0f0000-0000-4000-8000-000000000501";
         private const string ZhaoLiu = "3a0f0000-0000-4000-8000-000000000504";
+        private const string ExhibitionBventId = "3a0f0000-0000-4000-8000-0000000000e1";
 
         public CloudRoutesTests()
         {
@@ -91,6 +93,26 @@ namespace OnsiteClient.Tests
             var pulled = Assert.Single(await sync.PullCertificateReceiveRecordsAsync());
 
             Assert.Equal("孙八", (await repository.GetRecordByCertificateIdAsync(SeededBventId, pulled.AttendeeId)).ReceiveName);
+        }
+
+        [Fact]
+        public async Task A_scanned_exhibitor_s_details_are_formatted_with_the_exhibition_event_s_exhibitor_fields()
+        {
+            var bvents = ModelContainer.GetComponent<IBventModel>();
+            Assert.True(await bvents.RefreshAsync(ExhibitionBventId));
+            var statuses = new DataTransferStatusRepository();
+            var bventSync = new BventAggregateDataSync(ExhibitionBventId, statuses, new BventRepository(), new CheckinPointRepository());
+            await bventSync.ResetStatusAsync();
+            await bventSync.PullBventFieldsAsync();
+            var point = Assert.Single(await bventSync.PullCheckinPointsAsync());
+            var exhibitorSync = new ExhibitorAggregateDataSync(ExhibitionBventId, statuses, new ExhibitorRepository(new AttendeeRepository()));
+            await exhibitorSync.ResetStatusAsync();
+            var scanned = (await exhibitorSync.PullExhibitorsAsync()).Single(e => e.CheckinCode == "30000001");
+            ClientRuntimes.Settings.SelectedBvent = await bvents.GetDetailAsync(ExhibitionBventId);
+
+            var shown = await new CheckinSuccessOrganizationFormater(point, scanned).GetFormattedLeftDisplayInfo();
+
+            Assert.Equal("展商名称：星河电子\r\n联系人：周九\r\n联系电话：13900000011", shown.DisplayText);
         }
     }
 }
