@@ -249,8 +249,11 @@ namespace OnsiteClient.CloudPlatform
             DiffPage("print/getdiffdetailpage", "printRecords");
             DiffPage("badge/getbadgetemplatedetaildiffpage", "badgeTemplates");
             DiffPage("attendee/getpurchaseintentionsdiffpage", "purchaseIntentions");
-            // externalscreen/{bventId}/GetDetailDiffPage/{pageNo}/{pageSize}/{updateTimeTicks}
-            Map("GET " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() != "getdetaildiffpage" ? NotFound(r)
+            // externalscreen/{bventId}/GetDetailDiffPage/{pageNo}/{pageSize}/{updateTimeTicks}；{bventId}/Delete/{templateId} 删去该模板；
+            // POST {bventId}/CreateOrUpdate 按 Id 存下模板并返回
+            Map("POST " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() != "createorupdate" ? NotFound(r) : Save("screenTemplates", r.Json));
+            Map("GET " + Api + "externalscreen", r => r.Arg(1)?.ToLowerInvariant() == "delete" ? Remove("screenTemplates", x => Str(x, "Id") == r.Arg(2))
+                : r.Arg(1)?.ToLowerInvariant() != "getdetaildiffpage" ? NotFound(r)
                 : Page(OfBvent("screenTemplates", r.Arg(0), Long(r.Arg(4))), Int(r.Arg(2)), Int(r.Arg(3))));
             // 核销记录查询：deliveries/{bventId}/SearchDeliveryRecords/{pageNo}/{pageSize}，存有的核销记录分页；
             // 核销：deliveries/DeliveryAttendeeItems，存为一条核销记录
@@ -333,6 +336,80 @@ namespace OnsiteClient.CloudPlatform
                 });
                 return Page(items, Int(r.Json, "PageNo"), Int(r.Json, "PageSize"));
             });
+
+            // 新增参会人：小轻会快捷创建（客户端给出参会人Id与签到码）与报名创建（返回Id与签到码）
+            Map("POST /api/lightevent/attendee/create", r => CreateAttendee(r.Json, null, Str(r.Json, "TicketId")) != null);
+            Map("POST /api/webaggregator/registration/attendees/create", r =>
+            {
+                var skus = Children(r.Json, "Skus").Select(x => Str(x, "SkuId")).ToList();
+                var a = CreateAttendee(r.Json, Str(r.Json, "AttendeeTypeId"), skus.FirstOrDefault());
+                return a == null ? Error(400, "会议不存在") : (object)new JObject { ["Id"] = a["attendeeId"], ["CheckinCode"] = a["checkinCode"] };
+            });
+            // 生成规则码（应急证签到码）：前缀后按该前缀已生成的个数依次编号，存下并返回
+            Map("POST " + Api + "bvent/generaterulecode", r =>
+            {
+                lock (_lock)
+                {
+                    var prefix = Str(r.Json, "CodePrefix") ?? "";
+                    var made = Col("ruleCodes").Count(c => Str(c, "Id").StartsWith(prefix));
+                    var codes = Enumerable.Range(made + 1, Math.Max(Int(r.Json, "Count"), 0)).Select(i => prefix + i.ToString("D8")).ToList();
+                    foreach (var code in codes)
+                        Put("ruleCodes", new JObject { ["Id"] = code, ["BventId"] = r.Arg(0), ["BusinessCode"] = Str(r.Json, "BusinessCode"), ["LatestUpdatedDate"] = Now() });
+                    return Biz(codes);
+                }
+            });
+            Map("POST " + Api + "attendee/getattendeebyrfidcode", r =>
+            {
+                var rfid = Str(r.Json, "RfidCode");
+                var a = Col("attendees").FirstOrDefault(x => Str(x, "mainBventId") == Str(r.Json, "BventId") && !string.IsNullOrEmpty(rfid) && Str(x, "rfidCode") == rfid);
+                return a == null ? (object)JValue.CreateNull() : ToEntity(a);
+            });
+            // 短信发送参数：存下所选参会人，返回批次号
+            Map("POST " + Api + "attendee/savesmssendparam", r => (string)Save("smsSendParams", new JObject { ["AttendeeIds"] = r.JsonArray })["Id"]);
+            // 文件信息：上传时存下的文件
+            Map("GET " + Api + "resourcemanagement/getfileinfo", r =>
+            {
+                var f = Col("files").FirstOrDefault(x => Str(x, "Id") == r.Arg(0));
+                return f == null ? (object)JValue.CreateNull() : new JObject
+                {
+                    ["Id"] = Str(f, "id"), ["FileName"] = Path.GetFileNameWithoutExtension(Str(f, "fullName")), ["Extension"] = Path.GetExtension(Str(f, "fullName")),
+                };
+            });
+            // 证件领取：每条存为一条领取记录（QueryCertificateRecords 返回它），参会人证件状态为已领取（4）
+            Map("POST " + Api + "exhibitor/batchcreatecertificaterecord", r => Biz(new JArray(r.JsonArray.Children<JObject>().Select(c =>
+            {
+                var record = Save("certificateReceiveRecords", new JObject
+                {
+                    ["BventId"] = Str(c, "BventId"), ["AttendeeId"] = Str(c, "certificateId"), ["CertificateNo"] = Str(c, "certificateNo"), ["ReceiveName"] = Str(c, "receiveName"),
+                    ["ReceiveMobile"] = Str(c, "receiveMobile"), ["ReceiveEmail"] = Str(c, "receiveEmail"), ["ReceiveTime"] = Now(), ["Deleted"] = "0", ["Instead"] = Str(c, "isInstead"),
+                });
+                SetCertificateStatus(Str(c, "AttendeeId"), "4");
+                return new JObject { ["certificateId"] = Str(c, "certificateId"), ["certificateReceiveRecordId"] = record["Id"] };
+            }))));
+            // 证件状态：改为所给的状态，未给时（打印后）为已制证（3）
+            Map("POST " + Api + "exhibitor/changecertificatestatus", r =>
+                SetCertificateStatus(Str(r.Json, "AttendeeId"), Str(r.Json, "status") ?? "3") ? Biz(true) : BizFail("参会人不存在"));
+            // 展商现场统计：该会议存有的展商与展商成员（AttendeeRole 256），签到数取推送上来的签到记录，证件数取成员的证件状态
+            Map("POST " + Api + "statistics/onsiteexhibitorstatistics", r =>
+            {
+                var bventId = Str(r.Json, "BventId");
+                var members = OfBvent("attendees", bventId, null).Where(a => Str(a, "AttendeeRole") == "256").ToList();
+                var records = OfBvent("checkinRecords", bventId, null).Where(c => Str(c, "Direction") != "Out").ToList();
+                return new JObject
+                {
+                    ["LatestUpdateTime"] = Now(), ["ExhibitorCount"] = OfBvent("exhibitors", bventId, null).Count(), ["ExhibitorMemberCount"] = members.Count,
+                    ["ExhibitorCountOfSignedIn"] = records.Where(c => Str(c, "CheckinObjectType") == "Organization").Select(c => Str(c, "OrganizationId")).Distinct().Count(),
+                    ["ExhibitorMemberCountOfAttended"] = members.Count(m => records.Any(c => Str(c, "AttendeeId") == Str(m, "attendeeId"))),
+                    ["ExhibitorMemberCountOfCertificate"] = members.Count(m => new[] { "3", "4" }.Contains(Str(m, "certificateStatus"))),
+                    ["ExhibitorMemberCountOfReceivedCertificate"] = members.Count(m => Str(m, "certificateStatus") == "4"),
+                };
+            });
+            // 筛选条件按 Id 存下；按离线扫码分组签到：deliveries/CheckInByOfflineGroup/{bventId}
+            Map("POST " + Api + "attendeecondition/saveattendeecondition", r => Save("attendeeConditions", r.Json) != null);
+            Map("POST " + Api + "deliveries/checkinbyofflinegroup", r => CheckInByOfflineGroup(r.Arg(0), Children(r.Json, "GroupIds").Select(g => Str(g, "GroupId")).ToList()));
+            // 打印记录：推送上来的打印记录中该证件号的
+            Map("GET " + Api + "print/getprintrecorddetialbycertificationno", r =>
+                (object)OfBvent("printRecords", r.Arg(0), null).FirstOrDefault(p => Str(p, "CertificateNo") == r.Arg(1)) ?? JValue.CreateNull());
 
             // 设备：升级包、服务器时间
             Map("GET " + Api + "devices/getappserverdiffversioninfo", r =>
@@ -689,6 +766,91 @@ namespace OnsiteClient.CloudPlatform
             }
         }
 
+        /// <summary>按 Id 存下记录（没有 Id 的分配一个）并返回它</summary>
+        private JObject Save(string collection, JObject rec)
+        {
+            if (string.IsNullOrEmpty(Str(rec, "Id"))) Set(rec, "Id", Guid.NewGuid().ToString());
+            Set(rec, "LatestUpdatedDate", Now());
+            Put(collection, rec);
+            return rec;
+        }
+
+        /// <summary>
+        /// 新建参会人：表单字段中云端参会人有的列存下，人群类别为所给的或含所选门票的，签到码未给时为已有签到码中最大的加一；
+        /// 会议不存在时为 null
+        /// </summary>
+        private JObject CreateAttendee(JObject request, string attendeeTypeId, string ticketId)
+        {
+            var bventId = Str(request, "BventId");
+            var bvent = Col("bvents").FirstOrDefault(b => Str(b, "Id") == bventId);
+            if (bvent == null) return null;
+            var type = Col("attendeeTypes").FirstOrDefault(t => attendeeTypeId == null ? Children(t, "Tickets").Any(i => Str(i, "ItemId") == ticketId) : Str(t, "Id") == attendeeTypeId);
+            var attendee = new JObject();
+            foreach (var p in (request.GetValue("FieldValues", StringComparison.OrdinalIgnoreCase) as JObject ?? new JObject()).Properties())
+            {
+                if (_attendeeColumns.TryGetValue(ColumnOf(p.Name), out var column) && p.Value.Type != JTokenType.Null) attendee[column] = p.Value;
+            }
+            lock (_lock)
+            {
+                if (string.IsNullOrEmpty(Str(attendee, "attendeeId"))) attendee["attendeeId"] = Guid.NewGuid().ToString();
+                if (string.IsNullOrEmpty(Str(attendee, "checkinCode")))
+                    attendee["checkinCode"] = (Col("attendees").Select(a => Long(Str(a, "checkinCode")) ?? 0).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+                attendee["mainBventId"] = Str(bvent, "MainBventId") ?? bventId;
+                attendee["tenantId"] = Str(bvent, "TenantId");
+                attendee["topOrgId"] = Str(bvent, "TopOrgId");
+                attendee["AttendeeTypeId"] = Str(type, "Id");
+                attendee["AttendeeTypeName"] = Str(type, "Name");
+                attendee["AttendeeRole"] = 1;
+                attendee["Status"] = "Registered";
+                attendee["isDeleted"] = false;
+                attendee["createdDate"] = attendee["updateTime"] = Now();
+                Put("attendees", attendee);
+            }
+            return attendee;
+        }
+
+        /// <summary>参会人的证件状态（certificateStatus 列）改为 status，参会人不存在时为 false</summary>
+        private bool SetCertificateStatus(string attendeeId, string status)
+        {
+            lock (_lock)
+            {
+                var found = Col("attendees").FirstOrDefault(a => Str(a, "attendeeId") == attendeeId);
+                if (found == null) return false;
+                var attendee = (JObject)found.DeepClone();
+                Set(attendee, "certificateStatus", status);
+                attendee["updateTime"] = Now();
+                Put("attendees", attendee);
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 按离线扫码分组签到：分组即该签到点、该设备、该日期推送上来的离线扫码记录，签到码对上参会人的各存为一条签到记录；
+        /// 有分组不存在时为 false
+        /// </summary>
+        private bool CheckInByOfflineGroup(string bventId, List<string> groupIds)
+        {
+            var groups = Col("offlineScanRecordGroups").Where(g => groupIds.Contains(Str(g, "Id"))).ToList();
+            var attendees = OfBvent("attendees", bventId, null).ToList();
+            foreach (var g in groups)
+            {
+                var scans = OfBvent("scanRecords", bventId, null).Where(x => !Bool(x, "IsOnline") && Str(x, "CheckinPointId") == Str(g, "CheckinPointId")
+                    && Str(x, "DeviceName") == Str(g, "DeviceName") && (Str(x, "ScanTime") ?? "").StartsWith(Str(g, "ScanDate") ?? ""));
+                foreach (var scan in scans)
+                {
+                    var a = attendees.FirstOrDefault(x => Str(x, "checkinCode") == Str(scan, "ScanCode"));
+                    if (a == null) continue;
+                    Save("checkinRecords", new JObject
+                    {
+                        ["Id"] = Str(scan, "Id"), ["BventId"] = bventId, ["AttendeeId"] = Str(a, "attendeeId"), ["CheckinObjectType"] = "Attendee", ["CheckinPointId"] = Str(scan, "CheckinPointId"),
+                        ["CheckinCode"] = Str(scan, "ScanCode"), ["InputCode"] = Str(scan, "ScanCode"), ["Direction"] = Str(scan, "Direction") ?? "In", ["CheckinTime"] = Str(scan, "ScanTime"),
+                        ["ScanRecordId"] = Str(scan, "Id"), ["DeviceName"] = Str(scan, "DeviceName"),
+                    });
+                }
+            }
+            return groups.Count == groupIds.Distinct().Count();
+        }
+
         private static string ColumnOf(string entityName)
         {
             if (string.IsNullOrEmpty(entityName)) return "";
@@ -722,6 +884,7 @@ namespace OnsiteClient.CloudPlatform
             };
             foreach (var k in new[] { "refId", "refType", "bventId", "remarks" })
                 info[k] = parts.TryGetValue(k, out var v) && v.Value != null ? Encoding.UTF8.GetString(v.Value) : "";
+            Put("files", info);
             return info;
         }
 
@@ -954,6 +1117,8 @@ namespace OnsiteClient.CloudPlatform
             public NameValueCollection Query => _request.QueryString;
 
             public JObject Json => _json ?? (_json = _body.Length == 0 ? new JObject() : ReadJson(Encoding.UTF8.GetString(_body)));
+
+            public JArray JsonArray => _body.Length == 0 ? new JArray() : JArray.Parse(Encoding.UTF8.GetString(_body));
 
             public NameValueCollection Form => HttpUtility.ParseQueryString(Encoding.UTF8.GetString(_body));
 

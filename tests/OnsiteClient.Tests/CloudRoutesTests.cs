@@ -1,6 +1,7 @@
 // Jobs of the seeded event that go through the local Web API to the cloud stand-in: an attendee's goods to hand
 // out (核销商品), an unpaid order paid offline (现场收费), and the exhibitor and certificate-receive pullers; the
-// seeded exhibition event's exhibitor fields, exhibitors and organisation point (展商签到).
+// seeded exhibition event's exhibitor fields, exhibitors and organisation point (展商签到); attendees added on site and
+// emergency check-in codes (应急证) of the seeded light event.
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -8,6 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate.OnsiteAttendee;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync;
@@ -26,6 +28,7 @@ namespace OnsiteClient.Tests
         private const string ZhangSan = "3a0f0000-0000-4000-8000-000000000501";
         private const string ZhaoLiu = "3a0f0000-0000-4000-8000-000000000504";
         private const string ExhibitionBventId = "3a0f0000-0000-4000-8000-0000000000e1";
+        private const string LightBventId = "3a0f0000-0000-4000-8000-0000000000f1";
 
         public CloudRoutesTests()
         {
@@ -113,6 +116,32 @@ namespace OnsiteClient.Tests
             var shown = await new CheckinSuccessOrganizationFormater(point, scanned).GetFormattedLeftDisplayInfo();
 
             Assert.Equal("展商名称：星河电子\r\n联系人：周九\r\n联系电话：13900000011", shown.DisplayText);
+        }
+
+        [Fact]
+        public async Task Attendees_added_on_site_come_back_in_the_pull_and_generated_emergency_codes_are_listed()
+        {
+            const string type = "3a0f0000-0000-4000-8000-000000000f31", ticket = "3a0f0000-0000-4000-8000-000000000f61";
+            var attendees = ModelContainer.GetComponent<IAttendeeModel>();
+            ClientRuntimes.Settings.SelectedBventId = LightBventId;
+            Assert.True(await ModelContainer.GetComponent<IBventModel>().RefreshAsync(LightBventId));
+            var quick = await attendees.QuickyCreateAttendeeAsync(new Attendee { FullName = "孙九", TicketId = ticket, BventId = LightBventId, MainBventId = LightBventId });
+            await new BventAggregateDataSync(LightBventId, new DataTransferStatusRepository(), new BventRepository(), new CheckinPointRepository()).PullAttendeeTypesAsync();
+            var added = await attendees.AddAttendeeAsync($"{{'AttendeeTypeId':'{type}','TicketId':'{ticket}','FieldValues':{{'FullName':'钱七'}}}}", false);
+            var offline = ModelContainer.GetComponent<IOfflineAttendeeModel>();
+            var name = "Temp" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(await offline.GenerateRuleCodeAsync(LightBventId, new CreateOfflineAttendeeRequest
+            {
+                AttendeeRole = AttendeeRole.Registrant, AttendeeTypeId = type, TicketId = ticket, TicketCode = "T01", FullName = name, Count = 2
+            }));
+            var listed = await offline.GetPaginatedOfflineAttendeesAsync(1, 20, LightBventId, new QueryOfflineAttendeeRequest { PageNo = 1, PageSize = 20, BventId = LightBventId, KeyWords = name });
+            Assert.Equal(2, listed.List.Select(o => o.CheckinCode).Distinct().Count(c => c.StartsWith("41")));
+
+            // 参会人拉取略过 2 秒内更新的；快捷创建的本地没有租户，拉取后为会议的
+            await Task.Delay(2500);
+            Assert.True(await attendees.FullRefreshAsync());
+            Assert.Equal("3a0f0000-0000-4000-8000-000000000001", (await new AttendeeRepository().GetAttendeeByIdAsync(LightBventId, quick.AttendeeId)).TenantId);
+            Assert.Equal("钱七", (await new AttendeeRepository().GetAttendeeByIdAsync(LightBventId, added.AttendeeId)).FullName);
         }
     }
 }
