@@ -115,8 +115,7 @@ namespace OnsiteClient.CloudPlatform
                     && Str(x, "AccountName") == Str(r.Json, "Account") && Str(x, "Password") == Str(r.Json, "Password"));
                 var point = a == null ? null : Col("checkinPoints").FirstOrDefault(p => Str(p, "Id") == Str(a, "CheckinPointId"));
                 if (point == null) return BizFail("账号或密码错误");
-                var code = new JObject { ["Id"] = Guid.NewGuid().ToString("N"), ["AccountId"] = Str(a, "AccountId"), ["LatestUpdatedDate"] = Now() };
-                Put("userCodes", code);
+                var code = IssueUserCode(Str(a, "AccountId"));
                 return Biz(new JObject
                 {
                     ["UserCode"] = code["Id"], ["AccountId"] = Str(a, "AccountId"), ["BventId"] = Str(point, "BventId"),
@@ -229,14 +228,12 @@ namespace OnsiteClient.CloudPlatform
             {
                 var account = AccountOfToken(r);
                 if (account == null) return BizFail("未登录");
-                var code = new JObject { ["Id"] = Guid.NewGuid().ToString("N"), ["AccountId"] = Str(account, "AccountId"), ["LatestUpdatedDate"] = Now() };
-                Put("userCodes", code);
-                return Biz(code["Id"]);
+                return Biz(IssueUserCode(Str(account, "AccountId"))["Id"]);
             });
             // 会议站点自动登录：凭 Users/AuthCode 发给该账号的用户码登录（码只用一次），重定向到 returl
             Map("GET /home/autologin", r =>
             {
-                Func<JObject, bool> issued = c => Str(c, "Id") == r.Query["code"] && Str(c, "AccountId") == r.Query["uid"];
+                Func<JObject, bool> issued = c => IsUserCode(c, r.Query["code"], r.Query["uid"]);
                 lock (_lock)
                 {
                     if (!Col("userCodes").Any(issued)) return Error(401, "用户码无效");
@@ -611,7 +608,7 @@ namespace OnsiteClient.CloudPlatform
                     if (account == null) return TokenError("invalid_grant", "刷新令牌无效");
                     break;
                 case "custom_user_code":
-                    var code = Col("userCodes").FirstOrDefault(c => Str(c, "Id") == form["authCode"] && Str(c, "AccountId") == form["loginUserId"]);
+                    var code = Col("userCodes").FirstOrDefault(c => IsUserCode(c, form["authCode"], form["loginUserId"]));
                     account = code == null ? null : Col("accounts").FirstOrDefault(a => Str(a, "AccountId") == Str(code, "AccountId"));
                     if (account == null) return TokenError("invalid_grant", "用户码无效");
                     break;
@@ -872,6 +869,16 @@ namespace OnsiteClient.CloudPlatform
         }
 
         /// <summary>按 Id 存下记录（没有 Id 的分配一个）并返回它</summary>
+        /// <summary>给账号发一个用户码（签到员登录、网页登录授权码），custom_user_code 与会议站点自动登录凭它与账号 Id 登录</summary>
+        private JObject IssueUserCode(string accountId)
+        {
+            var code = new JObject { ["Id"] = Guid.NewGuid().ToString("N"), ["AccountId"] = accountId, ["LatestUpdatedDate"] = Now() };
+            Put("userCodes", code);
+            return code;
+        }
+
+        private static bool IsUserCode(JObject issued, string code, string accountId) => Str(issued, "Id") == code && Str(issued, "AccountId") == accountId;
+
         private JObject Save(string collection, JObject rec)
         {
             if (string.IsNullOrEmpty(Str(rec, "Id"))) Set(rec, "Id", Guid.NewGuid().ToString());
