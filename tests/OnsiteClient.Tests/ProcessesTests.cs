@@ -251,6 +251,52 @@ namespace OnsiteClient.Tests
             }
         }
 
+        /// <summary>
+        /// A screen whose page asks to close (its CloseScreen message, sent over IPC as the screen sends it) ends, and
+        /// the monitor's IPC server takes the next screen's messages.
+        /// </summary>
+        [Fact]
+        public async Task Screen_closed_by_its_page_ends_and_the_monitor_serves_the_next_screen()
+        {
+            var (bventId, point, _) = await SeedAsync(null, null);
+            var template = await SaveScreenTemplateAsync(bventId, ScreenTypes.GeneralCheckin);
+            LocalApiAtSiteUri.EnsureStarted();
+            UseThisLocalApi("OnsiteClient.ExternalScreen.exe");
+            ClientRuntimes.Settings.SelectedBventId = bventId;
+            ClientRuntimes.SaveCurrentSettings();
+            var monitor = ScreenMonitor();
+            async Task PageClosesScreen()
+            {
+                var domain = AppDomain.CreateDomain("screen-page", null, AppDomain.CurrentDomain.SetupInformation);
+                try
+                {
+                    var page = (IpcMessageTests.ClientSide)domain.CreateInstanceAndUnwrap(typeof(IpcMessageTests.ClientSide).Assembly.FullName, typeof(IpcMessageTests.ClientSide).FullName);
+                    var options = IpcServerOptions.ExternalScreenOptions;
+                    page.Send(options.Name, options.PortName, options.Route, "{\"Type\":\"CloseScreen\",\"Body\":{\"TemplateId\":\"" + template.Id + "\",\"State\":0}}");
+                }
+                finally
+                {
+                    AppDomain.Unload(domain);
+                }
+                for (int i = 0; i < 100 && monitor.HasScreenActived; i++)
+                    await Task.Delay(100);
+            }
+            try
+            {
+                monitor.DisplayScreen(template, point.Id);
+                await PageClosesScreen();
+                Assert.False(monitor.HasScreenActived);
+
+                monitor.DisplayScreen(template, point.Id);
+                await PageClosesScreen();
+                Assert.False(monitor.HasScreenActived);
+            }
+            finally
+            {
+                monitor.CloseScreen();
+            }
+        }
+
         /// <summary>The external screen's process side: its form, in an AppDomain of its own as in its own process.</summary>
         public class ScreenSide : MarshalByRefObject
         {

@@ -12,6 +12,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using System.Threading.Tasks;
 
 namespace Velraren.OnsiteClient.AppInfrastructure.ExternalScreen
 {
@@ -329,7 +330,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalScreen
                     case "CloseScreen":
                         if (_messageParser.TryParse<CloseScreenMessage>(e.Message, out var closeScreenMessage))
                         {
-                            CloseScreen();
+                            // not on the remoting thread serving this message: Stop() unregisters its channel, which aborts it under Mono
+                            Task.Run(() => CloseScreen());
                         }
                         break;
                 }
