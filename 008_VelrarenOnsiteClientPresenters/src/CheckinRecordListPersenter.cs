@@ -349,9 +349,9 @@ namespace Velraren.OnsiteClient.Presenters
                     dr[nameof(CheckinRecord.CheckInPointName).GetEntityDisplayName<CheckinRecord>()] = item.CheckInPointName ?? "";
                     dr[nameof(Attendee.FullName).GetAttendeeFieldDisplayName()] = item.Attendee?.FullName ?? "";
                     dr[nameof(Attendee.Mobile).GetAttendeeFieldDisplayName()] = item.Attendee?.Mobile ?? "";
-                    dr[nameof(Attendee.AttendeeRole).GetAttendeeFieldDisplayName()] = StrAttendeeTypeName(item.Attendee?.AttendeeTypeId);
+                    dr[nameof(Attendee.AttendeeRole).GetAttendeeFieldDisplayName()] = item.Attendee?.GetFormatedFieldValue(nameof(Attendee.AttendeeRole), item.Attendee?.AttendeeRole.ToString());
 
-                    dr[nameof(Attendee.AttendeeTypeName).GetAttendeeFieldDisplayName()] = item.Attendee.GetFormatedFieldValue(nameof(Attendee.DataSources), item.Attendee?.DataSources);
+                    dr[nameof(Attendee.AttendeeTypeName).GetAttendeeFieldDisplayName()] = StrAttendeeTypeName(item.Attendee?.AttendeeTypeId);
                     dr[nameof(Attendee.Company).GetAttendeeFieldDisplayName()] = item.Attendee?.Company ?? "";
                     dr[nameof(Attendee.Position).GetAttendeeFieldDisplayName()] = item.Attendee?.Position ?? "";
                     dr[nameof(Attendee.CheckinCode).GetAttendeeFieldDisplayName()] = item.Attendee?.CheckinCode ?? "";

@@ -76,7 +76,7 @@ namespace OnsiteClient.Tests
         {
             var attendee = new Attendee
             {
-                Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, FullName = "赵六", AttendeeRole = 1,
+                Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, FullName = "赵六", AttendeeRole = 1, AttendeeTypeId = "audience",
                 Status = RegStatus.Registered.Code, CheckinStatus = CheckinStatus.UnSignedIn.Code, CheckinCode = "7" + DateTime.Now.Ticks.ToString().Substring(6)
             };
             await new AttendeeRepository().BatchSaveAttendeeAsync(bventId, new List<Attendee> { attendee }, false);
@@ -103,7 +103,7 @@ namespace OnsiteClient.Tests
         public async Task The_records_page_lists_a_check_in_and_exports_it_to_an_xlsx_under_display_names_that_reads_back()
         {
             var (_, point, attendee) = await CheckInAtNewEventAsync();
-            var view = new FakeRecordListView();
+            var view = new FakeRecordListView { AttendeeTypes = new List<AttendeeType> { new AttendeeType { Id = "audience", Name = "普通观众" } } };
             var presenter = new CheckinRecordListPersenter(view);
 
             await presenter.MoveToFirstAsync();
@@ -122,6 +122,7 @@ namespace OnsiteClient.Tests
             Assert.Equal(new[] { "签到时间", "签到点名称", "签到码", "参会人ID" }, new[] { header[0], header[1], header[8], header.Last() });
             Assert.Equal(point.Name, rows[1][header.IndexOf(nameof(CheckinRecord.CheckInPointName).GetEntityDisplayName<CheckinRecord>())]);
             Assert.Equal(attendee.FullName, rows[1][header.IndexOf(nameof(Attendee.FullName).GetAttendeeFieldDisplayName())]);
+            Assert.Equal(new[] { "参会个人", "普通观众" }, new[] { rows[1][header.IndexOf("参会人角色")], rows[1][header.IndexOf("人群类别")] });
             Assert.Equal(attendee.AttendeeId, rows[1].Last());
         }
 

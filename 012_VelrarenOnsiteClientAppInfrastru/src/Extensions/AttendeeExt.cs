@@ -245,6 +245,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 case nameof(Attendee.City):
                 case nameof(Attendee.Area):
                     return ResourceVisitor.TryGetAddress(v, out var address1) ? address1.Name : v;
+                case nameof(Attendee.AttendeeTypeId):
+                    return attendee.AttendeeTypeName;
             }
             if (DefaultConstant.FieldNameWithDictionnarys.TryGetValue(fieldName, out var dictionary) && dictionary.TryGetValue(v, out var name))
             {
