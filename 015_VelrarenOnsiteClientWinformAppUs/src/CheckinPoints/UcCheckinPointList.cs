@@ -574,7 +574,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
         {
             using (var layer = new LoadingLayer(ResourceVisitor.GetString("CheckinPointListView_Tips_Refreshing", "正在刷新数据..."), this.ParentForm))
             {
-                // The reload runs while a loading layer covers the parent form.
+                // The reload runs while a loading layer covers the parent form. The selection is
+                // reset first, so the point that left the list is no longer exported or deleted.
+                ResetSelectedItems();
                 _persenter.InitView();
             }
         }
@@ -734,11 +736,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
             }
             using (var layer = new LoadingLayer(ResourceVisitor.GetString("CheckinPointListView_Tips_Deleting", "正在删除签到点..."), this.ParentForm))
             {
-                // After a successful delete the layer changes its message and InitView reloads the
-                // counts and the list. A failed delete leaves the list as it was.
+                // After a successful delete the layer changes its message, the selection is reset
+                // and InitView reloads the counts and the list. A failed delete leaves the list as
+                // it was.
                 if (await _persenter.BatchDeleteAsync(itemsForDispose))
                 {
                     layer.ShowMessage(ResourceVisitor.GetString("CheckinPointListView_Tips_Refreshing", "正在刷新数据..."));
+                    ResetSelectedItems();
                     this._persenter.InitView();
                 }
             }

@@ -247,12 +247,14 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             {
                 Location = location,
                 Size = new Size(260, 300),
-                DisplayMember = nameof(CheckinPoint.Name),
-                DataSource = points
+                DisplayMember = nameof(CheckinPoint.Name)
             };
+            // Added before binding: a ListBox with no parent has no binding context, so its list
+            // stays empty and SelectedIndex would throw.
+            this.Controls.Add(this._lstSelectSpot);
+            this._lstSelectSpot.DataSource = points;
             this._lstSelectSpot.SelectedIndex = points.FindIndex(p => p.Id == this.DataContext.Id);
             this._lstSelectSpot.Click += LstSelectSpot_Click;
-            this.Controls.Add(this._lstSelectSpot);
             this._lstSelectSpot.BringToFront();
         }
 
