@@ -263,6 +263,9 @@ namespace OnsiteClient.CloudPlatform
                 var a = Col("attendees").FirstOrDefault(x => Str(x, "attendeeId") == Str(r.Json, "AttendeeId"));
                 return a == null ? (object)JValue.CreateNull() : ToEntity(a);
             });
+            // 展商成员：该会议里属于该展商（AttendeeOrganizationId 为 OrgId）的参会人
+            Map("POST " + Api + "checkin/searchexhibitormember", r => new JArray(OfBvent("attendees", Str(r.Json, "BventId"), null)
+                .Where(a => Str(a, "AttendeeOrganizationId") == Str(r.Json, "OrgId")).Select(ToEntity)));
             Map("GET " + Api + "attendee/getattendeeitems", r => new JArray(Col("skuItems").Where(s => Str(s, "BventId") == r.Arg(0))));
             Map("POST " + Api + "attendee/addattendeesbyonsite", AddAttendees);
             Map("POST " + Api + "attendee/batchupdateattendees", UpdateAttendees);

@@ -45,7 +45,7 @@ namespace OnsiteClient.Tests
             await attendees.BatchSaveAttendeeAsync(bventId, new List<Attendee> { attendee }, false);
             var service = new DeliveryService(new DeliveryRecordRepository(), attendees, null, bvents, points, records,
                 new ScanRecordRepository(), new ScanLogRepository(), new OffLineScanRecordRepository(), new OffLineScanRecordGroupRepository(),
-                new TemperatureMeasurementRecordRepository(records, attendees, points), new BventStatisticsService(records, points, bvents, null));
+                new TemperatureMeasurementRecordRepository(records, attendees, points), new BventStatisticsService(records, points, bvents, null, null));
             var checkin = await service.SearchCheckinAsync(new ScanRecord
             {
                 BventId = bventId, CheckinPointId = point.Id, Direction = CheckinDirections.In, ScanCode = attendee.CheckinCode, ScanTime = DateTime.Now

@@ -32,7 +32,7 @@ namespace OnsiteClient.Tests
             _service = new DeliveryService(new DeliveryRecordRepository(), _attendees, null, bvents, _points, _records,
                 new ScanRecordRepository(), new ScanLogRepository(), new OffLineScanRecordRepository(), new OffLineScanRecordGroupRepository(),
                 new TemperatureMeasurementRecordRepository(_records, _attendees, _points),
-                new BventStatisticsService(_records, _points, bvents, null));
+                new BventStatisticsService(_records, _points, bvents, null, null));
         }
 
         /// <summary>一个活动、一个只允许签到一次的报到点（或不限次数、检查进出方向的会场）、一位报名成功的参会人</summary>

@@ -21,14 +21,16 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         private readonly ICheckinPointRepository _checkinPointRepository;
         private readonly IBventRepository _bventRepository;
         private readonly IExhibitorRepository _exhibitorRepository;
+        private readonly IPrintRecordDetailRepository _printRecordDetailRepository;
 
         public BventStatisticsService(ICheckinRecordRepository checkinRecordRepository, ICheckinPointRepository checkinPointRepository,
-            IBventRepository bventRepository, IExhibitorRepository exhibitorRepository)
+            IBventRepository bventRepository, IExhibitorRepository exhibitorRepository, IPrintRecordDetailRepository printRecordDetailRepository)
         {
             _checkinRecordRepository = checkinRecordRepository;
             _checkinPointRepository = checkinPointRepository;
             _bventRepository = bventRepository;
             _exhibitorRepository = exhibitorRepository;
+            _printRecordDetailRepository = printRecordDetailRepository;
         }
 
         public async Task<BventCheckinStatistics> GeBventCheckinStatisticsAsync(string bventId)
@@ -126,16 +128,20 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
             var from = timeFrom ?? DateTime.MinValue;
             var to = timeTo ?? DateTime.MaxValue;
-            //参展单位类型：单位数来自参展单位，签到单位数与入场人数来自签到记录
+            //参展单位类型：单位数来自参展单位，签到单位数与入场人数来自签到记录，已打印人数来自打印记录，类型名称来自会议的参会人类型
             var ofExhibitor = await _exhibitorRepository.QueryExhibitorTypeStatisticsAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
             var ofCheckin = await _checkinRecordRepository.QueryExhibitorTypeStatisticsOfCheckinAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
             var ofAccess = await _checkinRecordRepository.QueryExhibitorTypeStatisticsOfAccessAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
-            result.AttendeeTypeStatisticsList = ofExhibitor.Select(p => p.TypeId).Union(ofCheckin.Select(p => p.TypeId)).Union(ofAccess.Select(p => p.TypeId))
+            var ofPrinted = await _printRecordDetailRepository.QueryExhibitorTypeStatisticsOfPrintedAsync(bventId, from, to) ?? new List<ExhibitorTypeStatistics>();
+            var types = await _bventRepository.GetBventAttendeeTypesAsync(bventId);
+            result.AttendeeTypeStatisticsList = ofExhibitor.Select(p => p.TypeId).Union(ofCheckin.Select(p => p.TypeId)).Union(ofAccess.Select(p => p.TypeId)).Union(ofPrinted.Select(p => p.TypeId))
                 .Select(typeId => new ExhibitorTypeStatistics
                 {
                     TypeId = typeId,
+                    TypeName = types?.FirstOrDefault(t => t.Id == typeId)?.Name,
                     ExhibitorCount = ofExhibitor.Where(p => p.TypeId == typeId).Sum(p => p.ExhibitorCount),
                     SignedInCount = ofCheckin.Where(p => p.TypeId == typeId).Sum(p => p.SignedInCount),
+                    PrintedCount = ofPrinted.Where(p => p.TypeId == typeId).Sum(p => p.PrintedCount),
                     AttendedCount = ofAccess.Where(p => p.TypeId == typeId).Sum(p => p.AttendedCount)
                 }).ToList();
             return result;
