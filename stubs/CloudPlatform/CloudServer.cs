@@ -292,7 +292,16 @@ namespace OnsiteClient.CloudPlatform
             // 取消签到：删去该参会人在该签到点的签到记录
             Map("POST " + Api + "checkin/cancelcheckin", r => Remove("checkinRecords",
                 x => Str(x, "AttendeeId") == Str(r.Json, "AttendeeId") && Str(x, "CheckinPointId") == Str(r.Json, "CheckinPointId")));
-            Map("POST " + Api + "print/batchsaveorupdateprintrecorddetail", r => Store("printRecords", r.Json, "PrintRecords"));
+            // 打印记录：存下，新的每条使其参会人的打印次数（printCount 列）加一，下次拉取参会人带回
+            Map("POST " + Api + "print/batchsaveorupdateprintrecorddetail", r =>
+            {
+                lock (_lock)
+                {
+                    var fresh = Children(r.Json, "PrintRecords").Where(p => !Col("printRecords").Any(x => Str(x, "Id") == Str(p, "Id"))).ToList();
+                    foreach (var p in fresh) ChangeAttendee(Str(p, "AttendeeId"), a => a["printCount"] = Int(a, "printCount") + 1);
+                    return Store("printRecords", r.Json, "PrintRecords");
+                }
+            });
             Map("POST " + Api + "print/batchuploadprinttasks", r => Store("printTasks", r.Json, "PrintTasks"));
             // 胸卡模板：设计器保存的模板按 Id 存下，删除、一证一码开关改它
             Map("POST " + Api + "badge/saveorupdatebadgetemplate", r =>
@@ -924,12 +933,18 @@ namespace OnsiteClient.CloudPlatform
         /// <summary>参会人的证件状态（certificateStatus 列）改为 status，参会人不存在时为 false</summary>
         private bool SetCertificateStatus(string attendeeId, string status)
         {
+            return ChangeAttendee(attendeeId, a => Set(a, "certificateStatus", status));
+        }
+
+        /// <summary>改参会人并存下，更新时间为现在（下次拉取带回），参会人不存在时为 false</summary>
+        private bool ChangeAttendee(string attendeeId, Action<JObject> change)
+        {
             lock (_lock)
             {
                 var found = Col("attendees").FirstOrDefault(a => Str(a, "attendeeId") == attendeeId);
                 if (found == null) return false;
                 var attendee = (JObject)found.DeepClone();
-                Set(attendee, "certificateStatus", status);
+                change(attendee);
                 attendee["updateTime"] = Now();
                 Put("attendees", attendee);
                 return true;
