@@ -385,16 +385,20 @@ namespace OnsiteClient.CloudPlatform
                 return Biz(Page(items, Int(q, "pageIndex"), Int(q, "pageSize"))["List"]);
             });
 
-            // 现场统计：参会人数为该会议存有的参会人，已签到人数为推送上来的签到记录里不同的参会人
+            // 现场统计：参会人数为该会议存有的参会人，已签到人数为推送上来的签到记录里不同的参会人，已打印为打印次数大于零的，证件数取证件状态
             Map("POST " + Api + "statistics/onsiteattendeestatistics", r =>
             {
                 var bventId = Str(r.Json, "BventId");
                 var signedIn = SignedIn(bventId, null);
+                var attendees = OfBvent("attendees", bventId, null).ToList();
                 return new JObject
                 {
                     ["LatestUpdateTime"] = Now(),
-                    ["AttendeeCount"] = OfBvent("attendees", bventId, null).Count(),
+                    ["AttendeeCount"] = attendees.Count,
                     ["AttendeeCountOfSignedIn"] = signedIn,
+                    ["AttendeeCountOfPrinted"] = attendees.Count(a => Int(a, "printCount") > 0),
+                    ["AttendeeCountOfCertificate"] = attendees.Count(a => new[] { "3", "4" }.Contains(Str(a, "certificateStatus"))),
+                    ["AttendeeCountOfReceivedCertificate"] = attendees.Count(a => Str(a, "certificateStatus") == "4"),
                 };
             });
             // 会议签到统计：应签为该会议存有的参会人，已签为签到记录里不同的参会人

@@ -85,10 +85,16 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
             result.AttendeeTypeStatisticsList = await _checkinRecordRepository.QueryStatisticsWithAttendeeTypeAsync(bventId,
                 timeFrom ?? DateTime.MinValue, timeTo ?? DateTime.MaxValue) ?? new List<AttendeeTypeStatistics>();
+            //已打印人数来自打印记录
+            var ofPrinted = await _printRecordDetailRepository.QueryStatisticsWithAttendeeTypeAsync(bventId,
+                timeFrom ?? DateTime.MinValue, timeTo ?? DateTime.MaxValue) ?? new List<AttendeeTypeStatistics>();
+            result.AttendeeTypeStatisticsList.AddRange(ofPrinted.Where(p => result.AttendeeTypeStatisticsList.All(c => c.TypeId != p.TypeId))
+                .Select(p => new AttendeeTypeStatistics { TypeId = p.TypeId }));
             var types = await _bventRepository.GetBventAttendeeTypesAsync(bventId);
             foreach (var item in result.AttendeeTypeStatisticsList)
             {
                 item.TypeName = types?.FirstOrDefault(t => t.Id == item.TypeId)?.Name;
+                item.PrintedCount = ofPrinted.Where(p => p.TypeId == item.TypeId).Sum(p => p.PrintedCount);
             }
 
             result.CheckinTagStatistics = await _checkinRecordRepository.QueryCheckinTagStatisticsOfCheckinAsync(bventId) ?? new List<CheckinTagStatistics>();
