@@ -210,7 +210,7 @@ namespace Velraren.OnsiteClient.Presenters
             {
                 task.Details.Add(new PrintTaskItem
                 {
-                    BventId = attendee.BventId,
+                    BventId = attendee.MainBventId,
                     AttendeeId = attendee.AttendeeId,
                     AttendeeName = attendee.FullName,
                     AttendeeTypeId = attendee.AttendeeTypeId,

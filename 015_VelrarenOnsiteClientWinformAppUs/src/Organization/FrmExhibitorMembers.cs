@@ -27,6 +27,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
                 CheckinName = checkinName,
                 CheckinPhone = checkinPhone
             };
+            memberList.CloseForm += (s, e) => Close();
             this.Controls.Add(memberList);
         }
     }
