@@ -397,8 +397,8 @@ namespace OnsiteClient.CloudPlatform
                     ["AttendeeCount"] = attendees.Count,
                     ["AttendeeCountOfSignedIn"] = signedIn,
                     ["AttendeeCountOfPrinted"] = attendees.Count(a => Int(a, "printCount") > 0),
-                    ["AttendeeCountOfCertificate"] = attendees.Count(a => new[] { "3", "4" }.Contains(Str(a, "certificateStatus"))),
-                    ["AttendeeCountOfReceivedCertificate"] = attendees.Count(a => Str(a, "certificateStatus") == "4"),
+                    ["AttendeeCountOfCertificate"] = attendees.Count(HasCertificate),
+                    ["AttendeeCountOfReceivedCertificate"] = attendees.Count(HasReceivedCertificate),
                 };
             });
             // 会议签到统计：应签为该会议存有的参会人，已签为签到记录里不同的参会人
@@ -491,8 +491,8 @@ namespace OnsiteClient.CloudPlatform
                     ["LatestUpdateTime"] = Now(), ["ExhibitorCount"] = OfBvent("exhibitors", bventId, null).Count(), ["ExhibitorMemberCount"] = members.Count,
                     ["ExhibitorCountOfSignedIn"] = records.Where(c => Str(c, "CheckinObjectType") == "Organization").Select(c => Str(c, "OrganizationId")).Distinct().Count(),
                     ["ExhibitorMemberCountOfAttended"] = members.Count(m => records.Any(c => Str(c, "AttendeeId") == Str(m, "attendeeId"))),
-                    ["ExhibitorMemberCountOfCertificate"] = members.Count(m => new[] { "3", "4" }.Contains(Str(m, "certificateStatus"))),
-                    ["ExhibitorMemberCountOfReceivedCertificate"] = members.Count(m => Str(m, "certificateStatus") == "4"),
+                    ["ExhibitorMemberCountOfCertificate"] = members.Count(HasCertificate),
+                    ["ExhibitorMemberCountOfReceivedCertificate"] = members.Count(HasReceivedCertificate),
                 };
             });
             // 筛选条件按 Id 存下；按离线扫码分组签到：deliveries/CheckInByOfflineGroup/{bventId}
@@ -884,7 +884,6 @@ namespace OnsiteClient.CloudPlatform
             }
         }
 
-        /// <summary>按 Id 存下记录（没有 Id 的分配一个）并返回它</summary>
         /// <summary>给账号发一个用户码（签到员登录、网页登录授权码），custom_user_code 与会议站点自动登录凭它与账号 Id 登录</summary>
         private JObject IssueUserCode(string accountId)
         {
@@ -895,6 +894,7 @@ namespace OnsiteClient.CloudPlatform
 
         private static bool IsUserCode(JObject issued, string code, string accountId) => Str(issued, "Id") == code && Str(issued, "AccountId") == accountId;
 
+        /// <summary>按 Id 存下记录（没有 Id 的分配一个）并返回它</summary>
         private JObject Save(string collection, JObject rec)
         {
             if (string.IsNullOrEmpty(Str(rec, "Id"))) Set(rec, "Id", Guid.NewGuid().ToString());
@@ -936,6 +936,12 @@ namespace OnsiteClient.CloudPlatform
             }
             return attendee;
         }
+
+        /// <summary>参会人已制证：证件状态（certificateStatus 列）为已制证（3）或已领取（4）</summary>
+        private static bool HasCertificate(JObject attendee) => new[] { "3", "4" }.Contains(Str(attendee, "certificateStatus"));
+
+        /// <summary>参会人已领证：证件状态为已领取（4）</summary>
+        private static bool HasReceivedCertificate(JObject attendee) => Str(attendee, "certificateStatus") == "4";
 
         /// <summary>参会人的证件状态（certificateStatus 列）改为 status，参会人不存在时为 false</summary>
         private bool SetCertificateStatus(string attendeeId, string status)

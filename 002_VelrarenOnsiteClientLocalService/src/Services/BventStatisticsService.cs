@@ -83,11 +83,11 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 result.AttendStatisticsList.Add(item);
             }
 
-            result.AttendeeTypeStatisticsList = await _checkinRecordRepository.QueryStatisticsWithAttendeeTypeAsync(bventId,
-                timeFrom ?? DateTime.MinValue, timeTo ?? DateTime.MaxValue) ?? new List<AttendeeTypeStatistics>();
+            var from = timeFrom ?? DateTime.MinValue;
+            var to = timeTo ?? DateTime.MaxValue;
+            result.AttendeeTypeStatisticsList = await _checkinRecordRepository.QueryStatisticsWithAttendeeTypeAsync(bventId, from, to) ?? new List<AttendeeTypeStatistics>();
             //已打印人数来自打印记录
-            var ofPrinted = await _printRecordDetailRepository.QueryStatisticsWithAttendeeTypeAsync(bventId,
-                timeFrom ?? DateTime.MinValue, timeTo ?? DateTime.MaxValue) ?? new List<AttendeeTypeStatistics>();
+            var ofPrinted = await _printRecordDetailRepository.QueryStatisticsWithAttendeeTypeAsync(bventId, from, to) ?? new List<AttendeeTypeStatistics>();
             result.AttendeeTypeStatisticsList.AddRange(ofPrinted.Where(p => result.AttendeeTypeStatisticsList.All(c => c.TypeId != p.TypeId))
                 .Select(p => new AttendeeTypeStatistics { TypeId = p.TypeId }));
             var types = await _bventRepository.GetBventAttendeeTypesAsync(bventId);
