@@ -1,5 +1,6 @@
 // The attendee detail view after a scan (015 UcCheckinAttendeeDetailView) and the dialogs its banner buttons open:
-// an unpaid attendee gets the pay and view-order buttons, an unregistered one at an organizer's event the reason button.
+// an unpaid attendee gets the pay and view-order buttons, an unregistered one at an organizer's event the reason button;
+// and 数据管理's 查看 (015 UcAttendeeBaseInfoView), its status and type fields under their display names.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +13,7 @@ using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Repository;
+using Velraren.OnsiteClient.WinformApp.UserControls.Attendees;
 using Velraren.OnsiteClient.WinformApp.UserControls.Delivery;
 using Xunit;
 
@@ -80,6 +82,32 @@ namespace OnsiteClient.Tests
                     Assert.NotNull(reasons);
                     Assert.Equal(new[] { "未注册", "审核通过" }, reasons.Take(2));
                     Assert.Equal("已支付", reasons[3]);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_attendee_detail_shows_the_registration_status_and_the_attendee_type_by_name()
+        {
+            var bvent = new Bvent { Id = NewId(), Title = "年会", BventFields = new List<BventField> { new BventField { FieldName = "Email", DisplayName = "邮箱", RegPathId = NewId() } } };
+            ClientRuntimes.Settings.SelectedBventId = bvent.Id;
+            ClientRuntimes.Settings.SelectedBvent = bvent;
+            var attendee = new Attendee
+            {
+                Id = NewId(), AttendeeId = NewId(), BventId = bvent.Id, FullName = "张三", Status = RegStatus.Registered.Code,
+                AttendeeTypeId = NewId(), AttendeeTypeName = "普通观众", RegistrationPathId = bvent.BventFields[0].RegPathId
+            };
+
+            PumpedContext.Run(() =>
+            {
+                using (var host = new Form { Width = 800, Height = 800 })
+                {
+                    var view = new UcAttendeeBaseInfoView(attendee) { Dock = DockStyle.Fill };
+                    host.Controls.Add(view);
+                    host.Show();
+                    Assert.True(WinformAppDialogsTests.PumpUntil(() => view.Controls.ContainsKey("Email")), "the detail stayed empty");
+                    Assert.Equal("报名成功", view.Controls["Status"].Text);
+                    Assert.Equal("普通观众", view.Controls["AttendeeTypeId"].Text);
                 }
             });
         }

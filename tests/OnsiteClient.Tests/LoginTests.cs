@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.ExternalDevice;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.UserAggregate;
 using Velraren.OnsiteClient.Infrastructure.Extensions;
@@ -42,7 +43,12 @@ namespace OnsiteClient.Tests
             ClientRuntimes.Settings.SelectedBvent = null;
         }
 
-        public void Dispose() => ClientRuntimes.Settings.ClientToken = _token;
+        /// <summary>Also ends the device manager that FrmMain's OnLoad starts, which outlives this process otherwise.</summary>
+        public void Dispose()
+        {
+            ExternalDeviceMonitor.Instance.StopExternalDeviceManager();
+            ClientRuntimes.Settings.ClientToken = _token;
+        }
 
         /// <summary>Runs the job on this thread with posted continuations coming back to it (PumpedContext).</summary>
         private static T Pumped<T>(Func<T> job)

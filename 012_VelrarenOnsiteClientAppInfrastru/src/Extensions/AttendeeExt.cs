@@ -226,6 +226,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                     return DefaultConstant.PrintCountStatus[printCount > 1 ? "100" : printCount > 0 ? "1" : "0"];
                 case "RfidStatus"://RFID 是否绑定
                     return DefaultConstant.RfidCodeStatus[string.IsNullOrWhiteSpace(v) ? "0" : "1"];
+                case nameof(Attendee.Status)://报名状态
+                    return ResourceVisitor.GetString(Entity.Aggregates.BaseEnumerationV2.GetResourceKey<RegStatus>(v));
                 case nameof(Attendee.CheckinStatus):
                     if (string.IsNullOrWhiteSpace(v))
                     {

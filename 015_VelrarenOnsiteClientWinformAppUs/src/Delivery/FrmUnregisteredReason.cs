@@ -25,7 +25,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             base.OnLoad(e);
             lblTitle.Text = ResourceVisitor.GetString("UnregisteredReasonView_Title", "未报名成功原因");
-            AddRow(ResourceVisitor.GetString("Attendee_Status", "报名状态"), "Status", BaseEnumerationV2.GetName<RegStatus>(_attendee.Status));
+            AddRow(ResourceVisitor.GetString("Attendee_Status", "报名状态"), "Status", _attendee.Status);
             AddRow(ResourceVisitor.GetString("Attendee_AuditStatus", "审核状态"), "AuditStatus", _attendee.AuditStatus);
             AddRow(ResourceVisitor.GetString("Attendee_OrderStatus", "订单状态"), "OrderStatus", BaseEnumeration.GetName<OrderStatus>(_attendee.OrderStatus));
             AddRow(ResourceVisitor.GetString("Attendee_PayStatus", "支付状态"), "PayStatus", _attendee.PayStatus);
