@@ -34,7 +34,20 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
                 device.DataRecived += device_DataRecived;
             }
             //启动设备
-            device.StartMonitor();
+            try
+            {
+                device.StartMonitor();
+            }
+            catch
+            {
+                _externalDevices.Remove(device.DeviceName);
+                if (handleEvent)
+                {
+                    device.StateChanged -= device_StateChanged;
+                    device.DataRecived -= device_DataRecived;
+                }
+                throw;
+            }
 
             if (handleEvent && device.State == ExternalDeviceState.Opened)
             {
