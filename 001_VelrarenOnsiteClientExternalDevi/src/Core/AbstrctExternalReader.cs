@@ -164,7 +164,10 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Core
 
         public void Beep(bool doBeep)
         {
-            Beep(doBeep ? 1 : 0, 0);
+            if (doBeep)
+            {
+                Console.Beep();
+            }
         }
 
 
