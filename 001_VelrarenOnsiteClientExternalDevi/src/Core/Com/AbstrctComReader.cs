@@ -71,6 +71,8 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Core.Com
                     // If closing fails, the base monitor is restarted so the reader keeps running,
                     // and the exception still reaches the caller.
                     base.StartMonitor();
+                    Communicator.DataReceived -= Communicator_DataReceived;
+                    Communicator.DataReceived += Communicator_DataReceived;
                     throw;
                 }
             }
