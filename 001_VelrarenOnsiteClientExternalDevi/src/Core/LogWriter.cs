@@ -80,7 +80,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Core
         {
             try
             {
-                while (!e.Cancel)
+                while (!_writeWorker.CancellationPending)
                 {
                     List<string> waittingLogs = null;
                     try
@@ -98,7 +98,23 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Core
                     }
                     catch (Exception ex)
                     {
-                        Console.WriteLine($"写入内容[{(waittingLogs != null ? string.Join("||", waittingLogs.ToArray()) : "")}]到日志文件{this.LogPath}出错！", ex);
+                        Console.WriteLine($"写入内容[{(waittingLogs != null ? string.Join("||", waittingLogs.ToArray()) : "")}]到日志文件{this.LogPath}出错！{ex}");
+                        if (waittingLogs != null && waittingLogs.Count > 0)
+                        {
+                            lock (_lockHelper)
+                            {
+                                var pending = _waittingLogsQueue.ToList();
+                                _waittingLogsQueue.Clear();
+                                foreach (var log in waittingLogs)
+                                {
+                                    _waittingLogsQueue.Enqueue(log);
+                                }
+                                foreach (var log in pending)
+                                {
+                                    _waittingLogsQueue.Enqueue(log);
+                                }
+                            }
+                        }
                     }
 
                     // The one-second pause between drains means a line can sit in the queue for
@@ -108,7 +124,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Core
             }
             catch (Exception ex)
             {
-                Console.WriteLine($"写入日志文件{LogPath}出错！", ex);
+                Console.WriteLine($"写入日志文件{LogPath}出错！{ex}");
             }
         }
 
