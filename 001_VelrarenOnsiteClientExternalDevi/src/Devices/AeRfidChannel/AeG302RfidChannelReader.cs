@@ -435,7 +435,11 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
             {
                 try
                 {
-                    var rt = new Ping().Send(IpAdresss, 200);
+                    PingReply rt;
+                    using (var ping = new Ping())
+                    {
+                        rt = ping.Send(IpAdresss, 200);
+                    }
                     if (rt == null || rt.Status != IPStatus.Success)
                     {
                         Interlocked.Increment(ref _pingFailedCount);
