@@ -244,7 +244,6 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices
                                 if (File.Exists(temp))
                                 {
                                     fileName = Path.Combine(currentPath, item);
-                                    File.Copy(temp, fileName, true);
                                     break;
                                 }
                             }
