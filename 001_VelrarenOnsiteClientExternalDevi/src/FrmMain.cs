@@ -151,11 +151,11 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
         /// </summary>
         private void _messageClient_StartingDevice(object sender, StartDeviceEventArgs e)
         {
-            Console.WriteLine($"接收到开启设备指令：" + e.StartArgument.DeviceName);
             if (e == null || e.StartArgument == null)
             {
                 return;
             }
+            Console.WriteLine($"接收到开启设备指令：" + e.StartArgument.DeviceName);
 
             if (e.StartArgument.DeviceType == DeviceType.IdCardReader)
             {
@@ -228,10 +228,10 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
         }
 
         /// <summary>
-        /// Enable builds a new reader (argument 500), starts monitoring, and then attaches
-        /// handlers; any exception leaves the field null. Disable expects a reader created by an
-        /// earlier enable. It stops, detaches and disposes that reader, then reports the change
-        /// from its last state to Unknown.
+        /// Enable first disables a running reader, builds a new reader (argument 500), starts
+        /// monitoring, and then attaches handlers; any exception is logged and leaves the field
+        /// null. Disable does nothing without a reader; otherwise it stops, detaches and disposes
+        /// that reader, then reports the change from its last state to Unknown.
         /// </summary>
         private void EnableOrDisableIdCardReader(bool isEnable)
         {
@@ -239,18 +239,24 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
             {
                 try
                 {
+                    if (_idCardReader != null)
+                        EnableOrDisableIdCardReader(false);
                     _idCardReader = new IdCardReader(500L);
                     _idCardReader.StartMonitor();
                     _idCardReader.StateChanged += this._idCardReader_StateChanged;
                     _idCardReader.DataRecived += this._idCardReader_DataRecived;
                 }
-                catch (Exception)
+                catch (Exception exc)
                 {
+                    Core.Logger.WriteLog("EnableOrDisableIdCardReader:", exc);
+                    _idCardReader?.Dispose();
                     _idCardReader = null;
                 }
             }
             else
             {
+                if (_idCardReader == null)
+                    return;
                 _idCardReader.StopMonitor();
                 _idCardReader.DataRecived -= this._idCardReader_DataRecived;
                 _idCardReader.StateChanged -= this._idCardReader_StateChanged;
@@ -265,8 +271,8 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
 
         /// <summary>
         /// Builds a temporary reader only to test the connection. IsOk starts false and becomes
-        /// whatever TryConnectCardReader returns; the error text is not used. The field is cleared
-        /// in finally; if the constructor throws, the exception propagates and no message is sent.
+        /// whatever TryConnectCardReader returns; the error text is not used. The temporary reader
+        /// is disposed in finally; if the constructor throws, the exception propagates and no message is sent.
         /// </summary>
         private void TryConnectIdCardReader()
         {
@@ -276,15 +282,16 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
                 Time = DateTime.Now,
                 IsOk = false,
             };
+            IdCardReader tryReader = null;
             try
             {
-                _idCardReader = new IdCardReader(500L);
-                message.DeviceName = _idCardReader.DeviceName;
-                message.IsOk = _idCardReader.TryConnectCardReader(out string errorMsg);
+                tryReader = new IdCardReader(500L);
+                message.DeviceName = tryReader.DeviceName;
+                message.IsOk = tryReader.TryConnectCardReader(out string errorMsg);
             }
             finally
             {
-                _idCardReader = null;
+                tryReader?.Dispose();
             }
 
             _messageClient.SendTryConnectMessage(message);
@@ -579,6 +586,8 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
                     if (gateReaderDic.ContainsKey(deviceId))
                     {
                         gateReaderDic[deviceId].StopMonitor();
+                        gateReaderDic[deviceId].StateChanged -= AeG302RfidChannelReader_StateChanged;
+                        gateReaderDic[deviceId].DataRecived -= AeG302RfidChannelReader_DataRecived;
                         gateReaderDic.Remove(deviceId);
                     }
 
@@ -607,6 +616,8 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
                 if (gateReaderDic.ContainsKey(deviceId))
                 {
                     gateReaderDic[deviceId].StopMonitor();
+                    gateReaderDic[deviceId].StateChanged -= AeG302RfidChannelReader_StateChanged;
+                    gateReaderDic[deviceId].DataRecived -= AeG302RfidChannelReader_DataRecived;
                     gateReaderDic.Remove(deviceId);
                 }
 
