@@ -150,7 +150,12 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
                                               _checkinPointGroupRepository,
                                               _certificateReceiveRecordRepository,
                                               _purchaseIntentionRepository);
-                _dataSyncs.GetOrAdd(bventId, engine);
+                var added = _dataSyncs.GetOrAdd(bventId, engine);
+                if (!ReferenceEquals(added, engine))
+                {
+                    engine.Dispose();
+                    engine = added;
+                }
 
                 if(executeNow)
                 {
@@ -169,29 +174,43 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
             {
                 if (_dataSyncOwners.TryGetValue(bventId, out var owners))
                 {
-                    if (!owners.Contains(loginUser.UserId))
+                    lock (owners)
                     {
-                        owners.Add(loginUser.UserId);
+                        if (!owners.Contains(loginUser.UserId))
+                        {
+                            owners.Add(loginUser.UserId);
+                        }
                     }
                 }
                 else
                 {
-                    owners = new List<string>();
-                    _dataSyncOwners.GetOrAdd(bventId, owners);
-                    owners.Add(loginUser.UserId);
+                    owners = _dataSyncOwners.GetOrAdd(bventId, new List<string>());
+                    lock (owners)
+                    {
+                        if (!owners.Contains(loginUser.UserId))
+                        {
+                            owners.Add(loginUser.UserId);
+                        }
+                    }
                 }
             }
         }
 
         private async Task RemoveDataTransferOwnerAsync(string bventId,string userId)
         {
-            if (_dataSyncOwners.TryGetValue(bventId, out var owners) && owners.Contains(userId))
+            if (_dataSyncOwners.TryGetValue(bventId, out var owners))
             {
-                do
+                bool noOwners;
+                lock (owners)
                 {
+                    if (!owners.Contains(userId)) return;
+                    do
+                    {
 
-                } while (owners.Remove(userId));
-                if (owners.Count == 0)
+                    } while (owners.Remove(userId));
+                    noOwners = owners.Count == 0;
+                }
+                if (noOwners)
                 {
 
                     if (_dataSyncs.TryRemove(bventId, out var syncer))
@@ -254,7 +273,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
 
         public bool IsActiveBvent(string bventId)
         {
-            return _dataSyncOwners.TryGetValue(bventId, out var owners) && owners.Contains(bventId);
+            return _dataSyncOwners.TryGetValue(bventId, out var owners) && owners.Count > 0;
         }
 
     }
