@@ -40,7 +40,7 @@ public class CertificateReceiveRecordDataSync : BaseIntervalDataSync
             PushResults = [],
         };
 
-        var pullResult = result.PushResults;
+        var pullResult = result.PullResults;
 
         var resultScreens = await this.PullCertificateReceiveRecordsAsync(lastUpdateTime);
         pullResult.Add(typeof(CertificateReceiveRecord), resultScreens ?? []);
