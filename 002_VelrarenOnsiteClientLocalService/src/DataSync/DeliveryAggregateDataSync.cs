@@ -81,6 +81,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
         public override async Task ResetStatusAsync()
         {
             await this._checkinRecordExecuter.ResetStatusAsync();
+            await this._scanLogExecuter.ResetStatusAsync();
+            await this._temperatureMeasurementRecordExecuter.ResetStatusAsync();
+            await this._checkinPointGroupExecuter.ResetStatusAsync();
+            await this._offLineScanRecordGroupExecuter.ResetStatusAsync();
         }
         protected override async Task<DataSyncResult> InternalDataSync(DateTime? lastUpdateTime = null)
         {
