@@ -40,7 +40,7 @@ public class ExhibitorAggregateDataSync : BaseIntervalDataSync
             PushResults = [],
         };
 
-        var pullResult = result.PushResults;
+        var pullResult = result.PullResults;
 
         var resultExhibitors = await this.PullExhibitorsAsync(lastUpdateTime);
         pullResult.Add(typeof(Exhibitor), resultExhibitors ?? []);
