@@ -129,7 +129,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
 
             var first = await this.PullAndStoreAsync(p1);
 
-            if (first.TotalPage > 1)
+            if (first != null && first.TotalPage > 1)
             {
                 for (int i = 2; i <= first.TotalPage; i++)
                 {
