@@ -65,7 +65,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
             catch (Exception ex)
             {
                 Logger.Error<CertificateReceiveRecordPuller>("GetExhibitorsByDifferentialTime", ex);
-                return new PaginatedItemsBody<CertificateReceiveRecord>(1, pageSize, 0, new List<CertificateReceiveRecord>());
+                throw;
             }
         }
 
