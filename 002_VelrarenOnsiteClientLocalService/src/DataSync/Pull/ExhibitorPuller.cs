@@ -70,7 +70,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
             catch (Exception ex)
             {
                 Logger.Error<ExhibitorPuller>("GetExhibitorsByDifferentialTime", ex);
-                return new PaginatedItemsBody<Exhibitor>(1, pageSize, 0, new List<Exhibitor>());
+                throw;
             }
         }
 
@@ -180,6 +180,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 catch (Exception ex)
                 {
                     Logger.Error<ExhibitorPuller>(ex.ToString());
+                    throw;
                 }
             }
 
