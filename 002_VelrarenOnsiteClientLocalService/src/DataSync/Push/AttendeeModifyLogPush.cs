@@ -38,6 +38,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Push
 
             //根据是否参展商分类并上传
             List<AttendeeModifyLog> result = new List<AttendeeModifyLog>();
+            bool allPushed = true;
 
 
             //上传参展商
@@ -48,6 +49,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Push
                 {
                     result.AddRange(exhibitorList);
                 }
+                else
+                {
+                    allPushed = false;
+                }
             }
 
             //上传参会者
@@ -57,6 +62,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Push
                 if (await UploadAttendeeModifyLogsAsync(bventId, attendeeList))
                 {
                     result.AddRange(attendeeList);
+                }
+                else
+                {
+                    allPushed = false;
                 }
             }
 
@@ -69,11 +78,15 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Push
                 {
                     result.AddRange(response);
                 }
+                if (response == null || response.Count() < exhibitorMemberAndPersonnelList.Count())
+                {
+                    allPushed = false;
+                }
             }
 
 
             entities = result;
-            return true;
+            return allPushed;
         }
 
         /// <summary>
