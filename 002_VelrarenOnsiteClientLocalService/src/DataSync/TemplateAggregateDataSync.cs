@@ -54,7 +54,7 @@ public class TemplateAggregateDataSync : BaseIntervalDataSync
             PushResults = [],
         };
 
-        var pullResult = result.PushResults;
+        var pullResult = result.PullResults;
 
         var resultScreens = await this.PullScreenTemplatesAsync(lastUpdateTime);
         pullResult.Add(typeof(ScreenStyleTemplate), resultScreens ?? []);
