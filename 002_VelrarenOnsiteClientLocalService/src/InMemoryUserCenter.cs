@@ -43,6 +43,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore
         private readonly string _catheKeyTenantId = "TenantId";
 
         private bool _isRefreToken;
+        private readonly SemaphoreSlim _refreshTokenLock = new SemaphoreSlim(1, 1);
 
         private InMemoryUserCenter()
         {
@@ -198,26 +199,35 @@ namespace Velraren.OnsiteClient.LocalServicesCore
 
         private async Task<bool> TryRefreshTokenAsync(LoginUser user)
         {
-            if (user.TokenWillExpired && !_isRefreToken)
+            await _refreshTokenLock.WaitAsync();
+            try
             {
-                _isRefreToken = true;
-                var ret = await HttpApi.Resolve<ILoginApi>().RefreshTokenAsync(new RefreshTokenRequest
+                if (user.TokenWillExpired && !_isRefreToken)
                 {
-                    Refresh_token = user.RefreshToken
-                });
-                if (ret == null)
-                {
+                    _isRefreToken = true;
+                    var ret = await HttpApi.Resolve<ILoginApi>().RefreshTokenAsync(new RefreshTokenRequest
+                    {
+                        Refresh_token = user.RefreshToken
+                    });
+                    if (ret == null)
+                    {
+                        _isRefreToken = false;
+                        return false;
+                    }
+                    var exptime = DateTime.Now.AddSeconds(ret.Expires_in);
+                    //修改数据库
+                    user.RefreshToken = ret.Refresh_token;
+                    user.AccessToken = ret.Access_token;
+                    user.TokenExpiresTime = exptime;
+                    user.TokenType = ret.Token_type;
+                    await _repository.UpdateAsync(user);
                     _isRefreToken = false;
-                    return false;
                 }
-                var exptime = DateTime.Now.AddSeconds(ret.Expires_in);
-                //修改数据库
-                user.RefreshToken = ret.Refresh_token;
-                user.AccessToken = ret.Access_token;
-                user.TokenExpiresTime = exptime;
-                user.TokenType = ret.Token_type;
-                await _repository.UpdateAsync(user);
+            }
+            finally
+            {
                 _isRefreToken = false;
+                _refreshTokenLock.Release();
             }
 
             return await Task.FromResult(true);
