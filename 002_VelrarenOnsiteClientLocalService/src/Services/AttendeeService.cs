@@ -876,6 +876,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         public async Task<Attendee> CreateAttendeeAsync(Attendee attendee)
         {
             var attendeeType = await _bventRepository.GetBventAttendeeTypeByIdAsync(attendee.AttendeeTypeId);
+            if (attendeeType == null)
+            {
+                throw new OnsiteClientDomainException("该参会人类别已被删除");
+            }
 
             if (attendeeType.GroupCategoriesCode == AttendeeTypeGroupCategory.Work.Code)//工作人员
             {
@@ -1492,7 +1496,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                         itemAtte.BventCount = item.Belongs.Count();
                     }
 
-                    foreach (var belong in item.Belongs)
+                    foreach (var belong in item.Belongs.OrderBy(p => p.BventId == item.MainBventId))
                     {
                         itemAtte.AuditStatus = belong.AuditStatus.ChangeEsAuditStatus();
                         itemAtte.CheckinStatus = belong.CheckinStatus.ChangeEsCheckinStatus();
@@ -1626,8 +1630,9 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 }
 
                 await this._offLineAttendeeRepository.InsertOffLineAttendeeRangeAsync(offlineAttes);
+                return true;
             }
-            return true;
+            return false;
         }
 
         /// <summary>
