@@ -87,7 +87,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             {
                 var bventDataSyncManager = await GetDataSync(bventId, false);
                 await bventDataSyncManager.BventDataSync.DataSync();
-                Task.WaitAll(bventDataSyncManager.DeliveryDataSync.DataSync(), bventDataSyncManager.TemplateDataSync.DataSync(), bventDataSyncManager.PrintDataSync.DataSync());
+                await Task.WhenAll(bventDataSyncManager.DeliveryDataSync.DataSync(), bventDataSyncManager.TemplateDataSync.DataSync(), bventDataSyncManager.PrintDataSync.DataSync());
                 bventDataSyncManager.StartAll();
                 await _repository.UpdateLastVisitTimeAsync(bventId, DateTime.Now);
             }
