@@ -178,7 +178,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             {
                 return group.CheckinPointIdsStr.Split(',').Any(id => id.Trim() == checkCheckinPointId);
             }
-            return true;
+            return false;
         }
 
         public async Task<bool> DiffRefreshCheckinPointGroupAsync(string bventId)
