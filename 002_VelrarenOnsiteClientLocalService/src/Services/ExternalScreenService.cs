@@ -125,7 +125,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var entity = await HttpApi.Resolve<IExternalScreenProxyApi>().CreateOrUpdateScreenTemplateAsync(bventId, template);
             await Repository.BatchSaveAsync(new List<ScreenStyleTemplate>() { entity });
 
-            if (template.ScreenType == ScreenTypeEnum.FaceCheckin.ToString())
+            if (template != null && template.CheckinSetting != null && template.ScreenType == ScreenTypeEnum.FaceCheckin.ToString())
             {
                 // 人脸识别设置从template移动到了localsetting，保存人脸识别设置到localsetting表，这里的可信值以template为准
                 var setting = await _localSettingService.GetLocalSettingAsync(template.BventId, template.Id);
@@ -660,6 +660,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                     {
                         Id = welcomePageId,
                         TemplateId = template.Id,
+                        BventId = bventId,
                         Width = width,
                         Height = height,
                         PageIndex = 1,
@@ -1020,7 +1021,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                         BventId = bventId,
                         Width = width,
                         Height = height,
-                        PageIndex = 2,
+                        PageIndex = 3,
                         PageType = ScreenPageType.CheckinFailed.ToString(),
                         Title = "签到异常屏",
                         BackgroundImagePath = "../images/default-bg.png",
