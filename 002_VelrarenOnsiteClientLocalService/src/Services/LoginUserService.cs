@@ -118,12 +118,15 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 webRequest.Method = "GET";
                 webRequest.ContentType = "application/json; charset=utf-8";
 
-                var response = (HttpWebResponse)webRequest.GetResponse();
-                var dataStream = response.GetResponseStream();
-                var reader = new StreamReader(dataStream);
-                var responseFromServer = reader.ReadToEnd();
-                reader.Close();
-                dataStream.Close();
+                string responseFromServer;
+                using (var response = (HttpWebResponse)webRequest.GetResponse())
+                using (var dataStream = response.GetResponseStream())
+                using (var reader = new StreamReader(dataStream))
+                {
+                    responseFromServer = reader.ReadToEnd();
+                    reader.Close();
+                    dataStream.Close();
+                }
 
                 var cis = JsonConvert.DeserializeObject<BizResult<String>>(responseFromServer);
 
@@ -273,12 +276,15 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 webRequest.Headers.Add("Authorization", "Bearer " + token.Access_token);
                 webRequest.ContentType = "application/json; charset=utf-8";
 
-                var response = (HttpWebResponse)webRequest.GetResponse();
-                var dataStream = response.GetResponseStream();
-                var reader = new StreamReader(dataStream);
-                var responseFromServer = reader.ReadToEnd();
-                reader.Close();
-                dataStream.Close();
+                string responseFromServer;
+                using (var response = (HttpWebResponse)webRequest.GetResponse())
+                using (var dataStream = response.GetResponseStream())
+                using (var reader = new StreamReader(dataStream))
+                {
+                    responseFromServer = reader.ReadToEnd();
+                    reader.Close();
+                    dataStream.Close();
+                }
 
                 resp = JsonConvert.DeserializeObject<BizResult<UserInfo>>(responseFromServer);
             }
