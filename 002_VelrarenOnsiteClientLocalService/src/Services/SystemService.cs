@@ -36,14 +36,14 @@ public class SystemService : ISystemService
     public async Task<bool> SwitchRunModelAsync(string localUserId, RunModel model)
     {
         var result = await InMemoryUserCenter.Default.SwitchRunModelAsync(localUserId, model);
-        if (result != null && model == RunModel.Online && !string.IsNullOrWhiteSpace(result.ActiveBventId))
+        if (result == null) return false;
+        if (model == RunModel.Online && !string.IsNullOrWhiteSpace(result.ActiveBventId))
         {
             var dataSync = await _dataSyncManager.GetOrInitializeDataSyncAsync(result.ActiveBventId, false);
             dataSync.StartAll();
-            return true;
         }
 
-        return false;
+        return true;
     }
 
     public async Task<bool> SwitchOrganizationAsync(string localUserId, string orgId)
