@@ -6,14 +6,14 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
     public class AssignReceptionResourcesToAttendeesRequest
     {
         //任务分配给参会单位的受邀信息
-        public List<string> AttendeeIds { get; set; } = new List<string>() { "97740acc-d3d5-4547-8680-ec292954ea65" };
+        public List<string> AttendeeIds { get; set; } = new List<string>();
         /// <summary>
         /// 参会单位ID
         /// </summary>
-        public string AttendeeOrganizationId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";
-        public string ReceptionHotelId { get; set; } = "a9840000-298c-000c-3612-08dd7644c259";//酒店ID
-        public string ReceptionCarId { get; set; } = "a9840000-298c-000c-e550-08dd77cf4918";//用车ID
-        public List<string> ReceptionAccountIds { get; set; } = new List<string>() { "aa6f923e-73d7-4d42-810c-3082cf906265", "012c60c4-c0fa-4b70-8999-695a05d8d7c4" };//账号ID
+        public string AttendeeOrganizationId { get; set; }
+        public string ReceptionHotelId { get; set; }//酒店ID
+        public string ReceptionCarId { get; set; }//用车ID
+        public List<string> ReceptionAccountIds { get; set; } = new List<string>();//账号ID
 
     }
 
@@ -30,7 +30,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
         /// <summary>
         /// 参会单位ID
         /// </summary>
-        public string AttendeeOrganizationId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";
+        public string AttendeeOrganizationId { get; set; }
 
     }
 
@@ -56,7 +56,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
         /// <summary>
         /// 参会单位ID
         /// </summary>
-        public string AttendeeOrganizationId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";
+        public string AttendeeOrganizationId { get; set; }
 
 
     }
@@ -66,7 +66,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
     public class QueryAttendeeOrganizationReceptionCarRequest
     {
         public List<string> AttendeeIds { get; set; }
-        public string AttendeeOrganizationId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";//参会单位ID
+        public string AttendeeOrganizationId { get; set; }//参会单位ID
 
     }
     /// <summary>
@@ -74,7 +74,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
     /// </summary>
     public class QueryAttendeeOrganizationReceptionHotelRequest
     {
-        public string AttendeeOrganizationId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";//参会单位ID
+        public string AttendeeOrganizationId { get; set; }//参会单位ID
     }
     /// <summary>
     /// 酒店批量改房数
@@ -105,7 +105,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
         /// <summary>
         /// 参会单位ID 
         /// </summary>
-        public string AttendeeOrganizationId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";
+        public string AttendeeOrganizationId { get; set; }
     }
 
     public class QueryBventReceptionHotelRequest
@@ -134,7 +134,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
         /// <summary>
         /// 参会单位ID（获取酒店房间余量时调用）
         /// </summary>
-        public string AttendeeOrganizationId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";//参会单位ID
+        public string AttendeeOrganizationId { get; set; }//参会单位ID
     }
 
 
