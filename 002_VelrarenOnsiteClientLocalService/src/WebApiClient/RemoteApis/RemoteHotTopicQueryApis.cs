@@ -6,12 +6,12 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
 {
     public class QueryHotTopicsRequest
     {
-        public string BventId { get; set; } = "a9840000-298c-000c-5114-08dda8cff680";
+        public string BventId { get; set; }
     }
 
     public class LikeHotTopicRequest
     {
-        public string HotTopicId { get; set; } = "5b3f4521-3246-4f55-9536-e838fe0b9da5";
+        public string HotTopicId { get; set; }
         public bool IsLike { get; set; }
     }
 
