@@ -15,10 +15,8 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.RemoteApis
         public string BventId { get; set; }
         public List<string> ExceptIds { get; set; }
 
-        public List<string> AttendeeIds { get; set; } = new List<string>() {
-          "97740acc-d3d5-4547-8680-ec292954ea65"
-        };
+        public List<string> AttendeeIds { get; set; }
 
-        public string BelongAttendeeOrgId { get; set; } = "a9840000-298c-000c-d225-08dd6b6d9529";
+        public string BelongAttendeeOrgId { get; set; }
     }
 }
