@@ -173,6 +173,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.ResponseMessage
         {
             return new BizResult<T>
             {
+                IsSuccess = result.IsSuccess,
                 BusinessMessage = result.BusinessMessage,
                 BusinessCode = result.BusinessCode,
                 SysCode = result.SysCode,
