@@ -27,9 +27,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.WebApiClient.ResponseMessage
             try
             {
                 //返回弹窗消息
-                msg = await _ex.ResponseMessage.Content.ReadAsStringAsync();
-                if (!string.IsNullOrWhiteSpace(msg))
+                var body = await _ex.ResponseMessage.Content.ReadAsStringAsync();
+                if (!string.IsNullOrWhiteSpace(body))
                 {
+                    msg = body;
                     //如果有异常信息则返回异常信息
                     if (msg.Contains("error_description"))
                     {
