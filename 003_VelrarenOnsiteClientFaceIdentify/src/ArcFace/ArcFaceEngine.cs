@@ -67,6 +67,10 @@ namespace Velraren.OnsiteClient.FaceIdentify.ArcFace
                 int combinedMask = FaceEngineMask.ASF_FACE_DETECT | FaceEngineMask.ASF_FACE_RECOGNITION | FaceEngineMask.ASF_AGE | FaceEngineMask.ASF_GENDER | FaceEngineMask.ASF_FACE3DANGLE;
                 //初始化引擎，正常值必须大于0，否则初始化失败
                 retCode = faceEngine.ASFInitEngine(detectModel, videoDetectFaceOrientPriority, detectFaceScaleVal, detectFaceMaxNum, combinedMask);
+                if (retCode != 0)
+                {
+                    Logger.Info("初始化引擎失败,错误码:" + retCode.ToString());
+                }
             }
             catch (Exception ex)
             {
@@ -81,6 +85,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.ArcFace
         /// <returns></returns>
         public FaceFeature ExtractFeature(Image image)
         {
+            Image original = image;
             CheckImageWidthAndHeight(ref image);
             if (image == null)
             {
@@ -92,7 +97,12 @@ namespace Velraren.OnsiteClient.FaceIdentify.ArcFace
             // image.
             if (image.Width % 4 != 0)
             {
-                image = ImageUtil.ScaleImage(image, image.Width - image.Width % 4, image.Height);
+                Image trimmed = ImageUtil.ScaleImage(image, image.Width - image.Width % 4, image.Height);
+                if (image != original)
+                {
+                    image.Dispose();
+                }
+                image = trimmed;
             }
 
             int retCode = -1;
@@ -100,6 +110,10 @@ namespace Velraren.OnsiteClient.FaceIdentify.ArcFace
             // retCode and face receive SDK outputs that this method discards; only the feature is
             // returned.
             var feature = FaceUtil.ExtractFeature(this.faceEngine, image, out face, ref retCode, 0);
+            if (image != original)
+            {
+                image.Dispose();
+            }
 
             return feature;
         }
