@@ -33,7 +33,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
         System.Timers.Timer _backgroundTaskTimer;
         bool _stopped;
         /// <summary>
-        /// Frames are never drained one by one: GetAndResetWaitImages and Stop swap in a new
+        /// GetAndResetWaitImages drains frames one by one and Stop swaps in a new
         /// collection, so anything queued at that moment is discarded.
         /// </summary>
         BlockingCollection<string> _waitTaskQueue = new BlockingCollection<string>();
@@ -64,7 +64,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
             if (_stopped)
             {
                 _stopped = false;
-                if (_workTask.Status == TaskStatus.Created || _workTask.IsFaulted || _workTask.IsCanceled || _workTask.IsCompleted)
+                if (_workTask.Status == TaskStatus.Created)
                     _workTask.Start();
             }
         }
@@ -168,12 +168,15 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
         protected virtual List<string> GetAndResetWaitImages()
         {
             var results = new List<string>();
-            // While stopped or suspended nothing is returned, yet the queue is still replaced
+            // While stopped or suspended nothing is returned, yet the queue is still drained
             // below, so those frames are lost rather than held for later.
-            if (!_stopped && !IsSuspended && _waitTaskQueue.Any())
-                results.AddRange(_waitTaskQueue.ToList());
-
-            _waitTaskQueue = new BlockingCollection<string>();
+            var queue = _waitTaskQueue;
+            string item;
+            while (queue.TryTake(out item))
+            {
+                if (!_stopped && !IsSuspended)
+                    results.Add(item);
+            }
 
             return results;
         }
@@ -205,7 +208,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
                 {
                     byte[] imgBytes = Convert.FromBase64String(base64ImageData);
 
-                    using (var ms = new MemoryStream(imgBytes))
+                    var ms = new MemoryStream(imgBytes);
                     {
                         bitmap = new Bitmap(ms);
                         if (AutoCompressImage)
@@ -213,7 +216,10 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
                             // The target is half the original height, so 720 pixels becomes 360
                             // before the bitmap goes to the compression helper.
                             var compHeight = bitmap.Height/2;
-                            bitmap = new CompressImageHelper().GetCompressBitmap(bitmap, compHeight);
+                            var original = bitmap;
+                            bitmap = new CompressImageHelper().GetCompressBitmap(original, compHeight);
+                            if (!ReferenceEquals(bitmap, original))
+                                original.Dispose();
                         }
 
                         identifyResult = await GetFaceIdentifyResult(bitmap);
@@ -246,7 +252,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
             var base64ImageData = imageData.Split(',')[1];
             if (!string.IsNullOrWhiteSpace(base64ImageData))
             {
-                Image img = ImageHelper.Base64StringToImage(base64ImageData);
+                using (Image img = ImageHelper.Base64StringToImage(base64ImageData))
                 if (img != null)
                 {
                     var engine = Arcsoft_Face_Action.GetEngine();
