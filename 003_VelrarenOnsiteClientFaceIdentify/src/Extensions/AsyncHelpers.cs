@@ -42,11 +42,16 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
                 }
             }, null);
 
-            // Do work
-            synch.BeginMessageLoop();
-
-            // Reset context
-            SynchronizationContext.SetSynchronizationContext(oldContext);
+            try
+            {
+                // Do work
+                synch.BeginMessageLoop();
+            }
+            finally
+            {
+                // Reset context
+                SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
 
             // Return what came out
             return ret;
