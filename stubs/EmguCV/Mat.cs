@@ -1,7 +1,5 @@
 // Stands in for Emgu.CV's Mat and UMat: image containers over an OpenCvSharp Mat.
 using System;
-using System.Drawing;
-using System.IO;
 
 namespace Emgu.CV
 {
@@ -23,18 +21,8 @@ namespace Emgu.CV
     {
         internal OpenCvSharp.Mat Inner = new OpenCvSharp.Mat();
 
-        /// <summary>A copy of the image as a Bitmap (encoded to PNG and read back).</summary>
-        public Bitmap Bitmap
-        {
-            get
-            {
-                OpenCvSharp.Cv2.ImEncode(".png", Inner, out byte[] png);
-                using (var ms = new MemoryStream(png))
-                {
-                    return new Bitmap(new Bitmap(ms));
-                }
-            }
-        }
+        /// <summary>The image's width in pixels.</summary>
+        public int Cols => Inner.Cols;
 
         public void Dispose()
         {

@@ -5,6 +5,7 @@ using Emgu.CV.CvEnum;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 
 namespace Velraren.OnsiteClient.FaceIdentify.OpenCV
@@ -78,7 +79,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.OpenCV
                 byte[] buffer;
                 using (var ms = new MemoryStream())
                 {
-                    img.Save(ms, img.RawFormat);
+                    img.Save(ms, img.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : img.RawFormat);
                     buffer = new byte[ms.Length];
                     ms.Seek(0, SeekOrigin.Begin);
                     ms.Read(buffer, 0, buffer.Length);
@@ -105,7 +106,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.OpenCV
                     {
                         CvInvoke.CvtColor(image, faceImg, ColorConversion.Bgr2Gray);
 
-                        var width = faceImg.Bitmap.Width;
+                        var width = faceImg.Cols;
                         int maxFaceWidth = Application.FaceMinWidth;
                         int count = Application.MinNeighbors;
                         if (maxFaceWidth <= 0)
