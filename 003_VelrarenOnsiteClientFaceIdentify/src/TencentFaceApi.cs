@@ -516,6 +516,22 @@ namespace Velraren.OnsiteClient.FaceIdentify
                 ret.ProcessTimeMillseconds = 0;
                 ret.IsSuccessed = true;
             }
+            catch (TencentCloudSDKException exp)
+            {
+                //没有数据的时候
+                if (exp.InnerException != null &&
+                    (exp.InnerException.Message.Contains("InvalidParameterValue.NoFaceInGroups") ||
+                    exp.InnerException.Message.Contains("InvalidParameterValue.GroupIdNotExist")))
+                {
+                    ret.ProcessTimeMillseconds = 0;
+                    ret.IsSuccessed = true;
+                }
+                else
+                {
+                    ret.ErrorCode = Model.Results.ErrorCode.Exception;
+                    ret.ErrorMessage = exp.ToString();
+                }
+            }
             catch (AggregateException exp)
             {
                 if (exp.InnerException != null && exp.InnerException is TaskCanceledException)
