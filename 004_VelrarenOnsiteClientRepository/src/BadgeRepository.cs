@@ -79,7 +79,7 @@ namespace Velraren.OnsiteClient.Repository
             };
 
             //2、获取徽章模板集合
-            var conn = GetDbConnection(typeof(BadgeTemplate));
+            using var conn = GetDbConnection(typeof(BadgeTemplate));
             var results = new List<BadgeTemplate>();
             var sorts = new[] { Predicates.Sort<BadgeTemplate>(t => t.CreatedDate, true) };
             if (string.IsNullOrWhiteSpace(keywords))
@@ -97,14 +97,16 @@ namespace Velraren.OnsiteClient.Repository
             {
                 var ids = results.Select(t => t.Id);
 
-                var papers = await GetDbConnection(typeof(BadgePaper)).QueryAsync<BadgePaper>(
+                using var paperConn = GetDbConnection(typeof(BadgePaper));
+                var papers = await paperConn.QueryAsync<BadgePaper>(
                     @"select Id, BventId, TemplateId, `Type`, Width, Height, BgImagePath, 
                     IsShowBgImage, AiFilePath, Version from BadgePaper where TemplateId in @ids", new { ids });
 
                 if (papers.Any())
                 {
                     var paperIds = papers.Select(t => t.Id);
-                    var details = await GetDbConnection(typeof(BadgePaperDetail)).QueryAsync<BadgePaperDetail>(
+                    using var detailConn = GetDbConnection(typeof(BadgePaperDetail));
+                    var details = await detailConn.QueryAsync<BadgePaperDetail>(
                         @"select Id, BventId, PaperId, Rotate, RotateCenter, Name, Text, Left, Top,
                             Width, Height, Font, TextAlign, ImagePath, FontColorArgb, EnableExtendUrl, ExtendUrl, IsAutoFontSize, Type, MinFontSize 
                         from BadgePaperDetail where PaperId in @paperIds",
@@ -125,7 +127,8 @@ namespace Velraren.OnsiteClient.Repository
                     }
                 }
 
-                var conditions = await GetDbConnection(typeof(BadgeTempCondition)).QueryAsync<BadgeTempCondition>(
+                using var conditionConn = GetDbConnection(typeof(BadgeTempCondition));
+                var conditions = await conditionConn.QueryAsync<BadgeTempCondition>(
                     @"select * from BadgeTempCondition where TemplateId in @ids", new { ids });
                 if (conditions.Any())
                 {
@@ -376,7 +379,7 @@ namespace Velraren.OnsiteClient.Repository
                     template.Papers = papers.ToList();
                     var paperIds = papers.Select(t => t.Id);
                     //2、获取纸张明细
-                    var conn = GetDbConnection(typeof(BadgePaperDetail));
+                    using var conn = GetDbConnection(typeof(BadgePaperDetail));
                     var details = await conn.QueryAsync<BadgePaperDetail>(
                         @"select Id, BventId, PaperId, Rotate, RotateCenter, Name, Text, Left, Top,
                             Width, Height, Font, TextAlign, ImagePath, FontColorArgb, EnableExtendUrl, ExtendUrl, IsAutoFontSize, Type, MinFontSize
@@ -388,7 +391,7 @@ namespace Velraren.OnsiteClient.Repository
                     }
                 }
                 //加载徽章条件关联数据
-                var conn2 = GetDbConnection(typeof(BadgeTempCondition));
+                using var conn2 = GetDbConnection(typeof(BadgeTempCondition));
                 var predicate2 = Predicates.Field<BadgeTempCondition>(x => x.TemplateId, Operator.Eq, templateId);
                 var conditionRepo = new BaseRepository<BadgeTempCondition, Badge>();
                 var conditions = await conditionRepo.GetListAsync(predicate2);
