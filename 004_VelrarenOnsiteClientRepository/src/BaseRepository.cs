@@ -102,12 +102,18 @@ namespace Velraren.OnsiteClient.Repository
 
         public virtual TEntity Get(string id)
         {
-            return DapperExtensions.DapperExtensions.Get<TEntity>(GetDbConnection(), id);
+            using (var conn = GetDbConnection())
+            {
+                return DapperExtensions.DapperExtensions.Get<TEntity>(conn, id);
+            }
         }
 
         public virtual async Task<TEntity> GetAsync(string id)
         {
-            return await DapperAsyncExtensions.GetAsync<TEntity>(GetDbConnection(), id);
+            using (var conn = GetDbConnection())
+            {
+                return await DapperAsyncExtensions.GetAsync<TEntity>(conn, id);
+            }
         }
 
 
@@ -158,7 +164,7 @@ namespace Velraren.OnsiteClient.Repository
         {
             using (var conn = GetDbConnection())
             {
-                return conn.GetList<TEntity>(predicates);
+                return conn.GetList<TEntity>(predicates).ToList();
             }
         }
 
@@ -504,8 +510,9 @@ namespace Velraren.OnsiteClient.Repository
                     return await conn.ExecuteAsync(sql) > 0;
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Logger.Error(e);
                 return false;
             }
         }
