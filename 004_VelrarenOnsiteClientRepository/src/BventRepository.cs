@@ -204,6 +204,11 @@ namespace Velraren.OnsiteClient.Repository
 
             Bvent bvent = await base.GetDetailAsync(bventId);
 
+            if (bvent == null)
+            {
+                return new List<BventField>();
+            }
+
             if (string.IsNullOrWhiteSpace(processType))
             {
                 processType = bvent.GetProcessType();
@@ -227,9 +232,9 @@ namespace Velraren.OnsiteClient.Repository
 
         public override async Task<bool> ClearAsync()
         {
-            await ClearBventSubTables();
+            var cleared = await ClearBventSubTables();
             var result = await base.ClearAsync();
-            return true;
+            return cleared;
         }
 
         /// <summary>
@@ -238,6 +243,7 @@ namespace Velraren.OnsiteClient.Repository
         /// <returns></returns>
         public async Task<bool> ClearBventSubTables()
         {
+            bool cleared = true;
             using (IDbConnection conn = GetDbConnection())
             {
                 //清BventField
@@ -247,7 +253,7 @@ namespace Velraren.OnsiteClient.Repository
                     string clearSql = $"delete from {tableName}";
                     await conn.ExecuteAsync(clearSql);
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { cleared = false; }
 
                 //清AttendeeType
                 try
@@ -256,9 +262,9 @@ namespace Velraren.OnsiteClient.Repository
                     string clearSql = $"delete from {tableName}";
                     await conn.ExecuteAsync(clearSql);
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { cleared = false; }
             }
-            return true;
+            return cleared;
         }
 
         private readonly string[] removeFields = new string[] { "FirstName", "MiddleName", "LastName" };
