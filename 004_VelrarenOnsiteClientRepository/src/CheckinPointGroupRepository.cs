@@ -27,8 +27,24 @@ namespace Velraren.OnsiteClient.Repository
             using (var conn = GetDbConnection())
             {
                 var list = await conn.GetListAsync<CheckinPointGroup>(predicateGroup);
-                return list?.FirstOrDefault();
+                return list?.FirstOrDefault(t => ContainsId(t.CheckinPointIdsStr, checkinPointId));
             }
+        }
+
+        private static bool ContainsId(string idsStr, string id)
+        {
+            if (string.IsNullOrEmpty(id)) return true;
+            if (idsStr == null) return false;
+            int index = idsStr.IndexOf(id, StringComparison.OrdinalIgnoreCase);
+            while (index >= 0)
+            {
+                int end = index + id.Length;
+                if ((index == 0 || !char.IsLetterOrDigit(idsStr[index - 1]))
+                    && (end == idsStr.Length || !char.IsLetterOrDigit(idsStr[end])))
+                    return true;
+                index = idsStr.IndexOf(id, index + 1, StringComparison.OrdinalIgnoreCase);
+            }
+            return false;
         }
     }
 }
