@@ -493,20 +493,29 @@ namespace Velraren.OnsiteClient.Repository
         public async Task<int> GetAllSignedCountAsync(string checkinPointId)
         {
             string sql = "select COUNT(attendeeId) from CheckinRecord where CheckinPointId = @checkinPointId AND  AttendeeRole <> 32";
-            return await GetDbConnection().ExecuteScalarAsync<int>(sql, new { checkinPointId });
+            using (var conn = GetDbConnection())
+            {
+                return await conn.ExecuteScalarAsync<int>(sql, new { checkinPointId });
+            }
         }
 
         public async Task<int> GetAllOrganizationSignedCountAsync(string checkinPointId)
         {
             var sql = "select Count(distinct(OrganizationId)) from CheckinRecord where CheckinPointId = @checkinPointId";
-            return await GetDbConnection().ExecuteScalarAsync<int>(sql, new { checkinPointId });
+            using (var conn = GetDbConnection())
+            {
+                return await conn.ExecuteScalarAsync<int>(sql, new { checkinPointId });
+            }
         }
 
         public async Task<List<string>> GetAllSignedAttendeeIds(string checkinPointId)
         {
             var sql = "select distinct(attendeeId) from CheckinRecord where CheckinPointId = @checkinPointId ";
-            var result = await GetDbConnection().QueryAsync<string>(sql, new { checkinPointId });
-            return result?.ToList();
+            using (var conn = GetDbConnection())
+            {
+                var result = await conn.QueryAsync<string>(sql, new { checkinPointId });
+                return result?.ToList();
+            }
         }
 
         public async Task<List<CheckinRecord>> GetCheckinRecordByAttendeeIdAsync(string attendeeId, string direction, string checkinPointId)
@@ -727,6 +736,7 @@ namespace Velraren.OnsiteClient.Repository
                     {
                         trans.Rollback();
                         Logger.Error(e);
+                        throw;
                     }
                 }
             }
