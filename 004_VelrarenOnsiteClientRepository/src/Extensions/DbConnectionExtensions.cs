@@ -27,18 +27,18 @@ namespace Velraren.OnsiteClient.Repository.Extensions
             ArgumentChecker.CheckNotNull(t, nameof(t));
             var newColNames = GetColumnNames(t, extendColumns);
 
-            lock (t)
+            lock (_tableColumnCaches)
             {
                 try
                 {
                     if (!_tableColumnCaches.ContainsKey(t) || !IsEqualTableColumns(_tableColumnCaches[t], newColNames))
                     {
-                        _tableColumnCaches[t] = newColNames;
                         if (!connection.CreateTable(t, extendColumns))
                         {
                             connection.MergeTable(t, extendColumns);
                         }
                         connection.CreateIndexes(t);
+                        _tableColumnCaches[t] = newColNames;
                     }
                 }
                 catch (Exception)
