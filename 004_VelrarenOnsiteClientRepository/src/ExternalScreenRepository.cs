@@ -22,33 +22,36 @@ namespace Velraren.OnsiteClient.Repository
         public override async Task<string> InsertAsync(ScreenStyleTemplate aggregate)
         {
             var id = await base.InsertAsync(aggregate);
-            if (string.IsNullOrWhiteSpace(id) || aggregate.Pages.IsEmpty())
+            if (string.IsNullOrWhiteSpace(id))
             {
                 return id;
             }
 
-            foreach (var page in aggregate.Pages)
+            if (!aggregate.Pages.IsEmpty())
             {
-                page.TemplateId = id;
-            }
-
-            var pageRepository = new BaseRepository<ScreenPage, ScreenStyleTemplate>();
-            await pageRepository.InsertRangeAsync(aggregate.Pages);
-
-            var pageElements = new List<ScreenPageElement>();
-            foreach (var page in aggregate.Pages)
-            {
-                if (page.Elements.IsEmpty()) continue;
-                foreach (var element in page.Elements)
+                foreach (var page in aggregate.Pages)
                 {
-                    element.PageId = page.Id;
-                    element.BventId = page.BventId;
+                    page.TemplateId = id;
                 }
-                pageElements.AddRange(page.Elements);
-            }
 
-            var elementRepository = new BaseRepository<ScreenPageElement, ScreenStyleTemplate>();
-            await elementRepository.InsertRangeAsync(pageElements);
+                var pageRepository = new BaseRepository<ScreenPage, ScreenStyleTemplate>();
+                await pageRepository.InsertRangeAsync(aggregate.Pages);
+
+                var pageElements = new List<ScreenPageElement>();
+                foreach (var page in aggregate.Pages)
+                {
+                    if (page.Elements.IsEmpty()) continue;
+                    foreach (var element in page.Elements)
+                    {
+                        element.PageId = page.Id;
+                        element.BventId = page.BventId;
+                    }
+                    pageElements.AddRange(page.Elements);
+                }
+
+                var elementRepository = new BaseRepository<ScreenPageElement, ScreenStyleTemplate>();
+                await elementRepository.InsertRangeAsync(pageElements);
+            }
 
             if (aggregate.CheckinSetting != null)
             {
