@@ -47,7 +47,6 @@ namespace Velraren.OnsiteClient.Repository
             //如果设备行存在，则更新
             if (exitDevice!=null)
             {
-                exitDevice.Id = device.Id;
                 exitDevice.LastActiveBventId = device.LastActiveBventId;
                 exitDevice.LastActiveCheckinPointId = device.LastActiveCheckinPointId;
                 exitDevice.LastActiveTime = device.LastActiveTime;
