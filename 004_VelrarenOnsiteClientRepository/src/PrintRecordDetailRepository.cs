@@ -377,6 +377,7 @@ namespace Velraren.OnsiteClient.Repository
                     {
                         trans.Rollback();
                         Logger.Error(ex); ;
+                        throw;
                     }
                 }
             }
