@@ -46,14 +46,14 @@ namespace Velraren.OnsiteClient.Repository
 
         public async override Task<bool> ClearAsync()
         {
-            using (var conn = GetDbConnection())
+            using (var conn = GetDbConnection(typeof(PrintTaskItem)))
             {
                 try
                 {
                     var subTableName = GetTableName(typeof(PrintTaskItem));
                     await conn.ExecuteAsync($"delete from {subTableName}");
                 }
-                catch (Exception) { }
+                catch (Exception) { return false; }
             }
             await base.ClearAsync();
             return true;
