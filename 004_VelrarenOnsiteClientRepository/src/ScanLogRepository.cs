@@ -223,6 +223,7 @@ namespace Velraren.OnsiteClient.Repository
                     {
                         trans.Rollback();
                         Logger.Error(exp);
+                        throw;
                     }
                 }
             }
