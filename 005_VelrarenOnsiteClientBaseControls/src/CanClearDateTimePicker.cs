@@ -112,9 +112,9 @@ namespace Velraren.OnsiteClient.BaseControls
             set
             {
                 _customeFormat = value;
-                // The new format is only stored; the shown format stays blank until OnValueChanged
-                // applies the stored one for a non-empty value.
-                base.CustomFormat = NullTimeFormat;
+                // The new format is stored and shown at once for a non-empty value; an empty value
+                // keeps the blank format until OnValueChanged applies the stored one.
+                base.CustomFormat = Value.IsNull() ? NullTimeFormat : _customeFormat;
             }
 
         }
