@@ -279,10 +279,13 @@ namespace Velraren.OnsiteClient.BaseControls
             base.OnPaintBackground(pevent);
 
             //补充重新绘制字符串以便在自定义控件中自动居中显示
-            var sfd = new StringFormat();
-            sfd.Alignment = StringAlignment.Center;
-            sfd.LineAlignment = StringAlignment.Center;
-            g.DrawString(Text, Font, new SolidBrush(ForeColor), ClientRectangle, sfd);
+            using (var sfd = new StringFormat())
+            using (var textBrush = new SolidBrush(ForeColor))
+            {
+                sfd.Alignment = StringAlignment.Center;
+                sfd.LineAlignment = StringAlignment.Center;
+                g.DrawString(Text, Font, textBrush, ClientRectangle, sfd);
+            }
 
             if (FlatAppearance.BorderSize > 0 && BorderStyle != ButtonBorderStyle.None)
             {
