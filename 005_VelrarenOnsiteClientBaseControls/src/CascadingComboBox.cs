@@ -66,8 +66,8 @@ namespace Velraren.OnsiteClient.BaseControls
         private TableLayoutPanel _tableLayoutPanel;
         private string _value;
         /// <summary>
-        /// GetValue joins codes with this; SetValue splits on its trimmed form, a bare dash, so a
-        /// code that itself contains a dash is read back as extra parts.
+        /// GetValue joins codes with this, and SetValue splits on the same string, so a code
+        /// that itself contains a bare dash stays whole.
         /// </summary>
         private const string SplitKey = " - ";
         /// <summary>
@@ -267,17 +267,25 @@ namespace Velraren.OnsiteClient.BaseControls
         {
             if (!string.IsNullOrEmpty(value))
             {
-                // For "A - B" this gives "A " and " B"; the parts are trimmed later when matched.
-                var valueArr = value.Split(new[] { SplitKey.Trim() }, StringSplitOptions.None);
+                // For "A - B" this gives "A" and "B"; the parts are trimmed later when matched.
+                var valueArr = value.Split(new[] { SplitKey }, StringSplitOptions.None);
                 if (valueArr.Length > 0)
                 {
                     var queue = new Queue<string>(valueArr);
                     var level = 0;
                     // level starts at column 0 and goes up by one for each part that matches.
                     SetValueToCombox(_nodes, queue, ref level);
-                    // Shows one list per part even when fewer parts matched; more than four parts
-                    // makes DisplayLevel return, leaving visibility unchanged.
-                    DisplayLevel(valueArr.Length);
+                    // Shows one list per matched part, plus the next list when the walk bound it
+                    // and left its placeholder selected.
+                    var shown = level;
+                    if (level < valueArr.Length && level < 4)
+                    {
+                        var lastCombox = level > 0 ? _tableLayoutPanel.GetControlFromPosition(level - 1, 0) as ComboBox : null;
+                        var lastItem = lastCombox == null ? null : lastCombox.SelectedItem as RegPathFieldsOption;
+                        if (level == 0 || (lastItem != null && lastItem.Childrens != null && lastItem.Childrens.Any()))
+                            shown = level + 1;
+                    }
+                    DisplayLevel(shown);
                     return;
                 }
             }
