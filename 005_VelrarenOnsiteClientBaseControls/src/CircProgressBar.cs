@@ -18,14 +18,15 @@ namespace Velraren.OnsiteClient.BaseControls
     {
         #region "隐藏的属性"
         /// <summary>
-        /// These fields start at their type defaults, meaning zero widths and empty colors. The
+        /// These fields start at their type defaults, meaning zero widths and an empty fore color,
+        /// except the back color, which starts at LightGray to match its DefaultValue. The
         /// DefaultValue attributes below only inform the designer and assign nothing, so until a
         /// value is set the ring uses the fallbacks in OnPaintBackground.
         /// </summary>
         private int _startPoint;
         private int _angleValue;
         private Color _circForeBorderColor;
-        private Color _circBackBorderColor;
+        private Color _circBackBorderColor = Color.LightGray;
         private int _circBackBorderWidth;
         private int _circForeBorderWidth;
         #endregion
@@ -219,7 +220,10 @@ namespace Velraren.OnsiteClient.BaseControls
             System.Drawing.Graphics graphics = e.Graphics;
             // Fills the clip rectangle with BackColor so the previous ring is erased before the
             // new one is drawn.
-            graphics.FillRectangle(new SolidBrush(this.BackColor), e.ClipRectangle);
+            using (var backBrush = new SolidBrush(this.BackColor))
+            {
+                graphics.FillRectangle(backBrush, e.ClipRectangle);
+            }
             int r;
             // The diameter starts as the shorter side and is then shrunk by the thicker pen plus 2
             // pixels, so the stroke, which is centred on the outline, stays inside the control.
@@ -241,6 +245,7 @@ namespace Velraren.OnsiteClient.BaseControls
             var y = (Height - r) / 2;
             var rect = new Rectangle(x, y, r, r);
             graphics.DrawEllipse(p1, rect);
+            p1.Dispose();
 
             // Uses the clamped getter, so a zero or negative angle skips the arc and only the
             // background circle shows.
@@ -253,6 +258,7 @@ namespace Velraren.OnsiteClient.BaseControls
                 // The arc shares rect with the circle, so it lies exactly on the background ring;
                 // a sweep of 360 or more covers the whole circle.
                 graphics.DrawArc(pen, rect, StartPoint <= 0 ? 0 : StartPoint, AngleValue);
+                pen.Dispose();
             }
         }
 
