@@ -1,7 +1,7 @@
 /*
  * Provides a dropdown-list combo box that paints its own closed face (text, a flat border and a
  * small triangular arrow on a 17-pixel strip) and its own list rows. Item text comes from the
- * DisplayMember property through reflection when a DataSource is bound, and from ToString
+ * DisplayMember property through property lookup when a DataSource is bound, and from ToString
  * otherwise. OnPaint, the DrawItem handler and OnDropDown all follow that same rule, so the face,
  * the rows and the measured list width agree. WndProc can swallow mouse-wheel input and, after
  * certain messages, passes a window-level Graphics to the overridable WriteDropDownButton hook.
@@ -11,6 +11,7 @@ using Velraren.OnsiteClient.AppInfrastructure.Win32;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using VisualStyles = System.Windows.Forms.VisualStyles;
@@ -36,7 +37,7 @@ namespace Velraren.OnsiteClient.BaseControls
         /// </summary>
         public ComboBoxEx()
         {
-            SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
             // Owner-draw fixed mode makes the list raise DrawItem, which the handler below serves;
             // DropDownList keeps the text read-only, so the face only ever shows the selected
             // item.
@@ -157,22 +158,23 @@ namespace Velraren.OnsiteClient.BaseControls
             {
                 e.DrawBackground();
                 StringFormat strFormat = new StringFormat();
+                SolidBrush itemBrush = new SolidBrush(e.ForeColor);
                 strFormat.Alignment = StringAlignment.Near;
                 strFormat.LineAlignment = StringAlignment.Center;
                 if (Items[e.Index] != null)
                 {
-                    // Bound lists show the DisplayMember value read by reflection; if the item
-                    // type lacks that property or it returns null, the row keeps only its
-                    // background and focus rectangle.
+                    // Bound lists show the DisplayMember value read through its property
+                    // descriptor; if the item lacks that property or it returns null, the row
+                    // keeps only its background and focus rectangle.
                     if ((DataSource != null) && !string.IsNullOrEmpty(DisplayMember))
                     {
-                        PropertyInfo info = Items[e.Index].GetType().GetProperty(DisplayMember);
+                        PropertyDescriptor info = TypeDescriptor.GetProperties(Items[e.Index]).Find(DisplayMember, false);
                         if (info != null)
                         {
-                            object type = info.GetValue(Items[e.Index], null);
+                            object type = info.GetValue(Items[e.Index]);
                             if (type != null)
                             {
-                                e.Graphics.DrawString(type.ToString().Trim(), e.Font, new SolidBrush(e.ForeColor), new RectangleF(e.Bounds.X + 2, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), strFormat);
+                                e.Graphics.DrawString(type.ToString().Trim(), e.Font, itemBrush, new RectangleF(e.Bounds.X + 2, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), strFormat);
                             }
                         }
                     }
@@ -180,10 +182,12 @@ namespace Velraren.OnsiteClient.BaseControls
                     {
                         // Unbound items, or bound ones without a DisplayMember, use ToString,
                         // trimmed, drawn 2 pixels in from the left and centred vertically.
-                        e.Graphics.DrawString(Items[e.Index].ToString().Trim(), e.Font, new SolidBrush(e.ForeColor), new RectangleF(e.Bounds.X + 2, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), strFormat);
+                        e.Graphics.DrawString(Items[e.Index].ToString().Trim(), e.Font, itemBrush, new RectangleF(e.Bounds.X + 2, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), strFormat);
                     }
                 }
 
+                itemBrush.Dispose();
+                strFormat.Dispose();
                 e.DrawFocusRectangle();
             }
         }
@@ -254,13 +258,13 @@ namespace Velraren.OnsiteClient.BaseControls
                 {
                     if (DataSource != null && !string.IsNullOrEmpty(this.DisplayMember))
                     {
-                        //通过反射的方法来获取对应属性 的值
-                        PropertyInfo info = Items[i].GetType().GetProperty(this.DisplayMember);
+                        //通过属性描述符来获取对应属性 的值
+                        PropertyDescriptor info = TypeDescriptor.GetProperties(Items[i]).Find(this.DisplayMember, false);
                         if (info != null)
                         {
                             // A null property value is measured as an empty string; items whose
                             // type lacks the property are skipped and do not affect the width.
-                            int itemWidth = (TextRenderer.MeasureText(info.GetValue(Items[i], null)?.ToString() ?? "", this.Font)).Width;//根据字体大小 计算每一项的宽度
+                            int itemWidth = (TextRenderer.MeasureText(info.GetValue(Items[i])?.ToString() ?? "", this.Font)).Width;//根据字体大小 计算每一项的宽度
                             width = itemWidth > width ? itemWidth : width; //如果每一项内容的宽度大于ComboBox的宽度 则将这一项的宽度 设置为ComboBox的下拉宽度 否则不变 
 
                         }
@@ -288,7 +292,8 @@ namespace Velraren.OnsiteClient.BaseControls
             //重绘是要能够响应数据项变化，同时不影响（DataSource,ValueMember）的数据绑定
             base.OnPaint(e);
 
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), this.ClientRectangle);
+            using (var backBrush = new SolidBrush(BackColor))
+                e.Graphics.FillRectangle(backBrush, this.ClientRectangle);
             // Starts from base.Text and replaces it with the DisplayMember value of the selected
             // bound item when one exists.
             var text = base.Text;
@@ -305,7 +310,9 @@ namespace Velraren.OnsiteClient.BaseControls
                 }
             }
             // Disabled text is drawn in a fixed gray instead of ForeColor.
-            e.Graphics.DrawString(text, this.Font, new SolidBrush(Enabled ? this.ForeColor : Color.FromArgb(157, 172, 180)), 2, this.ClientSize.Height / 2, new StringFormat { LineAlignment = StringAlignment.Center });
+            using (var textBrush = new SolidBrush(Enabled ? this.ForeColor : Color.FromArgb(157, 172, 180)))
+            using (var textFormat = new StringFormat { LineAlignment = StringAlignment.Center })
+                e.Graphics.DrawString(text, this.Font, textBrush, 2, this.ClientSize.Height / 2, textFormat);
 
             var drawRect = new Rectangle(this.Width - DropDownButtonWidth, 0, DropDownButtonWidth, this.Height);
             // The strip is filled only when the control is enabled, so a disabled control shows
@@ -318,7 +325,8 @@ namespace Velraren.OnsiteClient.BaseControls
                 {
                     drawBackColor = Color.LightGray;
                 }
-                e.Graphics.FillRectangle(new SolidBrush(drawBackColor), drawRect);
+                using (var buttonBrush = new SolidBrush(drawBackColor))
+                    e.Graphics.FillRectangle(buttonBrush, drawRect);
             }
 
             var drawDownButtonColor = DownButtonColor;
@@ -330,7 +338,8 @@ namespace Velraren.OnsiteClient.BaseControls
             // 100 and Height 24 put drawRect at x 83 with centre (91, 12) and corners (88, 11),
             // (95, 11), (91, 15).
             var point = new Point(drawRect.Left + drawRect.Width / 2, drawRect.Top + drawRect.Height / 2);
-            e.Graphics.FillPolygon(new SolidBrush(drawDownButtonColor), new Point[] {
+            using (var arrowBrush = new SolidBrush(drawDownButtonColor))
+                e.Graphics.FillPolygon(arrowBrush, new Point[] {
                     new Point (point.X-3,point.Y-1),
                     new Point (point.X+4,point.Y-1),
                     new Point (point.X,point.Y+3)});
