@@ -96,19 +96,28 @@ namespace Velraren.OnsiteClient.BaseControls
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
             if (rowIndex >= 0)
             {
-                graphics.FillRectangle(new SolidBrush(cellStyle.BackColor), cellBounds);
+                using (SolidBrush backBrush = new SolidBrush(cellStyle.BackColor))
+                {
+                    graphics.FillRectangle(backBrush, cellBounds);
+                }
 
                 /// 设置按钮显示位置
                 Point buttonLoc = new Point(cellBounds.X, cellBounds.Y + (cellBounds.Height - OwningColumnEx.ButtonSize.Height) / 2);
                 Rectangle buttonRect = new Rectangle(buttonLoc, OwningColumnEx.ButtonSize);
                 /// 绘制按钮背景颜色
-                graphics.FillRectangle(new SolidBrush(OwningColumnEx.ButtonBackColor), buttonRect);
+                using (SolidBrush buttonBrush = new SolidBrush(OwningColumnEx.ButtonBackColor))
+                {
+                    graphics.FillRectangle(buttonBrush, buttonRect);
+                }
                 /// 绘制按钮边线
                 if (!OwningColumnEx.ButtonBorderColor.IsEmpty &&
                     OwningColumnEx.ButtonBorderColor != Color.Transparent &&
                     OwningColumnEx.ButtonBorderColor != OwningColumnEx.ButtonBackColor)
                 {
-                    graphics.DrawRectangle(new Pen(OwningColumnEx.ButtonBorderColor), buttonRect);
+                    using (Pen borderPen = new Pen(OwningColumnEx.ButtonBorderColor))
+                    {
+                        graphics.DrawRectangle(borderPen, buttonRect);
+                    }
                 }
 
                 Point imageLoc = new Point(buttonLoc.X + 14, buttonLoc.Y + (OwningColumnEx.ButtonSize.Height - OwningColumnEx.ImageSize.Height) / 2);
