@@ -37,7 +37,8 @@ namespace Velraren.OnsiteClient.BaseControls
             object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
-            graphics.FillRectangle(new SolidBrush(cellStyle.BackColor), cellBounds);
+            using (var backBrush = new SolidBrush(cellStyle.BackColor))
+                graphics.FillRectangle(backBrush, cellBounds);
             Image image;
             if (rowIndex < 0)
             {
@@ -45,7 +46,7 @@ namespace Velraren.OnsiteClient.BaseControls
             }
             else
             {
-                image = ((bool)value) ? CheckedImage : UncheckedImage;
+                image = (value is bool isChecked && isChecked) ? CheckedImage : UncheckedImage;
             }
             if (image != null)
             {
@@ -72,7 +73,7 @@ namespace Velraren.OnsiteClient.BaseControls
             base.OnMouseClick(e);
             if (e.Button == MouseButtons.Left && e.Clicks == 1 && _checkBoxRectangle.Contains(e.Location))
             {
-                bool oldValue = (bool)(DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                bool oldValue = DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value is bool currentValue && currentValue;
                 DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = !oldValue;
             }
         }
