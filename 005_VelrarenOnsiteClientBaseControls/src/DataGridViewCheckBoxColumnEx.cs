@@ -141,7 +141,7 @@ namespace Velraren.OnsiteClient.BaseControls
                             }
                         }
                     }
-                    return true;
+                    return DataGridView.Rows.Count > 1 || !DataGridView.Rows[0].IsNewRow;
                 }
                 return false;
             }
@@ -168,6 +168,7 @@ namespace Velraren.OnsiteClient.BaseControls
                 if (value != _isCurrentPageChecked)
                 {
                     _isCurrentPageChecked = value;
+                    CheckCurrentPageStateChanged?.Invoke(this, new EventArgs());
                 }
             }
         }
