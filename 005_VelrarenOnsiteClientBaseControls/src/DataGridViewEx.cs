@@ -33,6 +33,7 @@ namespace Velraren.OnsiteClient.BaseControls
                 Rectangle rec = this.GetCellDisplayRectangle(-1, -1, true);
                 graphics.DrawLine(pen, new Point(rec.Left, this.ColumnHeadersHeight),
                     new Point(this.Width, this.ColumnHeadersHeight));
+                pen.Dispose();
             }
         }
 
