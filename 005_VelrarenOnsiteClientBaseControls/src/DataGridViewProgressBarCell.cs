@@ -31,7 +31,7 @@ namespace Velraren.OnsiteClient.BaseControls
             // Header rows (index -1) get only the base painting.
             if (rowIndex < 0) return;
             graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
-            graphics.FillRectangle(new SolidBrush(cellStyle.BackColor), cellBounds);
+            using (SolidBrush backBrush = new SolidBrush(cellStyle.BackColor)) graphics.FillRectangle(backBrush, cellBounds);
             // The bar is clamped to the cell, so a 200 px bar in a 150 px wide cell is drawn 150
             // px wide.
             int progressLaunchBarWidth = OwnerColumnEx.ProgressBarWidth > cellBounds.Width ? cellBounds.Width : OwnerColumnEx.ProgressBarWidth;
@@ -39,15 +39,15 @@ namespace Velraren.OnsiteClient.BaseControls
             int left = cellBounds.Left;
             int top = cellBounds.Top + (cellBounds.Height - progressLaunchBarHeight) / 2;
             Rectangle leftCap = new Rectangle(left, top, progressLaunchBarHeight, progressLaunchBarHeight);
-            graphics.FillPie(new SolidBrush(OwnerColumnEx.ProgressBarBackColor), leftCap, 90, 180);
+            using (SolidBrush trackBrush = new SolidBrush(OwnerColumnEx.ProgressBarBackColor)) graphics.FillPie(trackBrush, leftCap, 90, 180);
             int halfHeight = progressLaunchBarHeight / 2;
             // With width 100 and height 10, the left cap spans 0..10 but shows only its left half
             // (0..5). The middle runs 5..95, and the right cap spans 90..100 but shows 95..100, so
             // the track ends exactly at the bar width.
             Rectangle middleBar = new Rectangle(left + halfHeight, top, progressLaunchBarWidth - progressLaunchBarHeight, progressLaunchBarHeight);
-            graphics.FillRectangle(new SolidBrush(OwnerColumnEx.ProgressBarBackColor), middleBar);
+            using (SolidBrush trackBrush = new SolidBrush(OwnerColumnEx.ProgressBarBackColor)) graphics.FillRectangle(trackBrush, middleBar);
             Rectangle rightCap = new Rectangle(middleBar.Right - halfHeight, top, progressLaunchBarHeight, progressLaunchBarHeight);
-            graphics.FillPie(new SolidBrush(OwnerColumnEx.ProgressBarBackColor), rightCap, 270, 180);
+            using (SolidBrush trackBrush = new SolidBrush(OwnerColumnEx.ProgressBarBackColor)) graphics.FillPie(trackBrush, rightCap, 270, 180);
             // formattedValue must hold a boxed double, which is then clamped to 0..100.
             double progressLaunchValue = (double)formattedValue;
             progressLaunchValue = progressLaunchValue < 0 ? 0 : progressLaunchValue;
@@ -62,7 +62,7 @@ namespace Velraren.OnsiteClient.BaseControls
                     int filledWidth = (int)((progressLaunchValue / 100) * progressLaunchBarWidth);
                     if (filledWidth > 0)
                     {
-                        SolidBrush brush = new SolidBrush(OwnerColumnEx.ProgressBarForeColor);
+                        using (SolidBrush brush = new SolidBrush(OwnerColumnEx.ProgressBarForeColor))
                         // A fill narrower than the bar height has no room for two caps, so it is
                         // drawn as a plain rectangle.
                         if (filledWidth < progressLaunchBarHeight)
@@ -79,7 +79,7 @@ namespace Velraren.OnsiteClient.BaseControls
                                 // overlaps both caps and no gap shows at the seams.
                                 middleBar = new Rectangle(left + halfHeight - 1, top, middleWidth + 2, progressLaunchBarHeight);
                                 graphics.FillRectangle(brush, middleBar);
-                                rightCap = new Rectangle(middleBar.Right - 4, top, progressLaunchBarHeight, progressLaunchBarHeight);
+                                rightCap = new Rectangle(middleBar.Right - halfHeight - 1, top, progressLaunchBarHeight, progressLaunchBarHeight);
                                 graphics.FillPie(brush, rightCap, 270, 180);
                             }
                             else
