@@ -18,7 +18,7 @@ namespace Velraren.OnsiteClient.BaseControls
 		Browsable(true),
 		DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
 		EditorBrowsable(EditorBrowsableState.Always)]
-		public int ProgressBarWidth { get; set; }
+		public int ProgressBarWidth { get; set; } = 100;
 
 		/// <summary>
 		/// 进度条背景色
@@ -84,6 +84,7 @@ namespace Velraren.OnsiteClient.BaseControls
 			result.ProgressBarForeColor = ProgressBarForeColor;
 			result.ProgressBarWidth = ProgressBarWidth;
 			result.ProgressBarHeight = ProgressBarHeight;
+			result.ShowProgressValue = ShowProgressValue;
 			return result;
 		}
 
