@@ -38,8 +38,8 @@ namespace Velraren.OnsiteClient.BaseControls
             {
                 lblMessage.Text = value;
                 // Re-centres the auto-sized label after its text changes: a 100 px label in a 340
-                // px wide form moves to x 120.
-                this.lblMessage.Location = new System.Drawing.Point((this.Width - lblMessage.Width) / 2,lblMessage.Location.Y);
+                // px wide client area moves to x 120.
+                this.lblMessage.Location = new System.Drawing.Point((this.ClientSize.Width - lblMessage.Width) / 2,lblMessage.Location.Y);
             }
         }
     }
