@@ -2,7 +2,7 @@
  * Dims the area behind a modal dialog with a borderless black window at 40% opacity. ShowAnyForm
  * places one such layer over the interceptor form when it is set, or else over the owner form. It
  * then shows the dialog modally on top of the layer and brings the owner back afterwards. Each
- * layer closes as soon as its dialog starts closing. A static dictionary keyed by each layer's Id
+ * layer closes as soon as its dialog has closed. A static dictionary keyed by each layer's Id
  * holds the open layers, and HasLayer reports whether any is open.
  */
 using Velraren.OnsiteClient.AppInfrastructure.Win32;
@@ -21,7 +21,7 @@ namespace Velraren.OnsiteClient.BaseControls
             this.Id = Guid.NewGuid();
             this.OwnerForm = ownerForm;
             // The layer follows the dialog it covers, not the window beneath it.
-            this.OwnerForm.Closing += OwnerForm_Closing;
+            this.OwnerForm.FormClosed += (s, a) => OwnerForm_Closing(s, new CancelEventArgs());
             InitializeComponent();
         }
         public Guid Id { get; private set; }
@@ -67,7 +67,7 @@ namespace Velraren.OnsiteClient.BaseControls
                 progressForm.Show();
             }
 
-            // Blocks until the dialog closes, and the dialog's Closing event has already closed
+            // Blocks until the dialog closes, and the dialog's FormClosed event has already closed
             // the layer by then.
             var res = form.ShowDialog(progressForm);
 
