@@ -150,7 +150,7 @@ namespace Velraren.OnsiteClient.BaseControls.SkinForm
             // The base handler runs first. Errors from closing the shadow or from the animation
             // are caught and dropped, so they never interrupt the close.
             base.OnClosing(e);
-            if (EnableShadowStyle)
+            if (EnableShadowStyle && !e.Cancel)
             {
                 try
                 {
@@ -204,6 +204,7 @@ namespace Velraren.OnsiteClient.BaseControls.SkinForm
                 Win32Methods.SendMessage(this.Handle, 0x0112, 0xF011, 0); // WM_SYSCOMMAND
 
                 base.OnMouseDown(e);
+                return;
             }
 
             base.OnMouseDown(e);
