@@ -185,15 +185,15 @@ namespace Velraren.OnsiteClient.BaseControls
         #region 自定义渲染 外观绘制
 
         /// <summary>
-        /// The knob's position comes from the clip rectangle, which equals the client area on a
-        /// full repaint. Example at 50×25: the knob diameter is 25 - 6 = 19, and x is 3 when closed
+        /// The knob's position comes from the client area, whatever part is being repainted.
+        /// Example at 50×25: the knob diameter is 25 - 6 = 19, and x is 3 when closed
         /// and 50 - 19 - 3 = 28 when open.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             OnPaintBackground(e);
-            var rect = e.ClipRectangle;
+            var rect = ClientRectangle;
             var g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             var brushFore = new SolidBrush(Opened ? OpenedForeColor : ClosedForeColor);
@@ -214,6 +214,7 @@ namespace Velraren.OnsiteClient.BaseControls
                     (int)txtSize.Width + 2, (int)txtSize.Height + 2);
                 g.DrawString(txt, Font, brushFore, txtRect);
             }
+            brushFore.Dispose();
         }
 
         /// <summary>
@@ -228,16 +229,18 @@ namespace Velraren.OnsiteClient.BaseControls
             var g = pevent.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             var rect = pevent.ClipRectangle;
-            g.FillRectangle(new SolidBrush(BackColor == Color.Transparent ? Parent.BackColor : BackColor),
-                new Rectangle(rect.Left - 1, rect.Top - 1, rect.Width + 2, rect.Height + 2));
+            using (var clearBrush = new SolidBrush(BackColor == Color.Transparent ? Parent.BackColor : BackColor))
+                g.FillRectangle(clearBrush,
+                    new Rectangle(rect.Left - 1, rect.Top - 1, rect.Width + 2, rect.Height + 2));
             var backRadius = Height - 2;
             var backBrush = new SolidBrush(Opened ? OpenedBackColor : ClosedBackColor);
             var pieRect = new Rectangle(1, 1, backRadius, backRadius);
             g.FillPie(backBrush, pieRect, 0, 360);
-            var rectBack = new Rectangle(backRadius / 2, 1, rect.Width - backRadius, rect.Height);
+            var rectBack = new Rectangle(backRadius / 2, 1, ClientRectangle.Width - backRadius, backRadius);
             g.FillRectangle(backBrush, rectBack);
             var pieRectLeft = new Rectangle(rectBack.Right - backRadius / 2 - 1, 1, backRadius, backRadius);
             g.FillPie(backBrush, pieRectLeft, 0, 360);
+            backBrush.Dispose();
         }
 
         #endregion
