@@ -119,7 +119,8 @@ namespace Velraren.OnsiteClient.BaseControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), e.ClipRectangle);
+            using (var clipBrush = new SolidBrush(BackColor))
+                e.Graphics.FillRectangle(clipBrush, e.ClipRectangle);
             for (var i = 0; i < TabCount; i++)
             {
                 var tabRect = GetTabRect(i);
@@ -137,24 +138,29 @@ namespace Velraren.OnsiteClient.BaseControls
                 if (i == SelectedIndex)
                 {
                     //绘制背景
-                    e.Graphics.FillRectangle(new SolidBrush(SelectedItemBackColor), tabRect.X, tabRect.Y - 2,
-                        tabRect.Width + 2, tabRect.Height + 4);
+                    using (var selBackBrush = new SolidBrush(SelectedItemBackColor))
+                        e.Graphics.FillRectangle(selBackBrush, tabRect.X, tabRect.Y - 2,
+                            tabRect.Width + 2, tabRect.Height + 4);
                     //绘制字体
-                    e.Graphics.DrawString(TabPages[i].Text, Font, new SolidBrush(SelectedItemForeColor), point);
+                    using (var selTextBrush = new SolidBrush(SelectedItemForeColor))
+                        e.Graphics.DrawString(TabPages[i].Text, Font, selTextBrush, point);
                     //绘制突出条
                     var selectedItemHighlightRectangle = GetSelectedItemHighlightRectangle();
                     if (!selectedItemHighlightRectangle.IsEmpty)
                     {
-                        e.Graphics.FillRectangle(new SolidBrush(SelectedItemForeColor), selectedItemHighlightRectangle);
+                        using (var barBrush = new SolidBrush(SelectedItemForeColor))
+                            e.Graphics.FillRectangle(barBrush, selectedItemHighlightRectangle);
                     }
                 }
                 else
                 {
                     //绘制背景
-                    e.Graphics.FillRectangle(new SolidBrush(InactiveItemBackColor), tabRect.X - 2, tabRect.Y - 2,
-                        tabRect.Width + 4, tabRect.Height + 2);
+                    using (var inactiveBackBrush = new SolidBrush(InactiveItemBackColor))
+                        e.Graphics.FillRectangle(inactiveBackBrush, tabRect.X - 2, tabRect.Y - 2,
+                            tabRect.Width + 4, tabRect.Height + 2);
                     //绘制字体
-                    e.Graphics.DrawString(TabPages[i].Text, Font, new SolidBrush(ForeColor), point);
+                    using (var inactiveTextBrush = new SolidBrush(ForeColor))
+                        e.Graphics.DrawString(TabPages[i].Text, Font, inactiveTextBrush, point);
                 }
             }
         }
