@@ -99,20 +99,22 @@ namespace Velraren.OnsiteClient.BaseControls
                         flags = TextFormatFlags.Right;
                         break;
                 }
-                TextRenderer.DrawText(Graphics.FromHwnd(Handle), _tipText, _tipFont, ClientRectangle, _tipColor,
-                    BackColor, flags | TextFormatFlags.VerticalCenter);
+                using (Graphics g = Graphics.FromHwnd(Handle))
+                    TextRenderer.DrawText(g, _tipText, _tipFont, ClientRectangle, _tipColor,
+                        BackColor, flags | TextFormatFlags.VerticalCenter);
             }
             // Unlike the hint, the border is drawn after every message, not just WM_PAINT. It is
             // light blue while focused and the active border colour otherwise.
             if (_showBorder)
             {
-                Pen p = new Pen(
+                using (Pen p = new Pen(
                     Focused
                         ? Color.FromKnownColor(KnownColor.LightBlue)
-                        : Color.FromKnownColor(KnownColor.ActiveBorder), 1);
+                        : Color.FromKnownColor(KnownColor.ActiveBorder), 1))
                 // Width and height are reduced by one so the right and bottom lines fall inside
                 // the client area.
-                Graphics.FromHwnd(Handle).DrawRectangle(p,
+                using (Graphics g = Graphics.FromHwnd(Handle))
+                    g.DrawRectangle(p,
                     new Rectangle(ClientRectangle.X, ClientRectangle.Y, ClientRectangle.Width - 1,
                         ClientRectangle.Height - 1));
             }
