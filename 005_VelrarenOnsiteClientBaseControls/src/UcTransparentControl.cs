@@ -61,8 +61,8 @@ namespace Velraren.OnsiteClient.BaseControls
         protected override void OnPaint(PaintEventArgs pe)
         {
             var imageColor = Color.FromArgb(_alpha, BackColor);
-            var borderPen = new Pen(imageColor, 1);
-            var imageBrush = new SolidBrush(imageColor);
+            using var borderPen = new Pen(imageColor, 1);
+            using var imageBrush = new SolidBrush(imageColor);
             // The outline uses the fill colour and is drawn at Width and Height, so its right and
             // bottom lines fall just outside the client area.
             pe.Graphics.DrawRectangle(borderPen, 0, 0, Width, Height);
