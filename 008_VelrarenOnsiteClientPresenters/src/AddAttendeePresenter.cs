@@ -262,6 +262,7 @@ namespace Velraren.OnsiteClient.Presenters
                         }
                         catch (Exception e)
                         {
+                            Logger.Error<AddAttendeePresenter>("GetFields Options", e);
                         }
 
                     }
@@ -287,6 +288,7 @@ namespace Velraren.OnsiteClient.Presenters
                         }
                         catch (Exception e)
                         {
+                            Logger.Error<AddAttendeePresenter>("GetFields OpenFunctionalVerificationTags", e);
                         }
 
                     }
@@ -302,6 +304,7 @@ namespace Velraren.OnsiteClient.Presenters
                         }
                         catch (Exception e)
                         {
+                            Logger.Error<AddAttendeePresenter>("GetFields VerifyCombinatorialTags", e);
                         }
 
                     }
@@ -322,6 +325,7 @@ namespace Velraren.OnsiteClient.Presenters
                         }
                         catch (Exception e)
                         {
+                            Logger.Error<AddAttendeePresenter>("GetFields FileExtensions", e);
                         }
 
                     }
