@@ -231,7 +231,7 @@ namespace Velraren.OnsiteClient.Presenters
                     var uploadResult = paper.BgImagePath.UploadToFileSite();
                     if (uploadResult != null && !string.IsNullOrWhiteSpace(uploadResult.RelativeUrl))
                     {
-                        File.Copy(paper.BgImagePath, Path.Combine(destDir, uploadResult.RelativeUrl));
+                        CopyToTemplateDir(paper.BgImagePath, destDir, uploadResult.RelativeUrl);
                         paper.BgImagePath = uploadResult.RelativeUrl;
                     }
                     else
@@ -251,18 +251,29 @@ namespace Velraren.OnsiteClient.Presenters
                             var uploadResult = layer.ImagePath.UploadToFileSite();
                             if (uploadResult != null && !string.IsNullOrWhiteSpace(uploadResult.RelativeUrl))
                             {
-                                File.Copy(layer.ImagePath, Path.Combine(destDir, uploadResult.RelativeUrl));
+                                CopyToTemplateDir(layer.ImagePath, destDir, uploadResult.RelativeUrl);
                                 layer.ImagePath = uploadResult.RelativeUrl;
                             }
-                        }
-                        else
-                        {
-                            return false;
+                            else
+                            {
+                                return false;
+                            }
                         }
                     }
                 }
             }
             return true;
+        }
+
+        private static void CopyToTemplateDir(string sourcePath, string destDir, string relativeUrl)
+        {
+            var targetFile = Path.Combine(destDir, relativeUrl.Trim('/', '\\'));
+            var targetDir = Path.GetDirectoryName(targetFile);
+            if (!string.IsNullOrEmpty(targetDir) && !Directory.Exists(targetDir))
+            {
+                Directory.CreateDirectory(targetDir);
+            }
+            File.Copy(sourcePath, targetFile, true);
         }
 
         /// <summary>
