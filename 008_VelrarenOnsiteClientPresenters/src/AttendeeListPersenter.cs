@@ -126,8 +126,7 @@ namespace Velraren.OnsiteClient.Presenters
         {
             if (isReSyncESAttendee)
             {
-                 await ReSyncESAttendeeAsync();
-                return true;
+                return await ReSyncESAttendeeAsync();
             }
             await AttendeeModel.FullRefreshAsync();
             return true;
@@ -347,11 +346,15 @@ namespace Velraren.OnsiteClient.Presenters
 
         public async Task<bool> ClearAttendeeRfidCodeAsync(List<Attendee> attendees)
         {
+            var result = true;
             foreach (var attendee in attendees)
             {
-                await ClearRfidCode(attendee);
+                if (!await ClearRfidCode(attendee))
+                {
+                    result = false;
+                }
             }
-            return true;
+            return result;
         }
         private async Task<bool> ClearRfidCode(Attendee attendee)
         {
