@@ -89,6 +89,7 @@ namespace Velraren.OnsiteClient.Presenters
         private bool _hasExecption;
         private Action<Exception> _processFailed;
         private DateTime _lastShowWaittingTime;
+        private BackgroundWorker _finallySubscribedWorker;
 
         #endregion
 
@@ -180,8 +181,9 @@ namespace Velraren.OnsiteClient.Presenters
 
         public BackWorkExecuter Run()
         {
-            if (_finallyAction != null)
+            if (_finallyAction != null && _finallySubscribedWorker != _worker)
             {
+                _finallySubscribedWorker = _worker;
                 _worker.RunWorkerCompleted += (_, __) =>
                 {
                     try
