@@ -49,6 +49,8 @@ namespace Velraren.OnsiteClient.Presenters
                 {
                     this.CheckinAttendeeDetailView.UpdateAttendeeCertificateStatus("3");
                 }
+
+                return res;
             }
 
             return true;
