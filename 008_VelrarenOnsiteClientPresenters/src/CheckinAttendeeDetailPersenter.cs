@@ -92,12 +92,12 @@ namespace Velraren.OnsiteClient.Presenters
                     return true;
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
-                // ignored
+                Infrastructure.Logger.Error<CheckinAttendeeDetailPersenter>(nameof(SaveModifyAsync), ex);
             }
 
-            return true;
+            return false;
         }
 
         public async Task<BadgeTemplate> GetBadgeTemplate()
@@ -208,6 +208,13 @@ namespace Velraren.OnsiteClient.Presenters
 
                         CheckinAttendeeDetailView.ShowWarning(message, "核销成功");
                     }
+                }
+            };
+            bgWorker.RunWorkerCompleted += (s, e) =>
+            {
+                if (e.Error != null)
+                {
+                    CheckinAttendeeDetailView.ShowWarning(e.Error.GetBaseException().Message, "提示");
                 }
             };
             if (checkinPoint.DeliveryMode != DeliveryType.Not.Code)
