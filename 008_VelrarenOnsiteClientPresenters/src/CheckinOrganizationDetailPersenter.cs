@@ -63,7 +63,7 @@ namespace Velraren.OnsiteClient.Presenters
             }
             catch (Exception ex)
             {
-
+                Infrastructure.Logger.Error<CheckinOrganizationDetailPersenter>(nameof(SaveModifyAsync), ex);
             }
             return false;
         }
