@@ -123,7 +123,7 @@ namespace Velraren.OnsiteClient.Presenters
             string input = ProcessCheckinInput(CheckinView.CheckinInput);
             if (!input.IsNullOrWhiteSpace())
             {
-                if (Settings.SelectedBvent.IsValidCheckInCode(ref input))
+                if (!Settings.SelectedBvent.IsValidCheckInCode(ref input))
                 {
                     throw new Exception("签到码校验失败，请使用正确的签到码");
                 }
@@ -223,9 +223,11 @@ namespace Velraren.OnsiteClient.Presenters
                     input = printRecord.CheckinCode;
                     return true;
                 }
-                catch
+                catch (Exception e)
                 {
-                    return true;
+                    Infrastructure.Logger.Error<CheckinPersenter>(nameof(CheckVerCode), e);
+                    message = "NotFoundVercode";
+                    return false;
                 }
             }
 
