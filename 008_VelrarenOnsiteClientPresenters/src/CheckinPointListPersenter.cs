@@ -94,6 +94,13 @@ namespace Velraren.OnsiteClient.Presenters
                 EventBus.Publish<ExportCheckinPointStateChangedEventArgs>("ExportCheckinPointStateChanged", new
                     ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Processing, ResourceVisitor.GetString("System_Tips_Exporting", "正在导出签到点账号...")));
             }
+            else
+            {
+                ClearFolder(baseFolder, currentFileFolder);
+                EventBus.Publish<ExportCheckinPointStateChangedEventArgs>("ExportCheckinPointStateChanged",
+                    new ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Completed, ResourceVisitor.GetString("System_Tips_ExportFailed", "签到点导出失败！")));
+                return;
+            }
             try
             {
                 for (int i = 0; i < this.checkinPoints.Count; i++)
@@ -108,8 +115,10 @@ namespace Velraren.OnsiteClient.Presenters
                         fileName = this.checkinPoints[i].Id;
                     }
                     var qrCodeSaveFile = System.IO.Path.Combine(currentFileFolder, fileName + ".jpg");
-                    var checkinPointQRCode = BarcodeHelper.CreateCheckinPointCode(this.checkinPoints[i], 240);
-                    checkinPointQRCode.Save(qrCodeSaveFile);
+                    using (var checkinPointQRCode = BarcodeHelper.CreateCheckinPointCode(this.checkinPoints[i], 240))
+                    {
+                        checkinPointQRCode.Save(qrCodeSaveFile);
+                    }
 
                     if (!ClientRuntimes.Settings.IsExhibitionBvent)
                     {
@@ -123,9 +132,12 @@ namespace Velraren.OnsiteClient.Presenters
                                     out var checkinWechatAccountImage))
                             {
                                 var wechatQRCodeSaveFile = System.IO.Path.Combine(currentFileFolder, fileName + "_wx.jpg");
-                                System.Drawing.Bitmap objImagememP =
-                                    new System.Drawing.Bitmap(checkinWechatAccountImage);
-                                objImagememP.Save(wechatQRCodeSaveFile);
+                                using (checkinWechatAccountImage)
+                                using (System.Drawing.Bitmap objImagememP =
+                                    new System.Drawing.Bitmap(checkinWechatAccountImage))
+                                {
+                                    objImagememP.Save(wechatQRCodeSaveFile);
+                                }
                             }
                         }
                     }
@@ -139,6 +151,10 @@ namespace Velraren.OnsiteClient.Presenters
             catch (Exception ex)
             {
                 Logger.Error(ex);
+                ClearFolder(baseFolder, currentFileFolder);
+                EventBus.Publish<ExportCheckinPointStateChangedEventArgs>("ExportCheckinPointStateChanged",
+                    new ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Completed, ResourceVisitor.GetString("System_Tips_ExportFailed", "签到点导出失败！")));
+                return;
             }
 
             EventBus.Publish<ExportCheckinPointStateChangedEventArgs>("ExportCheckinPointStateChanged",
@@ -243,7 +259,11 @@ namespace Velraren.OnsiteClient.Presenters
        
         public async Task<bool> ExportAsync(string fileName, List<CheckinPoint> _checkinPoints = null)
         {
-            EventBus.Publish<ExportCheckinPointStateChangedEventArgs>("PrintTaskCompleted", new
+            if (this._exportCheckinPointWorker.IsBusy)
+            {
+                return false;
+            }
+            EventBus.Publish<ExportCheckinPointStateChangedEventArgs>("ExportCheckinPointStateChanged", new
                 ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Default, $"准备导出签到点"));
             exportFileName = fileName;
 
@@ -257,6 +277,10 @@ namespace Velraren.OnsiteClient.Presenters
                 if (result.List != null && result.List.Count > 0)
                 {
                     this.checkinPoints = result.List.ToList();
+                }
+                else
+                {
+                    this.checkinPoints = new List<CheckinPoint>();
                 }
             }
 
