@@ -351,8 +351,16 @@ namespace Velraren.OnsiteClient.Presenters
             {
                 if (_exhibitor != null)
                 {
+                    string originalFieldName = field.FieldName;
                     field.FieldName = field.FieldName.Replace(_prefixOfExhibitionFieldName, "");
-                    return _exhibitor.GetExhibitorFieldValue(field);
+                    try
+                    {
+                        return _exhibitor.GetExhibitorFieldValue(field);
+                    }
+                    finally
+                    {
+                        field.FieldName = originalFieldName;
+                    }
                 }
                 else
                 {
