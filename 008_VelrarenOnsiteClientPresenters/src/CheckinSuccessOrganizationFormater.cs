@@ -82,7 +82,7 @@ namespace Velraren.OnsiteClient.Presenters
 
 
             }
-            foreach (var field in _fields)
+            foreach (var field in _fields ?? new List<BventField>())
             {
                 var fieldName = "{" + field.FieldName + "}";
                 var editFormaterFieldName = "[" + field.FieldName + "]"; //可编辑字段的格式化Key
