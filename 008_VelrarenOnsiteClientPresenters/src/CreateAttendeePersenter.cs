@@ -167,7 +167,7 @@ namespace Velraren.OnsiteClient.Presenters
                 {
                     break;
                 }
-                System.Threading.Thread.Sleep(500);
+                await Task.Delay(500);
             }
             if (attendee is null)
                 throw new Exception("未查询到参会人");
