@@ -40,7 +40,7 @@ namespace Velraren.OnsiteClient.Presenters
                       Name = ResourceVisitor.GetString("ComboBox_All", "全部"),
                  }
                 };
-                GetEventAllSpotsAsync();
+                await LoadEventAllSpotsAsync();
             }
             View.RenderView();
         }
@@ -48,6 +48,11 @@ namespace Velraren.OnsiteClient.Presenters
         /// 获取会议点
         /// </summary>
         public async void GetEventAllSpotsAsync()
+        {
+            await LoadEventAllSpotsAsync();
+        }
+
+        private async Task LoadEventAllSpotsAsync()
         {
             var model = ModelContainer.GetComponent<ICheckinPointModel>();
             var paginatedItemsBody = await model.GetPaginatedCheckinPointsAsync(1, int.MaxValue,Settings.SelectedBventId,"","Enable", "", "");
