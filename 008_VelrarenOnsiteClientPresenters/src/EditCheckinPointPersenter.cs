@@ -73,7 +73,7 @@ namespace Velraren.OnsiteClient.Presenters
                 };
                 worker.RunWorkerCompleted += (s, e) =>
                 {
-                    if (e.Result is IList<BadgeTemplate> templates && templates.Any())
+                    if (e.Error == null && e.Result is IList<BadgeTemplate> templates && templates.Any())
                     {
                         var template = templates.FirstOrDefault(x => x.Id == View.DataContext.PrintTemplateId);
                         if (template != null)
@@ -126,7 +126,7 @@ namespace Velraren.OnsiteClient.Presenters
             if (View.DataContext.Type == "Organization")
             {
                 displayFields = Settings.SelectedBvent.ExhibitorFields;
-                displayFields.ForEach(field => field.DisableEdit = true);
+                displayFields?.ForEach(field => field.DisableEdit = true);
             }
             if (displayFields != null && displayFields.Any())
             {
