@@ -141,8 +141,7 @@ namespace Velraren.OnsiteClient.Presenters
         {
             if (isReSyncESAttendee)
             {
-              await  ReSyncESAttendeeAsync();
-                return true;
+                return await ReSyncESAttendeeAsync();
             }
             await AttendeeModel.FullRefreshAsync();
             return true;
@@ -312,11 +311,15 @@ namespace Velraren.OnsiteClient.Presenters
 
         public async Task<bool> ClearAttendeeRfidCodeAsync(List<Attendee> attendees)
         {
+            var success = true;
             foreach (var attendee in attendees)
             {
-                await ClearRfidCode(attendee);
+                if (!await ClearRfidCode(attendee))
+                {
+                    success = false;
+                }
             }
-            return true;
+            return success;
         }
         async Task<bool> ClearRfidCode(Attendee attendee)
         {
