@@ -27,7 +27,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalDevice
                     {
                         var r = File.ReadAllText(path);
                         ExternalDeviceConfig result = JsonConvert.DeserializeObject<ExternalDeviceConfig>(r);
-                        return result;
+                        return result ?? new ExternalDeviceConfig();
                     }
                     catch (Exception ex)
                     {
