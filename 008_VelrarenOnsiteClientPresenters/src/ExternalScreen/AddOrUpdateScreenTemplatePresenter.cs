@@ -67,7 +67,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
             {
                 screenTemplate = ModelContainer.GetComponent<IExtScreenTemplateModel>().InitNewScreenTemplateAsync(_screenView.BventId, _screenView.ScreenType, _screenView.ScreenSize.Width, _screenView.ScreenSize.Height).Result;
                 screenTemplate.Name = _screenView.TemplateName;
-                screenTemplate.IsCustomSize = screenTemplate.Width == DefaultPageWidth && screenTemplate.Height == 1080;
+                screenTemplate.IsCustomSize = !(screenTemplate.Width == DefaultPageWidth && screenTemplate.Height == 1080);
             }
 
             if (screenTemplate.ScreenType == "SelfHelpCheckin")
@@ -276,7 +276,8 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
         {
             if (!template.Pages.IsEmpty())
             {
-                var screenImagePath = BventImageVisitorFactory.GetEventImageVisitor(_screenView.BventId).BasePath;
+                var screenImageVisitor = BventImageVisitorFactory.GetEventImageVisitor(_screenView.BventId);
+                var screenImagePath = screenImageVisitor.BasePath;
                 foreach (var page in template.Pages)
                 {
                     if (!string.IsNullOrWhiteSpace(page.BackgroundImagePath) && !page.BackgroundImagePath.IsBuiltinImage())
@@ -288,7 +289,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                             var imageInfo = FileUploadExtensions.UploadToFileSite(absolutePath);
                             if (imageInfo != null)
                             {
-                                File.Copy(absolutePath, Path.Combine(screenImagePath, imageInfo.RelativeUrl));
+                                File.Copy(absolutePath, screenImageVisitor.GetFullPath(EventImageType.ExtScreenImages, imageInfo.RelativeUrl), true);
                                 page.BackgroundImagePath = imageInfo.RelativeUrl;
                             }
                         }
@@ -309,7 +310,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                                 var imageInfo = FileUploadExtensions.UploadToFileSite(elementAbsolutePath);
                                 if (imageInfo != null)
                                 {
-                                    File.Copy(elementAbsolutePath, Path.Combine(screenImagePath, imageInfo.RelativeUrl));
+                                    File.Copy(elementAbsolutePath, screenImageVisitor.GetFullPath(EventImageType.ExtScreenImages, imageInfo.RelativeUrl), true);
                                     element.ImagePath = imageInfo.RelativeUrl;
                                 }
                             }
@@ -335,12 +336,19 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                         {
                             Directory.CreateDirectory(path);
                         }
-                        coverImage.Save(picName, ImageFormat.Png);
+                        try
+                        {
+                            coverImage.Save(picName, ImageFormat.Png);
+                        }
+                        finally
+                        {
+                            coverImage.Dispose();
+                        }
                         //上传封面图
                         var imageInfo = FileUploadExtensions.UploadToFileSite(picName);
                         if (imageInfo != null)
                         {
-                            File.Copy(picName, Path.Combine(screenImagePath, imageInfo.RelativeUrl));
+                            File.Copy(picName, screenImageVisitor.GetFullPath(EventImageType.ExtScreenImages, imageInfo.RelativeUrl), true);
                             template.CoverPath = imageInfo.RelativeUrl;
                         }
                     }
@@ -365,16 +373,19 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
             {
                 IBventImageVisitor visitor = BventImageVisitorFactory.GetEventImageVisitor(page.BventId);
                 //白底
-                gpDraw.FillRectangle(new SolidBrush(Color.White), 0, 0, page.Width, page.Height);
+                using (var whiteBrush = new SolidBrush(Color.White))
+                    gpDraw.FillRectangle(whiteBrush, 0, 0, page.Width, page.Height);
                 //背景图优先
                 if (!string.IsNullOrWhiteSpace(page.BackgroundImagePath) && TryReadElementImage(page.BackgroundImagePath, out Image image))
                 {
                     gpDraw.DrawImage(image, 0, 0, page.Width, page.Height);
+                    image.Dispose();
                 }
                 else if (!string.IsNullOrWhiteSpace(page.BackColor))
                 {
                     Color color = System.Drawing.ColorTranslator.FromHtml(page.BackColor);
-                    gpDraw.FillRectangle(new SolidBrush(color), 0, 0, page.Width, page.Height);
+                    using (var backBrush = new SolidBrush(color))
+                        gpDraw.FillRectangle(backBrush, 0, 0, page.Width, page.Height);
                 }
                 //再绘制元素
                 if (!page.Elements.IsEmpty())
@@ -390,6 +401,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                                         break;
                                     }
                                     gpDraw.DrawImage(imageElement, (float)element.LocationX, (float)element.LocationY, (float)element.Width, (float)element.Height);
+                                    imageElement.Dispose();
                                 }
                                 break;
                             case "rectangle":
@@ -405,7 +417,8 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                                         {
                                             color = Color.FromArgb((int)(255 * element.Opacity), color);
                                         }
-                                        gpDraw.FillRectangle(new SolidBrush(color), (float)element.LocationX, (float)element.LocationY, (float)element.Width, (float)element.Height);
+                                        using (var rectBrush = new SolidBrush(color))
+                                            gpDraw.FillRectangle(rectBrush, (float)element.LocationX, (float)element.LocationY, (float)element.Width, (float)element.Height);
                                     }
                                     if ((element.FieldName == "selfcheckin" || element.FieldName == "scancheckin") && !string.IsNullOrWhiteSpace(element.ImagePath) && TryReadElementImage(element.ImagePath, out Image elementImg))
                                     {
@@ -414,6 +427,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                                         double y = element.LocationY + GetZoomSizeByPageWidth(template.Width, 78);
 
                                         gpDraw.DrawImage(elementImg, (float)x, (float)y, GetZoomSizeByPageWidth(template.Width, 128), GetZoomSizeByPageWidth(template.Width, 128));
+                                        elementImg.Dispose();
                                     }
                                 }
                                 break;
@@ -428,8 +442,8 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                                     {
                                         if (float.TryParse(element.FontSize, out float emSize))
                                         {
-                                            var toFont = FontHelper.GetFontByName(element.FontName);
-                                            toFont = new Font(toFont.FontFamily, emSize, (FontStyle)(element.FontStyle));
+                                            var nameFont = FontHelper.GetFontByName(element.FontName);
+                                            var toFont = new Font(nameFont.FontFamily, emSize, (FontStyle)(element.FontStyle));
                                             Rectangle rc = new Rectangle((int)element.LocationX, (int)element.LocationY, (int)element.Width, (int)element.Height);
                                             System.Windows.Forms.TextFormatFlags sf = ("left".Equals(element.TextAlign, StringComparison.OrdinalIgnoreCase) ? System.Windows.Forms.TextFormatFlags.Left
                                             : ("right".Equals(element.TextAlign, StringComparison.OrdinalIgnoreCase) ? System.Windows.Forms.TextFormatFlags.Right : System.Windows.Forms.TextFormatFlags.HorizontalCenter));
@@ -447,6 +461,8 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
                                             }
                                             var textColor = System.Drawing.ColorTranslator.FromHtml(element.FontColor);
                                             TextRenderer.DrawText(gpDraw, textCon, toFont, rc, textColor, sf);
+                                            toFont.Dispose();
+                                            nameFont.Dispose();
                                         }
                                     }
                                 }
