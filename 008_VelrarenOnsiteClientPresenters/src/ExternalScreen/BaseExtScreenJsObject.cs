@@ -121,6 +121,12 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
             };
             backgroundWorker.RunWorkerCompleted += (s, e) =>
             {
+                if (e.Error != null)
+                {
+                    ScreenView.HandleException(e.Error);
+                    return;
+                }
+
                 ScreenView.Browser.LoadPage(GetScreenViewUrl());
             };
 
