@@ -56,6 +56,10 @@ namespace Velraren.OnsiteClient.Presenters
                 for (int i = 0; i < attendees.Count; i += batchSize)
                 {
                     var batchAttendees = attendees.GetRange(i, Math.Min(batchSize, attendees.Count - i));
+                    if (batchAttendees.All(item => string.IsNullOrWhiteSpace(item.CertificateId)))
+                    {
+                        continue;
+                    }
                     if (!await ProcessCreateCertificateRecordAsync(batchAttendees))
                     {
 
