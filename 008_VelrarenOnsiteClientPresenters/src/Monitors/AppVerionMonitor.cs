@@ -56,7 +56,9 @@ namespace Velraren.OnsiteClient.Presenters.Monitors
             {
                 var vp = Version.TryParse(v.Version, out var version);
                 if(!vp || version <= CurrentVersion || string.IsNullOrWhiteSpace(v.UpgradePackageUrl)) return;
-                if (version.Revision <= 0)
+                if (version.Build < 0)
+                    v.Version = version.ToString(2);
+                else if (version.Revision <= 0)
                     v.Version = version.ToString(3);
                 else
                     v.Version = version.ToString(4);
