@@ -30,7 +30,7 @@ namespace Velraren.OnsiteClient.Presenters.Monitors
         public static void Online()
         {
             _device.Status = DeviceAggregate.DeviceStatus.Online.Code;
-            Task.Factory.StartNew(RefreshDeviceStatusAsync);
+            Task.Factory.StartNew(RefreshDeviceStatusAsync).Unwrap().ContinueWith(t => Logger.Error(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
