@@ -18,6 +18,7 @@ namespace Velraren.OnsiteClient.Presenters.Monitors
     {
         public static readonly OutSidePrintTaskMonitor Default = new OutSidePrintTaskMonitor();
         private readonly System.Timers.Timer _refreshTimer;
+        private volatile bool _isRunning;
 
         protected IBadgeTemplateCenter BadgeTemplateCenter { get; set; }
 
@@ -45,7 +46,10 @@ namespace Velraren.OnsiteClient.Presenters.Monitors
             }
             finally
             {
-                _refreshTimer.Start();
+                if (_isRunning)
+                {
+                    _refreshTimer.Start();
+                }
             }
         }
 
@@ -72,11 +76,13 @@ namespace Velraren.OnsiteClient.Presenters.Monitors
 
         public void Start()
         {
+            _isRunning = true;
             _refreshTimer.Start();
         }
 
         public void Stop()
         {
+            _isRunning = false;
             _refreshTimer.Stop();
         }
 
