@@ -113,8 +113,7 @@ namespace Velraren.OnsiteClient.Presenters
             if (isReSyncESAttendee)
             {
                 //向服务端请求重发职员库人员
-                await ReSyncESAttendeeAsync();
-                return true;
+                return await ReSyncESAttendeeAsync();
             }
             //本地全量刷新参会人员
             await AttendeeModel.FullRefreshAsync();
@@ -296,11 +295,12 @@ namespace Velraren.OnsiteClient.Presenters
         #region Attendee RfidCode Operator
         public async Task<bool> ClearAttendeeRfidCodeAsync(List<Attendee> attendees)
         {
+            var result = true;
             foreach (var item in attendees)
             {
-                await ClearRfidCode(item);
+                if (!await ClearRfidCode(item)) result = false;
             }
-            return true;
+            return result;
         }
         async Task<bool> ClearRfidCode(Attendee attendee)
         {
