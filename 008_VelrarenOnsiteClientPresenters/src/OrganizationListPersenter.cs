@@ -133,6 +133,8 @@ namespace Velraren.OnsiteClient.Presenters
 
             if (!string.IsNullOrWhiteSpace(this.View.SearchKeyWords))
             {
+                // LIKE conditions take "/" as their escape character
+                var keyWords = this.View.SearchKeyWords.Replace("/", "//");
                 conditionGroupFilter.Conditions.Add(new AttendeeCondition()
                 {
                     GroupOperator = "OR",
@@ -141,42 +143,42 @@ namespace Velraren.OnsiteClient.Presenters
                         new AttendeeFieldCondition
                         {
                             FieldName="Name",
-                            FieldValue=this.View.SearchKeyWords,
+                            FieldValue=keyWords,
                             Operator="LIKE",
                             FieldType="Textbox"
                         },
                         new AttendeeFieldCondition
                         {
                             FieldName="ContactsFullName",
-                            FieldValue=this.View.SearchKeyWords,
+                            FieldValue=keyWords,
                             Operator="LIKE",
                             FieldType="Textbox"
                         },
                         new AttendeeFieldCondition
                         {
                             FieldName="ContactsPhone",
-                            FieldValue=this.View.SearchKeyWords,
+                            FieldValue=keyWords,
                             Operator="LIKE",
                             FieldType="Textbox"
                         },
                         new AttendeeFieldCondition
                         {
                             FieldName="OfflineBoothNumber",
-                            FieldValue=this.View.SearchKeyWords,
+                            FieldValue=keyWords,
                             Operator="LIKE",
                             FieldType="Textbox"
                         },
                         new AttendeeFieldCondition
                         {
                             FieldName="AgencyName",
-                            FieldValue=this.View.SearchKeyWords,
+                            FieldValue=keyWords,
                             Operator="LIKE",
                             FieldType="Textbox"
                         },
                         new AttendeeFieldCondition
                         {
                             FieldName="AgencyCode",
-                            FieldValue=this.View.SearchKeyWords,
+                            FieldValue=keyWords,
                             Operator="LIKE",
                             FieldType="Textbox"
                         }
@@ -211,6 +213,7 @@ namespace Velraren.OnsiteClient.Presenters
         private void _exporDataWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             EventBus.Publish("ExportExhibitorStateChanged", new AppInfrastructure.EventArgs.ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Processing, ResourceVisitor.GetString("System_Tips_Loading", ("开始导出展商数据..."))));
+            bool succeeded = false;
             try
             {
                 var export = new AppInfrastructure.Utilities.ExportHelperEx();
@@ -221,17 +224,21 @@ namespace Velraren.OnsiteClient.Presenters
                     export.WriteDataTableToExcel(dtData);
                 }
                 export.SaveExcel(this.exportFileName);
+                succeeded = true;
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
-                EventBus.Publish("ExportExhibitorStateChanged", new AppInfrastructure.EventArgs.ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Processing, $"导出报错{ex.ToString()}"));
+                EventBus.Publish("ExportExhibitorStateChanged", new AppInfrastructure.EventArgs.ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Completed, $"导出报错{ex.ToString()}"));
             }
             finally
             {
-                EventBus.Publish("ExportExhibitorStateChanged", new AppInfrastructure.EventArgs.ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Completed, ResourceVisitor.GetString("System_Tips_ExportSuccessful", "导出展商完成")));
-                //同步发布状态
-                EventBus.Publish("ExportExhibitorStateChanged", new AppInfrastructure.EventArgs.ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Finished, ResourceVisitor.GetString("System_Tips_ExportSuccessful", "导出展商完成")));
+                if (succeeded)
+                {
+                    EventBus.Publish("ExportExhibitorStateChanged", new AppInfrastructure.EventArgs.ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Completed, ResourceVisitor.GetString("System_Tips_ExportSuccessful", "导出展商完成")));
+                    //同步发布状态
+                    EventBus.Publish("ExportExhibitorStateChanged", new AppInfrastructure.EventArgs.ExportCheckinPointStateChangedEventArgs(ExportDataStatusEnum.Finished, ResourceVisitor.GetString("System_Tips_ExportSuccessful", "导出展商完成")));
+                }
             }
         }
 
