@@ -172,6 +172,10 @@ namespace Velraren.OnsiteClient.Presenters.Print
         }
         protected virtual void EndPrint(object sender, PrintEventArgs e)
         {
+            if (_printingAttendees == null || _printingAttendees.Count == 0)
+            {
+                return;
+            }
             OnPrintSuccessed(new PrintSucceedEventArgs(
                 _printingAttendees[0].Attendee,Design,PrintDevice,e.PrintAction));
         }
