@@ -215,7 +215,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
                         {
                             if (string.IsNullOrWhiteSpace(setting.FieldValue)) return false;
                             var ticketTypeIds = setting.FieldValue.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                            matches.Add(!ticketTypeIds.Any(x => x == attendee.TicketId));
+                            matches.Add(!ticketTypeIds.Any(x => x == attendee.TicketName));
                         }
                         else if (setting.FieldName == "AttendeeRole")
                         {
