@@ -26,13 +26,16 @@ namespace Velraren.OnsiteClient.Presenters.Print
             get
             {
                 _printQueue.Refresh();
-                return _printQueue.GetPrintJobInfoCollection().Count();
+                using (var jobs = _printQueue.GetPrintJobInfoCollection())
+                {
+                    return jobs.Count();
+                }
             }
         }
         /// <summary>
         /// 是否可打印
         /// </summary>
-        public bool CanPrint => _printQueue.IsNotAvailable;
+        public bool CanPrint => !_printQueue.IsNotAvailable;
 
         public bool IsDefault { get; set; }
 
