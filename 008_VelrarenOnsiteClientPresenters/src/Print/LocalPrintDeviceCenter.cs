@@ -33,7 +33,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
             {
                 var localPrintDevice = new LocalPrintDevice(queue);
 #pragma warning disable 252,253
-                localPrintDevice.IsDefault = queue.FullName == _printServer.DefaultPrintQueue.FullName;
+                localPrintDevice.IsDefault = _printServer.DefaultPrintQueue != null && queue.FullName == _printServer.DefaultPrintQueue.FullName;
 #pragma warning restore 252,253
                 list.Add(localPrintDevice);
             }
@@ -68,7 +68,16 @@ namespace Velraren.OnsiteClient.Presenters.Print
         {
             try
             {
-                return Externs.SetDefaultPrinter(name);
+                var result = Externs.SetDefaultPrinter(name);
+                if (result)
+                {
+                    lock (Locker)
+                    {
+                        _localPrinters.Clear();
+                        _localPrinters.AddRange(GetLocalPrinters());
+                    }
+                }
+                return result;
             }
             catch (Exception)
             {
