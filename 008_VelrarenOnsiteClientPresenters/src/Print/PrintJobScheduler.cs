@@ -69,6 +69,8 @@ namespace Velraren.OnsiteClient.Presenters.Print
 
             public bool IsSinglePrint { get; set; }
 
+            public IEnumerable<PrintJob> PrintJobs => _printJobs;
+
             /// <summary>
             /// Returns false once the queue is empty. Each item taken becomes a job bound to this
             /// plan and its template, so a failed job is still never handed out again.
@@ -225,6 +227,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
                     if (IsPaused || _cancelling)
                     {
                         plan.Task.Status = "Cancelled";
+                        _workingPlan = plan;
                         return;
                     }
                     _emptyCount = 0;
@@ -271,7 +274,10 @@ namespace Velraren.OnsiteClient.Presenters.Print
                 plan = null;
                 return false;
             }
-            return _waittingPrintQueue.TryDequeue(out plan);
+            lock (_queueLock)
+            {
+                return _waittingPrintQueue.TryDequeue(out plan);
+            }
         }
 
         private void StartScheduler()
@@ -334,15 +340,36 @@ namespace Velraren.OnsiteClient.Presenters.Print
                 if (_printAttendees.Count >= BatchPrintCount || !plan.HaveNextJob())
                 {
                     Logger.Info($"开始批量打印{_printAttendees.Count}：{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}");
-                    await DoBatchPrintBadgeAsync(plan.Template);
-                    Logger.Info($"结束批量打印{_printAttendees.Count}：{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}");
-                    _printAttendees.Clear();
+                    try
+                    {
+                        await DoBatchPrintBadgeAsync(plan.Template);
+                        Logger.Info($"结束批量打印{_printAttendees.Count}：{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")}");
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error(ex);
+                        foreach (var bufferedJob in plan.PrintJobs.Where(t => t.IsSucceed == true && _printAttendees.Any(p => p.Attendee == t.Attendee)).ToList())
+                        {
+                            bufferedJob.TaskItem.PrintCount--;
+                            if (bufferedJob != job)
+                            {
+                                plan.Task.PrintedCount--;
+                            }
+                            bufferedJob.PrintFail(ex.Message);
+                            await UpdatePrintTaskStatusAsync(plan, bufferedJob);
+                        }
+                        plan.Task.PrintedAttendeeCount = plan.Task.Details?.Count(t => t.PrintStatus == "Succeed");
+                    }
+                    finally
+                    {
+                        _printAttendees.Clear();
+                    }
                 }
                 if (job.IsSucceed != null)
                 {
                     if (job.IsSucceed.Value)
                     {
-                        plan.Task.PrintedCount = plan.Task.PrintedCount == null ? 0 : plan.Task.PrintedCount + 1;
+                        plan.Task.PrintedCount = plan.Task.PrintedCount == null ? 1 : plan.Task.PrintedCount + 1;
                         // Counted again from all details, so attendees that succeeded in earlier
                         // runs of the task are included.
                         plan.Task.PrintedAttendeeCount = plan.Task.Details?.Count(t => t.PrintStatus == "Succeed");
@@ -681,7 +708,10 @@ namespace Velraren.OnsiteClient.Presenters.Print
             }
             //获取打印信息
             var plan = await CreateJobAsync(task);
-            _waittingPrintQueue.Enqueue(plan);
+            lock (_queueLock)
+            {
+                _waittingPrintQueue.Enqueue(plan);
+            }
             StartScheduler();
         }
 
@@ -698,11 +728,15 @@ namespace Velraren.OnsiteClient.Presenters.Print
             _cancelling = true;
             try
             {
-                var plan = _waittingPrintQueue.FirstOrDefault(t => t.Task.Id == task.Id);
-                var _newList = _waittingPrintQueue.Where(t => t.Task.Id != task.Id);
-                // The queue is replaced with a filtered copy, because ConcurrentQueue cannot
-                // remove an item from its middle.
-                _waittingPrintQueue = new ConcurrentQueue<PrintPlan>(_newList);
+                PrintPlan plan;
+                lock (_queueLock)
+                {
+                    plan = _waittingPrintQueue.FirstOrDefault(t => t.Task.Id == task.Id);
+                    var _newList = _waittingPrintQueue.Where(t => t.Task.Id != task.Id);
+                    // The queue is replaced with a filtered copy, because ConcurrentQueue cannot
+                    // remove an item from its middle.
+                    _waittingPrintQueue = new ConcurrentQueue<PrintPlan>(_newList);
+                }
                 if (plan != null)
                 {
                     plan.Cancel();
@@ -717,8 +751,8 @@ namespace Velraren.OnsiteClient.Presenters.Print
             finally
             {
                 _cancelling = false;
-                // The timer is restarted only when queued plans remain.
-                if (!_waittingPrintQueue.IsEmpty)
+                // The timer is restarted only when queued or interrupted plans remain.
+                if (!_waittingPrintQueue.IsEmpty || _workingPlan != null)
                 {
                     StartScheduler();
                 }
@@ -745,9 +779,13 @@ namespace Velraren.OnsiteClient.Presenters.Print
                 StopScheduler();
                 try
                 {
-                    var cancelledPlans = _waittingPrintQueue.Where(t => taskIds.Contains(t.Task.Id)).ToList();
-                    var newQueue = _waittingPrintQueue.Where(t => !taskIds.Contains(t.Task.Id));
-                    _waittingPrintQueue = new ConcurrentQueue<PrintPlan>(newQueue);
+                    List<PrintPlan> cancelledPlans;
+                    lock (_queueLock)
+                    {
+                        cancelledPlans = _waittingPrintQueue.Where(t => taskIds.Contains(t.Task.Id)).ToList();
+                        var newQueue = _waittingPrintQueue.Where(t => !taskIds.Contains(t.Task.Id));
+                        _waittingPrintQueue = new ConcurrentQueue<PrintPlan>(newQueue);
+                    }
                     foreach (var plan in cancelledPlans)
                     {
                         plan.Cancel();
@@ -755,6 +793,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
                     if (_workingPlan != null && taskIds.Contains(_workingPlan.Task.Id))
                     {
                         _workingPlan.Cancel();
+                        _printAttendees.Clear();
                         cancelledPlans.Add(_workingPlan);
                         _workingPlan = null;
                     }
@@ -807,7 +846,11 @@ namespace Velraren.OnsiteClient.Presenters.Print
                 throw new ArgumentException("当前打印任务中没有这个参会人");
             }
             var job = await CreateJobAsync(task, attendeeId);
-            _waittingPrintQueue.Enqueue(job);
+            job.IsSinglePrint = true;
+            lock (_queueLock)
+            {
+                _waittingPrintQueue.Enqueue(job);
+            }
             StartScheduler();
         }
 
@@ -856,6 +899,7 @@ namespace Velraren.OnsiteClient.Presenters.Print
                     if (_workingPlan != null)
                     {
                         _workingPlan.Task.Status = "Cancelled";
+                        _printAttendees.Clear();
                         cancelledTasks.Add(_workingPlan.Task);
                         _workingPlan = null;
                     }
@@ -936,6 +980,8 @@ namespace Velraren.OnsiteClient.Presenters.Print
         private ConcurrentBag<PrintPlan> _printedPlans = new ConcurrentBag<PrintPlan>();
 
         private readonly System.Timers.Timer _timer;
+
+        private readonly object _queueLock = new object();
 
         /// <summary>
         /// Non-null from the start of a plan until it finishes or is cancelled. A tick resumes it
