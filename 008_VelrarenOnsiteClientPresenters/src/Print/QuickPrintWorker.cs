@@ -89,6 +89,13 @@ namespace Velraren.OnsiteClient.Presenters.Print
 
                     Task.WaitAll(r, s);
                 };
+                btaskHandler.RunWorkerCompleted += (o, args) =>
+                {
+                    if (args.Error != null)
+                    {
+                        Velraren.OnsiteClient.Infrastructure.Logger.Error(args.Error);
+                    }
+                };
                 btaskHandler.RunWorkerAsync();
             }
             //触发事件
