@@ -28,6 +28,10 @@ namespace Velraren.OnsiteClient.Presenters
             };
             worker.RunWorkerCompleted += (s, e) =>
             {
+                if (e.Error != null)
+                {
+                    return;
+                }
                 view.Entites = e.Result as IList<BadgeTemplate>;
             };
             worker.RunWorkerAsync();
