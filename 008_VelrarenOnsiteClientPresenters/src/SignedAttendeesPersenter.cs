@@ -140,24 +140,26 @@ namespace Velraren.OnsiteClient.Presenters
 
             foreach (var f in fields)
             {
-                if (dt1.Columns.Contains(f.DisplayName))
+                var columnName = f.DisplayName;
+                if (dt1.Columns.Contains(columnName))
                 {
-                    f.DisplayName = f.DisplayName + f.FieldName;
+                    columnName = columnName + f.FieldName;
                 }
-                DataColumn dc1 = new DataColumn(f.DisplayName);
+                DataColumn dc1 = new DataColumn(columnName);
                 dt1.Columns.Add(dc1);
             }
 
             foreach (var attendee in attendees)
             {
                 DataRow dr1 = dt1.NewRow();
+                var colIndex = 0;
 
                 foreach (var f in fields)
                 {
                     var val = attendee.GetAttendeeFieldValue(f);
                     val = attendee.GetFormatedFieldValue(f, val);
 
-                    if (f.FieldType == "UploadFile")
+                    if (f.FieldType == "UploadFile" && val != null)
                     {
                         var file = this.GetFileInfo(val.ToString());
 
@@ -166,7 +168,7 @@ namespace Velraren.OnsiteClient.Presenters
                             val = file.FileName + file.Extension;
                         }
                     }
-                    dr1[f.DisplayName] = val == null ? "" : val.ToString();
+                    dr1[colIndex++] = val == null ? "" : val.ToString();
                 }
 
                 dt1.Rows.Add(dr1);
