@@ -181,7 +181,7 @@ namespace Velraren.OnsiteClient.Launcher
                 }
                 // BeginOutputReadLine needs the output redirected and UseShellExecute false, as
                 // set above; each line then reaches _appProcess_OutputDataReceived.
-                Task.Factory.StartNew(_appProcess.BeginOutputReadLine);
+                _appProcess.BeginOutputReadLine();
             }
         }
 
@@ -202,6 +202,14 @@ namespace Velraren.OnsiteClient.Launcher
 
         private void _appProcess_Exited(object sender, EventArgs e)
         {
+            if (InvokeRequired)
+            {
+                // Lets the redirected output be delivered first, then continues on the UI thread. The
+                // wait is bounded: processes the app started may keep its output open after it exits.
+                Task.Run(() => ((Process)sender).WaitForExit()).Wait(5000);
+                BeginInvoke(new EventHandler(_appProcess_Exited), sender, e);
+                return;
+            }
             // Exit codes -1, 0 and 1 count as normal. Anything else, for example 2 or -5, ends the
             // launcher even if an upgrade was requested.
             if (_appProcess.ExitCode < -1 || _appProcess.ExitCode > 1)
