@@ -32,6 +32,7 @@ namespace Velraren.OnsiteClient.Launcher
         /// </summary>
         private readonly object _lockHelper = new object();
         private readonly Queue<string> _waittingLogsQueue = new Queue<string>();
+        private readonly ManualResetEvent _workerStopped = new ManualResetEvent(false);
 
         public LogWriter(string path)
         {
@@ -54,6 +55,16 @@ namespace Velraren.OnsiteClient.Launcher
             try
             {
                 _writeWorker.CancelAsync();
+                _workerStopped.WaitOne();
+                lock (_lockHelper)
+                {
+                    foreach (var log in _waittingLogsQueue)
+                    {
+                        _writer.WriteLine(log);
+                    }
+                    _writer.Flush();
+                    _waittingLogsQueue.Clear();
+                }
             }
             catch
             {
@@ -102,7 +113,7 @@ namespace Velraren.OnsiteClient.Launcher
                     }
                     catch (Exception ex)
                     {
-                        Console.WriteLine(string.Format("写入内容[{0}]到日志文件{1}出错！", logs != null ? string.Join("||", logs.ToArray()) : "", LogPath), ex);
+                        Console.WriteLine(string.Format("写入内容[{0}]到日志文件{1}出错！{2}", logs != null ? string.Join("||", logs.ToArray()) : "", LogPath, ex));
                     }
                     // This pause sets the write cadence: entries queued in between go out together
                     // in the next round.
@@ -111,7 +122,11 @@ namespace Velraren.OnsiteClient.Launcher
             }
             catch (Exception ex)
             {
-                Console.WriteLine("写入日志文件" + LogPath + "出错！", ex);
+                Console.WriteLine("写入日志文件" + LogPath + "出错！" + ex);
+            }
+            finally
+            {
+                _workerStopped.Set();
             }
         }
 
