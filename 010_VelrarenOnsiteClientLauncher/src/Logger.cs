@@ -18,7 +18,13 @@ namespace Velraren.OnsiteClient.Launcher
         /// The month in the file name is fixed when the class initializes, so a launcher that runs
         /// past a month change keeps writing to the earlier file.
         /// </summary>
-        private static readonly LogWriter ExternalLogWriter = new LogWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs/Launcher" + DateTime.Now.ToString("yyyyMM") + ".log"));
+        private static readonly LogWriter ExternalLogWriter = new LogWriter(EnsureLogDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs/Launcher" + DateTime.Now.ToString("yyyyMM") + ".log")));
+
+        private static string EnsureLogDirectory(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            return path;
+        }
 
         public static void WriteLog(string message, Exception e = null)
         {
