@@ -15,16 +15,16 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
             request.ContentType = "application/x-www-form-urlencoded";
             request.Method = "GET";
             request.Timeout = 10000; // 10秒超时
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            Stream stream = response.GetResponseStream();
-            Encoding encoding = System.Text.Encoding.UTF8;
-            StreamReader reader = new StreamReader(stream, encoding);
-            string content = reader.ReadToEnd();
-
-            reader.Close();
-            stream.Close();
-            response.Close();
-            return content;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (Stream stream = response.GetResponseStream())
+            {
+                Encoding encoding = System.Text.Encoding.UTF8;
+                using (StreamReader reader = new StreamReader(stream, encoding))
+                {
+                    string content = reader.ReadToEnd();
+                    return content;
+                }
+            }
         }
 
         private string GetAppFullPath()
