@@ -31,7 +31,10 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                 layer.Text = "1234567809876543210";
             }
             layer.TextAlign = 32;
-            layer.Font = converter.ConvertToInvariantString(new System.Drawing.Font("微软雅黑", 34f, System.Drawing.GraphicsUnit.Pixel));
+            using (System.Drawing.Font font = new System.Drawing.Font("微软雅黑", 34f, System.Drawing.GraphicsUnit.Pixel))
+            {
+                layer.Font = converter.ConvertToInvariantString(font);
+            }
             layer.FontColorArgb = System.Drawing.Color.Black.ToArgb();
             layer.Tag = field;
             layer.Type = field.FieldType;
