@@ -52,9 +52,11 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                 {
                     if (((int)(this.RotationAngle) > 0))
                     {
-                        System.Drawing.Drawing2D.Matrix draw = new System.Drawing.Drawing2D.Matrix();
-                        draw.RotateAt(((int)(this.RotationAngle)), this.GetRotateCenterPoint(this.BaseRectangle), System.Drawing.Drawing2D.MatrixOrder.Append);
-                        g.Transform = draw;
+                        using (System.Drawing.Drawing2D.Matrix draw = new System.Drawing.Drawing2D.Matrix())
+                        {
+                            draw.RotateAt(((int)(this.RotationAngle)), this.GetRotateCenterPoint(this.BaseRectangle), System.Drawing.Drawing2D.MatrixOrder.Append);
+                            g.Transform = draw;
+                        }
                     }
                     System.Drawing.Rectangle baseRect = this.GetOwnerCanvasRectangle(this.BaseRectangle);
                     System.Drawing.Rectangle drawR = new System.Drawing.Rectangle((baseRect.X + 1), (baseRect.Y + 1), (baseRect.Width - 1), (baseRect.Height - 1));
@@ -63,6 +65,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                 finally
                 {
                     g.Transform = matrix;
+                    matrix.Dispose();
                 }
             }
         }
