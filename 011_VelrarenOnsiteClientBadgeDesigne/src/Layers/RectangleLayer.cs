@@ -264,7 +264,8 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
 
         protected override void PaintBackground(Graphics g)
         {
-            g.FillRectangle(new SolidBrush(BackColor), GetOwnerCanvasRectangle(Rectangle));
+            using (var brush = new SolidBrush(BackColor))
+                g.FillRectangle(brush, GetOwnerCanvasRectangle(Rectangle));
         }
 
         public override void Paint(Graphics g)
@@ -272,7 +273,8 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             PaintBackground(g);
             if (BorderSize > 0 && BorderColor != BackColor)
             {
-                g.DrawRectangle(new Pen(BorderColor, BorderSize), GetOwnerCanvasRectangle(Rectangle));
+                using (var pen = new Pen(BorderColor, BorderSize))
+                    g.DrawRectangle(pen, GetOwnerCanvasRectangle(Rectangle));
             }
 
             if (this.Invalidated)
@@ -310,8 +312,12 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                 Rectangle rect = GetMouseOpeablePointRectangle(i);
                 Rectangle rectc = GetOwnerCanvasRectangle(rect);
 
-                g.FillEllipse(new SolidBrush(MouseOpeablePointBackColor), rectc);
-                g.DrawEllipse(new Pen(MouseOpeablePointBorderColor), rectc);
+                using (var brush = new SolidBrush(MouseOpeablePointBackColor))
+                using (var pen = new Pen(MouseOpeablePointBorderColor))
+                {
+                    g.FillEllipse(brush, rectc);
+                    g.DrawEllipse(pen, rectc);
+                }
             }
         }
 
@@ -352,10 +358,11 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             {
                 var point = GetSizeLocationTextPoint();
                 var windowRectangle = GetOwnerCanvasRectangle(Rectangle);
+                using (var brush = new SolidBrush(SizeLocationForeColor))
                 g.DrawString(
                     $"[X:{windowRectangle.X.PixelToMillimeters().ToString("F2")} Y:{windowRectangle.Y.PixelToMillimeters().ToString("F2")}]" +
                     $"[W:{windowRectangle.Width.PixelToMillimeters().ToString("F2")} H:{windowRectangle.Height.PixelToMillimeters().ToString("F2")}]",
-                    SizeLocationFont, new SolidBrush(SizeLocationForeColor), point);
+                    SizeLocationFont, brush, point);
             }
         }
 
@@ -394,8 +401,9 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             //右上角编号
             var textRect = new Rectangle(new Point(rect.Right - length, rect.Top + length), new Size(length, length));
             textRect = GetOwnerCanvasRectangle(textRect);
+            using (var brush = new SolidBrush(SizeLocationForeColor))
             g.DrawString(text, SizeLocationFont,
-                new SolidBrush(SizeLocationForeColor),
+                brush,
                 textRect);
         }
         #endregion
