@@ -88,9 +88,11 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                 //左下
                 new Point(rectangle.X, rectangle.Y + rectangle.Height)
             };
-            Matrix matrix = new Matrix();
-            matrix.RotateAt(angle, centerPoint);
-            matrix.TransformPoints(points);
+            using (Matrix matrix = new Matrix())
+            {
+                matrix.RotateAt(angle, centerPoint);
+                matrix.TransformPoints(points);
+            }
 
             int spaceAngle = 4 - angle / 90;
             List<Point> resultPoints = new List<Point>();
@@ -148,11 +150,14 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             {
                 var windowRectangle = GetOwnerCanvasRectangle(Rectangle);
                 var point = GetSizeLocationTextPoint();
-                g.DrawString(
-                    $"[X:{windowRectangle.X.PixelToMillimeters().ToString("F2")} Y:{windowRectangle.Y.PixelToMillimeters().ToString("F2")}]" +
-                    $"[W:{windowRectangle.Width.PixelToMillimeters().ToString("F2")} H:{windowRectangle.Height.PixelToMillimeters().ToString("F2")}]" +
-                    $" {(RotationAngle > 0 ? $"[{(int)RotationAngle}°]" : "")}",
-                    SizeLocationFont, new SolidBrush(SizeLocationForeColor), point);
+                using (var brush = new SolidBrush(SizeLocationForeColor))
+                {
+                    g.DrawString(
+                        $"[X:{windowRectangle.X.PixelToMillimeters().ToString("F2")} Y:{windowRectangle.Y.PixelToMillimeters().ToString("F2")}]" +
+                        $"[W:{windowRectangle.Width.PixelToMillimeters().ToString("F2")} H:{windowRectangle.Height.PixelToMillimeters().ToString("F2")}]" +
+                        $" {(RotationAngle > 0 ? $"[{(int)RotationAngle}°]" : "")}",
+                        SizeLocationFont, brush, point);
+                }
             }
         }
 
