@@ -122,20 +122,26 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
 
                     if (RotationAngle > 0)
                     {
-                        Matrix matrix = new Matrix();
-                        matrix.RotateAt((int)RotationAngle, GetRotateCenterPoint(BaseRectangle));
-                        g.Transform = matrix;
+                        using (Matrix matrix = new Matrix())
+                        {
+                            matrix.RotateAt((int)RotationAngle, GetRotateCenterPoint(BaseRectangle));
+                            g.Transform = matrix;
+                        }
                     }
 
                     var format = Alignment.ConvertToStringFormat();
 
-                    g.DrawString(Text, Font,
-                        new SolidBrush(ForeColor),
-                        GetOwnerCanvasRectangle(BaseRectangle), format);
+                    using (var brush = new SolidBrush(ForeColor))
+                    {
+                        g.DrawString(Text, Font,
+                            brush,
+                            GetOwnerCanvasRectangle(BaseRectangle), format);
+                    }
                 }
                 finally
                 {
                     g.Transform = baseMatrix;
+                    baseMatrix.Dispose();
                     g.SmoothingMode = baseMode;
                     g.InterpolationMode = baseIntMode;
                     g.CompositingQuality = baseQM;
