@@ -409,9 +409,9 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             {
                 Point point = new Point(e.X, e.Y);
                 LayerBase selectLayer = null;
-                // The right-click test walks the layers in list order and takes the first hit;
-                // that layer is remembered so the menu commands act on it later.
-                foreach (LayerBase layer in _canvas.Layers)
+                // The right-click test walks the layers from the top-most down and takes the first
+                // hit; that layer is remembered so the menu commands act on it later.
+                foreach (LayerBase layer in _canvas.Layers.Reverse())
                 {
                     _hitTestResult = layer.HitTest(point);
                     if (_hitTestResult > -1)
@@ -730,9 +730,11 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             // A null layer or a size of zero or less leaves the layer unchanged; the decimal is
             // truncated, so 7.9 becomes 7. The value is written to the layer directly instead of
             // through _canvas.
-            if (layer != null && minFontSize > 0)
+            if (layer != null && minFontSize > 0 && layer.MinFontSize != (int)minFontSize)
             {
                 layer.MinFontSize = (int)minFontSize;
+                HasChange = true;
+                Invalidate();
             }
         }
 
