@@ -287,7 +287,10 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 // 108×124. The 2-pixel pen centred on it straddles the picture's edge and stays
                 // inside the default 110×150 cell.
                 var borderRect = new Rectangle(this.picThumb.Left - 1, this.picThumb.Top - 1, this.picThumb.Width + 2, this.picThumb.Height + 2);
-                e.Graphics.DrawRectangle(new Pen(borderColor, 2), borderRect);
+                using (var pen = new Pen(borderColor, 2))
+                {
+                    e.Graphics.DrawRectangle(pen, borderRect);
+                }
             }
         }
 
