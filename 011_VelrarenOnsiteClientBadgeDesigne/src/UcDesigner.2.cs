@@ -178,6 +178,10 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                         }
                         tbCustomeText.Text = l.Text;
                     }
+                    else if (panelCustomeText.Visible)
+                    {
+                        panelCustomeText.Visible = false;
+                    }
                     switchButtonFontAutoSize.Opened = l.IsAutoFontSize;
                     return;
                 }
@@ -195,6 +199,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                     QrCodeLayer l = (QrCodeLayer)layer;
                     txtExtendUrl.Text = l.ExtendUrl;
                     switchButtonEnableExtendUrl.Opened = l.EnableExtendUrl;
+                    cbQrCodeFieldName.SelectedIndex = -1;
 
                     if (!String.IsNullOrWhiteSpace(l.QrCode))
                     {
@@ -364,7 +369,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             btnChangeToFrontCanvas.IsSelected = true;
             btnChangeToSideCanvas.IsSelected = false;
             switchButtonOpenDuplexPrint.Opened = isDualPaper && _sideCanvas != null;
-            foreach (Control control in panelContainer.Controls)
+            foreach (Control control in panelContainer.Controls.Cast<Control>().ToList())
             {
                 if (control is UcCanvas && control != _frontCanvas && control != _sideCanvas)
                 {
