@@ -720,7 +720,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (IsSelectAnyLayer())
+            if (IsSelectAnyLayer() && !(Control.FromHandle(msg.HWnd) is TextBoxBase))
             {
                 var stepX = 0;
                 var stepY = 0;
@@ -813,9 +813,9 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// </summary>
         private void tbCanvasWidth_LostFocus(object sender, System.EventArgs e)
         {
-            var tempValue = 0.0;
+            var tempValue = 0;
             if (string.IsNullOrEmpty(this.tbCanvasWidth.Text.Trim())
-                || !double.TryParse(this.tbCanvasWidth.Text.Trim(), out tempValue)
+                || !int.TryParse(this.tbCanvasWidth.Text.Trim(), out tempValue)
                 || tempValue <= 0)
             {
                 this.tbCanvasWidth.Text = _activedCanvas.CanvasSize.Width.ToString();
@@ -827,9 +827,9 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         /// </summary>
         private void tbCanvasHeight_LostFocus(object sender, System.EventArgs e)
         {
-            var tempValue = 0.0;
+            var tempValue = 0;
             if (string.IsNullOrEmpty(this.tbCanvasHeight.Text.Trim())
-                || !double.TryParse(this.tbCanvasHeight.Text.Trim(), out tempValue)
+                || !int.TryParse(this.tbCanvasHeight.Text.Trim(), out tempValue)
                 || tempValue <= 0)
             {
                 this.tbCanvasHeight.Text = _activedCanvas.CanvasSize.Height.ToString();
@@ -857,7 +857,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            var rectScreenScroll = RectangleToScreen(panelSystemDesigns.ClientRectangle);
+            var rectScreenScroll = panelSystemDesigns.RectangleToScreen(panelSystemDesigns.ClientRectangle);
             var mousePosition = PointToScreen(e.Location);
             if (rectScreenScroll.Contains(mousePosition) && !panelSystemDesigns.Focused)
             {
