@@ -133,7 +133,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure
 
             var coverImage = design.GetDesignCoverImage(true);
 
-            _cachedImages[GetCacheKey(design)] = coverImage;
+            lock (_queue)
+            {
+                _cachedImages[GetCacheKey(design)] = coverImage;
+            }
             _worker.ReportProgress(GenerateComplateProgress, new GenerateCoverImageSuccessedEventArgs(design, coverImage));
         }
 
