@@ -190,6 +190,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BusinessResourceLock
 
                 foreach (string id in resourceIds.Distinct())
                 {
+                    bool alreadyOwned = !string.IsNullOrEmpty(id) && IsOwnedResource(new ResourceLockKey(resourceType, id));
                     if (!TryLock(resourceType, id, fromOperate, out failedMessage))
                     {
                         if (lockedResourceIds.Any())
@@ -203,7 +204,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BusinessResourceLock
                     }
                     else
                     {
-                        lockedResourceIds.Add(id);
+                        if (!alreadyOwned)
+                        {
+                            lockedResourceIds.Add(id);
+                        }
                     }
                 }
                 return true;
