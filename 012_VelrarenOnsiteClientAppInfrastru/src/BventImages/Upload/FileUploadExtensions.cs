@@ -14,7 +14,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Upload
 
             byte[] fileBuffer;
             //打开文件，转换为流
-            using (var fileStream = new FileStream(model.File.FullName, FileMode.Open))
+            using (var fileStream = new FileStream(model.File.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 fileBuffer = new byte[fileStream.Length];
                 fileStream.Read(fileBuffer, 0, fileBuffer.Length);
