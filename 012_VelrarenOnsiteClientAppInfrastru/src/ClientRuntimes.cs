@@ -59,7 +59,15 @@ namespace Velraren.OnsiteClient.AppInfrastructure
 
             if (processId > 4)
             {
-                var dp = Process.GetProcessById(processId);
+                Process dp = null;
+                try
+                {
+                    dp = Process.GetProcessById(processId);
+                }
+                catch (ArgumentException)
+                {
+                    // 守护进程已不存在
+                }
                 if (dp != null)
                 {
                     DaemonProcess = dp;
