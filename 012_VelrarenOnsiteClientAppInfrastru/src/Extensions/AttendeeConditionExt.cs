@@ -131,7 +131,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         private static string EscapeQueryString(string searchQuery)
         {
             var stringBuilder = new StringBuilder(searchQuery);
-            string[] charArry = new string[] { "[", "]", "/", "&", "_", "(", ")", "%" };
+            string[] charArry = new string[] { "/", "[", "]", "&", "_", "(", ")", "%" };
             foreach (var item in charArry)
             {
                 stringBuilder = stringBuilder.Replace(item, "/" + item);
@@ -250,7 +250,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 if (attendeeFieldCondition.FieldValue == "100")
                 {
                     //未二次及以上打印
-                    return $" {attendeeFieldCondition.FieldName} = 1 ";
+                    return $" ({attendeeFieldCondition.FieldName} <= 1 OR {attendeeFieldCondition.FieldName} IS NULL)";
                 }
 
                 //未一次打印
@@ -284,6 +284,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
 
             var op = attendeeFieldCondition.Operator;
+            var strValues = attendeeFieldCondition.FieldValue;
             if (attendeeFieldCondition.FieldName != "CheckinStatus"
                 && attendeeFieldCondition.FieldName != "AttendStatus"
                 && attendeeFieldCondition.FieldName != "Status")
@@ -294,10 +295,14 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                     )
                 {
                     op = op == AttendeeConditionOpers.EQ ? AttendeeConditionOpers.LIKE : AttendeeConditionOpers.NotLIKE;
+                    if (op == AttendeeConditionOpers.LIKE)
+                    {
+                        strValues = strValues?.Replace("/", "//");
+                    }
                 }
             }
 
-            var fieldValue = SpiltToValues(op, attendeeFieldCondition.FieldType, attendeeFieldCondition.FieldValue);
+            var fieldValue = SpiltToValues(op, attendeeFieldCondition.FieldType, strValues);
             if (!fieldValue.Any())
             {
                 return "";
@@ -312,7 +317,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             switch (op)
             {
                 case AttendeeConditionOpers.EQ:
-                    if (string.IsNullOrWhiteSpace(fieldValue[0]))
+                    if (string.IsNullOrWhiteSpace(attendeeFieldCondition.FieldValue))
                     {
                         return $" ({fieldName} = {fieldValue[0]}  OR {fieldName} IS NULL)";
                     }
@@ -324,7 +329,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 case AttendeeConditionOpers.LIKE:
                     for (var i = 0; i < fieldValue.Count; i++)
                     {
-                        fieldValue[i] = $" {fieldName} LIKE '%{fieldValue[i].Replace("'", "")}%'";
+                        fieldValue[i] = $" {fieldName} LIKE '%{fieldValue[i].Replace("'", "")}%' ESCAPE '/'";
                     }
                     return "(" + string.Join("OR", fieldValue) + ")";
 
@@ -333,7 +338,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                     {
                         fieldValue[i] = $" {fieldName} NOT  LIKE '%{fieldValue[i].Replace("'", "")}%'";
                     }
-                    return "(" + string.Join("OR", fieldValue) + $" OR {fieldName} IS NULL OR {fieldName} = '')";
+                    return "((" + string.Join(" AND ", fieldValue) + $") OR {fieldName} IS NULL OR {fieldName} = '')";
 
                 case AttendeeConditionOpers.LiftLike:
                     return $" {fieldName} LIKE '{fieldValue[0].Replace("'", "")}%'";
@@ -442,9 +447,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 case AttendeeFieldType.Decimal:
                     if (v == null)
                         return "null";
-                    if (!decimal.TryParse(v.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out _))
+                    if (!decimal.TryParse(v.ToString(), NumberStyles.Number, CultureInfo.InvariantCulture, out var num))
                         return "null";
-                    return $"{v}";
+                    return num.ToString(CultureInfo.InvariantCulture);
 
                 case AttendeeFieldType.Textbox:
                 case AttendeeFieldType.AttendeeType:
