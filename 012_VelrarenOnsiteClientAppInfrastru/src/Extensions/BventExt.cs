@@ -53,7 +53,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             string w = "";
             if (width > 0)
             {
-                w = "?width=320";
+                w = $"?width={width}";
             }
             if (IsWebFile(filename))
             {
@@ -73,7 +73,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 {
                     using (var sr = new MemoryStream(wc.DownloadData(remoteUrl)))
                     {
-                        return new System.Drawing.Bitmap(sr);
+                        using (var img = new System.Drawing.Bitmap(sr))
+                        {
+                            return new System.Drawing.Bitmap(img);
+                        }
                     }
                 }
 #pragma warning restore SYSLIB0014 // 类型或成员已过时
