@@ -378,11 +378,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 {
                     if (field.AllowEdit)
                     {
-                        info.LeftCheckinDisplay += "\r\n                {" + field.FieldName + "}";
+                        info.LeftCheckinDisplay += "\r\n                [" + field.FieldName + "]";
                     }
                     else
                     {
-                        info.LeftCheckinDisplay += "\r\n[" + field.FieldName + "]";
+                        info.LeftCheckinDisplay += "\r\n{" + field.FieldName + "}";
                     }
                 }
             }
@@ -394,11 +394,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 {
                     if (field.AllowEdit)
                     {
-                        info.RightCheckinDisplay += "\r\n                {" + field.FieldName + "}";
+                        info.RightCheckinDisplay += "\r\n                [" + field.FieldName + "]";
                     }
                     else
                     {
-                        info.RightCheckinDisplay += "\r\n[" + field.FieldName + "]";
+                        info.RightCheckinDisplay += "\r\n{" + field.FieldName + "}";
                     }
                 }
             }
