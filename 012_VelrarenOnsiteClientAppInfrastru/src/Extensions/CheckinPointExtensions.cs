@@ -67,7 +67,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 else if (propertyInfo.PropertyType == typeof(bool) || propertyInfo.PropertyType == typeof(bool?))
                 {
                     var temp = propValue.ToString();
-                    if (temp.Equals(@"1") || temp.Equals(@"是"))
+                    if (temp.Equals(bool.TrueString) || temp.Equals(@"1") || temp.Equals(@"是"))
                         value = "1";
                     else
                     {
