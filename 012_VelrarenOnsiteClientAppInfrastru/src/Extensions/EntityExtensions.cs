@@ -222,7 +222,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             else if (double.TryParse(v.ToString(), out var doubleValue))
             {
-                return DateTime.FromOADate(doubleValue);
+                try
+                {
+                    return DateTime.FromOADate(doubleValue);
+                }
+                catch (ArgumentException)
+                {
+                }
             }
 
             return DateTime.MinValue;
@@ -243,7 +249,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             else if (double.TryParse(v.ToString(), out var doubleValue))
             {
-                return DateTime.FromOADate(doubleValue);
+                try
+                {
+                    return DateTime.FromOADate(doubleValue);
+                }
+                catch (ArgumentException)
+                {
+                }
             }
             return null;
         }
