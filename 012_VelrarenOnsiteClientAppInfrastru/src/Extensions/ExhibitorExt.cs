@@ -480,7 +480,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             else
             {
-                address.Append(exhibitor.Country);
+                address.Append(exhibitor.Country + " ");
             }
             if (ResourceVisitor.TryGetAddress(exhibitor.Province ?? "", out var address2))
             {
@@ -488,7 +488,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             else
             {
-                address.Append(exhibitor.Province);
+                address.Append(exhibitor.Province + " ");
             }
             if (ResourceVisitor.TryGetAddress(exhibitor.City ?? "", out var address3))
             {
@@ -496,7 +496,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             else
             {
-                address.Append(exhibitor.City);
+                address.Append(exhibitor.City + " ");
             }
             if (ResourceVisitor.TryGetAddress(exhibitor.Area ?? "", out var address4))
             {
@@ -504,7 +504,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             else
             {
-                address.Append(exhibitor.Area);
+                address.Append(exhibitor.Area + " ");
             }
             if (showDetailAddress)
             {
@@ -636,6 +636,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                     if (field.FieldName == "RfidCode" || field.FieldName == "Email")
                     {
                         tempFieldValue = fieldValue.ToUpper();
+                    }
+                    if (operatorType == AttendeeConditionOpers.LIKE)
+                    {
+                        tempFieldValue = tempFieldValue?.Replace("/", "//");
                     }
                     conditions.Add(new AttendeeFieldCondition
                     {
