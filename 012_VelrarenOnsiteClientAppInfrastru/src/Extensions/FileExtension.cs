@@ -48,7 +48,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 {
                     string fileSite = Builtin.Application.GetFileSiteUri();
                     //FileController    OnSiteClient
-                    var retjson = FileExtension.UploadFile(new RequestFileModel() { ReFld ="OnSiteClient" }, fs, fileSite);
+                    var retjson = FileExtension.UploadFile(new RequestFileModel() { ReFld ="OnSiteClient", File = string.IsNullOrEmpty(fileName) ? null : new FileInfo(fileName) }, fs, fileSite);
                     var jo = JObject.Parse(retjson);
                     var profileImg = jo["relativeUrl"].ToString();
                     return profileImg;
@@ -72,7 +72,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             stream.Read(bytes, 0, bytes.Length);
             //读流
             HttpMessageHandler messageHandle = new HttpClientHandler();
-            HttpClient httpClient = new HttpClient(messageHandle);
+            using (HttpClient httpClient = new HttpClient(messageHandle))
             using (MultipartFormDataContent multiContent = new MultipartFormDataContent())
             {
                 var dic = new KeyValuePair<string, string>[] {
@@ -92,7 +92,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                     multiContent.Add(sc, $"\"{item.Key}\"");
                 }
 
-                multiContent.Add(new ByteArrayContent(bytes), "file", "a.jpg");
+                multiContent.Add(new ByteArrayContent(bytes), "file", model.File?.Name ?? "a.jpg");
 
                 retvaltask = httpClient.PostAsync(fileSite, multiContent).Result.Content.ReadAsStringAsync().Result;
             }
