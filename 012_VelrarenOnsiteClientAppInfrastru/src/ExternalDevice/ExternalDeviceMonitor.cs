@@ -181,6 +181,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalDevice
             {
                 _messageServer.Start();
 
+                _edmProcess?.Dispose();
                 _edmProcess = new Process();
                 _edmProcess.Exited -= _edmProcess_Exited;
                 _edmProcess.Exited += _edmProcess_Exited;
@@ -207,6 +208,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalDevice
                 };
                 _edmProcess.EnableRaisingEvents = true;
                 _edmProcess.Start();
+                _edmProcess.BeginErrorReadLine();
             }
 
             if (startArgument != null)
@@ -289,6 +291,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalDevice
                 _edmProcess.Kill();
             }
 
+            _edmProcess?.Dispose();
             _edmProcess = null;
         }
 
