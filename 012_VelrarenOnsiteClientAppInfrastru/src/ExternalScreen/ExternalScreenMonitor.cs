@@ -131,6 +131,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalScreen
             if (HasScreenActived)
             {
                 Win32Methods.ShowWindowByHandle(_extScreenProcess.MainWindowHandle);
+                return;
             }
 
             _activedScreenMessage = message;
@@ -152,7 +153,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalScreen
             catch (Exception ex)
             {
                 Logger.Error(ex);
-                _extScreenProcess.Kill();
+                try
+                {
+                    _extScreenProcess.Kill();
+                }
+                catch (InvalidOperationException)
+                {
+                }
                 throw;
             }
         }
@@ -161,6 +168,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalScreen
 
         private void _extScreenProcess_Exited(object sender, System.EventArgs e)
         {
+            (sender as Process)?.Dispose();
             _extScreenProcess = null;
             var oldMessage = _activedScreenMessage;
             _activedScreenMessage = null;
