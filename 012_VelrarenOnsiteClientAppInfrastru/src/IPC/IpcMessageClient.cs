@@ -13,7 +13,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
     {
         private readonly SendMessageService _sendMessageService;
         private readonly IpcServerOptions _serverOptions;
-        public string Id => $"Client_{Guid.NewGuid()}";
+        public string Id { get; } = $"Client_{Guid.NewGuid()}";
         public event EventHandler<RecivedRemoteMessageEventArgs> RecivedRemoteMessage;
 
         public IpcMessageClient(IpcServerOptions serverOptions = null)
