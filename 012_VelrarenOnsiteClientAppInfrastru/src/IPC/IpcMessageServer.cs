@@ -18,7 +18,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
         private ObjRef _ipcRefObject;
 
         public IpcServerOptions ServerOptions { get; }
-        public string Id => $"Server_{Guid.NewGuid()}";
+        public string Id { get; } = $"Server_{Guid.NewGuid()}";
 
         public IpcMessageServer(IpcServerOptions serverOptions = null)
         {
