@@ -64,10 +64,14 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
             if (byteMatrix.Width > size)
             {
                 Bitmap bitmap2 = new Bitmap(width, height);
-                Graphics g = Graphics.FromImage(bitmap2);
-                g.FillRectangle(new SolidBrush(Color.White), new Rectangle(0, 0, width, height));
-                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                g.DrawImage(bitmap, 0, 0, width, height);
+                using (bitmap)
+                using (Graphics g = Graphics.FromImage(bitmap2))
+                using (SolidBrush whiteBrush = new SolidBrush(Color.White))
+                {
+                    g.FillRectangle(whiteBrush, new Rectangle(0, 0, width, height));
+                    g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                    g.DrawImage(bitmap, 0, 0, width, height);
+                }
                 return bitmap2;
             }
 
@@ -98,11 +102,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
             ht.Add(EncodeHintType.ERROR_CORRECTION, com.google.zxing.qrcode.decoder.ErrorCorrectionLevel.H);
             if (autoPadding)
             {
-                byteMatrix = writer.encode(code, BarcodeFormat.QR_CODE, width, height, ht, autoPadding);
+                byteMatrix = writer.encode(code, BarcodeFormat.QR_CODE, width, width, ht, autoPadding);
             }
             else
             {
-                byteMatrix = writer.encode(code, BarcodeFormat.QR_CODE, width * 3, height * 3, ht, autoPadding);
+                byteMatrix = writer.encode(code, BarcodeFormat.QR_CODE, width * 3, width * 3, ht, autoPadding);
             }
 
             Bitmap bitmap = new Bitmap(byteMatrix.Width, byteMatrix.Height);
@@ -117,13 +121,18 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
             if (byteMatrix.Width > size)
             {
                 Bitmap bitmap2 = new Bitmap(width, height);
-                Graphics g = Graphics.FromImage(bitmap2);
-                g.FillRectangle(new SolidBrush(Color.FromName("#c1c1c1")), new Rectangle(0, 0, width, height));
-                g.FillRectangle(new SolidBrush(Color.White), new Rectangle(border, border, width - border * 2, height - border * 2));
-                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                g.DrawImage(bitmap, padding, padding, width - (padding * 2), width - (padding * 2));
-                DrawWrappedText(g, checkinPoint.Name ?? "", Builtin.DefaultFont, new RectangleF(padding, width, width - (padding * 2), textHeight),
-                                 StringAlignment.Center);
+                using (bitmap)
+                using (Graphics g = Graphics.FromImage(bitmap2))
+                using (SolidBrush borderBrush = new SolidBrush(ColorTranslator.FromHtml("#c1c1c1")))
+                using (SolidBrush whiteBrush = new SolidBrush(Color.White))
+                {
+                    g.FillRectangle(borderBrush, new Rectangle(0, 0, width, height));
+                    g.FillRectangle(whiteBrush, new Rectangle(border, border, width - border * 2, height - border * 2));
+                    g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                    g.DrawImage(bitmap, padding, padding, width - (padding * 2), width - (padding * 2));
+                    DrawWrappedText(g, checkinPoint.Name ?? "", Builtin.DefaultFont, new RectangleF(padding, width, width - (padding * 2), textHeight),
+                                     StringAlignment.Center);
+                }
                 return bitmap2;
             }
             return bitmap;
