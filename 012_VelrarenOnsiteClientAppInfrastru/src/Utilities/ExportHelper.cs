@@ -82,6 +82,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
       }
       for (int rowIndex = 0; rowIndex < dgv.Rows.Count; rowIndex++)
       {
+        if (dgv.Rows[rowIndex].IsNewRow) continue;
         var dataRow = sheet.CreateRow(rowIndex + 1);
         columnIndex = -1;
         for (int colIndex = 0; colIndex < dgv.Columns.Count; colIndex++)
