@@ -83,7 +83,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 
 		public static string CutImage(string base64Image, int x, int y, int width, int height)
 		{
-			var image = Cut(Base64StringToImage(base64Image), x, y, width, height);
+			using (var source = Base64StringToImage(base64Image))
+			using (var image = Cut(source, x, y, width, height))
 			using (MemoryStream ms = new MemoryStream())
 			{
 				image.Save(ms, ImageFormat.Png);
@@ -159,7 +160,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 
 			//生成新图
 			Bitmap newImage = new Bitmap(resizeWidth, resizeHeight);
-			Graphics g = Graphics.FromImage(newImage);
+			using (Graphics g = Graphics.FromImage(newImage))
+			{
 			g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 			g.SmoothingMode = SmoothingMode.HighQuality;
 			g.CompositingQuality = CompositingQuality.HighQuality;
@@ -169,6 +171,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 
 			//在指定位置并且按指定大小绘制原图片的指定部分
 			g.DrawImage(sourceImage, new Rectangle(0, 0, resizeWidth, resizeHeight), new Rectangle(x, y, ow, oh), GraphicsUnit.Pixel);
+			}
 
 			return newImage;
 		}
@@ -177,7 +180,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		{
 			using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
-				return System.Drawing.Image.FromStream(fs);
+				MemoryStream ms = new MemoryStream();
+				fs.CopyTo(ms);
+				return System.Drawing.Image.FromStream(ms);
 			}
 		}
 
@@ -272,7 +277,6 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 				var bitmapBytes = System.Convert.FromBase64String(base64Str);//将base64字符串转换为byte数组
 				MemoryStream memStream = new MemoryStream(bitmapBytes);//将byte数组转换为内存流
 				Bitmap bitmap = new Bitmap(memStream);//将内存流转换为Bitmap图象
-				memStream.Close();
 				result = bitmap;
 			}
 			catch (Exception)
@@ -293,7 +297,6 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 				var bitmapBytes = System.Convert.FromBase64String(base64Str);//将base64字符串转换为byte数组
 				MemoryStream memStream = new MemoryStream(bitmapBytes);//将byte数组转换为内存流
 				Image bitmap = Image.FromStream(memStream);//将内存流转换为Bitmap图象
-				memStream.Close();
 				result = bitmap;
 			}
 			catch (Exception)
