@@ -107,17 +107,24 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
         {
             string connectionStatus = "";
 
-            ManagementObjectSearcher mos = new ManagementObjectSearcher();
-
-            mos.Query.QueryString = "Select * From Win32_NetworkAdapter ";
-
-            foreach (ManagementObject mo in mos.Get())
+            using (ManagementObjectSearcher mos = new ManagementObjectSearcher())
             {
-                foreach (PropertyData PC in mo.Properties)
+                mos.Query.QueryString = "Select * From Win32_NetworkAdapter ";
+
+                using (ManagementObjectCollection moc = mos.Get())
                 {
-                    if (PC.Name.Equals("NetConnectionStatus") && PC.Value != null)
+                    foreach (ManagementObject mo in moc)
                     {
-                        connectionStatus = PC.Value.ToString();
+                        using (mo)
+                        {
+                            foreach (PropertyData PC in mo.Properties)
+                            {
+                                if (PC.Name.Equals("NetConnectionStatus") && PC.Value != null)
+                                {
+                                    connectionStatus = PC.Value.ToString();
+                                }
+                            }
+                        }
                     }
                 }
             }
@@ -181,12 +188,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
         {
             if (TryGetSafePingUrl(url, out string host))
             {
-                Ping ping = new Ping();
+                using (Ping ping = new Ping())
+                {
+                    PingReply pingReply = ping.Send(host);
 
-                PingReply pingReply = ping.Send(host);
-
-                if (pingReply != null && pingReply.Status == IPStatus.Success)
-                    return true;
+                    if (pingReply != null && pingReply.Status == IPStatus.Success)
+                        return true;
+                }
             }
 
             return false;
@@ -230,7 +238,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 
                 if (stream != null)
                 {
-                    string s = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+                    string s;
+                    using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+                        s = reader.ReadToEnd();
 
                     int start = s.IndexOf('[');
                     int end = s.IndexOf(']');
@@ -239,14 +249,15 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 
                     if (start > -1 && end > -1 && end > start)
                     {
-                        ipAddressInfo.IP = s.Substring(start, end - start + 1);
+                        ipAddressInfo.IP = s.Substring(start + 1, end - start - 1);
                     }
 
                     int sp = s.IndexOf("来自：", StringComparison.InvariantCultureIgnoreCase);
 
                     if (sp > -1)
                     {
-                        ipAddressInfo.ISP = s.Substring(sp);
+                        int ep = s.IndexOf('<', sp);
+                        ipAddressInfo.ISP = ep > -1 ? s.Substring(sp, ep - sp) : s.Substring(sp);
                     }
 
                     return ipAddressInfo;
