@@ -16,17 +16,20 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
         {
             // System.Management's WMI query is Windows-only (Mono throws NotImplementedException)
             if (Environment.OSVersion.Platform != PlatformID.Win32NT) return Environment.Is64BitOperatingSystem ? "64" : "32";
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher();
-
-            searcher.Query.QueryString = "select AddressWidth from Win32_Processor";
-
-            ManagementObjectCollection moc = searcher.Get();
-
             string detect = null;
 
-            foreach (ManagementObject item in moc)
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher())
             {
-                detect = item["AddressWidth"].ToString();
+                searcher.Query.QueryString = "select AddressWidth from Win32_Processor";
+
+                using (ManagementObjectCollection moc = searcher.Get())
+                {
+                    foreach (ManagementObject item in moc)
+                    {
+                        detect = item["AddressWidth"].ToString();
+                        item.Dispose();
+                    }
+                }
             }
 
             return detect;
@@ -45,12 +48,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
             List<string> cpuIds = new List<string>();
             using (ManagementClass cimobject = new ManagementClass("Win32_Processor"))
             {
-                var objectCollection = cimobject.GetInstances();
-
-                foreach (ManagementObject mo in objectCollection)
+                using (var objectCollection = cimobject.GetInstances())
                 {
-                    cpuIds.Add(mo.Properties["ProcessorId"].Value?.ToString() ?? "");
-                    mo.Dispose();
+                    foreach (ManagementObject mo in objectCollection)
+                    {
+                        cpuIds.Add(mo.Properties["ProcessorId"].Value?.ToString() ?? "");
+                        mo.Dispose();
+                    }
                 }
             }
 
@@ -62,11 +66,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
             List<string> hardDiskIds = new List<string>();
             using (ManagementClass hardDiskCn = new ManagementClass("Win32_DiskDrive"))
             {
-                var drivers = hardDiskCn.GetInstances();
-                foreach (ManagementObject hardDiskMo in drivers)
+                using (var drivers = hardDiskCn.GetInstances())
                 {
-                    hardDiskIds.Add(hardDiskMo.Properties["Model"].Value?.ToString() ?? "");
-                    hardDiskMo.Dispose();
+                    foreach (ManagementObject hardDiskMo in drivers)
+                    {
+                        hardDiskIds.Add(hardDiskMo.Properties["Model"].Value?.ToString() ?? "");
+                        hardDiskMo.Dispose();
+                    }
                 }
             }
 
@@ -79,16 +85,17 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 
             using (ManagementClass adActivity = new ManagementClass("Win32_NetworkAdapterConfiguration"))
             {
-                var adCollection = adActivity.GetInstances();
-
-                foreach (ManagementObject adMo in adCollection)
+                using (var adCollection = adActivity.GetInstances())
                 {
-                    if ((bool)adMo["IPEnabled"] == true)
+                    foreach (ManagementObject adMo in adCollection)
                     {
-                        macs.Add(adMo["MacAddress"]?.ToString() ?? "");
-                    }
+                        if ((bool)adMo["IPEnabled"] == true)
+                        {
+                            macs.Add(adMo["MacAddress"]?.ToString() ?? "");
+                        }
 
-                    adMo.Dispose();
+                        adMo.Dispose();
+                    }
                 }
             }
 
