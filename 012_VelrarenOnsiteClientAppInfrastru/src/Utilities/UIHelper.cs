@@ -199,9 +199,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		/// <param name="srcPoints"></param>
 		public static void TransformPoints(float rotate, Point centerPoint, Point[] srcPoints)
 		{
-			Matrix matrix = new Matrix();
-			matrix.RotateAt(rotate, centerPoint, MatrixOrder.Append);
-			matrix.TransformPoints(srcPoints);
+			using (Matrix matrix = new Matrix())
+			{
+				matrix.RotateAt(rotate, centerPoint, MatrixOrder.Append);
+				matrix.TransformPoints(srcPoints);
+			}
 		}
 
 		/// <summary>
@@ -239,16 +241,24 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 				Matrix dMatrix = new Matrix();//变换矩阵
 				dMatrix.RotateAt(rotate, centerPoint, MatrixOrder.Append);//绕中心点旋转
 				g.Transform = dMatrix;
+				dMatrix.Dispose();
 				if (printReviewRect)
 				{
-					g.DrawRectangle(new Pen(Color.Red), left, top, width, height);
+					using (Pen pen = new Pen(Color.Red))
+					{
+						g.DrawRectangle(pen, left, top, width, height);
+					}
 				}
 
-				g.DrawString(text, font, new SolidBrush(fontColor), new RectangleF(left, top, width, height), format);
+				using (SolidBrush brush = new SolidBrush(fontColor))
+				{
+					g.DrawString(text, font, brush, new RectangleF(left, top, width, height), format);
+				}
 			}
 			finally
 			{
 				g.Transform = srcMatrix;//还原矩阵
+				srcMatrix.Dispose();
 			}
 		}
 
@@ -280,11 +290,20 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 				Matrix dMatrix = new Matrix();//变换矩阵
 				dMatrix.RotateAt(rotate, centerPoint, MatrixOrder.Append);//绕中心点旋转
 				g.Transform = dMatrix;
-				g.DrawRectangle(new Pen(borderColor), rect);
+				dMatrix.Dispose();
+				using (SolidBrush brush = new SolidBrush(backColor))
+				{
+					g.FillRectangle(brush, rect);
+				}
+				using (Pen pen = new Pen(borderColor))
+				{
+					g.DrawRectangle(pen, rect);
+				}
 			}
 			finally
 			{
 				g.Transform = srcMatrix;//还原矩阵
+				srcMatrix.Dispose();
 			}
 		}
 
@@ -315,11 +334,20 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 				Matrix dMatrix = new Matrix();//变换矩阵
 				dMatrix.RotateAt(rotate, centerPoint, MatrixOrder.Append);//绕中心点旋转
 				g.Transform = dMatrix;
-				g.DrawRectangle(new Pen(borderColor), left, top, width, height);
+				dMatrix.Dispose();
+				using (SolidBrush brush = new SolidBrush(backColor))
+				{
+					g.FillRectangle(brush, left, top, width, height);
+				}
+				using (Pen pen = new Pen(borderColor))
+				{
+					g.DrawRectangle(pen, left, top, width, height);
+				}
 			}
 			finally
 			{
 				g.Transform = srcMatrix;//还原矩阵
+				srcMatrix.Dispose();
 			}
 		}
 		#endregion
@@ -382,8 +410,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		{
 			if (ctrl != null)
 			{
+				using (Graphics g = ctrl.CreateGraphics())
 				ControlPaint.DrawBorder(
-					   ctrl.CreateGraphics(),
+					   g,
 					   ctrl.ClientRectangle,
 						splitLineColor, splitLineWidth, borderStyle,
 					  splitLineColor, splitLineWidth, borderStyle,
@@ -402,8 +431,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		{
 			if (ctrl != null)
 			{
+				using (Graphics g = ctrl.CreateGraphics())
 				ControlPaint.DrawBorder(
-					   ctrl.CreateGraphics(),
+					   g,
 					   ctrl.ClientRectangle,
 						splitLineColor, splitLineWidth, borderStyle,
 					  splitLineColor, splitLineWidth, ButtonBorderStyle.None,
@@ -422,8 +452,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		{
 			if (ctrl != null)
 			{
+				using (Graphics g = ctrl.CreateGraphics())
 				ControlPaint.DrawBorder(
-					   ctrl.CreateGraphics(),
+					   g,
 					   ctrl.ClientRectangle,
 					   splitLineColor, splitLineWidth, ButtonBorderStyle.None,
 					  splitLineColor, splitLineWidth, borderStyle,
@@ -442,8 +473,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		{
 			if (ctrl != null)
 			{
+				using (Graphics g = ctrl.CreateGraphics())
 				ControlPaint.DrawBorder(
-					 ctrl.CreateGraphics(),
+					 g,
 					 ctrl.ClientRectangle,
 					 splitLineColor, splitLineWidth, ButtonBorderStyle.None,
 					splitLineColor, splitLineWidth, ButtonBorderStyle.None,
@@ -462,8 +494,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		{
 			if (ctrl != null)
 			{
+				using (Graphics g = ctrl.CreateGraphics())
 				ControlPaint.DrawBorder(
-					   ctrl.CreateGraphics(),
+					   g,
 					   ctrl.ClientRectangle,
 					   splitLineColor, splitLineWidth, ButtonBorderStyle.None,
 					  splitLineColor, splitLineWidth, ButtonBorderStyle.None,
@@ -476,7 +509,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		{
 			using (Graphics g = ctrl.CreateGraphics())
 			{
-				g.DrawLine(new Pen(new SolidBrush(lineColor), lineWidth), pointStart, pointEnd);
+				using (Pen pen = new Pen(lineColor, lineWidth))
+				{
+					g.DrawLine(pen, pointStart, pointEnd);
+				}
 			}
 		}
 		#endregion
