@@ -159,12 +159,12 @@ namespace Velraren.OnsiteClient.Infrastructure.DataValidators
         /// <summary>
         /// 军官证
         /// </summary>
-        OfficerCard = 0x16,
+        OfficerCard = 0x10,
 
         /// <summary>
         /// 账户卡
         /// </summary>
-        AccountCard = 50,
+        AccountCard = 32,
 
         /// <summary>
         /// 全部
