@@ -23,6 +23,7 @@ namespace Velraren.OnsiteClient.Infrastructure.Exceptions
         }
 
         protected OnsiteClientDomainException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
         {
         }
     }
