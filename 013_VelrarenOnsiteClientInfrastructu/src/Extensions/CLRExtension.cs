@@ -309,9 +309,14 @@ namespace Velraren.OnsiteClient.Infrastructure.Extensions
                     }
                 },
                 null);
-            synch.BeginMessageLoop();
-
-            SynchronizationContext.SetSynchronizationContext(oldContext);
+            try
+            {
+                synch.BeginMessageLoop();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
             return ret;
         }
 
@@ -338,9 +343,14 @@ namespace Velraren.OnsiteClient.Infrastructure.Extensions
                     }
                 },
                 null);
-            synch.BeginMessageLoop();
-
-            SynchronizationContext.SetSynchronizationContext(oldContext);
+            try
+            {
+                synch.BeginMessageLoop();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
         }
 
 
