@@ -42,7 +42,7 @@ namespace Velraren.OnsiteClient.Infrastructure.Extensions
 
             foreach (PropertyInfo property in sourceProperties)
             {
-                if (null == property)
+                if (null == property || !property.CanRead || property.GetIndexParameters().Length > 0)
                 {
                     continue;
                 }
@@ -119,9 +119,10 @@ namespace Velraren.OnsiteClient.Infrastructure.Extensions
         public static void SetTimeout(double interval, Action action)
         {
             // The System.Timers.Timer raises Elapsed after interval milliseconds on a thread-pool
-            // thread; disabling it inside the handler stops it repeating, so action runs once and
-            // off the caller's thread.
+            // thread; AutoReset false stops it repeating, so action runs once and off the caller's
+            // thread.
             var t = new Timer(interval);
+            t.AutoReset = false;
             t.Elapsed += (sender, e) =>
             {
                 t.Enabled = false;
