@@ -9,7 +9,7 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
 
         public static readonly ReceptionStatus Arrived = new ReceptionStatus("Arrived", "已抵达酒店/会场", "System_Enum_ReceptionStatus_Arrived");
 
-        public static readonly ReceptionStatus RoomCardProcessed = new ReceptionStatus("RoomCardProcessed\t","已办理房卡", "System_Enum_ReceptionStatus_RoomCardProcessed");
+        public static readonly ReceptionStatus RoomCardProcessed = new ReceptionStatus("RoomCardProcessed","已办理房卡", "System_Enum_ReceptionStatus_RoomCardProcessed");
 
         public static readonly ReceptionStatus CheckedIn = new ReceptionStatus("CheckedIn", "已入住", "System_Enum_ReceptionStatus_CheckedIn");
         public static readonly ReceptionStatus CheckedOut = new ReceptionStatus("CheckedOut", "已退房", "System_Enum_ReceptionStatus_CheckedOut");
