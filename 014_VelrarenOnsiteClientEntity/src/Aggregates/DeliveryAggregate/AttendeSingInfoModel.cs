@@ -143,7 +143,7 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate
 
         public static readonly CheckInModes CheckIn = new CheckInModes("CheckIn", "签到", "System_Enum_CheckInMode_CheckIn");
 
-        public static readonly CheckInModes CheckOut = new CheckInModes("CheckOut", "签出", "System_Enum_CheckInMode_CheckIn");
+        public static readonly CheckInModes CheckOut = new CheckInModes("CheckOut", "签出", "System_Enum_CheckInMode_CheckOut");
 
         public static readonly CheckInModes Access_Enter = new CheckInModes("Access_Enter", "入场", "System_Enum_CheckInMode_AccessInAccess_Enter");
 
