@@ -52,8 +52,10 @@ namespace Velraren.OnsiteClient.Entity
         /// <param name="list">当前页数据集合</param>
         public PaginatedItemsBody(int pageNo, int pageSize, int totalCount, List<TEntity> list)
         {
-            if (pageSize <= 0 || pageNo <= 0 || list == null)
-                throw new ArgumentNullException("设置的每页记录数小于等于0或者每页记录数小于等于0或者数据为null");
+            if (list == null)
+                throw new ArgumentNullException(nameof(list), "设置的每页记录数小于等于0或者每页记录数小于等于0或者数据为null");
+            if (pageSize <= 0 || pageNo <= 0)
+                throw new ArgumentOutOfRangeException(pageSize <= 0 ? nameof(pageSize) : nameof(pageNo), "设置的每页记录数小于等于0或者每页记录数小于等于0或者数据为null");
 
             int num = totalCount / pageSize;
             this.PageNo = pageNo;
