@@ -221,6 +221,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                         {
                             isPaidColIndex = colIndex;
                             isPaid = attendee.PayStatus == Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate.PayStatus.Paid.Code;
+                            displayValue = attendee.GetFormatedFieldValue(field, displayValue);
+                            valueDisplay.Append(displayValue?.ToString());
                         }
                         else if (field.FieldName == "CheckinStatus")
                         {
