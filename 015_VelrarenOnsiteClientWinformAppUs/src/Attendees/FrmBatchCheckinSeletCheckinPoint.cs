@@ -105,9 +105,14 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                 }
                 else
                 {
+                    _selectCheckinPoint = null;
                     cmbDirection.SelectedIndex = 0;
                     txtCheckinPoint.Text = ResourceVisitor.GetString("ComboBox_Tips_Select", "");
                 }
+            }
+            else
+            {
+                _selectCheckinPoint = null;
             }
         }
 
