@@ -92,7 +92,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             // Reuses the cell handler with a synthetic event for the first row's selection cell.
             // This applies that row's current tick to the new mode's bookkeeping and redraws the
             // counter.
-            dgvAttendeeList_CellValueChanged(dgvAttendeeList, new DataGridViewCellEventArgs(colSelect.Index, 0));
+            if (dgvAttendeeList.Rows.Count > 0)
+                dgvAttendeeList_CellValueChanged(dgvAttendeeList, new DataGridViewCellEventArgs(colSelect.Index, 0));
+            else
+                RefreshSelectStatusInfo();
         }
 
         /// <summary>
@@ -360,7 +363,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             // gives 10 and 3.
             var message = string.Format(ResourceVisitor.GetString("PrintBadge_Tips_CanNotPrintAll", "您选择的{0}人中有{1}人未注册成功，无法打印"),
                 allSelectedAttendeeCount, allSelectedAttendeeCount - printAttendeeCount);
-            var frm = new FrmQuestionMessageBox()
+            using var frm = new FrmQuestionMessageBox()
             {
                 Message = message,
                 Descrption = ResourceVisitor.GetString("PrintBadge_Tips_CanNotPrintAll_Remark", "您可以选择仅为成功注册的参会人打印证件"),
@@ -490,7 +493,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             // selected with 8 registered gives 2.
             var cannotBindAttendeeCount = allSelectedAttendeeCount - canBindAttendeeCount;
             var message = string.Format(ResourceVisitor.GetString("BatchMatch_Tips_CanNotMatchAll", "您选择的人中有{0}人未注册成功，无法匹配RFID卡"), cannotBindAttendeeCount);
-            var frm = new FrmQuestionMessageBox()
+            using var frm = new FrmQuestionMessageBox()
             {
                 Message = message,
                 Descrption = ResourceVisitor.GetString("BatchMatch_Tips_CanNotMatchAll_Remark", "您可以选择仅为成功注册的参会人匹配RFID卡"),
@@ -608,20 +611,20 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
 
             // Step one picks a check-in point and direction from the list the presenter loads,
             // passing whether the current user is a clerk.
-            FrmBatchCheckinSeletCheckinPoint frmBatchCheckinSeletCheckinPoint = new FrmBatchCheckinSeletCheckinPoint(await _persenter.GetCheckinList(ClientRuntimes.IsClerk()));
+            using FrmBatchCheckinSeletCheckinPoint frmBatchCheckinSeletCheckinPoint = new FrmBatchCheckinSeletCheckinPoint(await _persenter.GetCheckinList(ClientRuntimes.IsClerk()));
             if (frmBatchCheckinSeletCheckinPoint.ShowDialog() != DialogResult.OK)
                 return;
 
 
             // Point and direction are read from static members of the picker form after it closes,
             // then the check-in dialog runs over the registered attendees.
-            FrmBatchCheckin frmBatchCheckin = new FrmBatchCheckin(FrmBatchCheckinSeletCheckinPoint.selectCheckinPoint.Id, FrmBatchCheckinSeletCheckinPoint.selectDirection, attendees);
+            using FrmBatchCheckin frmBatchCheckin = new FrmBatchCheckin(FrmBatchCheckinSeletCheckinPoint.selectCheckinPoint.Id, FrmBatchCheckinSeletCheckinPoint.selectDirection, attendees);
             if (frmBatchCheckin.ShowDialog() != DialogResult.OK)
                 return;
             // The result dialog lists successes and failures using the current ShowFields.
             // Afterwards the current page is reloaded in place rather than moved back to page one
             // as the other batch actions do.
-            var frm = new FrmBatchCheckinResult(frmBatchCheckin.SuccessList, frmBatchCheckin.FailedList, ShowFields, CheckInModes.CheckIn);
+            using var frm = new FrmBatchCheckinResult(frmBatchCheckin.SuccessList, frmBatchCheckin.FailedList, ShowFields, CheckInModes.CheckIn);
             frm.ShowDialog();
             RefreshCurrentPage();
         }
@@ -635,7 +638,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             // 2.
             var cannotCheckinAttendeeCount = allSelectedAttendeeCount - canCheckinAttendeeCount;
             var message = string.Format(ResourceVisitor.GetString("BatchCheckin_Tips_CanNotCheckinAll", "您选择的人中有{0}人未注册成功，无法签到"), cannotCheckinAttendeeCount);
-            var frm = new FrmQuestionMessageBox()
+            using var frm = new FrmQuestionMessageBox()
             {
                 Message = message,
                 Descrption = ResourceVisitor.GetString("BatchCheckin_Tips_CanNotCheckinAll_Remark", "您可以选择仅为成功注册的参会人签到"),
