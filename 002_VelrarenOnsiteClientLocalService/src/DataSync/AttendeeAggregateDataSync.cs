@@ -96,6 +96,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
         {
             await _attendeeExecuter.ResetStatusAsync();
             await _skuItemExecuter.ResetStatusAsync();
+            await _purchaseIntentionExecuter.ResetStatusAsync();
         }
 
         protected override async Task<DataSyncResult> InternalDataSync(DateTime? lastUpdateTime = null)

@@ -124,7 +124,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
             catch (Exception ex)
             {
                 Logger.Error<AttendeePuller>("GetAttendeeByDifferentialTime", ex);
-                return new(1, pageSize, 0, new List<AttendeeInfo>());
+                throw;
             }
 
         }
