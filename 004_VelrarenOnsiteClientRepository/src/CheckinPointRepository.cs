@@ -114,7 +114,7 @@ namespace Velraren.OnsiteClient.Repository
             {
                 Predicates.Sort<CheckinPoint>(t => t.CreatedDate)
             };
-            var conn = GetDbConnection();
+            using var conn = GetDbConnection();
             var result =
                 await conn.GetPageAsync<CheckinPoint>(predicateGroup, sorts, pageNo - 1, pageSize);
             var count = await conn.CountAsync<CheckinPoint>(predicateGroup);
@@ -205,7 +205,8 @@ namespace Velraren.OnsiteClient.Repository
             {
                 Predicates.Sort<CheckinPoint>(t => t.CreatedDate)
             };
-            var aggregates = await GetDbConnection().GetListAsync<CheckinPoint>(predicateGroup, sorts);
+            using var conn = GetDbConnection();
+            var aggregates = await conn.GetListAsync<CheckinPoint>(predicateGroup, sorts);
 
             return aggregates?.ToList();
         }
@@ -242,7 +243,7 @@ namespace Velraren.OnsiteClient.Repository
         public async Task<IEnumerable<CheckinPointTypeCountStatistics>> GetCheckinPointCountByTypeAsync(string bventId,
             string status = "")
         {
-            var conn = GetDbConnection();
+            using var conn = GetDbConnection();
             var sql = string.IsNullOrWhiteSpace(status)
                 ? "select count(Id) as `Count`, `Type` from CheckinPoint where BventId = @bventId group by `Type`"
                 : "select count(Id) as `Count`, `Type` from CheckinPoint where BventId = @bventId and Status = @status group by `Type`";
@@ -260,7 +261,7 @@ namespace Velraren.OnsiteClient.Repository
             if (checkinPoint != null)
             {
                 //字段配置
-                var conn1 = GetDbConnection(typeof(CheckinFieldSetting));
+                using var conn1 = GetDbConnection(typeof(CheckinFieldSetting));
                 var predicate = Predicates.Field<CheckinFieldSetting>(t => t.CheckinPointId, Operator.Eq, id);
                 checkinPoint.FieldSettings = (await conn1.GetListAsync<CheckinFieldSetting>(predicate))?.ToList() ??
                                              new List<CheckinFieldSetting>();
@@ -281,7 +282,7 @@ namespace Velraren.OnsiteClient.Repository
                 //对象字段配置
                 if (checkinPoint.CheckinRangeType == "Self")
                 {
-                    var conn3 = GetDbConnection(typeof(CheckinObjFieldSetting));
+                    using var conn3 = GetDbConnection(typeof(CheckinObjFieldSetting));
                     var predicate3 = Predicates.Field<CheckinObjFieldSetting>(t => t.CheckinPointId, Operator.Eq, id);
                     checkinPoint.ObjFieldSetting = (await conn1.GetListAsync<CheckinObjFieldSetting>(predicate3))?.ToList() ??
                                              new List<CheckinObjFieldSetting>();
@@ -292,7 +293,7 @@ namespace Velraren.OnsiteClient.Repository
                 }
 
                 //领取传送设置
-                var conn4 = GetDbConnection(typeof(CheckinDeliverySetting));
+                using var conn4 = GetDbConnection(typeof(CheckinDeliverySetting));
                 var predicate4 = Predicates.Field<CheckinDeliverySetting>(t => t.CheckinPointId, Operator.Eq, id);
                 checkinPoint.DeliverySettings =
                     (await conn4.GetListAsync<CheckinDeliverySetting>(predicate4))?.ToList() ??
@@ -317,22 +318,22 @@ namespace Velraren.OnsiteClient.Repository
         protected virtual async Task<int> BatchDeleteSubItemsAsync(List<string> checkinPointIds)
         {
             var count = 0;
-            var conn1 = GetDbConnection(typeof(CheckinFieldSetting));
+            using var conn1 = GetDbConnection(typeof(CheckinFieldSetting));
             var tableName1 = DbConnectionFactory.GetTableName<CheckinFieldSetting>();
             string sql = $"delete from {tableName1} where CheckinPointId in @checkinPointIds";
             count = await conn1.ExecuteScalarAsync<int>(sql, new {checkinPointIds});
 
-            var conn2 = GetDbConnection(typeof(CheckinRangeSetting));
+            using var conn2 = GetDbConnection(typeof(CheckinRangeSetting));
             var tableName2 = DbConnectionFactory.GetTableName<CheckinRangeSetting>();
             sql = $"delete from {tableName2} where CheckinPointId in @checkinPointIds";
             count += await conn2.ExecuteScalarAsync<int>(sql, new {checkinPointIds});
 
-            var conn4 = GetDbConnection(typeof(CheckinDeliverySetting));
+            using var conn4 = GetDbConnection(typeof(CheckinDeliverySetting));
             var tableName4 = DbConnectionFactory.GetTableName<CheckinDeliverySetting>();
             sql = $"delete from {tableName4} where CheckinPointId in @checkinPointIds";
             count += await conn4.ExecuteScalarAsync<int>(sql, new {checkinPointIds});
 
-            var conn3 = GetDbConnection(typeof(CheckinObjFieldSetting));
+            using var conn3 = GetDbConnection(typeof(CheckinObjFieldSetting));
             var tableName3 = DbConnectionFactory.GetTableName<CheckinObjFieldSetting>();
             sql = $"delete from {tableName3} where CheckinPointId in @checkinPointIds";
             count += await conn3.ExecuteScalarAsync<int>(sql, new {checkinPointIds});
@@ -358,14 +359,15 @@ namespace Velraren.OnsiteClient.Repository
                     aggregates.Where(t => !t.FieldSettings.IsEmpty()).SelectMany(t => t.FieldSettings));
                 if (fieldSettings.Any())
                 {
-                    await GetDbConnection(typeof(CheckinFieldSetting)).InsertAsync(fieldSettings);
+                    using var fieldConn = GetDbConnection(typeof(CheckinFieldSetting));
+                    await fieldConn.InsertAsync(fieldSettings);
                 }
 
                 //包含区域配置数据的签到点
                 var rangeSettings = new List<CheckinRangeSetting>();
                 rangeSettings.AddRange(
                     aggregates.Where(t => !t.RangeSettings.IsEmpty()).SelectMany(t => t.RangeSettings));
-                var conn = GetDbConnection(typeof(CheckinRangeSetting));
+                using var conn = GetDbConnection(typeof(CheckinRangeSetting));
                 if (rangeSettings.Any())
                 {
                     await conn.InsertAsync(rangeSettings);
@@ -376,7 +378,8 @@ namespace Velraren.OnsiteClient.Repository
                     t => t.DeliverySettings).ToList();
                 if (deliverySettings.Any())
                 {
-                    await GetDbConnection(typeof(CheckinDeliverySetting)).InsertAsync(deliverySettings);
+                    using var deliveryConn = GetDbConnection(typeof(CheckinDeliverySetting));
+                    await deliveryConn.InsertAsync(deliverySettings);
                 }
                 
                 //包含对象字段配置数据的签到点
@@ -393,7 +396,8 @@ namespace Velraren.OnsiteClient.Repository
                             objFieldSetting.FieldName = "AgendaId";
                         }
                     });
-                    await GetDbConnection(typeof(CheckinObjFieldSetting)).InsertAsync(objFieldSettings);
+                    using var objFieldConn = GetDbConnection(typeof(CheckinObjFieldSetting));
+                    await objFieldConn.InsertAsync(objFieldSettings);
                 }
             }
         }
@@ -421,9 +425,9 @@ namespace Velraren.OnsiteClient.Repository
         /// <returns></returns>
         public IEnumerable<CheckinObjFieldSetting> GetCheckinObjFieldSetting(string checkinPointId)
         {
-            var conn = GetDbConnection(typeof(CheckinObjFieldSetting));
+            using var conn = GetDbConnection(typeof(CheckinObjFieldSetting));
             var predicate = Predicates.Field<CheckinObjFieldSetting>(t => t.CheckinPointId, Operator.Eq, checkinPointId);
-            return conn.GetList<CheckinObjFieldSetting>(predicate);
+            return conn.GetList<CheckinObjFieldSetting>(predicate).ToList();
         }
     }
 }
