@@ -48,14 +48,14 @@ namespace Velraren.OnsiteClient.Presenters
             View.CheckinPoints = new List<CheckinPoint>() { new CheckinPoint() { Id = "", Name = ResourceVisitor.GetString("ComboBox_All", "全部") } };
             View.AttendeeTypes = new List<AttendeeType>() { new AttendeeType() { Id = "", Name = ResourceVisitor.GetString("ComboBox_All", "全部") } };
             View.ExportTypes = new List<ExportType>() { ExportType.All, ExportType.Distinct, ExportType.CurrentQuery, ExportType.DistinctCurrentQuery };
-            GetEventAllSpotsAsync();
-            GetBventAttendeeTypesAsync();
+            await GetEventAllSpotsAsync();
+            await GetBventAttendeeTypesAsync();
             InitShowFields();
             View.RenderView();
             await MoveToFirstAsync();
         }
 
-        private async void GetEventAllSpotsAsync()
+        private async Task GetEventAllSpotsAsync()
         {
             var model = ModelContainer.GetComponent<ICheckinPointModel>();
             var key = View.RecordType;
@@ -67,7 +67,7 @@ namespace Velraren.OnsiteClient.Presenters
             }
         }
 
-        private async void GetBventAttendeeTypesAsync()
+        private async Task GetBventAttendeeTypesAsync()
         {
             var result = await ModelContainer.GetComponent<IBventModel>().GetBventAttendeeTypesAsync().ConfigureAwait(false);
             if (result != null && result.Any())
