@@ -1253,7 +1253,7 @@ namespace Velraren.OnsiteClient.Presenters.ExternalScreen
 
         private static string EscapeQueryString(string searchQuery)
         {
-            var specialCharacters = new[] {"[", "]", "/", "&", "_", "(", ")", "%"};
+            var specialCharacters = new[] {"/", "[", "]", "&", "_", "(", ")", "%"};
             var sb = new StringBuilder(searchQuery);
             foreach (string specialCharacter in specialCharacters)
             {

@@ -218,7 +218,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         private string EscapeQueryString(string searchQuery)
         {
             var queryStringBuilder = new StringBuilder(searchQuery);
-            foreach (var c in new string[] { "[", "]", "/", "&", "_", "(", ")", "%" })
+            foreach (var c in new string[] { "/", "[", "]", "&", "_", "(", ")", "%" })
             {
                 queryStringBuilder = queryStringBuilder.Replace(c, $"/{c}");
             }

@@ -571,7 +571,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
         private static string EscapeQueryString(string searchQuery)
         {
             var builder = new StringBuilder(searchQuery);
-            var strArray = new string[] { "[", "]", "/", "&", "_", "(", ")", "%" };
+            var strArray = new string[] { "/", "[", "]", "&", "_", "(", ")", "%" };
             foreach (var str in strArray)
             {
                 builder = builder.Replace(str, "/" + str);
