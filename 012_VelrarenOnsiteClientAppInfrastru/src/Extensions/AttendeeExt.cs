@@ -238,7 +238,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                     if (showFullAddress)
                     {
                         var names = new[] { attendee.Country, attendee.Province, attendee.City, attendee.Area }
-                            .Select(code => ResourceVisitor.TryGetAddress(code ?? "", out var address) ? address.Name + " " : code);
+                            .Select(code => ResourceVisitor.TryGetAddress(code ?? "", out var address) ? address.Name + " " : code + " ");
                         return string.Concat(names) + (showDetailAddress ? attendee.Address + " " : "");
                     }
                     return v;
@@ -292,7 +292,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 return "";
             }
             var names = new[] { info.ExpressCountry, info.ExpressProvince, info.ExpressCity, info.ExpressArea }
-                .Select(code => ResourceVisitor.TryGetAddress(code ?? "", out var address) ? address.Name + " " : code);
+                .Select(code => ResourceVisitor.TryGetAddress(code ?? "", out var address) ? address.Name + " " : code + " ");
             return string.Concat(names) + (showDetailAddress ? info.ExpressAddress + " " : "");
         }
 
