@@ -619,7 +619,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             var diff = allSelectedAttendeeCount - canBindAttendeeCount;
             string message = string.Format(ResourceVisitor.GetString("BatchMatch_Tips_CanNotMatchAll", "您选择的人中有{0}人未注册成功，无法匹配RFID卡"), diff);
 
-            var frm = new FrmQuestionMessageBox
+            using var frm = new FrmQuestionMessageBox
             {
                 Message = message,
                 Descrption = ResourceVisitor.GetString("BatchMatch_Tips_CanNotMatchAll_Remark", "您可以选择仅为成功注册的参会人匹配RFID卡"),
@@ -742,13 +742,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             }
 
             //签到点列表
-            FrmBatchCheckinSeletCheckinPoint seletCheckinPoint = new FrmBatchCheckinSeletCheckinPoint(await _persenter.GetCheckinList(ClientRuntimes.IsClerk()));
+            using FrmBatchCheckinSeletCheckinPoint seletCheckinPoint = new FrmBatchCheckinSeletCheckinPoint(await _persenter.GetCheckinList(ClientRuntimes.IsClerk()));
             if (seletCheckinPoint.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
 
-            FrmBatchCheckin checkin = new FrmBatchCheckin(FrmBatchCheckinSeletCheckinPoint.selectCheckinPoint.Id, FrmBatchCheckinSeletCheckinPoint.selectDirection, attendees);
+            using FrmBatchCheckin checkin = new FrmBatchCheckin(FrmBatchCheckinSeletCheckinPoint.selectCheckinPoint.Id, FrmBatchCheckinSeletCheckinPoint.selectDirection, attendees);
             if (checkin.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -762,7 +762,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             var diff = allSelectedAttendeeCount - canCheckinAttendeeCount;
             string message = string.Format(ResourceVisitor.GetString("BatchCheckin_Tips_CanNotCheckinAll", "您选择的人中有{0}人未注册成功，无法签到"), diff);
 
-            var frm = new FrmQuestionMessageBox
+            using var frm = new FrmQuestionMessageBox
             {
                 Message = message,
                 Descrption = ResourceVisitor.GetString("BatchCheckin_Tips_CanNotCheckinAll_Remark", "您可以选择仅为成功注册的参会人签到"),

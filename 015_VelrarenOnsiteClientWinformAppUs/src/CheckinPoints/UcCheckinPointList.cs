@@ -385,7 +385,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
             }
             // Runs the cell-change handler for row 0 so the status line is recalculated in the new
             // mode.
-            dgvCheckinPointList_CellValueChanged(dgvCheckinPointList, new DataGridViewCellEventArgs(this.colSelect.Index, 0));
+            if (dgvCheckinPointList.Rows.Count > 0)
+                dgvCheckinPointList_CellValueChanged(dgvCheckinPointList, new DataGridViewCellEventArgs(this.colSelect.Index, 0));
+            else
+                RefreshSelectStatusInfo();
         }
 
         /// <summary>

@@ -369,18 +369,18 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 }
             }
 
-            var frmBatchCheckin = new FrmBatchCheckin(CurrentCheckInPoint.Id, "In", selectedAttendees);
+            using var frmBatchCheckin = new FrmBatchCheckin(CurrentCheckInPoint.Id, "In", selectedAttendees);
             if (frmBatchCheckin.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            var frmBatchCheckinResult = new FrmBatchCheckinResult(frmBatchCheckin.SuccessList, frmBatchCheckin.FailedList, ShowFields, CheckInModes.CheckIn);
+            using var frmBatchCheckinResult = new FrmBatchCheckinResult(frmBatchCheckin.SuccessList, frmBatchCheckin.FailedList, ShowFields, CheckInModes.CheckIn);
             frmBatchCheckinResult.ShowDialog();
         }
 
         public bool ShowCannotCheckinWarning(long allSelectedAttendeeCount, long canCheckinAttendeeCount)
         {
-            var frmQuestionMessageBox = new FrmQuestionMessageBox()
+            using var frmQuestionMessageBox = new FrmQuestionMessageBox()
             {
                 Message = $"您选择的{allSelectedAttendeeCount}人中有{allSelectedAttendeeCount - canCheckinAttendeeCount}人未注册成功，无法签到",
                 Descrption = "您可以选择仅为成功注册的参会人签到",
@@ -659,7 +659,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             var tipsMessage = string.Format(ResourceVisitor.GetString("PrintBadge_Tips_CanNotPrintAll", "您选择的{0}人中有{1}人未注册成功，无法打印"), allSelectedAttendeeCount, allSelectedAttendeeCount - printAttendeeCount);
             //弹窗提示确认创建胸卡
-            var frmQuestionMessageBox = new FrmQuestionMessageBox()
+            using var frmQuestionMessageBox = new FrmQuestionMessageBox()
             {
                 Message = tipsMessage,
                 Descrption = ResourceVisitor.GetString("PrintBadge_Tips_CanNotPrintAll_Remark", "您可以选择仅为成功注册的参会人打印证件"),

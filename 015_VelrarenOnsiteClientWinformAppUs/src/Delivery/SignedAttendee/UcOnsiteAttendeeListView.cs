@@ -479,12 +479,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery.SignedAttendee
             }
             // The dialog does the check-out at the current check-point with direction "Out". Only
             // an OK result goes on to the result form and the sync.
-            var frm = new FrmBatchCheckin("批量签出", "正在进行批量签出", "已签出", ClientRuntimes.Settings.SelectedCheckPointId, "Out", attendees);
+            using var frm = new FrmBatchCheckin("批量签出", "正在进行批量签出", "已签出", ClientRuntimes.Settings.SelectedCheckPointId, "Out", attendees);
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            var resultFrm = new FrmBatchCheckinResult(frm.SuccessList, frm.FailedList, this.ShowFields, CheckInModes.CheckOut);
+            using var resultFrm = new FrmBatchCheckinResult(frm.SuccessList, frm.FailedList, this.ShowFields, CheckInModes.CheckOut);
             resultFrm.ShowDialog();
             using (new LoadingLayer("正在加载需要批量签到的参会人信息...", this.ParentForm, true))
             {
