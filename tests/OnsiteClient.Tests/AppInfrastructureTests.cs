@@ -1,7 +1,11 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using Velraren.OnsiteClient.AppInfrastructure;
+using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Utilities;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Xunit;
 using ZXing;
 
@@ -31,6 +35,25 @@ namespace OnsiteClient.Tests
                 var result = new BarcodeReader().Decode(bitmap);
                 Assert.Equal(text, result?.Text);
             }
+        }
+
+        [Fact]
+        public void Check_in_display_fields_saved_for_a_point_come_back_with_their_editable_flag()
+        {
+            var display = new List<BventField>
+            {
+                new BventField { FieldName = "StringField1", AllowEdit = true },
+                new BventField { FieldName = "StringField2" }
+            }.GetCheckinDisplayInfo(null);
+            var point = new CheckinPoint { LeftCheckinDisplay = display.LeftCheckinDisplay };
+
+            var fields = point.GetExhibitorCheckinDisplayFields(new List<BventField>
+            {
+                new BventField { FieldName = "StringField1" },
+                new BventField { FieldName = "StringField2" }
+            });
+
+            Assert.Equal(new[] { "StringField1:True", "StringField2:False" }, fields.LeftDisplayFields.Select(f => f.FieldName + ":" + f.AllowEdit));
         }
     }
 }

@@ -13,6 +13,8 @@ using Velraren.OnsiteClient.Entity;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BadgeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
+using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Presenters.Print;
@@ -44,6 +46,15 @@ namespace OnsiteClient.Tests
             public Task<List<Attendee>> GetSelectedAttendeesAsync() => Task.FromResult(new List<Attendee>());
             public string SelectedSubBventId { get; set; }
             public AttendeeExhibitionFilters ExhibitionAttendeeFilter { get; set; }
+        }
+
+        /// <summary>The scan page as its presenter sees it: the point it scans at and the code typed.</summary>
+        private class FakeScanView : FakeView, IScanView
+        {
+            public CheckinPoint DataContext { get; set; }
+            public CheckinPoint ActivedCheckinPoint => DataContext;
+            public string CheckinInput { get; set; }
+            public string Direction => "In";
         }
 
         private static async Task<Bvent> SelectNewBventAsync()
@@ -81,6 +92,52 @@ namespace OnsiteClient.Tests
             Assert.Equal(new[] { "张三", "张四" }, page.List.Select(a => a.FullName).OrderBy(n => n));
             Assert.Equal(2, page.TotalCount);
             Assert.Equal(1, view.CurrentPageIndex);
+        }
+
+        [Fact]
+        public async Task Attendee_list_search_takes_wildcards_and_brackets_in_the_query_literally()
+        {
+            var bvent = await SelectNewBventAsync();
+            await new AttendeeRepository().BatchSaveAttendeeAsync(bvent.Id, new List<Attendee>
+            {
+                NewAttendee(bvent.Id, "王_五[北京]", RegStatus.Registered.Code),
+                NewAttendee(bvent.Id, "王x五[北京]", RegStatus.Registered.Code)
+            }, false);
+            var view = new FakeAttendeeListView { SelectedSubBventId = bvent.Id, PageSize = 10, SearchQuery = "王_五[" };
+
+            await new AttendeeListPersenter(view).MoveToFirstAsync();
+
+            var page = Assert.IsType<PaginatedItemsBody<Attendee>>(view.DataSource);
+            Assert.Equal("王_五[北京]", Assert.Single(page.List).FullName);
+        }
+
+        [Fact]
+        public void A_badge_template_for_all_tickets_but_one_is_not_chosen_for_an_attendee_holding_that_ticket()
+        {
+            // 条件里存的是票种名称，和“等于”一样按名称比较
+            var conditions = new List<BadgeTempCondition>
+            {
+                new BadgeTempCondition { FieldName = "TicketId", FieldAction = "NotEq", FieldValue = "VIP", DataType = "Ticket" }
+            };
+            var center = new BadgeTemplateCenter(null, null);
+
+            Assert.False(center.IsMathConditionByAttendee(new Attendee { TicketId = "t1", TicketName = "VIP" }, new BadgeTemplate(), conditions));
+            Assert.True(center.IsMathConditionByAttendee(new Attendee { TicketId = "t2", TicketName = "普通票" }, new BadgeTemplate(), conditions));
+        }
+
+        [Fact]
+        public async Task Offline_check_in_records_a_valid_code_and_refuses_an_invalid_one()
+        {
+            var bvent = await SelectNewBventAsync();
+            var view = new FakeScanView { DataContext = new CheckinPoint { Id = NewId(), BventId = bvent.Id, UseOffLineCheckIn = true }, CheckinInput = "123456789012" };
+            var presenter = new CheckinPersenter(view);
+
+            var result = await presenter.OffLineCheckinAsync("回车签到");
+
+            Assert.Equal(MatchStatus.Success, result.CheckinMatchStatus);
+            Assert.Equal("123456789012", result.ScanRecord.ScanCode);
+            view.CheckinInput = "abc";
+            await Assert.ThrowsAsync<Exception>(() => presenter.OffLineCheckinAsync("回车签到"));
         }
 
         [Fact]

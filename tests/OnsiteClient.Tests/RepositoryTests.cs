@@ -55,6 +55,34 @@ namespace OnsiteClient.Tests
         }
 
         [Fact]
+        public async Task The_not_reprinted_filter_keeps_attendees_printed_once_or_never()
+        {
+            var bventId = NewId();
+            Attendee Printed(int? count) => new Attendee { Id = NewId(), AttendeeId = NewId(), BventId = bventId, MainBventId = bventId, PrintCount = count };
+            var attendees = new List<Attendee> { Printed(null), Printed(0), Printed(1), Printed(2) };
+            await new AttendeeRepository().BatchSaveAttendeeAsync(bventId, attendees, true);
+            var notReprinted = new AttendeeConditionGroup
+            {
+                GroupOperator = "AND",
+                Conditions = new List<AttendeeCondition>
+                {
+                    new AttendeeCondition
+                    {
+                        GroupOperator = "AND",
+                        FieldConditions = new List<AttendeeFieldCondition>
+                        {
+                            new AttendeeFieldCondition { FieldName = "PrintCountStatus", Operator = AttendeeConditionOpers.NotEq, FieldValue = "100" }
+                        }
+                    }
+                }
+            };
+
+            var page = await new AttendeeRepository().GetAttendeesByConditionAsync(1, 10, bventId, bventId, notReprinted);
+
+            Assert.Equal(attendees.Take(3).Select(t => t.AttendeeId).OrderBy(t => t), page.List.Select(t => t.AttendeeId).OrderBy(t => t));
+        }
+
+        [Fact]
         public async Task GetNeedUploadEntitiesPageAsync_returns_only_records_marked_NeedUpload()
         {
             var bventId = NewId();
