@@ -407,74 +407,12 @@ namespace Velraren.OnsiteClient.FaceIdentify
         /// <returns></returns>
         public async Task<Model.Results.WarpedResult<List<Model.Results.PersonFaceIdentifyResult>>> FaceIdentifyAsync(string url, string groupId, float confidenceThreshold = .2f, int maxNumOfCandidatesReturned = 5)
         {
-            var ret = new Model.Results.WarpedResult<List<Model.Results.PersonFaceIdentifyResult>>();
-            try
+            return await SearchFacesAsync(new SearchFacesRequest()
             {
-                SearchFacesResponse result = await iaiClient.SearchFaces(new SearchFacesRequest()
-                {
-                    GroupIds = new string[] { groupId },
-                    Url = url,
-                    MaxPersonNum = (ulong)maxNumOfCandidatesReturned
-                });
-
-                ret.Data = result.Results.GetFaceIdentifyResults(confidenceThreshold, maxNumOfCandidatesReturned);
-                ret.ProcessTimeMillseconds = 0;
-                ret.IsSuccessed = true;
-            }
-            catch (TencentCloudSDKException exp)
-            {
-                //没有数据的时候
-                if (exp.InnerException != null &&
-                    (exp.InnerException.Message.Contains("InvalidParameterValue.NoFaceInGroups") ||
-                    exp.InnerException.Message.Contains("InvalidParameterValue.GroupIdNotExist")))
-                {
-                    ret.ProcessTimeMillseconds = 0;
-                    ret.IsSuccessed = true;
-                }
-                else
-                {
-                    ret.ErrorCode = Model.Results.ErrorCode.Exception;
-                    ret.ErrorMessage = exp.ToString();
-                }
-            }
-            catch (AggregateException exp)
-            {
-                if (exp.InnerException != null && exp.InnerException is TaskCanceledException)
-                {
-                    ret.ErrorCode = Model.Results.ErrorCode.TimeOut;
-                }
-                else
-                {
-                    //没有数据的时候
-                    if (exp.InnerException != null &&
-                        (exp.InnerException.Message.Contains("InvalidParameterValue.NoFaceInGroups") ||
-                        exp.InnerException.Message.Contains("InvalidParameterValue.GroupIdNotExist")))
-                    {
-                        ret.ProcessTimeMillseconds = 0;
-                        ret.IsSuccessed = true;
-                    }
-                    else
-                    {
-                        ret.ErrorCode = Model.Results.ErrorCode.Exception;
-                    }
-                }
-
-                ret.ErrorMessage = exp.ToString();
-            }
-            catch (System.Exception exp)
-            {
-                ret.ErrorMessage = exp.ToString();
-                if (exp is TimeoutException)
-                {
-                    ret.ErrorCode = Model.Results.ErrorCode.TimeOut;
-                }
-                else
-                {
-                    ret.ErrorCode = Model.Results.ErrorCode.Exception;
-                }
-            }
-
-            return ret;
+                GroupIds = new string[] { groupId },
+                Url = url,
+                MaxPersonNum = (ulong)maxNumOfCandidatesReturned
+            }, confidenceThreshold, maxNumOfCandidatesReturned);
         }
 
         /// <summary>
@@ -502,15 +440,23 @@ namespace Velraren.OnsiteClient.FaceIdentify
         public async Task<Model.Results.WarpedResult<List<Model.Results.PersonFaceIdentifyResult>>> FaceIdentifyBase64Async(string imgBase64Data, string groupId, float confidenceThreshold = .2F,
             int maxNumOfCandidatesReturned = 5)
         {
+            return await SearchFacesAsync(new SearchFacesRequest()
+            {
+                GroupIds = new string[] { groupId },
+                Image = imgBase64Data,
+                MaxPersonNum = (ulong)maxNumOfCandidatesReturned
+            }, confidenceThreshold, maxNumOfCandidatesReturned);
+        }
+
+        /// <summary>
+        /// 人脸搜索：没有人脸或人员组时算成功且无数据，超时和其他错误记入结果
+        /// </summary>
+        private async Task<Model.Results.WarpedResult<List<Model.Results.PersonFaceIdentifyResult>>> SearchFacesAsync(SearchFacesRequest request, float confidenceThreshold, int maxNumOfCandidatesReturned)
+        {
             var ret = new Model.Results.WarpedResult<List<Model.Results.PersonFaceIdentifyResult>>();
             try
             {
-                SearchFacesResponse result = await iaiClient.SearchFaces(new SearchFacesRequest()
-                {
-                    GroupIds = new string[] { groupId },
-                    Image = imgBase64Data,
-                    MaxPersonNum = (ulong)maxNumOfCandidatesReturned
-                });
+                SearchFacesResponse result = await iaiClient.SearchFaces(request);
 
                 ret.Data = result.Results.GetFaceIdentifyResults(confidenceThreshold, maxNumOfCandidatesReturned);
                 ret.ProcessTimeMillseconds = 0;

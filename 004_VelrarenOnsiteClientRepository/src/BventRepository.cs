@@ -233,7 +233,7 @@ namespace Velraren.OnsiteClient.Repository
         public override async Task<bool> ClearAsync()
         {
             var cleared = await ClearBventSubTables();
-            var result = await base.ClearAsync();
+            await base.ClearAsync();
             return cleared;
         }
 

@@ -27,24 +27,10 @@ namespace Velraren.OnsiteClient.Repository
             using (var conn = GetDbConnection())
             {
                 var list = await conn.GetListAsync<CheckinPointGroup>(predicateGroup);
-                return list?.FirstOrDefault(t => ContainsId(t.CheckinPointIdsStr, checkinPointId));
+                // 签到点编号以逗号连接保存，LIKE 只做初筛
+                return list?.FirstOrDefault(t => string.IsNullOrEmpty(checkinPointId)
+                    || (t.CheckinPointIdsStr ?? "").Split(',').Any(id => string.Equals(id.Trim(), checkinPointId, StringComparison.OrdinalIgnoreCase)));
             }
-        }
-
-        private static bool ContainsId(string idsStr, string id)
-        {
-            if (string.IsNullOrEmpty(id)) return true;
-            if (idsStr == null) return false;
-            int index = idsStr.IndexOf(id, StringComparison.OrdinalIgnoreCase);
-            while (index >= 0)
-            {
-                int end = index + id.Length;
-                if ((index == 0 || !char.IsLetterOrDigit(idsStr[index - 1]))
-                    && (end == idsStr.Length || !char.IsLetterOrDigit(idsStr[end])))
-                    return true;
-                index = idsStr.IndexOf(id, index + 1, StringComparison.OrdinalIgnoreCase);
-            }
-            return false;
         }
     }
 }

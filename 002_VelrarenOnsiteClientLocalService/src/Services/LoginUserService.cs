@@ -34,6 +34,18 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         }
 
         /// <summary>
+        /// 读取请求的响应内容，响应和流用完即释放
+        /// </summary>
+        private static string ReadResponseText(WebRequest webRequest)
+        {
+            using (var response = (HttpWebResponse)webRequest.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        /// <summary>
         /// 自动登录
         /// </summary>
         /// <param name="userId"></param>
@@ -118,15 +130,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 webRequest.Method = "GET";
                 webRequest.ContentType = "application/json; charset=utf-8";
 
-                string responseFromServer;
-                using (var response = (HttpWebResponse)webRequest.GetResponse())
-                using (var dataStream = response.GetResponseStream())
-                using (var reader = new StreamReader(dataStream))
-                {
-                    responseFromServer = reader.ReadToEnd();
-                    reader.Close();
-                    dataStream.Close();
-                }
+                var responseFromServer = ReadResponseText(webRequest);
 
                 var cis = JsonConvert.DeserializeObject<BizResult<String>>(responseFromServer);
 
@@ -276,15 +280,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 webRequest.Headers.Add("Authorization", "Bearer " + token.Access_token);
                 webRequest.ContentType = "application/json; charset=utf-8";
 
-                string responseFromServer;
-                using (var response = (HttpWebResponse)webRequest.GetResponse())
-                using (var dataStream = response.GetResponseStream())
-                using (var reader = new StreamReader(dataStream))
-                {
-                    responseFromServer = reader.ReadToEnd();
-                    reader.Close();
-                    dataStream.Close();
-                }
+                var responseFromServer = ReadResponseText(webRequest);
 
                 resp = JsonConvert.DeserializeObject<BizResult<UserInfo>>(responseFromServer);
             }
