@@ -215,6 +215,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalDevice
             {
                 Task.Factory.StartNew(() =>
                 {
+                    // 外接设备管理器连上之前发出的指令会丢失
+                    System.Threading.SpinWait.SpinUntil(() => _messageServer.HasClient, 30000);
                     System.Threading.Thread.Sleep(1000);
                     _messageServer.SendMessage(_messageParser.ConvertToString(new MessageBody<DeviceStartArgument>()
                     {

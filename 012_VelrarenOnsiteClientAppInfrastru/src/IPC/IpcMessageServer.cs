@@ -20,6 +20,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
         public IpcServerOptions ServerOptions { get; }
         public string Id { get; } = $"Server_{Guid.NewGuid()}";
 
+        /// <summary>
+        /// 已有客户端订阅消息
+        /// </summary>
+        public bool HasClient => _messageService?.HasClient == true;
+
         public IpcMessageServer(IpcServerOptions serverOptions = null)
         {
             ServerOptions = serverOptions ?? new IpcServerOptions();

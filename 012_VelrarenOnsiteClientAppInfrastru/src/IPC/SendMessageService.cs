@@ -8,6 +8,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
 
         public event MessageSender SendingToServer;
 
+        public bool HasClient => SendingToClient != null;
+
         public void ToClient(string message)
         {
             SendingToClient?.Invoke(message);
