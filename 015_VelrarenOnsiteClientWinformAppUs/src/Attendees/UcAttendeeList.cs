@@ -583,11 +583,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         {
             // The dialog uses localized fixed texts with a confirm button. It returns true only
             // for DialogResult.OK, which lets the caller continue with the eligible subset.
-            FrmQuestionMessageBox frmQuestionMessageBox = new FrmQuestionMessageBox();
-            frmQuestionMessageBox.Message = ResourceVisitor.GetString("BatchCollectBadges_Tips_CanNotCollectAll", "您选择的人员无法领取证件");
-            frmQuestionMessageBox.Descrption = ResourceVisitor.GetString("BatchCollectBadges_Tips_CanNotCollectAll_Remark", "只有已制证并且未领取的人员才可以领取证件");
-            frmQuestionMessageBox.OkButtonText = ResourceVisitor.GetString("System_Btn_Confirm", "确认领取");
-            return frmQuestionMessageBox.ShowDialog() == DialogResult.OK;
+            using (FrmQuestionMessageBox frmQuestionMessageBox = new FrmQuestionMessageBox())
+            {
+                frmQuestionMessageBox.Message = ResourceVisitor.GetString("BatchCollectBadges_Tips_CanNotCollectAll", "您选择的人员无法领取证件");
+                frmQuestionMessageBox.Descrption = ResourceVisitor.GetString("BatchCollectBadges_Tips_CanNotCollectAll_Remark", "只有已制证并且未领取的人员才可以领取证件");
+                frmQuestionMessageBox.OkButtonText = ResourceVisitor.GetString("System_Btn_Confirm", "确认领取");
+                return frmQuestionMessageBox.ShowDialog() == DialogResult.OK;
+            }
         }
 
 
