@@ -78,9 +78,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
 
             // The handler appends to _allSpots without clearing it first, so it depends on
             // LoadEventSpots starting only one fetch.
-            _loadSpotsWorker.DoWork += async (sender, args) =>
+            _loadSpotsWorker.DoWork += (sender, args) =>
             {
-                _allSpots.AddRange(await _ownerDesign.GetBventCheckinPointsAsync());
+                _allSpots.AddRange(_ownerDesign.GetBventCheckinPointsAsync().GetAwaiter().GetResult());
                 _spotLoaded = true;
             };
             LoadEventSpots();
@@ -118,10 +118,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
         {
             // Only an OK result writes the new title into DataContext; any other result leaves the
             // title unchanged.
-            var frm = new FrmEditTemplateTitle(_ownerDesign);
-            if (FrmProgress.ShowAnyForm(this, frm) == DialogResult.OK)
+            using (var frm = new FrmEditTemplateTitle(_ownerDesign))
             {
-                _ownerDesign.DataContext.Title = frm.Title;
+                if (FrmProgress.ShowAnyForm(this, frm) == DialogResult.OK)
+                {
+                    _ownerDesign.DataContext.Title = frm.Title;
+                }
             }
         }
 
@@ -204,14 +206,17 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                     // Image files are copied to new names before the papers go into DataContext,
                     // so the new template references fresh copies rather than the source
                     // template's files.
+                    var oldTitle = _ownerDesign.DataContext.Title;
+                    var oldPapers = new List<BadgePaper>(_ownerDesign.DataContext.Papers);
                     SaveAdImage(e);
                     GetDataFromDesignerEventArgs(e);
 
                     _ownerDesign.DataContext.Title = frm.Title;
-                    // The name must be unique. A clash returns after DataContext has already taken
-                    // the new title and papers.
+                    // The name must be unique. A clash puts the previous title and papers back
+                    // into DataContext before returning.
                     if (await _ownerDesign.CheckTitleIsExistedAsync(_ownerDesign.DataContext.Title))
                     {
+                        RestoreTemplate(oldTitle, oldPapers);
                         MessageBox.Show(ResourceVisitor.GetString("Badge_Design_Tips_ExitsBadgeName", "当前胸卡名称已经存在，请重新输入！"));
                         return;
                     }
@@ -219,6 +224,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                     string errMessage;
                     if (!IsValid(_ownerDesign.DataContext, out errMessage))
                     {
+                        RestoreTemplate(oldTitle, oldPapers);
                         MessageBox.Show(errMessage);
                         return;
                     }
@@ -229,6 +235,16 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                         _ownerDesign.SaveSuccessed();
                     }
                 }
+            }
+        }
+
+        private void RestoreTemplate(string title, List<BadgePaper> papers)
+        {
+            _ownerDesign.DataContext.Title = title;
+            _ownerDesign.DataContext.Papers.Clear();
+            foreach (var paper in papers)
+            {
+                _ownerDesign.DataContext.Papers.Add(paper);
             }
         }
 
