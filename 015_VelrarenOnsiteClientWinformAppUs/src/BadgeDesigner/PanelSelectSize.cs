@@ -130,7 +130,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
 
             _widthLabel.Text = IsSupportUserDefined
                 ? (ntbWidth.Value > 0) ? ntbWidth.Value.ToString("N0") : cusemSizeStr
-                : _sizePanel.Width.ToString();
+                : _pageSize.Width.ToString();
             _widthLabel.ForeColor = IsSupportUserDefined ? Color.FromArgb(75, 96, 107) : Color.FromArgb(193, 0, 0);
 
             //宽度标签基于自定义区域(_sizePanel)定位
@@ -143,7 +143,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
 
             _heightLabel.Text = IsSupportUserDefined
                 ? (ntbHeight.Value > 0) ? ntbHeight.Value.ToString("N0") : cusemSizeStr
-                : _sizePanel.Height.ToString();
+                : _pageSize.Height.ToString();
             _heightLabel.ForeColor = IsSupportUserDefined ? Color.FromArgb(75, 96, 107) : Color.FromArgb(193, 0, 0);
 
             //高度标签基于自定义区域(_sizePanel)定位
