@@ -312,7 +312,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             this.ucSelectSizePanel95x130.Margin = new System.Windows.Forms.Padding(10, 15, 0, 0);
             this.ucSelectSizePanel95x130.Name = "ucSelectSizePanel95x130";
             this.ucSelectSizePanel95x130.Opacity = 0;
-            this.ucSelectSizePanel95x130.PageSize = new System.Drawing.Size(90, 130);
+            this.ucSelectSizePanel95x130.PageSize = new System.Drawing.Size(95, 130);
             this.ucSelectSizePanel95x130.Selected = false;
             this.ucSelectSizePanel95x130.SelectedBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(101)))), ((int)(((byte)(175)))));
             this.ucSelectSizePanel95x130.Size = new System.Drawing.Size(132, 166);
