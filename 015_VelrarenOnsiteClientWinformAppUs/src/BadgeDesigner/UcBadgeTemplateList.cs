@@ -43,6 +43,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
         /// lookup on this screen goes through it.
         /// </summary>
         private readonly BadgeTemplatePresenter _presenter = null;
+        private int _bindVersion = 0;
         #region Init
 
         public UcBadgeTemplateList()
@@ -152,6 +153,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                     // give x = (1024 - 1 - 221) / 2 = 401.
                     float x = (this.flowLayoutPanel.Width - 1 - sizeF.Width) / 2;
                     float y = (this.flowLayoutPanel.Height - 1 - sizeF.Height) / 2;
+                    g.DrawString(drawString, font, SystemBrushes.GrayText, x, y);
                 }
             }
         }
@@ -170,7 +172,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
         protected override async void DoBindData(object entites)
         {
             var data = entites as List<BadgeTemplate>;
+            var version = ++_bindVersion;
+            var oldControls = this.flowLayoutPanel.Controls.Cast<Control>().ToList();
             this.flowLayoutPanel.Controls.Clear();
+            foreach (var oldControl in oldControls)
+            {
+                oldControl.Dispose();
+            }
             List<AttendeeFieldCondition> condtions = null;
             Dictionary<string, string> dicAttendeeTypes = null;
             // Conditions and attendee-type names are fetched once for all templates. When data is
@@ -182,6 +190,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                 var conditionIds = data.Where(t => !string.IsNullOrWhiteSpace(t.ConditionId)).Select(t => t.ConditionId).ToList();
                 condtions = await _presenter.GetAttendeeTypeConditions(conditionIds);
                 dicAttendeeTypes = await _presenter.GetBventAttendeeTypesAsync();
+                if (version != _bindVersion)
+                {
+                    return;
+                }
             }
             foreach (var design in data ?? new List<BadgeTemplate>())
             {
