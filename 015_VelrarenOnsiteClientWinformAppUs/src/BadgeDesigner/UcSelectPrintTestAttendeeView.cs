@@ -167,7 +167,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
 
                 if (curSel == null)
                 {
-                    ShowWarning(ResourceVisitor.GetString("PrintTestView_Title_SelectAttendee", "请选择一个要打印的参会者！"), "警告");
+                    ShowWarning(ResourceVisitor.GetString("PrintTestView_Warning_SelectAttendee", "请选择一个要打印的参会者！"), "警告");
                     return;
                 }
             }
