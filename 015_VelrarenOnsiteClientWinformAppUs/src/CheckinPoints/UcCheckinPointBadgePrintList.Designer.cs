@@ -598,7 +598,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
             this.colCopy.ButtonImage = Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_copy;
             this.colCopy.ButtonSize = new System.Drawing.Size(100, 32);
             this.colCopy.ButtonText = "复制";
-            this.colCopy.Cursor = System.Windows.Forms.Cursors.AppStarting;
+            this.colCopy.Cursor = System.Windows.Forms.Cursors.Hand;
             this.colCopy.Frozen = true;
             this.colCopy.HeaderText = "";
             this.colCopy.ImageSize = new System.Drawing.Size(14, 14);
