@@ -171,8 +171,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
 
         private void LblScreen_Click(object sender, EventArgs e)
         {
-            FrmScreen screen = new FrmScreen();
-            screen.ShowDialog();
+            using (FrmScreen screen = new FrmScreen())
+            {
+                screen.ShowDialog();
+            }
         }
 
         private void ColSelect_CheckAllStateChanged(object sender, EventArgs e)
