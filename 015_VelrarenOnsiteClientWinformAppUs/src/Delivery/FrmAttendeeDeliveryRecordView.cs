@@ -88,7 +88,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             dgvDeliveryRecord.Rows.Clear();
             // Details from all records with non-empty Details are flattened and grouped by ItemId.
             // For example, details (A,2), (A,1) and (B,3) give rows A=3 and B=3.
-            foreach (var item in Entites?.Where(t => !t.Details.IsEmpty()).SelectMany(t=>t.Details).GroupBy(t=>t.ItemId))
+            foreach (var item in (Entites ?? new List<DeliveryRecord>()).Where(t => !t.Details.IsEmpty()).SelectMany(t=>t.Details).GroupBy(t=>t.ItemId))
             {
                 // A group is never empty, so FirstOrDefault always yields a detail to supply the
                 // name.
