@@ -35,12 +35,15 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             // Returns true only when the user presses OK to re-pair; any other result keeps the
             // current card.
-            return new FrmQuestionMessageBox
+            using (var frm = new FrmQuestionMessageBox
             {
                 Message = ResourceVisitor.GetString("MathRfid_Tips_ReMath", "当前人员已匹配过RFID卡，是否要重新匹配？"),
                 Descrption = ResourceVisitor.GetString("MathRfid_Tips_ReMath_Remark", "重新匹配后，人员已匹配的RFID卡将作废，人员需使用最新匹配的RFID卡进行签到。"),
                 OkButtonText = ResourceVisitor.GetString("MathRfid_Btn_ReMath", "重新匹配")
-            }.ShowDialog() == DialogResult.OK;
+            })
+            {
+                return frm.ShowDialog() == DialogResult.OK;
+            }
         }
 
         public void ShowRfidHasMatchAnother(Attendee attendee)
