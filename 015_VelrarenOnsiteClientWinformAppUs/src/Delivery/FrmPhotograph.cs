@@ -271,10 +271,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 _cutout = false;
                 // The clone keeps a bitmap separate from the frame object the player hands in.
                 _sourceBitmap = (Bitmap)image.Clone();
-                picture.BackgroundImage = _sourceBitmap;
-                // Zoom fits the full-resolution frame into picture, which already has the frame's
-                // aspect ratio.
-                picture.BackgroundImageLayout = ImageLayout.Zoom;
                 this.SafeRunMethod(ShowReview);
             }
         }
@@ -329,6 +325,15 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// </summary>
         private void ShowReview()
         {
+            var oldImage = picture.BackgroundImage;
+            picture.BackgroundImage = _sourceBitmap;
+            // Zoom fits the full-resolution frame into picture, which already has the frame's
+            // aspect ratio.
+            picture.BackgroundImageLayout = ImageLayout.Zoom;
+            if (oldImage != null && oldImage != _sourceBitmap)
+            {
+                oldImage.Dispose();
+            }
             picture.Visible = true;
             btnCancle.Visible = true;
             btnSure.Visible = true;
@@ -451,11 +456,15 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             // Draws a 2px green border, then excludes the frame from clipping so the
             // half-transparent black fill only dims the area outside it.
-            var pen = new Pen(new SolidBrush(Color.FromArgb(255, 72, 255, 6)), 2);
-            e.Graphics.DrawRectangle(pen, _cutRectangle);
-            e.Graphics.ExcludeClip(_cutRectangle);
-            // The fill is inset by one pixel on each side.
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(128, 0, 0, 0)), 1, 1, picture.Width - 2, picture.Height - 2);
+            using (var penBrush = new SolidBrush(Color.FromArgb(255, 72, 255, 6)))
+            using (var pen = new Pen(penBrush, 2))
+            using (var fillBrush = new SolidBrush(Color.FromArgb(128, 0, 0, 0)))
+            {
+                e.Graphics.DrawRectangle(pen, _cutRectangle);
+                e.Graphics.ExcludeClip(_cutRectangle);
+                // The fill is inset by one pixel on each side.
+                e.Graphics.FillRectangle(fillBrush, 1, 1, picture.Width - 2, picture.Height - 2);
+            }
         }
 
         private void btnSure_Click(object sender, EventArgs e)
@@ -478,6 +487,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             var newMap = ImageHelper.Cut(map, (int)(_cutRectangle.X / _showSizeRatio), 0, realSize.Width, realSize.Height);
             newMap.Save(PicturePath);
             newMap.Dispose();
+            map.Dispose();
             // The caller reads PicturePath after seeing OK.
             DialogResult = DialogResult.OK;
         }
