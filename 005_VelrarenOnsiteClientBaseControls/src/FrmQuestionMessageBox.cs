@@ -2,7 +2,8 @@
  * Wraps the designer-built confirmation form. Callers set the message, description and button
  * texts through the properties, show the form modally, then read DialogResult. The close label and
  * cancel button set it to Cancel and the confirm button sets it to OK. At load the form hides an
- * empty description, moves the buttons up, and reloads the title and cancel text from resources.
+ * empty description, moves the buttons up, and reloads the title and, unless a caller set it, the
+ * cancel text from resources.
  */
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
 using System;
@@ -17,7 +18,9 @@ namespace Velraren.OnsiteClient.BaseControls {
         public string Message { get { return lblMessage.Text; } set { lblMessage.Text = value; } }
         public string Descrption { get { return lblDescrption.Text; } set { lblDescrption.Text = value; } }
         public string OkButtonText { get { return btnEnter.Text; } set { btnEnter.Text = value; } }
-        public string CancelButtonText { get { return btnCancel.Text; } set { btnCancel.Text = value; } }
+        public string CancelButtonText { get { return btnCancel.Text; } set { btnCancel.Text = value; cancelButtonTextSet = true; } }
+
+        private bool cancelButtonTextSet;
 
         public System.Drawing.Size OKButtonSize { get { return btnEnter.Size; } set { btnEnter.Size = value; } }
 
@@ -42,10 +45,11 @@ namespace Velraren.OnsiteClient.BaseControls {
                 this.Size = new System.Drawing.Size(400, 180);
                 flow_btns.Location = new System.Drawing.Point(flow_btns.Location.X, flow_btns.Location.Y - 20);
             }
-            // This runs after the caller's setters, so any CancelButtonText assigned before
-            // showing is replaced here.
+            // This runs after the caller's setters; a CancelButtonText assigned before
+            // showing is kept.
             lblTitle.Text = ResourceVisitor.GetString("System_Tips_Prompt", "提示");
-            btnCancel.Text = ResourceVisitor.GetString("System_Btn_Cancel", "取消");
+            if (!cancelButtonTextSet)
+                btnCancel.Text = ResourceVisitor.GetString("System_Btn_Cancel", "取消");
         }
     }
 }
