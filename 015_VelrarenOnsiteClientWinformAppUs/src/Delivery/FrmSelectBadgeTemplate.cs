@@ -33,6 +33,14 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             BadgeTemplateCoverGenerator.DefaultGenerator.GenerateSuccessed += DefaultGenerator_GenerateSuccessed;
             BadgeTemplateCoverGenerator.DefaultGenerator.Generating += DefaultGenerator_Generating;
             BadgeTemplateCoverGenerator.DefaultGenerator.GenerateFailed += DefaultGenerator_GenerateFailed;
+            Disposed += FrmSelectBadgeTemplate_Disposed;
+        }
+
+        private void FrmSelectBadgeTemplate_Disposed(object sender, EventArgs e)
+        {
+            BadgeTemplateCoverGenerator.DefaultGenerator.GenerateSuccessed -= DefaultGenerator_GenerateSuccessed;
+            BadgeTemplateCoverGenerator.DefaultGenerator.Generating -= DefaultGenerator_Generating;
+            BadgeTemplateCoverGenerator.DefaultGenerator.GenerateFailed -= DefaultGenerator_GenerateFailed;
         }
 
         private void DefaultGenerator_GenerateFailed(object sender, BadgeTemplateCoverGenerator.GenerateCoverImageFailedEventArgs e)
