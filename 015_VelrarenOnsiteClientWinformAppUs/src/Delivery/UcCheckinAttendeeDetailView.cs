@@ -54,6 +54,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         private readonly IDictionary<EventJoinEditor, BventField> _editors = new Dictionary<EventJoinEditor, BventField>();
 
         /// <summary>
+        /// Lets only one DisplayInfoAsync run at a time, so rebuilds happen one after another.
+        /// </summary>
+        private readonly System.Threading.SemaphoreSlim _displayLock = new System.Threading.SemaphoreSlim(1, 1);
+
+        /// <summary>
         /// Created once in the constructor and passed this view, so it is never null after
         /// construction.
         /// </summary>
@@ -213,7 +218,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                     ShowNotAllowStatus(ResourceVisitor.GetString("MatchStatus_PendingApproval", "报名未成功，您的报名正在等待主办方审核，请耐心等到！"));
                     break;
                 case "Denied":
-                    ShowNotAllowStatus(ResourceVisitor.GetString("MatchStatus_Denied", "报名未成功，您的报名正在等待主办方审核，请耐心等待！"));
+                    ShowNotAllowStatus(ResourceVisitor.GetString("MatchStatus_Denied", "报名未成功，您的报名审核未通过！"));
                     break;
                 case "EpidemicPreventionFailed":
                     ShowNotAllowStatus(ResourceVisitor.GetString("MatchStatus_EpidemicPreventionFailed", "参会人防疫信息不通过"));
@@ -233,7 +238,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 case "CheckInLimit":
                     // Both direction limits call SetCanotCheckinStatus directly, so they look
                     // exactly like the not-allowed statuses.
-                    SetCanotCheckinStatus(ResourceVisitor.GetString("MatchStatus_CheckInLimit", "无法签入，需要签出后方可签出"));
+                    SetCanotCheckinStatus(ResourceVisitor.GetString("MatchStatus_CheckInLimit", "无法签入，需要签出后方可签入"));
                     break;
                 case "CheckOutLimit":
                     SetCanotCheckinStatus(ResourceVisitor.GetString("MatchStatus_CheckOutLimit", "无法签出，需要签入后方可签出"));
@@ -594,52 +599,60 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// </summary>
         private async Task DisplayInfoAsync()
         {
-            _editors.Clear();
-
-            // No rows for ticket errors, so _editors stays empty and the save button stays hidden.
-            if (CheckinStatus == "EticketTimeOut"
-                || CheckinStatus == "EticketError")
+            await _displayLock.WaitAsync();
+            try
             {
-                return;
-            }
+                _editors.Clear();
 
-            var formater = new CheckinSuccessAttendeeFormater(this.CheckinPoint, this.DataContext);
-
-            // A right column exists only when the checkin point has a right display configuration.
-            var hasRight = !string.IsNullOrWhiteSpace(this.CheckinPoint.RightCheckinDisplay);
-            if (!hasRight)
-            {
-                HideRightView();
-            }
-            else
-            {
-                ShowRightView();
-            }
-
-            //签到成功或重复签到时可编辑，展会的展商成员不可编辑
-            var formatEditField = CheckinStatus == "Repeat" || CheckinStatus == "Success";
-            if (ClientRuntimes.Settings.SelectedBvent.IndustryType ==
-                BventAggregate.IndustryType.Exhibition.Code)
-            {
-                // The role is compared through ToString against the role's code string.
-                if (DataContext.AttendeeRole.ToString() ==
-                    AttendeeAggregate.AttendeeRole.ExhibitorMember.Code)
+                // No rows for ticket errors, so _editors stays empty and the save button stays hidden.
+                if (CheckinStatus == "EticketTimeOut"
+                    || CheckinStatus == "EticketError")
                 {
-                    formatEditField = false;
+                    return;
+                }
+
+                var formater = new CheckinSuccessAttendeeFormater(this.CheckinPoint, this.DataContext);
+
+                // A right column exists only when the checkin point has a right display configuration.
+                var hasRight = !string.IsNullOrWhiteSpace(this.CheckinPoint.RightCheckinDisplay);
+                if (!hasRight)
+                {
+                    HideRightView();
+                }
+                else
+                {
+                    ShowRightView();
+                }
+
+                //签到成功或重复签到时可编辑，展会的展商成员不可编辑
+                var formatEditField = CheckinStatus == "Repeat" || CheckinStatus == "Success";
+                if (ClientRuntimes.Settings.SelectedBvent.IndustryType ==
+                    BventAggregate.IndustryType.Exhibition.Code)
+                {
+                    // The role is compared through ToString against the role's code string.
+                    if (DataContext.AttendeeRole.ToString() ==
+                        AttendeeAggregate.AttendeeRole.ExhibitorMember.Code)
+                    {
+                        formatEditField = false;
+                    }
+                }
+
+                // EditFields maps a display line's text to its field; DisplayInfoToView uses it to
+                // turn that line into an editor row.
+                var displayLeftResult =
+                    await formater.GetFormattedLeftDisplayInfo(formatEditField, true);
+                DisplayInfoToView(displayLeftResult, this.panelLeftDetail, displayLeftResult.EditFields);
+
+                if (hasRight)
+                {
+                    var displayRightResult =
+                        await formater.GetFormattedRightDisplayInfo(formatEditField, true);
+                    DisplayInfoToView(displayRightResult, this.panelRightDetail, displayRightResult.EditFields);
                 }
             }
-
-            // EditFields maps a display line's text to its field; DisplayInfoToView uses it to
-            // turn that line into an editor row.
-            var displayLeftResult =
-                await formater.GetFormattedLeftDisplayInfo(formatEditField, true);
-            DisplayInfoToView(displayLeftResult, this.panelLeftDetail, displayLeftResult.EditFields);
-
-            if (hasRight)
+            finally
             {
-                var displayRightResult =
-                    await formater.GetFormattedRightDisplayInfo(formatEditField, true);
-                DisplayInfoToView(displayRightResult, this.panelRightDetail, displayRightResult.EditFields);
+                _displayLock.Release();
             }
         }
 
@@ -699,8 +712,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                     if (hasImagePlaceholder)
                     {
                         var content = item.Split(new string[] { "$!@#%_ImagePlaceholder_%#@!$" }, StringSplitOptions.RemoveEmptyEntries);
-                        lblTxt = content[0];
-                        imgStr = content[1];
+                        lblTxt = content.Length > 0 ? content[0] : "";
+                        imgStr = content.Length > 1 ? content[1] : "";
                     }
 
                     EventJoinEditor editor = null;
@@ -973,7 +986,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 {
                     var fieldCfg = item.Value;
 
-                    var oldValue = item.Key == null ? "" : $"{item.Key}";
+                    var oldValue = item.Key == null ? "" : $"{item.Key.GetValue()}";
 
                     if (fieldCfg.IsNeeded() && oldValue.IsNullOrWhiteSpace())
                     {
@@ -1077,7 +1090,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// </summary>
         public string SelectPrintBadgeTemplate(Attendee attendee, IList<BadgeAggregate.BadgeTemplate> templates)
         {
-            var frm = new FrmSelectBadgeTemplate()
+            using var frm = new FrmSelectBadgeTemplate()
             {
                 Entites = templates ?? new List<BadgeAggregate.BadgeTemplate>(),
                 Attendee = attendee,
@@ -1111,7 +1124,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             ClickSpace?.Invoke(sender, e);
 
-            var frm = new FrmPrintBadgeRecordView(DataContext.AttendeeId);
+            using var frm = new FrmPrintBadgeRecordView(DataContext.AttendeeId);
             frm.ShowDialog();
         }
 
@@ -1134,16 +1147,16 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             ClickSpace?.Invoke(sender, e);
             if (!string.IsNullOrWhiteSpace(DataContext.RfidCode))
             {
-                var dr = new FrmQuestionMessageBox
+                using var question = new FrmQuestionMessageBox
                 {
                     Message = ResourceVisitor.GetString("MathRfid_Tips_ReMath", "当前人员已匹配过RFID卡，是否要重新匹配？"),
                     Descrption = ResourceVisitor.GetString("MathRfid_Tips_ReMath_Remark", "重新匹配后，人员已匹配的RFID卡将作废，人员需使用最新匹配的RFID卡进行签到。"),
                     OkButtonText = ResourceVisitor.GetString("MathRfid_Btn_ReMath", "重新匹配")
-                }.ShowDialog();
-                if (dr != DialogResult.OK) return;
+                };
+                if (question.ShowDialog() != DialogResult.OK) return;
             }
 
-            var frm = new FrmBindRfidCode()
+            using var frm = new FrmBindRfidCode()
             {
                 DataContext = DataContext
             };
@@ -1180,13 +1193,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// </summary>
         private async void btnClearBindCard_Click(object sender, EventArgs e)
         {
-            var dlgRlt = new FrmQuestionMessageBox
+            using var question = new FrmQuestionMessageBox
             {
                 Message = ResourceVisitor.GetString("MathRfid_Tips_Unbind", "确定解绑此人员的RFID卡吗？"),
                 Descrption = ResourceVisitor.GetString("MathRfid_Tips_Unbind_Remark", "解绑之后，需使用最新匹配的RFID卡进行签到。"),
                 OkButtonText = ResourceVisitor.GetString("MathRfid_Btn_Unbind", "解绑")
-            }.ShowDialog();
-            if (dlgRlt != DialogResult.OK)
+            };
+            if (question.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -1341,7 +1354,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             // The captured file is deleted after Upload returns, including when Upload stopped
             // early because the file was over 2 MB or the upload failed.
-            FrmPhotograph frm = new FrmPhotograph();
+            using var frm = new FrmPhotograph();
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 await Upload(frm.PicturePath);
@@ -1421,7 +1434,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             // Nothing opens while the avatar box has no background image.
             if (photoPic.BackgroundImage == null) return;
-            var frm = new FrmViewBigPhoto(photoPic.BackgroundImage);
+            using var frm = new FrmViewBigPhoto(photoPic.BackgroundImage);
             frm.ShowDialog();
         }
 
@@ -1458,7 +1471,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 return;
             }
 
-            var frm = new FrmUnpaid(checkAttendeeOrder, true)
+            using var frm = new FrmUnpaid(checkAttendeeOrder, true)
             {
                 // off the UI thread: the presenter's awaits resume on the UI context, which this wait blocks
                 Pay = (string[] orderIds) => Task.Run(() => _persenter.BatchChangeOrderToOfflinePayAsync(this.DataContext.AttendeeId, attendeeId, orderIds, CheckinPoint)).GetAwaiter().GetResult()
@@ -1502,7 +1515,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 return;
             }
 
-            var frm = new FrmUnpaid(checkAttendeeOrder, false);
+            using var frm = new FrmUnpaid(checkAttendeeOrder, false);
             frm.ShowDialog();
 
         }
@@ -1513,7 +1526,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             var records = await _persenter.GetCheckinRecordByAttendeeId(DataContext.AttendeeId,
                 "In", CheckinPoint.Id);
 
-            var frm = new FrmCheckinRecordForAttendee(ResourceVisitor.GetString("CheckinResultView_Title_ViewRecords", "查看记录"), records);
+            using var frm = new FrmCheckinRecordForAttendee(ResourceVisitor.GetString("CheckinResultView_Title_ViewRecords", "查看记录"), records);
 
             frm.ShowDialog();
         }
@@ -1541,7 +1554,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         private void btnUnregistered_Click(object sender, EventArgs e)
         {
             // Opens the unregistered-reason dialog for the current attendee.
-            var frm = new FrmUnregisteredReason(DataContext);
+            using var frm = new FrmUnregisteredReason(DataContext);
             frm.ShowDialog();
         }
     }
