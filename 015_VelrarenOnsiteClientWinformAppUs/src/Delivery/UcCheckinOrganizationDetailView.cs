@@ -182,7 +182,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                     ShowNotAllowStatus("报名未成功，您的报名正在等待主办方审核，请耐心等到！");
                     break;
                 case "Denied":
-                    ShowNotAllowStatus("报名未成功，您的报名正在等待主办方审核，请耐心等待！");
+                    ShowNotAllowStatus("报名未成功，您的报名审核未通过，已被主办方拒绝！");
                     break;
                 case "EpidemicPreventionFailed":
                     ShowNotAllowStatus("参会人防疫信息不通过");
@@ -700,7 +700,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 foreach (var editor in _editors)
                 {
                     var field = editor.Value;
-                    var value = editor.Key == null ? "" : editor.Key.ToString();
+                    var value = editor.Key == null ? "" : $"{editor.Key.GetValue()}";
                     if (field.IsNeeded() && value.IsNullOrWhiteSpace())
                     {
                         ShowWarning($"字段[{field.DisplayName}]为必须填写！", "警告");
@@ -754,7 +754,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             // A null template list becomes an empty list. The method returns the chosen template
             // id on OK, and an empty string otherwise.
-            var frm = new FrmSelectBadgeTemplate
+            using var frm = new FrmSelectBadgeTemplate
             {
                 Entites = templates == null ? new List<BadgeTemplate>() : templates,
                 Attendee = attendee,
@@ -788,7 +788,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             ClickSpace?.Invoke(sender, e);
             // Records are looked up by the attendee id on DataContext.
-            var frm = new FrmPrintBadgeRecordView(DataContext.AttendeeId);
+            using var frm = new FrmPrintBadgeRecordView(DataContext.AttendeeId);
             frm.ShowDialog();
         }
 
@@ -816,7 +816,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
 
         private async void lblCollectPhoto_Click(object sender, EventArgs e)
         {
-            var frm = new FrmPhotograph();
+            using var frm = new FrmPhotograph();
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The captured photo file is deleted only after the upload has been awaited.
@@ -856,7 +856,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             // Records are filtered by attendee, by the current record's direction and by its
             // check-in point.
             var checkinRecords = await _persenter.GetCheckinRecordByAttendeeId(DataContext.AttendeeId, CheckinRecord.Direction, CheckinRecord.CheckinPointId);
-            var frm = new FrmCheckinRecordForAttendee(ResourceVisitor.GetString("CheckinResultView_Title_ViewRecords", "查看记录"), checkinRecords);
+            using var frm = new FrmCheckinRecordForAttendee(ResourceVisitor.GetString("CheckinResultView_Title_ViewRecords", "查看记录"), checkinRecords);
             frm.ShowDialog();
         }
 
