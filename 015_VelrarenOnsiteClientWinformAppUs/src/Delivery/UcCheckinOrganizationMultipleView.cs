@@ -217,9 +217,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
 			if (e.RowIndex == 0)
 			{
 				var g = e.Graphics;
-				var pen = new Pen(this.dgvOrganizations.GridColor);
-				var rect = this.dgvOrganizations.GetCellDisplayRectangle(-1, -1, true);
-				g.DrawLine(pen, new Point(rect.Left, this.dgvOrganizations.ColumnHeadersHeight), new Point(this.dgvOrganizations.Width, this.dgvOrganizations.ColumnHeadersHeight));
+				using (var pen = new Pen(this.dgvOrganizations.GridColor))
+				{
+					var rect = this.dgvOrganizations.GetCellDisplayRectangle(-1, -1, true);
+					g.DrawLine(pen, new Point(rect.Left, this.dgvOrganizations.ColumnHeadersHeight), new Point(this.dgvOrganizations.Width, this.dgvOrganizations.ColumnHeadersHeight));
+				}
 			}
 		}
 
