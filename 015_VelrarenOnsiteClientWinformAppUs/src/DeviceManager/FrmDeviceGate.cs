@@ -45,11 +45,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.DeviceManager
         private const string warnContinue = "200";
         private const string warnInterval = "100";
         /// <summary>
-        /// Regex.IsMatch succeeds when four dot-separated groups, each from 0 to 255, appear in the
-        /// text. "256" fails as a group, while "250" and "09" pass.
+        /// Regex.IsMatch succeeds when the whole text is four dot-separated groups, each from 0 to
+        /// 255. "256" fails as a group, while "250" and "09" pass.
         /// </summary>
         private const string ipPattern =
-            @"\b(([01]?\d?\d|2[0-4]\d|25[0-5])\.){3}([01]?\d?\d|2[0-4]\d|25[0-5])\b";
+            @"^(([01]?\d?\d|2[0-4]\d|25[0-5])\.){3}([01]?\d?\d|2[0-4]\d|25[0-5])$";
         public Gate DataContext { get; set; }
 
         /// <summary>
@@ -145,9 +145,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.DeviceManager
         /// </summary>
         private async void btnEnter_Click(object sender, EventArgs e)
         {
+            btnEnter.Enabled = false;
             bool passValidate = await CheckData();
             if (!passValidate)
             {
+                btnEnter.Enabled = true;
                 return;
             }
 
@@ -160,6 +162,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.DeviceManager
                 if (string.IsNullOrEmpty(id))
                 {
                     this.ShowWarning("添加失败", "警告");
+                    btnEnter.Enabled = true;
                     return;
                 }
 
@@ -178,6 +181,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.DeviceManager
                 if (!success)
                 {
                     this.ShowWarning("更新失败", "警告");
+                    btnEnter.Enabled = true;
                     return;
                 }
 
@@ -233,16 +237,21 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.DeviceManager
 
             bool isTcp = DataContext.CommunicationMode == tcp;
             // IndexOf returns -1 when the stored value is not an item, and SelectedIndex -1 clears
-            // the selection. The same applies to the serial port, baud and frame combos below.
+            // the selection. The same applies to the baud and frame combos below, and to the
+            // serial port when one is stored.
             cmbDeviceType.SelectedIndex = cmbDeviceType.Items.IndexOf(DataContext.DeviceType);
-            // Setting Checked to false does not check radioCom. That is why the panels are set
-            // directly below rather than through the radio handler.
+            // Setting Checked to false does not check radioCom, so radioCom is set as well. The
+            // panels are also set directly below.
             radioTcp.Checked = isTcp;
+            radioCom.Checked = !isTcp;
             txtIp.Text = DataContext.Ip;
             txtGateName1.Text = DataContext.GateName;
             txtPort.Text = DataContext.Port;
             txtGateName2.Text = DataContext.GateName;
-            cmbSerialPort.SelectedIndex = cmbSerialPort.Items.IndexOf(DataContext.SerialPort);
+            if (!string.IsNullOrEmpty(DataContext.SerialPort))
+            {
+                cmbSerialPort.SelectedIndex = cmbSerialPort.Items.IndexOf(DataContext.SerialPort);
+            }
             cmbBaud.SelectedIndex = cmbBaud.Items.IndexOf(DataContext.Baud);
             cmbFrameStructure.SelectedIndex = cmbFrameStructure.Items.IndexOf(DataContext.FrameStructure);
             radioDirection.Checked = DataContext.IsDirectionCheck;
