@@ -590,10 +590,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                     var comboItemValues = value.ToString().Split('|');
                     foreach (CheckBoxComboBoxItem item in cbGroup.CheckBoxItems)
                     {
-                        if (comboItemValues.Contains(item.Text))
-                        {
-                            item.Checked = true;
-                        }
+                        item.Checked = comboItemValues.Contains(item.Text);
                     }
                 }
                 else
