@@ -532,8 +532,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                             var parts = value.ToString().Split('|');
                             foreach (CheckBoxComboBoxItem item in ccb.CheckBoxItems)
                             {
-                                if (parts.Contains(item.Text))
-                                    item.Checked = true;
+                                item.Checked = parts.Contains(item.Text);
                             }
                         }
                         else
@@ -588,7 +587,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                     var chk = ctrl as CheckBox;
                     if (chk != null)
                     {
-                        chk.Checked = (bool)value;
+                        chk.Checked = value is bool isChecked && isChecked;
                     }
                     else
                     {
