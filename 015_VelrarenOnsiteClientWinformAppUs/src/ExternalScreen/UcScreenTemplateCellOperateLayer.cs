@@ -76,16 +76,20 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.ExternalScreen
 
             // The rectangles are empty until the first paint, so hover and click tests fail before
             // the control has been drawn.
-            if (_deleteRectangle.IsEmpty)
+            using (var deleteIcon = Resources.icon_delete_white)
+            using (var editIcon = Resources.icon_editBadgeTemplate)
             {
-                this._deleteRectangle = new Rectangle(new Point(228, MarginTop), Resources.icon_delete_white.Size);
+                if (_deleteRectangle.IsEmpty)
+                {
+                    this._deleteRectangle = new Rectangle(new Point(228, MarginTop), deleteIcon.Size);
+                }
+                pe.Graphics.DrawImage(deleteIcon, this._deleteRectangle.Location);
+                if (_editRectangle.IsEmpty)
+                {
+                    this._editRectangle = new Rectangle(new Point(76, 21), editIcon.Size);
+                }
+                pe.Graphics.DrawImage(editIcon, this._editRectangle.Location);
             }
-            pe.Graphics.DrawImage(Resources.icon_delete_white, this._deleteRectangle.Location);
-            if (_editRectangle.IsEmpty)
-            {
-                this._editRectangle = new Rectangle(new Point(76, 21), Resources.icon_editBadgeTemplate.Size);
-            }
-            pe.Graphics.DrawImage(Resources.icon_editBadgeTemplate, this._editRectangle.Location);
 
             #endregion 绘制资源
         }
@@ -97,6 +101,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.ExternalScreen
             {
                 // While hidden the filter is off, so the cursor is only updated while the overlay
                 // can be seen.
+                Application.RemoveMessageFilter(this);
                 Application.AddMessageFilter(this);
             }
             else
