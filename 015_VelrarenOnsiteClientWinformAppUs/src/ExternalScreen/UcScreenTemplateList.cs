@@ -106,7 +106,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.ExternalScreen
         {
             // Every refresh discards all cells and builds new ones from the current list, so a
             // cell's state lives only until the next refresh.
+            var oldCells = this.flowLayoutPanel.Controls.Cast<Control>().ToList();
             this.flowLayoutPanel.Controls.Clear();
+            foreach (var oldCell in oldCells)
+            {
+                oldCell.Dispose();
+            }
 
             if (this.Entites.Any())
             {
