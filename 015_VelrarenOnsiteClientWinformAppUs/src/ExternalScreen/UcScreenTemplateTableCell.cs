@@ -224,7 +224,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.ExternalScreen
                 // (0,0,251,143). DrawRectangle covers width plus one, so the lines fall at x 0 and
                 // 251 and y 0 and 143, just outside the picture.
                 var borderRect = new Rectangle(picThumb.Left - 1, picThumb.Top - 1, picThumb.Width + 1, picThumb.Height + 1);
-                e.Graphics.DrawRectangle(new System.Drawing.Pen(borderColor), borderRect);
+                using (var pen = new System.Drawing.Pen(borderColor))
+                {
+                    e.Graphics.DrawRectangle(pen, borderRect);
+                }
             }
         }
 
