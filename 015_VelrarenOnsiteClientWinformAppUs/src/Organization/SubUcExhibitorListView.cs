@@ -277,21 +277,21 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
             // Only SignedIn turns green; every other check-in code keeps the default colour.
             if (exhibitor.CheckinStatus == Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate.CheckinStatus.SignedIn.Code)
             {
-                row.Cells[colCheckinStatus.Index].Style.ForeColor = color1;
+                row.Cells[2].Style.ForeColor = color1;
                 // Selection colour is set too, otherwise the colour would change while the row is
                 // selected.
-                row.Cells[colCheckinStatus.Index].Style.SelectionForeColor = color1;
+                row.Cells[2].Style.SelectionForeColor = color1;
             }
             if (exhibitor.AuditStatus == AuditStatus.Approved.Code)
             {
-                row.Cells[colAuditStatus.Index].Style.ForeColor = color1;
-                row.Cells[colAuditStatus.Index].Style.SelectionForeColor = color1;
+                row.Cells[3].Style.ForeColor = color1;
+                row.Cells[3].Style.SelectionForeColor = color1;
             }
             // DisabledStatus equal to 1 is the only value coloured in the ban column.
             if (exhibitor.DisabledStatus == 1)
             {
-                row.Cells[colDisabled.Index].Style.ForeColor = color2;
-                row.Cells[colDisabled.Index].Style.SelectionForeColor = color2;
+                row.Cells[4].Style.ForeColor = color2;
+                row.Cells[4].Style.SelectionForeColor = color2;
             }
         }
     }
