@@ -60,9 +60,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
                 {
                     Dock = DockStyle.Fill
                 };
-                // Fills row 2, the percent-sized row that takes the space left after the two fixed
+                // Fills panelTable in row 2, the percent-sized row that takes the space left after the two fixed
                 // rows.
-                tableLayoutPanelMain.Controls.Add(_subUcExhibitorListView, 0, 2);
+                panelTable.Controls.Add(_subUcExhibitorListView);
             }
 
             // The handler ignores the event data and recomputes visibility from the scheduler's
@@ -87,7 +87,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
             // The strip shows only for a count above zero, then the sub-view reloads just its
             // current page.
             this.ShowOrHidePrintTaskStatusView(PrintJobScheduler.Instance.GetPrintTaskCount(true) > 0);
-            _subUcExhibitorListView.RefreshCurrentPage();
+            _subUcExhibitorListView?.RefreshCurrentPage();
         }
 
         protected override void Dispose(bool disposing)
