@@ -59,6 +59,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
             {
 
                 var itemFields = ClientRuntimes.Settings.SelectedBvent?.ExhibitorFields;
+                if (itemFields == null)
+                {
+                    return;
+                }
                 //名称置顶显示
                 var nameField = itemFields.FirstOrDefault(t => t.FieldName == "Name");
                 // Removing and then reinserting the field puts Name at index 0 while the other
