@@ -148,8 +148,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             if (picCameraImage.Image != null)
             {
                 // Hands the same Image instance to the enlarged view.
-                var viewPhoto = new Delivery.FrmViewBigPhoto(picCameraImage.Image);
-                viewPhoto.ShowDialog();
+                using (var viewPhoto = new Delivery.FrmViewBigPhoto(picCameraImage.Image))
+                    viewPhoto.ShowDialog();
             }
         }
 
@@ -157,8 +157,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
         {
             if (picAttendeeAvatar.Image != null)
             {
-                var viewPhoto = new Delivery.FrmViewBigPhoto(picAttendeeAvatar.Image);
-                viewPhoto.ShowDialog();
+                using (var viewPhoto = new Delivery.FrmViewBigPhoto(picAttendeeAvatar.Image))
+                    viewPhoto.ShowDialog();
             }
         }
 
