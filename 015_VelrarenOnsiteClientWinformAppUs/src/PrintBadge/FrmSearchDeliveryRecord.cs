@@ -210,6 +210,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             AddTimeFrom = null;
             AddTimeTo = null;
             DeliveryMode = "";
+            // A bound combo moves to its first item on the first -1 and clears on the second.
+            this.cmbBox_DeliveryMode.SelectedIndex = -1;
+            this.cmbBox_DeliveryMode.SelectedIndex = -1;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
