@@ -124,7 +124,14 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             this.lblCkTime.Text = AppInfrastructure.Resource.ResourceVisitor.GetString("CheckinRecord_CurrentCheckinTime", "签到时间");
             this.btnSearch.Text = AppInfrastructure.Resource.ResourceVisitor.GetString("BtnOk", "确定");
             this.btnCancel.Text = AppInfrastructure.Resource.ResourceVisitor.GetString("System_Btn_Cancel", "取消");
-            await this._persenter.GetEventAllSpotsAsync();
+            try
+            {
+                await this._persenter.GetEventAllSpotsAsync();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             this.cmbBox_CheckPoints.DataSource = this.CheckinPoints;
             this.cmbBox_CheckPoints.DisplayMember = "Name";
             if (this.RecordCondition != null && this.RecordCondition.CheckInPointIds != null && this.RecordCondition.CheckInPointIds.Any())
