@@ -139,6 +139,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
                 Rectangle cellDisplayRectangle = dgvAttendeeList.GetCellDisplayRectangle(-1, -1, true);
                 graphics.DrawLine(p, new Point(cellDisplayRectangle.Left, dgvAttendeeList.ColumnHeadersHeight),
                     new Point(dgvAttendeeList.Width, dgvAttendeeList.ColumnHeadersHeight));
+                p.Dispose();
             }
         }
 
@@ -188,15 +189,17 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 
         public bool ShowAttendeeHasRfidCodeWarning()
         {
-            FrmQuestionMessageBox frmQuestionMessageBox = new FrmQuestionMessageBox
+            using (FrmQuestionMessageBox frmQuestionMessageBox = new FrmQuestionMessageBox
             {
                 Message = "当前人员已匹配过RFID卡，是否要重新匹配？",
                 Descrption = "重新匹配后，人员已匹配的RFID卡将作废，人员需使用最新匹配的RFID卡进行签到。",
                 OkButtonText = "重新匹配",
                 CancelButtonText = "取消",
-            };
-            // Only OK confirms; closing the dialog any other way returns false.
-            return frmQuestionMessageBox.ShowDialog() == DialogResult.OK;
+            })
+            {
+                // Only OK confirms; closing the dialog any other way returns false.
+                return frmQuestionMessageBox.ShowDialog() == DialogResult.OK;
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -473,7 +476,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             colOperation.ReadOnly = true;
             colOperation.Resizable = DataGridViewTriState.False;
             colOperation.Text = "查看";
-            colOperation.Visible = false;
+            colOperation.Visible = true;
             colOperation.VisitedLinkColor = Color.FromArgb(75, 101, 175);
             colOperation.Width = 120;
             // 
