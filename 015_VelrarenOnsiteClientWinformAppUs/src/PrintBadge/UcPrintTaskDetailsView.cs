@@ -103,7 +103,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 
         private void OnPrintAttendeeBadgeComplated(object sender, PrintAttendeeBadgeCompletedEventArgs args)
         {
-            if (args.Task.Id == _taskId)
+            if (_printTask != null && args.Task.Id == _taskId)
             {
                 _printTask.Details = args.Task.Details;
                 this.SafeRunMethod(RefreshCurrentPage);
@@ -112,7 +112,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 
         private void OnPrintAttendeeBadgeStarted(object sender, PrintAttendeeBadgeStartedEventArgs args)
         {
-            if (args.Task.Id == _taskId)
+            if (_printTask != null && args.Task.Id == _taskId)
             {
                 _printTask.Details = args.Task.Details;
                 this.SafeRunMethod(RefreshCurrentPage);
@@ -121,7 +121,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
 
         private void OnPrintTaskCompleted(object sender, PrintTaskCompletedEventArgs args)
         {
-            if (args.Task.Id == _taskId)
+            if (_printTask != null && args.Task.Id == _taskId)
             {
                 _printTask.Details = args.Task.Details;
                 this.SafeRunMethod(RefreshCurrentPage);
