@@ -1690,7 +1690,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
             // 
             // saveFileDialog
             // 
-            this.saveFileDialog.DefaultExt = "*.xls";
+            this.saveFileDialog.DefaultExt = "xlsx";
             this.saveFileDialog.Filter = "excel文件|*.xlsx";
             // 
             // UcExhibitorStatisticsView
