@@ -132,6 +132,22 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             // Removes the previous editor from the panel before the new one is added, so only one
             // editor is shown at a time.
             this.panelCondition.Controls.Clear();
+            if (ConditionDesgin != null)
+            {
+                var oldDesign = ConditionDesgin;
+                oldDesign.DeleteCondition -= new DeleteConditionHandler(this.ConditionDesgin_DeleteCondition);
+                oldDesign.OperatorChanged -= new OperatorChangedHandler(ConditionDesgin_OperatorChanged);
+                // A rebuild runs inside the old editor's own operator combo event; disposing it there
+                // leaves the combo running on a disposed drop-down, so it is disposed afterwards.
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new Action(oldDesign.Dispose));
+                }
+                else
+                {
+                    oldDesign.Dispose();
+                }
+            }
             if (IsBetweenSearch)
             {
                 // The range editor gets a taller row, 98 against 64 for a comparison.
