@@ -33,7 +33,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             {
                 // Example: "10||20" gives "10" and "20". A value without || fills only the first
                 // editor, and the second starts from an empty string.
-                var strs = v.ToString().Split(new string[] { "||" }, System.StringSplitOptions.RemoveEmptyEntries);
+                var strs = v.ToString().Split(new string[] { "||" }, System.StringSplitOptions.None);
                 if( strs !=null && strs.Any())
                 {
                     jsonValue1 = strs[0];
@@ -104,17 +104,22 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             {
                 var val1 = EditorFirst.GetValue();
                 var val2 = EditorSecond.GetValue();
-                // Decimal fields, and Numeric ones with a null side, skip this branch and go
-                // through the date-time formatting below.
-                if (BventField.FieldType == "Numeric" && val1 != null && val2 != null)
+                // A null Numeric side is left empty.
+                if (BventField.FieldType == "Numeric")
                 {
                     long num1;
                     // A side that does not parse as a long becomes 0, so "3" and "abc" give
                     // "3||0".
-                    long.TryParse(val1.ToString(), out num1);
+                    long.TryParse(Convert.ToString(val1), out num1);
                     long num2;
-                    long.TryParse(val2.ToString(), out num2);
-                    return string.Format("{0}||{1}", num1, num2);
+                    long.TryParse(Convert.ToString(val2), out num2);
+                    return string.Format("{0}||{1}", val1 != null ? num1.ToString() : "", val2 != null ? num2.ToString() : "");
+                }
+                else if (BventField.FieldType == "Decimal")
+                {
+                    // Decimal bounds are kept as numbers, in the invariant form the query builder
+                    // parses; "10" or "3.5" would not survive the date-time formatting below.
+                    return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}||{1}", val1, val2);
                 }
                 else
                 {
