@@ -60,7 +60,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         private void cmbBox_Operator_SelectedValueChanged(object sender, EventArgs e)
         {
             // Forwards the selected key, such as EQ or BETWEEN, not the displayed label.
-            OperatorChanged?.Invoke(cmbBox_Operator.SelectedValue.ToString());
+            OperatorChanged?.Invoke(cmbBox_Operator.SelectedValue?.ToString());
         }
 
         /// <summary>
