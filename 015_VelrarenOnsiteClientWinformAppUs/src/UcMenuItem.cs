@@ -432,9 +432,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         /// </summary>
         public void ShowUnfoldStyle()
         {
-            // Expanded, the icon moves to x = 30, which differs from the x = 15 the designer gave
-            // it, so the icon only reaches this spot after the first call.
-            this.picIcon.Location = new Point(30, this.picIcon.Location.Y);
+            // Expanded, the icon returns to x = 15, the position the designer gave it.
+            this.picIcon.Location = new Point(15, this.picIcon.Location.Y);
             this.lblMenuItem.Visible = true;
         }
 
