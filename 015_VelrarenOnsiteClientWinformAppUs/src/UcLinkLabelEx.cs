@@ -38,6 +38,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
 
 		public UcLinkLabelEx()
         {
+            InitializeComponent();
         }
 
 	    #endregion
@@ -50,18 +51,17 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             base.OnPaint(e);
 
             this.OnPaintBackground(e);
-            var textColor = IsSelected ? SelectedStateForeColor : ForeColor;
+            var textColor = IsSelected && SelectedStateForeColor != Color.Empty ? SelectedStateForeColor : ForeColor;
 
-            // The vertical position uses the height of the area being repainted, while the
-            // horizontal position uses the whole control width.
-            var rectangle = e.ClipRectangle;
+            // Both positions are computed from the whole control area.
+            var rectangle = ClientRectangle;
             var graphics = e.Graphics;
 
             graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
             var textSize = graphics.MeasureString(Text, Font);
 
-            // Example: Width 100 and a 60-wide text give X = 20; a clip height of 40 and a 19-high
+            // Example: Width 100 and a 60-wide text give X = 20; a height of 40 and a 19-high
             // text give Y = 10.5.
             var textLocationX = (Width - textSize.Width)/2;
             var textLocationY = (rectangle.Height - textSize.Height)/2;
@@ -77,7 +77,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
 
             // When the control is not selected, the bar is filled with BackColor, so only a
             // selected item shows a visible underline.
-            var lineBrush = new SolidBrush(IsSelected ? SelectedStateForeColor : BackColor);
+            var lineBrush = new SolidBrush(IsSelected ? textColor : BackColor);
             graphics.FillRectangle(lineBrush, lineBounds);
         }
 
@@ -163,6 +163,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                     base.Font = _defaultFont;
                     base.ForeColor = _defaultForeColor;
                 }
+                ResizeWidth();
                 // This runs on every assignment, even when the value is unchanged, including when
                 // OnClick deselects group siblings.
                 OnSelectStateChanged(new SelectStateChangedEventArgs(value));
