@@ -174,7 +174,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             this.ucMenuItemExternalScreen.BackColor = System.Drawing.Color.Transparent;
             this.ucMenuItemExternalScreen.Cursor = System.Windows.Forms.Cursors.Hand;
             this.ucMenuItemExternalScreen.ForeColor = System.Drawing.Color.FromArgb(49, 50, 57);
-            this.ucMenuItemExternalScreen.Image = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_menu_screen_red;
+            this.ucMenuItemExternalScreen.Image = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_menu_screen_black;
             this.ucMenuItemExternalScreen.IsCloseByGoBack = false;
             this.ucMenuItemExternalScreen.LinkControl = null;
             this.ucMenuItemExternalScreen.Location = new System.Drawing.Point(0, 200);
@@ -188,7 +188,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             this.ucMenuItemExternalScreen.SelectedStateBackgroundImage = null;
             this.ucMenuItemExternalScreen.SelectedStateFont = null;
             this.ucMenuItemExternalScreen.SelectedStateForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(34)))), ((int)(((byte)(44)))));
-            this.ucMenuItemExternalScreen.SelectedStateImage = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_menu_screen_black;
+            this.ucMenuItemExternalScreen.SelectedStateImage = global::Velraren.OnsiteClient.WinformApp.Properties.Resources.icon_menu_screen_red;
             this.ucMenuItemExternalScreen.SelectGroupName = "Menu";
             this.ucMenuItemExternalScreen.Size = new System.Drawing.Size(220, 40);
             this.ucMenuItemExternalScreen.SupportAutoCancelSelectState = false;
