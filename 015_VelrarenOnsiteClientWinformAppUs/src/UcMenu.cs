@@ -111,6 +111,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             // selected by default at the end.
             if (!isClerk)
             {
+                ucMenuItemStatistics.Visible = true;
+                ucMenuItemAttendeeStatistics.Visible = true;
+                ucMenuItemDesign.Visible = true;
+                ucMenuItemRecord.Visible = true;
+                ucMenuItemAttendee.Visible = true;
+                ucMenuItemCheckin.Visible = true;
+                ucMenuItemBadgePrint.Visible = true;
                 ucMenuItemBadgePrint.LinkControl = new UcCheckinPointBadgePrintList()
                 {
                     Dock = DockStyle.Fill,
