@@ -237,7 +237,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                 // Goes back to the first page, because the current page number may not exist under
                 // the new size.
                 CurrentView.PageMoveToFirst();
-                if (ClientRuntimes.Settings.PageSize != CurrentView.PageSize)
+                if (ClientRuntimes.Settings != null && ClientRuntimes.Settings.PageSize != CurrentView.PageSize)
                 {
                     ClientRuntimes.Settings.PageSize = CurrentView.PageSize;
                     // Without a main form instance, the new size stays in memory and is not saved.
