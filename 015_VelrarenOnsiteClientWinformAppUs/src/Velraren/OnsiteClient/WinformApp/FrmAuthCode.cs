@@ -102,6 +102,11 @@ namespace Velraren.OnsiteClient.WinformApp
                 MessageBoxEx.ShowWarning(ResourceVisitor.GetString("AuthCodeView_Tips_Error_CodeIsNull","验证码不能为空"), "");
                 return;
             }
+            if (currentAuthCode == null)
+            {
+                this.RefreshAuthCode();
+                return;
+            }
             using (LoadingLayer loadingapp = new LoadingLayer(ResourceVisitor.GetString("AuthCodeView_Tips_SendCode", "正在发送验证码..."), this, false))
             {
                 AuthCodeRequest codeRequest=new AuthCodeRequest() { businessType= "VerificationCode",code=this.txtAuthCode.Text.Trim(),randStr=currentAuthCode.RandStr,ticket= currentAuthCode.Ticket };
@@ -183,8 +188,9 @@ namespace Velraren.OnsiteClient.WinformApp
                     // "payload". With no comma, IndexOf gives -1, and -1 + 1 = 0 decodes the whole
                     // string.
                     using (MemoryStream stream = new MemoryStream(Convert.FromBase64String(AuthCodeResult.ReturnObj.Url.Substring(AuthCodeResult.ReturnObj.Url.IndexOf(",") + 1))))
+                    using (Image decoded = Image.FromStream(stream))
                     {
-                        this.pbAuthCode.Image = Image.FromStream(stream);
+                        this.pbAuthCode.Image = new Bitmap(decoded);
                     }
                     // Assigned only after the image decodes, so a bad payload never replaces the
                     // previous code.
