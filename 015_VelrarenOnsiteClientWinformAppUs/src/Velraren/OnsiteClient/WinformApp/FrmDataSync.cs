@@ -44,9 +44,10 @@ namespace Velraren.OnsiteClient.WinformApp
             // The presenter receives this form as its view, after InitializeComponent has created
             // the controls.
             _presenter = new DataSyncPersenter(this);
-            // This subscription to the shared downloader is removed only in btnClose_Click, which
-            // both the close icon and the cancel button are wired to.
+            // This subscription to the shared downloader is removed in btnClose_Click, which both
+            // the close icon and the cancel button are wired to, and whenever the form closes.
             ImageDownloader.Instance.ImageDownLoadStateChanged += Instance_ImageDownLoadStateChanged;
+            FormClosed += (s, args) => ImageDownloader.Instance.ImageDownLoadStateChanged -= Instance_ImageDownLoadStateChanged;
         }
 
         /// <summary>
