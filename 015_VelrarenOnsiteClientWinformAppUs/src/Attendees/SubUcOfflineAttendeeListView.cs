@@ -37,6 +37,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
     {
         private readonly OfflineAttendeeListPersenter _persenter;
         private readonly UcPageMove _ucPageMove;
+        private static readonly Font HeaderFont = new Font("微软雅黑", 12, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134);
 
         public string SearchQuery
         {
@@ -175,7 +176,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         /// </summary>
         public void RenderView()
         {
-            dgvOfflineAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle { Font = new Font("微软雅黑", 12, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134) };
+            dgvOfflineAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle { Font = HeaderFont };
             dgvOfflineAttendeeList.Columns.Clear();
             dgvOfflineAttendeeList.Columns.Add(colSelect);
             dgvOfflineAttendeeList.Columns.Add(GetColumn("CheckinCode", dgvOfflineAttendeeList.Columns.Count, 200));

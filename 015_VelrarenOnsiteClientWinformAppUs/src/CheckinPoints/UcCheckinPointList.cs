@@ -321,9 +321,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
                 // read it back from the row.
                 row.Tag = point;
             }
-            // The status line is refreshed here only on page 1 outside select-all mode. That
-            // refresh also merges this page's ticked rows into SelectedItems.
-            if (paginatedItems?.PageNo == 1 && !IsSelectedAllPage)
+            // The status line is refreshed here on page 1, and on every page in select-all mode,
+            // where Total may have changed. Outside select-all mode that refresh also merges this
+            // page's ticked rows into SelectedItems.
+            if (paginatedItems?.PageNo == 1 || IsSelectedAllPage)
                 RefreshSelectStatusInfo();
         }
 

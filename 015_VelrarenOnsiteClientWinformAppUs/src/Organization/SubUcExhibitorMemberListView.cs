@@ -294,11 +294,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
                 if (!(entites is List<Attendee> attendees) || !attendees.Any())
                 {
                     AddNotFoundResult();
+                    this.Total = 0;
+                    this.RefreshSelectStatusInfo(0);
                 }
                 else
                 {
-                    // Total is set only here, from the number of rows bound; the empty branch
-                    // leaves Total and the selection label as they were.
+                    // Total is set here from the number of rows bound; the empty branch sets it
+                    // to 0 and recounts the selection label.
                     this.Total = attendees.Count;
 
                     var attendeeStatusColor = Color.FromArgb(31, 185, 74);
@@ -918,7 +920,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
         {
             var text = ResourceVisitor.GetString("BatchMatch_Tips_CanNotMatchAll", "您选择的人中有{0}人未注册成功，无法匹配RFID卡");
 
-            var form = new FrmQuestionMessageBox
+            using var form = new FrmQuestionMessageBox
             {
                 Message = string.Format(text, allSelectedAttendeeCount - canBindAttendeeCount),
                 Descrption = ResourceVisitor.GetString("BatchMatch_Tips_CanNotMatchAll_Remark", "您可以选择仅为成功注册的参会人匹配RFID卡"),
