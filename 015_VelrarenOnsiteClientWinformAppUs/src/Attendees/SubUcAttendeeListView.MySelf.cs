@@ -53,6 +53,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         /// Paging control placed in the bottom row of the main table layout.
         /// </summary>
         private readonly UcPageMove _ucPageMove;
+        private static readonly System.Drawing.Font HeaderFont = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
 
         /// <summary>
         /// Last search text that reset the selection; each new search is compared against it.
@@ -220,7 +221,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         {
             this.dgvAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle()
             {
-                Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)))
+                Font = HeaderFont
             };
             // After clearing, the three designer columns (tick, view link, name) are re-added
             // first. All others come from GetColumn with the next index and a width.
@@ -350,11 +351,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             _ucPageMove.RefreshPageMove();
             // Green used to mark completed states.
             var statusColor = Color.FromArgb(31, 185, 74);
-            // An empty page shows the not-found overlay and returns before the counter is
-            // refreshed.
+            // An empty page shows the not-found overlay and refreshes the counter before returning.
             if (results.Count <= 0)
             {
                 AddNotFoundResult();
+                RefreshSelectStatusInfo();
                 return;
             }
             foreach (var attendee in results)

@@ -247,6 +247,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                                 else
                                 {
                                     AddNotFoundResult();
+                                    RefreshSelectStatusInfo(0);
                                 }
                             });
         }

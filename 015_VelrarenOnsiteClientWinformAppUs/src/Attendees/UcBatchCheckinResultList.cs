@@ -313,7 +313,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                 case Entity.Aggregates.DeliveryAggregate.MatchStatus.ExceededTimes:
                     return ResourceVisitor.GetString("CheckinResultView_Lable_LimitCheckin", "签到次数限制");
                 case Entity.Aggregates.DeliveryAggregate.MatchStatus.CheckInLimit:
-                    return ResourceVisitor.GetString("MatchStatus_CheckInLimit", "无法签入，需要签出后方可签出");
+                    return ResourceVisitor.GetString("MatchStatus_CheckInLimit", "无法签入，需要签出后方可签入");
                 case Entity.Aggregates.DeliveryAggregate.MatchStatus.CheckOutLimit:
                     return ResourceVisitor.GetString("MatchStatus_CheckOutLimit", "无法签出，需要签入后方可签出");
                 default:

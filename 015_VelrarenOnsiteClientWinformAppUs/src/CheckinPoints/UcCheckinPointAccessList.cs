@@ -311,7 +311,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
 
         private void LblScreen_Click(object sender, EventArgs e)
         {
-            var frmScreen = new FrmScreen();
+            using var frmScreen = new FrmScreen();
             frmScreen.ShowDialog();
         }
 

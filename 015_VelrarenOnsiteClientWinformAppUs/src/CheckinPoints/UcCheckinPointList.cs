@@ -367,7 +367,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
 
         private void LblScreen_Click(object sender, EventArgs e)
         {
-            FrmScreen screen = new FrmScreen();
+            using FrmScreen screen = new FrmScreen();
             screen.ShowDialog();
         }
 
@@ -1546,7 +1546,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
             this.colCopy.ButtonImage = Properties.Resources.icon_copy;
             this.colCopy.ButtonSize = new Size(90, 30);
             this.colCopy.ButtonText = "复制";
-            this.colCopy.Cursor = Cursors.AppStarting;
+            this.colCopy.Cursor = Cursors.Hand;
             dataGridViewCellStyle12.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.colCopy.DefaultCellStyle = dataGridViewCellStyle12;
             this.colCopy.Frozen = true;

@@ -206,7 +206,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
 
         public bool ShowAttendeeHasRfidCodeWarning()
         {
-            var question = new FrmQuestionMessageBox
+            using var question = new FrmQuestionMessageBox
             {
                 Message = ResourceVisitor.GetString("MathRfid_Tips_ReMath", "当前人员已匹配过RFID卡，是否要重新匹配？"),
                 Descrption = ResourceVisitor.GetString("MathRfid_Tips_ReMath_Remark", "重新匹配后，人员已匹配的RFID卡将作废，人员需使用最新匹配的RFID卡进行签到。"),
@@ -219,7 +219,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         public void ShowRfidHasMatchAnother(Attendee attendee)
         {
             // The localized format receives the other attendee's full name as its argument.
-            var warning = new FrmWarnMessageBox
+            using var warning = new FrmWarnMessageBox
             {
                 Message = string.Format(ResourceVisitor.GetString("BathMatchRfidView_Tips_AlreadyMatched"), attendee.FullName)
             };
@@ -237,7 +237,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// </param>
         private void BtnClose_Click(object sender, EventArgs e)
         {
-            var question = new FrmQuestionMessageBox
+            using var question = new FrmQuestionMessageBox
             {
                 Message = ResourceVisitor.GetString("BathMathRfidView_Tips_StopMatching"),
                 Descrption = ResourceVisitor.GetString("BathMathRfidView_Tips_CurrentlyMatched") + "：" + this.StrPgbStatus,
@@ -338,7 +338,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         {
             // Unlike the other messages, this text is fixed in code rather than read from
             // resources.
-            var warning = new FrmWarnMessageBox
+            using var warning = new FrmWarnMessageBox
             {
                 Message = "当前RFID卡格式不正确，请更换空白卡片"
             };

@@ -263,7 +263,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             if (e.RowIndex == 0)
             {
                 Graphics g = e.Graphics;
-                Pen gridLinePen = new Pen(this.dgvAttendees.GridColor);
+                using Pen gridLinePen = new Pen(this.dgvAttendees.GridColor);
 
                 var rect = this.dgvAttendees.GetCellDisplayRectangle(-1, -1, true);
                 var left = rect.Left;
@@ -436,7 +436,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             var tipsMessage = ResourceVisitor.GetString("BatchCollectBadges_Tips_CanNotCollectPartOf", "您选择的{0}人中只有{1}人可以领取证件");
             var tipsMessageRemark = ResourceVisitor.GetString("BatchCollectBadges_Tips_CanNotCollectPartOf_Remark", "只有已制证并且未领取的人员才可以领取证件");
 
-            var frmQuestionMessageBox = new FrmQuestionMessageBox()
+            using var frmQuestionMessageBox = new FrmQuestionMessageBox()
             {
                 Message = string.Format(tipsMessage, allSelectedAttendeeCount, hasCertificateAttendeeCount),
                 Descrption = tipsMessageRemark,
@@ -450,7 +450,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             var tipsMessage = ResourceVisitor.GetString("BatchCollectBadges_Tips_NotPrinted", "您选择的{0}人中有{1}人尚未制证");
             var tipsMessageRemark = ResourceVisitor.GetString("BatchCollectBadges_Tips_NotPrinted_Remark", "未制证的人员领取时需先打印证件");
 
-            var frmQuestionMessageBox = new FrmQuestionMessageBox()
+            using var frmQuestionMessageBox = new FrmQuestionMessageBox()
             {
                 Message = string.Format(tipsMessage, allSelectedAttendeeCount, notPrinted),
                 Descrption = tipsMessageRemark,

@@ -44,6 +44,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
         /// 分页控件
         /// </summary>
         private readonly UcPageMove _ucPageMove;
+        private static readonly Font HeaderFont = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, (byte) 134);
 
         private System.ComponentModel.IContainer components;
         private DataGridViewEx dgvOrganizations;
@@ -159,7 +160,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
       // back to the grid's defaults.
       this.dgvOrganizations.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle()
       {
-        Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, (byte) 134)
+        Font = HeaderFont
       };
       // The designer columns are dropped except colAction, which is added back first; the rest are
       // built by GetExhibitorColumn or GetColumn from a field name, the current column count as

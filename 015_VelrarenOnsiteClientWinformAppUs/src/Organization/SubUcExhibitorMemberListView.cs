@@ -49,6 +49,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
         ////////////////////////////////////////////////////////
         /// fields
         private readonly ExhibitorMemberListPersenter _persenter;
+        private static readonly Font HeaderFont = new Font("微软雅黑", 12, FontStyle.Regular, GraphicsUnit.Pixel, 134);
 
         /// <summary>
         /// Raised only by the cancel button, with the button as sender; the host decides what
@@ -287,7 +288,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
 
                 dgvAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle
                 {
-                    Font = new Font("微软雅黑", 12, FontStyle.Regular, GraphicsUnit.Pixel, 134)
+                    Font = HeaderFont
                 };
                 // A null value or any object that is not a List<Attendee> is handled the same way
                 // as an empty list.
