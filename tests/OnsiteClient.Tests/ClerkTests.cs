@@ -1,5 +1,6 @@
 // Tests of the clerk's path (issue 16): a clerk account (# and the account of the cloud's check-in clerk) signs in
-// through FrmLogin, and the clerk's own details go through FrmClerkInfo into the settings that FrmUserInfoClerk shows.
+// through FrmLogin, the clerk's own details go through FrmClerkInfo into the settings that FrmUserInfoClerk shows, and the
+// main window's menu, built for a clerk, is built whole again for a planner.
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -9,6 +10,7 @@ using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
 using Velraren.OnsiteClient.Model.Interfaces;
 using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.WinformApp;
+using Velraren.OnsiteClient.WinformApp.UserControls;
 using Xunit;
 
 namespace OnsiteClient.Tests
@@ -74,6 +76,28 @@ namespace OnsiteClient.Tests
             {
                 File.WriteAllText(RuntimeSettings.SettingsFilePath, saved);
                 ClientRuntimes.LoadCurrentSettings();
+            }
+        }
+
+        /// <summary>
+        /// The main window keeps its menu across a re-login: built for a clerk and then for a planner, it shows again
+        /// the items that the clerk's menu hid.
+        /// </summary>
+        [Fact]
+        public void The_menu_built_for_a_planner_after_a_clerk_shows_the_items_the_clerk_had_hidden()
+        {
+            using (var frm = new Form())
+            {
+                var menu = new UcMenu { Dock = DockStyle.Fill };
+                frm.Controls.Add(menu);
+                frm.Show();
+                var items = new[] { "ucMenuItemAttendee", "ucMenuItemRecord", "ucMenuItemDesign", "ucMenuItemStatistics" }
+                    .Select(name => WinformAppDialogsTests.Field<Control>(menu, name)).ToList();
+                menu.ResetMenuItems(true, "");
+                Assert.DoesNotContain(items, i => i.Visible);
+
+                menu.ResetMenuItems(false, "");
+                Assert.All(items, i => Assert.True(i.Visible, i.Name));
             }
         }
     }

@@ -23,8 +23,8 @@ namespace OnsiteClient.Tests
     [Collection("ModelContainer")]
     public class DesignerPageTests
     {
-        /// <summary>The main window as the page sees it; it only counts GoBack.</summary>
-        private class MainWindow : Form, IMainContainerView
+        /// <summary>The main window as the pages see it; it counts GoBack and lends its tooltip.</summary>
+        internal class MainWindow : Form, IMainContainerView
         {
             public int GoBacks;
             public void GoBack(bool disposeLast = true) => GoBacks++;
@@ -50,7 +50,7 @@ namespace OnsiteClient.Tests
             public void HideProgress() { }
             public void HideWaiting() { }
             public Action<Action> UiInvoke => a => a();
-            public ToolTip DefaultToolTip => null;
+            public ToolTip DefaultToolTip { get; } = new ToolTip();
             public string Title { get; set; }
             public bool Loaded => true;
         }
@@ -90,6 +90,8 @@ namespace OnsiteClient.Tests
                     main.Show();
                     Assert.True(WinformAppDialogsTests.PumpUntil(() => page.DataContext != null));
                     WinformAppDialogsTests.Field<TipTextBox>(page, "tbName").Text = title;
+                    WinformAppDialogsTests.Field<PanelSelectSize>(page, "ucSelectSizePanel95x130").Selected = true;
+                    Assert.Equal("当前选择尺寸：宽95mm 高130mm", WinformAppDialogsTests.Field<Label>(page, "lblSize").Text);
                     WinformAppDialogsTests.Field<PanelSelectSize>(page, "ucSelectSizePanel95x120").Selected = true;
                     var saved = false;
                     page.SaveSucceed += (s, e) => saved = true;
