@@ -141,10 +141,16 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             }
             set
             {
-                // A null, empty or unknown key is ignored, so assigning "" keeps the current mode.
-                // SelectedValue is matched against ValueMember "Key", which Load sets.
-                if (value != null && value.Any()
-                    && DeliveryTypes.ContainsKey(value))
+                // A null or empty key clears the selection, which means no mode filter; a bound
+                // combo moves to its first item on the first -1 and clears on the second. An
+                // unknown key is ignored. SelectedValue is matched against ValueMember "Key",
+                // which Load sets.
+                if (value == null || !value.Any())
+                {
+                    this.cmbBox_DeliveryMode.SelectedIndex = -1;
+                    this.cmbBox_DeliveryMode.SelectedIndex = -1;
+                }
+                else if (DeliveryTypes.ContainsKey(value))
                 {
                     this.cmbBox_DeliveryMode.SelectedValue = value;
                 }
@@ -210,9 +216,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             AddTimeFrom = null;
             AddTimeTo = null;
             DeliveryMode = "";
-            // A bound combo moves to its first item on the first -1 and clears on the second.
-            this.cmbBox_DeliveryMode.SelectedIndex = -1;
-            this.cmbBox_DeliveryMode.SelectedIndex = -1;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
