@@ -1,4 +1,4 @@
-// Stands in for the RFID gate reader's SDK (AeRfidReaderInterface) as 001 AeG302RfidChannelReader
+// Stands in for the RFID gate reader's SDK (AeRfidReaderInterface) as the device manager's AeG302RfidChannelReader
 // calls it. No device is reached: RDR_Open accepts any connection string and keeps an open reader in
 // memory with the callbacks it is given. A try feeds a tag with InjectTag: every reader that is
 // collecting buffers the report and raises its report event (1) on a pool thread, one event at a

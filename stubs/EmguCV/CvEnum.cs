@@ -1,4 +1,4 @@
-// Stands in for Emgu.CV's enums (Emgu.CV.CvEnum) that 003 OpenCvFaceDetector uses; the values are OpenCV's own.
+// Stands in for Emgu.CV's enums (Emgu.CV.CvEnum) that FaceIdentify's OpenCvFaceDetector uses; the values are OpenCV's own.
 namespace Emgu.CV.CvEnum
 {
     public enum ImreadModes

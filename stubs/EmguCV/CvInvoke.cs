@@ -1,4 +1,4 @@
-// Stands in for Emgu.CV's CvInvoke: the calls 003 OpenCvFaceDetector makes, handed on to OpenCvSharp's Cv2.
+// Stands in for Emgu.CV's CvInvoke: the calls FaceIdentify's OpenCvFaceDetector makes, handed on to OpenCvSharp's Cv2.
 using Emgu.CV.CvEnum;
 
 namespace Emgu.CV

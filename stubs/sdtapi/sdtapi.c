@@ -1,5 +1,5 @@
 /*
- * Stands in for the ID card reader's native library (sdtapi.dll), the four calls 001 IdCardReader
+ * Stands in for the ID card reader's native library (sdtapi.dll), the four calls the device manager's IdCardReader
  * makes: InitComm, CloseComm, Authenticate, ReadBaseInfos. No reader is reached. The card on the
  * reader is a text file: its path is the environment variable SDTAPI_CARD_FILE, else idcard.txt
  * beside this library. It holds UTF-8 "Field=value" lines for Name, Gender, Folk, BirthDay, Code,

@@ -1,7 +1,7 @@
-// The attendee detail view after a scan (015 UcCheckinAttendeeDetailView) and the dialogs its banner buttons open:
+// The attendee detail view after a scan (UcCheckinAttendeeDetailView) and the dialogs its banner buttons open:
 // an unpaid attendee gets the pay and view-order buttons, an unregistered one at an organizer's event the reason button,
 // a denied one is told so; an edited detail with an empty optional mobile saves;
-// and 数据管理's 查看 (015 UcAttendeeBaseInfoView), its status and type fields under their display names.
+// and 数据管理's 查看 (UcAttendeeBaseInfoView), its status and type fields under their display names.
 using System;
 using System.Collections.Generic;
 using System.Linq;

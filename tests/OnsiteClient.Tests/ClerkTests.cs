@@ -1,4 +1,4 @@
-// Tests of the clerk's path (issue 16): a clerk account (# and the account of the cloud's check-in clerk) signs in
+// Tests of the clerk's path: a clerk account (# and the account of the cloud's check-in clerk) signs in
 // through FrmLogin, the clerk's own details go through FrmClerkInfo into the settings that FrmUserInfoClerk shows, and the
 // main window's menu, built for a clerk, is built whole again for a planner.
 using System.IO;

@@ -24,7 +24,7 @@ namespace OnsiteClient.Tests
         private readonly CheckinRecordRepository _records;
         private readonly DeliveryService _service;
 
-        // ExhibitorRepository does not compile yet (004 Compile Remove list): the organization paths get null
+        // The attendee paths under test need no exhibitors: the organization paths get null
         public DeliveryServiceTests()
         {
             _records = new CheckinRecordRepository(_attendees, null, _points);

@@ -1,4 +1,4 @@
-// The badge template page of 015 driven as the user drives it: 下一步 opens the designer (FrmDesigner) modally,
+// The main app's badge template page driven as the user drives it: 下一步 opens the designer (FrmDesigner) modally,
 // a field added there and Save store the template and give the main window back.
 using System;
 using System.Diagnostics;

@@ -74,7 +74,7 @@ namespace OnsiteClient.Tests
         public static JObject State => JObject.Parse(File.ReadAllText((string)Domain.Value.GetData("state")));
     }
 
-    // 002's services, wired as 009's LocalApiHost wires them, against the cloud platform stand-in started
+    // LocalServicesCore's services, wired as LocalServices' LocalApiHost wires them, against the cloud platform stand-in started
     // with its own seed file on the port the test App.config names (ApiSiteUri).
     [Collection("CloudPlatformPort")]
     public class EventSyncTests : IClassFixture<SeededCloudFixture>, IDisposable

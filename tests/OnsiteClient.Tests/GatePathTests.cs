@@ -22,7 +22,7 @@ using Xunit;
 namespace OnsiteClient.Tests
 {
     /// <summary>
-    /// 008 ModelContainer registers every local client API at LocalApiSiteUri for the whole process,
+    /// ModelContainer registers every local client API at LocalApiSiteUri for the whole process,
     /// so tests that build presenters run alone, after the tests that register their own hosts,
     /// against one local Web API started there with a signed-in local user.
     /// </summary>
@@ -61,8 +61,8 @@ namespace OnsiteClient.Tests
     }
 
     /// <summary>
-    /// The gate path of 001: tags fed into the RFID reader stand-in reach AeG302RfidChannelReader's data event,
-    /// and the reads go through 008 CheckinPersenter.GateCheckinAsync to the local Web API and its services.
+    /// The device manager's gate path: tags fed into the RFID reader stand-in reach AeG302RfidChannelReader's data event,
+    /// and the reads go through CheckinPersenter.GateCheckinAsync to the local Web API and its services.
     /// </summary>
     [Collection("ModelContainer")]
     public class GatePathTests
@@ -74,7 +74,7 @@ namespace OnsiteClient.Tests
         [Fact]
         public async Task A_known_tag_checks_in_at_the_gate_an_unknown_tag_finds_no_one_and_a_pass_without_card_is_not_forwarded()
         {
-            // 001 Logger writes into Logs/ beside the assembly
+            // The device manager's Logger writes into Logs/ beside the assembly
             Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs"));
 
             var bventId = NewId();

@@ -23,7 +23,7 @@ using Xunit;
 namespace OnsiteClient.Tests
 {
     /// <summary>
-    /// The local Web API started on a free 127.0.0.1 port, called through the 006 models as the main app does
+    /// The local Web API started on a free 127.0.0.1 port, called through the models as the main app does
     /// (WebApiLocalGlobalFilter sends the signed-in local user and the selected event in the headers).
     /// </summary>
     public class LocalApiTests : IClassFixture<LocalApiTests.LocalApi>

@@ -1,4 +1,4 @@
-// Tests of the main app's start (issue 13): login through FrmLogin, then the event list and main window of FrmMain.
+// Tests of the main app's start: login through FrmLogin, then the event list and main window of FrmMain.
 using System;
 using System.Linq;
 using System.Threading;

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace OnsiteClient.Tests
 {
-    /// <summary>006 models against a small HTTP listener standing in for the local Web API.</summary>
+    /// <summary>The models against a small HTTP listener standing in for the local Web API.</summary>
     public class ModelTests
     {
         private class Received
@@ -58,7 +58,7 @@ namespace OnsiteClient.Tests
             });
         }
 
-        /// <summary>Registers a local client API as ModelContainer (008) does: the project's global filter and its format options.</summary>
+        /// <summary>Registers a local client API as ModelContainer does: the project's global filter and its format options.</summary>
         private static void Register<T>(Uri host)
         {
             HttpApi.Register(typeof(T).FullName, typeof(T)).ConfigureHttpApiConfig(c =>

@@ -26,7 +26,7 @@ using Xunit;
 namespace OnsiteClient.Tests
 {
     /// <summary>
-    /// 008 presenters over the local Web API that the ModelContainer collection starts at LocalApiSiteUri.
+    /// The presenters over the local Web API that the ModelContainer collection starts at LocalApiSiteUri.
     /// </summary>
     [Collection("ModelContainer")]
     public class PresenterTests

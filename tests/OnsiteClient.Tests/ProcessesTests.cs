@@ -1,4 +1,4 @@
-// Tests of what talks to the main app over IPC: the IPC server started again, the device manager (001) as the process
+// Tests of what talks to the main app over IPC: the IPC server started again, the device manager as the process
 // that ExternalDeviceMonitor starts, and the external screen's form (ExternalScreen) with DisplayScreenTemplatePresenter;
 // and the local Web API's remaining controllers.
 using System;
@@ -81,7 +81,7 @@ namespace OnsiteClient.Tests
         }
 
         /// <summary>
-        /// The controllers that the other tests through the started local Web API leave out: a call through the 006
+        /// The controllers that the other tests through the started local Web API leave out: a call through the
         /// models (the devices' interface has no model) reaching each one's service, the last two the cloud's stand-in.
         /// </summary>
         [Fact]
@@ -134,7 +134,7 @@ namespace OnsiteClient.Tests
 
         /// <summary>
         /// The device manager as the main app starts it, from this folder through this process's ExternalDeviceMonitor,
-        /// with the add-attendee page (015) listening for its data.
+        /// with the add-attendee page listening for its data.
         /// </summary>
         [Fact]
         public async Task Device_manager_process_checks_in_a_tag_at_the_gate_and_sends_a_card_to_the_add_attendee_page_over_IPC()

@@ -1,4 +1,4 @@
-// The check-in scan page (015 UcScanView over 008 CheckinPersenter) against the local Web API, with the
+// The check-in scan page (UcScanView over CheckinPersenter) against the local Web API, with the
 // event, point and attendee stored locally: what the result view shows for a known, an unknown and a repeated code.
 using System;
 using System.Collections.Generic;
