@@ -142,7 +142,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore
             if (loginUser != null)
             {
                 var principal = new ClaimsPrincipal();
-                var ocmi = new OnsiteClaims
+                var claims = new OnsiteClaims
                 {
                     TenantId = loginUser.TenantId,
                     ServiceType = loginUser.ServiceType,
@@ -156,7 +156,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore
                 };
                 SetCurrentAppServiceType(loginUser.ServiceType);
                 SetCurrentTenantId(loginUser.TenantId);
-                var identity = new OnsiteClaimsIdentity(ocmi.GetClaims());
+                var identity = new OnsiteClaimsIdentity(claims.GetClaims());
                 principal.AddIdentity(identity);
                 Thread.CurrentPrincipal = principal;
             }
