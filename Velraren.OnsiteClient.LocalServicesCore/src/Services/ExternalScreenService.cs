@@ -1970,7 +1970,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var kleft = GetZoomSizeByPageWidth(width, 968);
             var ktop = GetZoomSizeByPageWidth(width, 824) + offsetY;
 
-            var k3 = new ScreenPageElement()
+            var element = new ScreenPageElement()
             {
                 Id = Guid.NewGuid().ToString(),
                 PageId = pageId,
@@ -1993,7 +1993,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 VerticalAlign = "center",
                 ImagePath = ""
             };
-            return k3;
+            return element;
         }
 
         private ScreenPageElement InitKeyboardSubmit(string pageId, int width = DefaultPageWidth, int offsetY = 0)
@@ -2031,7 +2031,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var kleft = GetZoomSizeByPageWidth(width, 1194);
             var ktop = GetZoomSizeByPageWidth(width, 464) + offsetY;
 
-            var k0 = new ScreenPageElement()
+            var element = new ScreenPageElement()
             {
                 Id = Guid.NewGuid().ToString(),
                 PageId = pageId,
@@ -2054,7 +2054,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 VerticalAlign = "center",
                 ImagePath = ""
             };
-            return k0;
+            return element;
         }
 
         private ScreenPageElement InitKeyboardZero(string pageId, int width = DefaultPageWidth, int offsetY = 0)
@@ -2062,7 +2062,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var kleft = GetZoomSizeByPageWidth(width, 516);
             var ktop = GetZoomSizeByPageWidth(width, 824) + offsetY;
 
-            var k0 = new ScreenPageElement()
+            var element = new ScreenPageElement()
             {
                 Id = Guid.NewGuid().ToString(),
                 PageId = pageId,
@@ -2085,7 +2085,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 VerticalAlign = "center",
                 ImagePath = ""
             };
-            return k0;
+            return element;
         }
 
         private ScreenPageElement InitKeyboardX(string pageId, int width = DefaultPageWidth, int offsetY = 0)
@@ -2093,7 +2093,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var kleft = GetZoomSizeByPageWidth(width, 742);
             var ktop = GetZoomSizeByPageWidth(width, 824) + offsetY;
 
-            var k0 = new ScreenPageElement()
+            var element = new ScreenPageElement()
             {
                 Id = Guid.NewGuid().ToString(),
                 PageId = pageId,
@@ -2116,7 +2116,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 VerticalAlign = "center",
                 ImagePath = ""
             };
-            return k0;
+            return element;
         }
 
         private ScreenPageElement InitKeyboardNumber(string pageId, int num, int width = DefaultPageWidth, int offsetY = 0)
@@ -2173,7 +2173,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 default:
                     break;
             }
-            var kelement = new ScreenPageElement()
+            var element = new ScreenPageElement()
             {
                 Id = Guid.NewGuid().ToString(),
                 PageId = pageId,
@@ -2196,7 +2196,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 VerticalAlign = "center",
                 ImagePath = ""
             };
-            return kelement;
+            return element;
         }
 
         /// <summary>
@@ -2260,8 +2260,8 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         /// <returns></returns>
         private List<ScreenPageElement> InitWelcomeScanCheckInElements(string welcomePageId, int width = DefaultPageWidth)
         {
-            var selefCheckInElements = new List<ScreenPageElement>();
-            selefCheckInElements.Add(new ScreenPageElement()
+            var scanCheckInElements = new List<ScreenPageElement>();
+            scanCheckInElements.Add(new ScreenPageElement()
             {
                 Id = Guid.NewGuid().ToString(),
                 PageId = welcomePageId,
@@ -2285,7 +2285,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 ImagePath = "../images/icon-scancheckin.png"
             });
 
-            selefCheckInElements.Add(new ScreenPageElement()
+            scanCheckInElements.Add(new ScreenPageElement()
             {
                 Id = Guid.NewGuid().ToString(),
                 PageId = welcomePageId,
@@ -2306,7 +2306,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 DisplayName = "扫码签到",
             });
 
-            return selefCheckInElements;
+            return scanCheckInElements;
         }
 
         /// <summary>
