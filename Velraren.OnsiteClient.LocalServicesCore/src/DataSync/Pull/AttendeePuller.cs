@@ -138,9 +138,9 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
             {
                 return new();
             }
-            var atteendees = paginatedItems.List.OrderBy(p => p.LatestUpdatedDate).ToList();
+            var attendees = paginatedItems.List.OrderBy(p => p.LatestUpdatedDate).ToList();
             //参会人在本会议的状态在 belongs(Bvent) 中：照 AttendeeService.IncBatchSaveAttesAsync 展开
-            foreach (var attendee in atteendees.Where(p => !string.IsNullOrWhiteSpace(p.Bvent)))
+            foreach (var attendee in attendees.Where(p => !string.IsNullOrWhiteSpace(p.Bvent)))
             {
                 foreach (var belong in JsonConvert.DeserializeObject<List<BventMerge>>(attendee.Bvent).Where(p => p.BventId == mainBventId))
                 {
@@ -150,10 +150,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                     attendee.Status = belong.Status.ChangeEsRegStatus();
                 }
             }
-            if (atteendees.Any())
+            if (attendees.Any())
             {
                 var fullPull = lastUpdateTime == null || lastUpdateTime == DateTime.MinValue;
-                await _attendeeRepository.BatchSaveAttendeeAsync(mainBventId, atteendees, fullPull);
+                await _attendeeRepository.BatchSaveAttendeeAsync(mainBventId, attendees, fullPull);
             }
 
             return paginatedItems.List.ToList();
@@ -202,9 +202,9 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 httpWebRequest.Headers.Add("Authorization", "Bearer " + user.AccessToken);
             }
             string searchResult;
-            using (var responsetemp = httpWebRequest.GetResponse())
+            using (var response = httpWebRequest.GetResponse())
             {
-                using (var responseStream = responsetemp.GetResponseStream())
+                using (var responseStream = response.GetResponseStream())
                 {
                     using (var responseStreamReader = new System.IO.StreamReader(responseStream))
                     {
