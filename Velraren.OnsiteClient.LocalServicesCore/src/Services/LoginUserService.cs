@@ -132,13 +132,13 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
                 var responseFromServer = ReadResponseText(webRequest);
 
-                var cis = JsonConvert.DeserializeObject<BizResult<String>>(responseFromServer);
+                var publicKeyResult = JsonConvert.DeserializeObject<BizResult<String>>(responseFromServer);
 
-                if (!cis.IsSuccess)
+                if (!publicKeyResult.IsSuccess)
                 {
-                    throw new Exception("登录失败：" + cis.SysMessage + cis.BusinessMessage);
+                    throw new Exception("登录失败：" + publicKeyResult.SysMessage + publicKeyResult.BusinessMessage);
                 }
-                publicKeyString = cis.ReturnObj;
+                publicKeyString = publicKeyResult.ReturnObj;
             }
             catch (Exception ex)
             {
@@ -233,22 +233,22 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             //签到员登录
             var api = HttpApi.Resolve<ICheckinPointApi>();
             var req = new CheckinClerkLoginRequest { Account = account, Password = password };
-            var ccl = await api.CheckinClerkLoginAsync(req);
-            if (!ccl.IsSuccess || ccl.BusinessCode != 0)
+            var clerkLoginResult = await api.CheckinClerkLoginAsync(req);
+            if (!clerkLoginResult.IsSuccess || clerkLoginResult.BusinessCode != 0)
             {
-                throw new OnsiteClientDomainException("登录失败，" + ccl.BusinessMessage);
+                throw new OnsiteClientDomainException("登录失败，" + clerkLoginResult.BusinessMessage);
             }
-            if (ccl.ReturnObj == null)
+            if (clerkLoginResult.ReturnObj == null)
             {
                 throw new OnsiteClientDomainException("登录失败，拉取用户信息失败");
             }
-            if (ccl.ReturnObj.BventId.IsNullOrWhiteSpace() || ccl.ReturnObj.CheckinPointId.IsNullOrWhiteSpace())
+            if (clerkLoginResult.ReturnObj.BventId.IsNullOrWhiteSpace() || clerkLoginResult.ReturnObj.CheckinPointId.IsNullOrWhiteSpace())
             {
                 throw new OnsiteClientDomainException("登录失败，获取会议信息失败");
             }
 
             var loginApi = HttpApi.Resolve<ILoginApi>();
-            var accountToken = new AccountTokenRequest { authCode = ccl.ReturnObj.UserCode, loginUserId = ccl.ReturnObj.AccountId, deviceId = clientId };
+            var accountToken = new AccountTokenRequest { authCode = clerkLoginResult.ReturnObj.UserCode, loginUserId = clerkLoginResult.ReturnObj.AccountId, deviceId = clientId };
             var token = await loginApi.CheckinClerkLogin(accountToken);
             if (token == null)
             {
@@ -259,7 +259,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 throw new Exception("登录失败(" + token.Error + ")，" + token.Error_description);
             }
 
-            return await this.GetUserInfoByTokenAsync(loginApi, token, account, clientId, ccl.ReturnObj.BventId, ccl.ReturnObj.CheckinPointId, ccl.ReturnObj.TopOrgId, true);
+            return await this.GetUserInfoByTokenAsync(loginApi, token, account, clientId, clerkLoginResult.ReturnObj.BventId, clerkLoginResult.ReturnObj.CheckinPointId, clerkLoginResult.ReturnObj.TopOrgId, true);
         }
 
         private async Task<string> GetUserInfoByTokenAsync(ILoginApi loginApi, LoginToken token, string account, string clientId, string bventId = "", string checkinPointId = "", string topOrgId = "", bool isClerk = false)
