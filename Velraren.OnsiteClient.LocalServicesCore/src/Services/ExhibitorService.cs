@@ -74,8 +74,8 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             {
                 throw new OnsiteClientDomainException("获取会议信息失败");
             }
-            var checinpoint = await _checkinPointRepository.GetAsync(request.CheckinPointId);
-            if (checinpoint == null)
+            var checkinPoint = await _checkinPointRepository.GetAsync(request.CheckinPointId);
+            if (checkinPoint == null)
             {
                 throw new OnsiteClientDomainException("获取签到点信息失败");
             }
