@@ -87,8 +87,8 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
             var dataSync = await this.GetDataSync(bventId, false);
 
-            var enbled = dataSync.AttendeeDataSync.Enabled;
-            if (enbled)
+            var enabled = dataSync.AttendeeDataSync.Enabled;
+            if (enabled)
             {
                 dataSync.AttendeeDataSync.Stop();
             }
@@ -101,7 +101,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             }
             finally
             {
-                if (enbled)
+                if (enabled)
                 {
                     dataSync.AttendeeDataSync.Start();
                 }
@@ -161,8 +161,8 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             if (attendeeId.StartsWith("OffLine"))
             {
                 //线下
-                var sData = attendeeId.Replace("OffLine_", "");
-                var offlineAttendee = await _offLineAttendeeRepository.GetAsync(sData);
+                var offlineAttendeeId = attendeeId.Replace("OffLine_", "");
+                var offlineAttendee = await _offLineAttendeeRepository.GetAsync(offlineAttendeeId);
                 if (offlineAttendee != null)
                 {
                     return new Attendee
@@ -1073,10 +1073,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
             if ((Dictionary<string, object>)model.FieldValues != null && ((Dictionary<string, object>)model.FieldValues).ContainsKey("Mobile"))
             {
-                var mobilExist = ((Dictionary<string, object>)model.FieldValues)["Mobile"];
-                if (mobilExist != null)
+                var mobile = ((Dictionary<string, object>)model.FieldValues)["Mobile"];
+                if (mobile != null)
                 {
-                    var strVals = mobilExist.ToString();
+                    var strVals = mobile.ToString();
                     if (!string.IsNullOrWhiteSpace(strVals) && strVals.Contains("+86"))
                     {
                         request.FieldValues["Mobile"] = strVals.Replace("+86", "").Trim();
