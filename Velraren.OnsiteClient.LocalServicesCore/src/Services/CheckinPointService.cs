@@ -204,17 +204,17 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         }
 
 
-        public async Task<bool> SetOfflineCheckinAsync(string beventId, string checkInPointId, bool useOfflineCheckIn)
+        public async Task<bool> SetOfflineCheckinAsync(string bventId, string checkInPointId, bool useOfflineCheckIn)
         {
-            var cip = await this._repository.GetAsync(checkInPointId);
-            if (cip!=null && cip.UseOffLineCheckIn != useOfflineCheckIn)
+            var checkinPoint = await this._repository.GetAsync(checkInPointId);
+            if (checkinPoint!=null && checkinPoint.UseOffLineCheckIn != useOfflineCheckIn)
             {
-                cip.UseOffLineCheckIn = useOfflineCheckIn;
+                checkinPoint.UseOffLineCheckIn = useOfflineCheckIn;
 
-                cip.LatestUpdatedDate = DateTime.Now;
-                if (await this._repository.UpdateAsync(cip))
+                checkinPoint.LatestUpdatedDate = DateTime.Now;
+                if (await this._repository.UpdateAsync(checkinPoint))
                 {
-                    var result = await HttpApi.Resolve<ICheckinPointApi>().SetOfflineCheckinAsync(beventId, new SetOfflineCheckinRequest { CheckInPointId = checkInPointId, UseOfflineCheckIn = useOfflineCheckIn });
+                    var result = await HttpApi.Resolve<ICheckinPointApi>().SetOfflineCheckinAsync(bventId, new SetOfflineCheckinRequest { CheckInPointId = checkInPointId, UseOfflineCheckIn = useOfflineCheckIn });
                     return result;
                 }
             }
