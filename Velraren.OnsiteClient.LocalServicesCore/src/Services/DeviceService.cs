@@ -28,8 +28,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             var service = global::WebApiClient.HttpApi.Resolve<IDeviceProxyApi>();
             try
             {
-                var version2 = await service.CheckUpgradePackagesAsync(type,version);
-                return version2;
+                return await service.CheckUpgradePackagesAsync(type,version);
             }
             catch (Exception)
             {
