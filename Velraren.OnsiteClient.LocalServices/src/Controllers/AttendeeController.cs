@@ -258,8 +258,8 @@ namespace Velraren.OnsiteClient.LocalServices.Controllers
         [Route("CreateAttendee")]
         public async Task<IHttpActionResult> CreateAttendeeAsync([FromBody]Attendee attendee)
         {
-            var attendee2 = await _attendeeService.CreateAttendeeAsync(attendee);
-            return this.Ok(attendee2);
+            var createdAttendee = await _attendeeService.CreateAttendeeAsync(attendee);
+            return this.Ok(createdAttendee);
         }
 
         [HttpPost]
