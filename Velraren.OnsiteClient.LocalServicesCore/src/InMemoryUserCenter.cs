@@ -42,7 +42,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore
         private readonly ConcurrentDictionary<string, string> _cacheAppCultureName = new ConcurrentDictionary<string, string>();
         private readonly string _catheKeyTenantId = "TenantId";
 
-        private bool _isRefreToken;
+        private bool _isRefreshingToken;
         private readonly SemaphoreSlim _refreshTokenLock = new SemaphoreSlim(1, 1);
 
         private InMemoryUserCenter()
@@ -202,16 +202,16 @@ namespace Velraren.OnsiteClient.LocalServicesCore
             await _refreshTokenLock.WaitAsync();
             try
             {
-                if (user.TokenWillExpired && !_isRefreToken)
+                if (user.TokenWillExpired && !_isRefreshingToken)
                 {
-                    _isRefreToken = true;
+                    _isRefreshingToken = true;
                     var ret = await HttpApi.Resolve<ILoginApi>().RefreshTokenAsync(new RefreshTokenRequest
                     {
                         Refresh_token = user.RefreshToken
                     });
                     if (ret == null)
                     {
-                        _isRefreToken = false;
+                        _isRefreshingToken = false;
                         return false;
                     }
                     var exptime = DateTime.Now.AddSeconds(ret.Expires_in);
@@ -221,12 +221,12 @@ namespace Velraren.OnsiteClient.LocalServicesCore
                     user.TokenExpiresTime = exptime;
                     user.TokenType = ret.Token_type;
                     await _repository.UpdateAsync(user);
-                    _isRefreToken = false;
+                    _isRefreshingToken = false;
                 }
             }
             finally
             {
-                _isRefreToken = false;
+                _isRefreshingToken = false;
                 _refreshTokenLock.Release();
             }
 
