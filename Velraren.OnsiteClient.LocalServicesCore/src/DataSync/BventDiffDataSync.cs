@@ -43,7 +43,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
             IAttendeeAddLogRepository attendeeAddLogRepository,
             ICheckinPointRepository checkinPointRepository,
             ICheckinRecordRepository checkinRecordRepository,
-            ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepositoryRepository,
+            ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepository,
             IScanRecordRepository scanRecordRepository,
             IScanLogRepository scanLogRepository,
             IOffLineScanRecordRepository offLineScanRecordRepository,
@@ -71,7 +71,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
                 checkinPointRepository);
             this.DeliveryDataSync = new DeliveryAggregateDataSync(bventId, attendeeRepository, statusRepository,
                 checkinRecordRepository, scanRecordRepository, scanLogRepository,
-                offLineScanRecordRepository, checkinPointGroupRepository, attendeeAddLogRepository, temperatureMeasurementRecordRepositoryRepository, offLineScanRecordGroupRepository);
+                offLineScanRecordRepository, checkinPointGroupRepository, attendeeAddLogRepository, temperatureMeasurementRecordRepository, offLineScanRecordGroupRepository);
             this.PrintDataSync = new PrintAggregateDataSync(bventId, statusRepository, printRecordRepository,
                 printTaskRepository);
             this.TemplateDataSync = new TemplateAggregateDataSync(bventId, statusRepository, externalScreenRepository,

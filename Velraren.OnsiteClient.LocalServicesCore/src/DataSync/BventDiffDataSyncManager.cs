@@ -32,7 +32,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
         private readonly ISkuItemRepository _skuItemRepository;
         private readonly ICheckinPointRepository _checkinPointRepository;
         private readonly ICheckinRecordRepository _checkinRecordRepository;
-        private readonly ITemperatureMeasurementRecordRepository _temperatureMeasurementRecordRepositoryRepository;
+        private readonly ITemperatureMeasurementRecordRepository _temperatureMeasurementRecordRepository;
         private readonly IScanRecordRepository _scanRecordRepository;
         private readonly IOffLineScanRecordRepository _offLineScanRecordRepository;
         private readonly IAttendeeModifyLogRepository _attendeeModifyLogRepository;
@@ -74,7 +74,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
                                 IAttendeeAddLogRepository attendeeAddLogRepository,
                                 ICheckinPointRepository checkinPointRepository,
                                 ICheckinRecordRepository checkinRecordRepository,
-                                ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepositoryRepository,
+                                ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepository,
                                 IScanRecordRepository scanRecordRepository,
                                 IOffLineScanRecordRepository offLineScanRecordRepository,
                                 IOffLineScanRecordGroupRepository offLineScanRecordGroupRepository,
@@ -97,7 +97,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
             _attendeeAddLogRepository = attendeeAddLogRepository;
             _checkinPointRepository = checkinPointRepository;
             _checkinRecordRepository = checkinRecordRepository;
-            _temperatureMeasurementRecordRepositoryRepository = temperatureMeasurementRecordRepositoryRepository;
+            _temperatureMeasurementRecordRepository = temperatureMeasurementRecordRepository;
             _scanRecordRepository = scanRecordRepository;
             _printRecordRepository = printRecordRepository;
             _printTaskRepository = printTaskRepository;
@@ -137,7 +137,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
                                               _attendeeAddLogRepository,
                                               _checkinPointRepository,
                                               _checkinRecordRepository,
-                                              _temperatureMeasurementRecordRepositoryRepository,
+                                              _temperatureMeasurementRecordRepository,
                                               _scanRecordRepository,
                                               _scanLogRepository,
                                               _offLineScanRecordRepository,
@@ -251,7 +251,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
 
                 await this._scanRecordRepository.ClearAsync();
                 await this._checkinRecordRepository.ClearAsync();
-                await this._temperatureMeasurementRecordRepositoryRepository.ClearAsync();
+                await this._temperatureMeasurementRecordRepository.ClearAsync();
 
                 await this._checkinPointRepository.ClearAsync();
 

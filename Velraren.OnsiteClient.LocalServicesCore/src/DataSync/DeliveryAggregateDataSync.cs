@@ -36,14 +36,14 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
             IOffLineScanRecordRepository offLineScanRecordRepository,
             ICheckinPointGroupRepository checkinPointGroupRepository,
             IAttendeeAddLogRepository attendeeAddLogRepository,
-            ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepositoryRepository,
+            ITemperatureMeasurementRecordRepository temperatureMeasurementRecordRepository,
             IOffLineScanRecordGroupRepository offLineScanRecordGroupRepository)
         {
             this.BventId = bventId;
 
             this._checkinRecordExecuter = new AggregatePullExecuter<CheckinRecord>(bventId, statusRepository, new CheckinRecordPuller(checkinRecordRepository));
             this._scanLogExecuter = new AggregatePullExecuter<ScanLog>(bventId, statusRepository, new ScanLogPuller(scanLogRepository));
-            this._temperatureMeasurementRecordExecuter = new AggregatePullExecuter<TemperatureMeasurementRecord>(bventId, statusRepository, new TemperatureMeasurementRecordPuller(temperatureMeasurementRecordRepositoryRepository));
+            this._temperatureMeasurementRecordExecuter = new AggregatePullExecuter<TemperatureMeasurementRecord>(bventId, statusRepository, new TemperatureMeasurementRecordPuller(temperatureMeasurementRecordRepository));
 
             this._checkinPointGroupExecuter = new AggregatePullExecuter<CheckinPointGroup>(bventId, statusRepository, new CheckinPointGroupPuller(checkinPointGroupRepository));
             this._offLineScanRecordGroupExecuter = new AggregatePullExecuter<OffLineScanRecordGroup>(bventId, statusRepository, new OfflineScanRecordGroupPuller(offLineScanRecordGroupRepository));
