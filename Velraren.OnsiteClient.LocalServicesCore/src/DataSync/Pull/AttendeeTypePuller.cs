@@ -32,8 +32,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
         protected override async Task<PaginatedItemsBody<AttendeeType>> PullPageAsync(string bventId, int pageNo, int pageSize, DateTime? lastUpdateTime)
         {
             var request = new AttendeeTypeQuery() { BventId = bventId, PageNo = 1, PageSize = 10000 };
-            var result = await this._clientApi.GetBventAttendeeTypesAsync(request);
-            return result;
+            return await this._clientApi.GetBventAttendeeTypesAsync(request);
         }
 
         protected override async Task<List<AttendeeType>> SavePullResultAsync(string bventId, PaginatedItemsBody<AttendeeType> paginatedItems, DateTime? lastUpdateTime = null)
@@ -43,8 +42,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 return new List<AttendeeType>();
             }
 
-            var savedResult = await this._repository.BatchSaveAttendeeTypes(paginatedItems.List.ToList());
-            return savedResult;
+            return await this._repository.BatchSaveAttendeeTypes(paginatedItems.List.ToList());
         }
     }
 }

@@ -37,8 +37,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 updateTime = lastUpdateTime.Value.Ticks;
             }
 
-            var result = await this._proxyApi.GetBadgeTemplateDiffPageAsync(bventId, pageNo, pageSize, updateTime);
-            return result;
+            return await this._proxyApi.GetBadgeTemplateDiffPageAsync(bventId, pageNo, pageSize, updateTime);
         }
 
         protected override async Task<List<BadgeTemplate>> SavePullResultAsync(string bventId, PaginatedItemsBody<BadgeTemplate> paginatedItems, DateTime? lastUpdateTime = null)

@@ -46,8 +46,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
         {
             if (paginatedItems == null || paginatedItems.List == null || paginatedItems.List.Count == 0) return new List<ScanLog>();
 
-            var logs = await _repository.BatchSaveScanLogsAsync(paginatedItems.List.ToList()).ConfigureAwait(false);
-            return logs;
+            return await _repository.BatchSaveScanLogsAsync(paginatedItems.List.ToList()).ConfigureAwait(false);
         }
     }
 }

@@ -55,8 +55,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 return new List<SkuItem>();
             }
 
-            var result = await this._repository.BatchSaveAsync(paginatedItems.List.ToList());
-            return result;
+            return await this._repository.BatchSaveAsync(paginatedItems.List.ToList());
         }
     }
 }

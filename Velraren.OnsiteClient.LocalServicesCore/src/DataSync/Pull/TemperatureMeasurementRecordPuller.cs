@@ -35,8 +35,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 updateTime = lastUpdateTime.Value.Ticks;
             }
 
-            var result = await this._proxyApi.GetTemperatureMeasurementRecordDiffPageAsync(bventId, pageNo, pageSize, updateTime);
-            return result;
+            return await this._proxyApi.GetTemperatureMeasurementRecordDiffPageAsync(bventId, pageNo, pageSize, updateTime);
         }
 
         protected override async Task<List<TemperatureMeasurementRecord>> SavePullResultAsync(string bventId, PaginatedItemsBody<TemperatureMeasurementRecord> paginatedItems, DateTime? lastUpdateTime = null)
@@ -46,8 +45,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
                 return new List<TemperatureMeasurementRecord>();
             }
 
-            var result = await this._repository.BatchSaveAsync(paginatedItems.List.ToList());
-            return result;
+            return await this._repository.BatchSaveAsync(paginatedItems.List.ToList());
         }
     }
 }
