@@ -36,8 +36,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         }
         public async Task<List<AttendeeFieldCondition>> SearchAttendeeTypeConditions(List<string> conditionIds)
         {
-            var list = await _repositoryFieldCondition.SearchAttendeeTypeConditions(conditionIds);
-            return list;
+            return await _repositoryFieldCondition.SearchAttendeeTypeConditions(conditionIds);
         }
     }
 }

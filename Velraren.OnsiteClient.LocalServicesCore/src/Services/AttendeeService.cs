@@ -502,8 +502,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         /// <returns></returns>
         public async Task<List<SkuItem>> GetBventTicketsAsync(string bventId)
         {
-            var list = await _skuItemRepository.GetBventTicketsAsync(bventId);
-            return list;
+            return await _skuItemRepository.GetBventTicketsAsync(bventId);
         }
 
         /// <summary>
@@ -513,8 +512,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         /// <returns></returns>
         public async Task<List<SkuItem>> GetBventAgendasAsync(string bventId)
         {
-            var list = await _skuItemRepository.GetBventAgendasAsync(bventId);
-            return list;
+            return await _skuItemRepository.GetBventAgendasAsync(bventId);
         }
 
         /// <summary>
@@ -759,8 +757,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         public async Task<string> SaveSmsSendParamAsync(List<string> attendeeIds)
         {
             var api = (HttpApi.Resolve<IAttendeeApi>());
-            var res = await api.SaveSmsSendParamAsync(attendeeIds);
-            return res;
+            return await api.SaveSmsSendParamAsync(attendeeIds);
         }
 
         public Task<IEnumerable<PurchaseIntention>> GetPurchaseIntentionsAsync(IEnumerable<string> codes)
@@ -770,8 +767,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
         public async Task<List<PurchaseIntention>> GetPurchaseIntentionListAsync(string bventId)
         {
-            var res = await _purchaseIntentionRepository.GetPurchaseIntentionListAsync(bventId);
-            return res;
+            return await _purchaseIntentionRepository.GetPurchaseIntentionListAsync(bventId);
         }
 
         /// <summary>

@@ -336,8 +336,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             try
             {
                 var api = HttpApi.Resolve<IBventApi>();
-                var result = await api.SyncAvatarAsync(request);
-                return result;
+                return await api.SyncAvatarAsync(request);
             }
             catch (Exception e)
             {

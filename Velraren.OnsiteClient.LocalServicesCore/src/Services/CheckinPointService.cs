@@ -81,8 +81,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
             }
             try
             {
-                var models = await dataSync.BventDataSync.PullCheckinPointsAsync(DateTime.MinValue);
-                return models;
+                return await dataSync.BventDataSync.PullCheckinPointsAsync(DateTime.MinValue);
             }
             finally
             {
@@ -146,8 +145,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
 
         public async Task<IEnumerable<CheckinPoint>> GetCheckinPointsAsync(string bventId, string keyWords, List<string> checkPointIds)
         {
-            var models = await this._repository.GetCheckinPointsAsync(bventId, keyWords, checkPointIds);
-            return models;
+            return await this._repository.GetCheckinPointsAsync(bventId, keyWords, checkPointIds);
         }
 
         public async Task<int> GetDiffCheckinPointCountAsync(string bventId, DateTime? lastUpdateTime)
@@ -214,8 +212,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                 checkinPoint.LatestUpdatedDate = DateTime.Now;
                 if (await this._repository.UpdateAsync(checkinPoint))
                 {
-                    var result = await HttpApi.Resolve<ICheckinPointApi>().SetOfflineCheckinAsync(bventId, new SetOfflineCheckinRequest { CheckInPointId = checkInPointId, UseOfflineCheckIn = useOfflineCheckIn });
-                    return result;
+                    return await HttpApi.Resolve<ICheckinPointApi>().SetOfflineCheckinAsync(bventId, new SetOfflineCheckinRequest { CheckInPointId = checkInPointId, UseOfflineCheckIn = useOfflineCheckIn });
                 }
             }
             return false;

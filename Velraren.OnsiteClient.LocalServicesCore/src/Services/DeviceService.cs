@@ -41,8 +41,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
         public async Task<DateTime> GetServerTimeAsync()
         {
             var service = global::WebApiClient.HttpApi.Resolve<IDeviceProxyApi>();
-            var dateTime = await service.GetServerTimeAsync();
-            return dateTime;
+            return await service.GetServerTimeAsync();
         }
 
         public async Task<CheckinDevice> SaveCheckinDeviceAsync(CheckinDevice device)

@@ -55,7 +55,6 @@ public class SystemService : ISystemService
 
     public async Task<List<Organization>> GetPlannerOrgsAsync()
     {
-        var result = await HttpApi.Resolve<IBventApi>().GetPlannerOrgsAsync();
-        return result;
+        return await HttpApi.Resolve<IBventApi>().GetPlannerOrgsAsync();
     }
 }
