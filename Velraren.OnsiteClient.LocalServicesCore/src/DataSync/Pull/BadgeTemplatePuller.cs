@@ -49,10 +49,10 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync.Pull
 
             var savedResult = await this._repository.BatchSaveBadgeTemplatesAsync(paginatedItems.List.ToList());
 
-            foreach (var g in paginatedItems.List.Where(p => !p.IsDeleted))
+            foreach (var template in paginatedItems.List.Where(p => !p.IsDeleted))
             {
                 // 生成胸卡封面图片
-                BadgeTemplateCoverGenerator.DefaultGenerator.GenerateCoverImage(g);
+                BadgeTemplateCoverGenerator.DefaultGenerator.GenerateCoverImage(template);
             }
 
             return savedResult;
