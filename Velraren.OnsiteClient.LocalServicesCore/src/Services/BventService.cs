@@ -244,7 +244,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                     await _repository.ClearAsync();
                 if (page.RecordCount > 0)
                 {
-                    var ls = page.List.ToList();
+                    var bventsToSave = page.List.ToList();
                     foreach (var newBvent in page.List)
                     {
                         var existDbItem = result.FirstOrDefault(t => t.Id == newBvent.Id); //已经保存到待存数据库的列表里面的项
@@ -253,7 +253,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                             if (existDbItem.LatestUpdatedDate < newBvent.LatestUpdatedDate)
                                 result.Remove(existDbItem);
                             else
-                                ls.Remove(existDbItem);
+                                bventsToSave.Remove(existDbItem);
                         }
 
                         var oldBvent = oldBvents.FirstOrDefault(t => t.Id == newBvent.Id); //本地数据库存储的项
@@ -261,7 +261,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.Services
                             oldBvent == null || oldBvent.LastVisitTime == null ? new DateTime(2000, 1, 1) : oldBvent.LastVisitTime;
                         if (newBvent.MainBventId.IsNullOrWhiteSpace()) newBvent.MainBventId = newBvent.Id;
                     }
-                    result.AddRange(await SaveDownloadResultAsync(ls));
+                    result.AddRange(await SaveDownloadResultAsync(bventsToSave));
                     var progress = ((float)result.Count / page.TotalCount) * 100;
 
                     if (bventId.IsNullOrWhiteSpace())
