@@ -101,12 +101,12 @@ namespace Velraren.OnsiteClient.LocalServicesCore
         public async Task<bool> SetCurrentAppCultureName(string appCultureName)
         {
             var ret = false;
-            var oldV = "";
-            if (_cacheAppCultureName.TryGetValue(_catheKeyAppCultureName, out oldV))
+            var oldCultureName = "";
+            if (_cacheAppCultureName.TryGetValue(_catheKeyAppCultureName, out oldCultureName))
             {
-                if (appCultureName != oldV)
+                if (appCultureName != oldCultureName)
                 {
-                    ret = _cacheAppCultureName.TryUpdate(_catheKeyAppCultureName, appCultureName, oldV);
+                    ret = _cacheAppCultureName.TryUpdate(_catheKeyAppCultureName, appCultureName, oldCultureName);
                 }
             }
             else
