@@ -250,8 +250,7 @@ namespace Velraren.OnsiteClient.Infrastructure.Extensions
                 sb.Append(md5Data[i].ToString("X2"));
             }
 
-            var md5Str = sb.ToString();
-            return md5Str;
+            return sb.ToString();
         }
 
         /// <summary>
@@ -260,10 +259,10 @@ namespace Velraren.OnsiteClient.Infrastructure.Extensions
         /// </summary>
         public static string ToSHA256(this string plainText)
         {
-            var utf32Data = Encoding.UTF8.GetBytes(plainText);
+            var utf8Data = Encoding.UTF8.GetBytes(plainText);
 
             var sHA256Managed = new SHA256Managed();
-            var sha256 = sHA256Managed.ComputeHash(utf32Data);
+            var sha256 = sHA256Managed.ComputeHash(utf8Data);
             var stringBuilder = new StringBuilder();
             for (var i = 0; i < sha256.Length; i++)
             {
