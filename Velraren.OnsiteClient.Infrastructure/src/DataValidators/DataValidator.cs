@@ -264,9 +264,9 @@ namespace Velraren.OnsiteClient.Infrastructure.DataValidators
             var wechatResult = Regexs.WechatRegex.IsMatch(wechat);
             // Accepts a match of either WechatRegex or ChinaMobile; China86Mobile, which
             // IsValidMobile also tries, is not consulted here.
-            var mobilebResult = Regexs.ChinaMobile.IsMatch(wechat);
+            var mobileResult = Regexs.ChinaMobile.IsMatch(wechat);
 
-            if (wechatResult || mobilebResult)
+            if (wechatResult || mobileResult)
             {
                 return true;
             }
