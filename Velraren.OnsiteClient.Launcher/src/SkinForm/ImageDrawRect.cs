@@ -7,23 +7,23 @@ namespace Velraren.OnsiteClient.Launcher.SkinForm
         /// <summary>
         /// 最右边
         /// </summary>
-        public static ContentAlignment AnyRight = (ContentAlignment)(4 | 64 | 1024);
+        public static ContentAlignment AnyRight = ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight;
         /// <summary>
         /// 最顶
         /// </summary>
-        public static ContentAlignment AnyTop = (ContentAlignment)(1 | 2 | 4);
+        public static ContentAlignment AnyTop = ContentAlignment.TopLeft | ContentAlignment.TopCenter | ContentAlignment.TopRight;
         /// <summary>
         /// 最底
         /// </summary>
-        public static ContentAlignment AnyBottom = (ContentAlignment)(256 | 512 | 1024);
+        public static ContentAlignment AnyBottom = ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight;
         /// <summary>
         /// 中间
         /// </summary>
-        public static ContentAlignment AnyCenter = (ContentAlignment)(2 | 32 | 512);
+        public static ContentAlignment AnyCenter = ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter;
         /// <summary>
         /// 中央
         /// </summary>
-        public static ContentAlignment AnyMiddle = (ContentAlignment)(16 | 32 | 64);
+        public static ContentAlignment AnyMiddle = ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight;
 
         /// <summary>
         /// 绘制图片阴影层
