@@ -21,8 +21,7 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
                 Encoding encoding = System.Text.Encoding.UTF8;
                 using (StreamReader reader = new StreamReader(stream, encoding))
                 {
-                    string content = reader.ReadToEnd();
-                    return content;
+                    return reader.ReadToEnd();
                 }
             }
         }
