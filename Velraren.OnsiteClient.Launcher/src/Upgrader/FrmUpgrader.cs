@@ -296,8 +296,8 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
             FileInfo[] files = path.GetFiles();
             foreach (FileInfo file in files)
             {
-                var tempFileName = file.FullName.Replace(currSourcePath, desPath);
-                file.CopyTo(tempFileName, true);
+                var targetFileName = file.FullName.Replace(currSourcePath, desPath);
+                file.CopyTo(targetFileName, true);
             }
         }
 
@@ -318,8 +318,7 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
                 lblClose.Visible = false;
                 if (e.Result is Exception)
                 {
-                    string message = "更新失败：" + ((Exception)e.Result).Message;
-                    lblMessage.Text = message;
+                    lblMessage.Text = "更新失败：" + ((Exception)e.Result).Message;
                     lblClose.Visible = true;
                 }
                 else
