@@ -396,10 +396,10 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
         /// </summary>
         private async void AeG302RfidChannelReader_StateChanged(object sender, ExternalStateChangedEventArgs e)
         {
-            if (!(sender is AeG302RfidChannelReader currenrReader))
+            if (!(sender is AeG302RfidChannelReader currentReader))
                 return;
-            currenrReader.CurrentGate.Status = ExternalDeviceMonitor.Instance.GetDeviceStateStr(e.NewState);
-            await _gatePersenter.UpdateGateStatus(currenrReader.CurrentGate);
+            currentReader.CurrentGate.Status = ExternalDeviceMonitor.Instance.GetDeviceStateStr(e.NewState);
+            await _gatePersenter.UpdateGateStatus(currentReader.CurrentGate);
         }
 
         /// <summary>
@@ -610,8 +610,8 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
 
                 if (e.Message.DeviceSetting != "update")
                     return;
-                var gate1 = await _gatePersenter.GetById(deviceId);
-                if (gate1 == null)
+                var updatedGate = await _gatePersenter.GetById(deviceId);
+                if (updatedGate == null)
                     return;
                 if (gateReaderDic.ContainsKey(deviceId))
                 {
@@ -621,7 +621,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager
                     gateReaderDic.Remove(deviceId);
                 }
 
-                InitGateReader(gate1);
+                InitGateReader(updatedGate);
             }
             catch (Exception exception)
             {
