@@ -187,12 +187,12 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices
             failedMessage = "";
             foreach (var item in oldCardFiles)
             {
-                var temp = Path.Combine(baseDir, item);
+                var filePath = Path.Combine(baseDir, item);
                 try
                 {
-                    if (File.Exists(temp))
+                    if (File.Exists(filePath))
                     {
-                        File.Delete(temp);
+                        File.Delete(filePath);
                     }
                 }
                 catch (Exception ex)
@@ -237,11 +237,11 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices
                         var readFileNames = new string[] { "2.jpg", "1.jpg", "photo.bmp" };
                         foreach (var item in readFileNames)
                         {
-                            var temp = System.IO.Path.Combine(currentPath, item);
+                            var filePath = System.IO.Path.Combine(currentPath, item);
 
                             try
                             {
-                                if (File.Exists(temp))
+                                if (File.Exists(filePath))
                                 {
                                     fileName = Path.Combine(currentPath, item);
                                     break;
