@@ -137,7 +137,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
         private int _pingFailedCount;
         private readonly string _deviceName;
         const byte RedLight = 0x3;
-        const byte GreedLight = 0x4;
+        const byte GreenLight = 0x4;
         /// <summary>
         /// Native callback for tag reports. It walks every buffered report from RFID_SEEK_FIRST
         /// through RFID_SEEK_NEXT until a zero handle comes back. Each parsed tag goes to
@@ -207,9 +207,9 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
                                             dir = "In"; break;
                                         }
                                 }
-                                string reverseId = EPC.ToUpper();
-                                DelegateAddNewReport DleAddNewReport = new DelegateAddNewReport(HandleRecivedDeviceData);
-                                DleAddNewReport.BeginInvoke(reverseId, dir, insteadsta, null, null);
+                                string uid = EPC.ToUpper();
+                                DelegateAddNewReport addNewReport = new DelegateAddNewReport(HandleRecivedDeviceData);
+                                addNewReport.BeginInvoke(uid, dir, insteadsta, null, null);
                             }
                         }
                     }
@@ -383,8 +383,8 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
         /// </summary>
         void OnStopCollect(System.UIntPtr inParam, System.UIntPtr wparam, System.UIntPtr lparam)
         {
-            DelegateAsyncCollectExit DelCollExit = new DelegateAsyncCollectExit(OnAsyncCollectExit);
-            DelCollExit.BeginInvoke(new AsyncCallback(AsyncCollectExitMethodCompleted), DelCollExit);
+            DelegateAsyncCollectExit collectExit = new DelegateAsyncCollectExit(OnAsyncCollectExit);
+            collectExit.BeginInvoke(new AsyncCallback(AsyncCollectExitMethodCompleted), collectExit);
         }
 
         /// <summary>
@@ -435,12 +435,12 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
             {
                 try
                 {
-                    PingReply rt;
+                    PingReply reply;
                     using (var ping = new Ping())
                     {
-                        rt = ping.Send(IpAdresss, 200);
+                        reply = ping.Send(IpAdresss, 200);
                     }
-                    if (rt == null || rt.Status != IPStatus.Success)
+                    if (reply == null || reply.Status != IPStatus.Success)
                     {
                         Interlocked.Increment(ref _pingFailedCount);
                     }
@@ -509,14 +509,14 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
         {
             try
             {
-                System.UIntPtr nRS = AeRfidReaderInterface.RDR_CreateSetOutputOperations();
+                System.UIntPtr operations = AeRfidReaderInterface.RDR_CreateSetOutputOperations();
                 //添加指示灯操作
-                if (nRS != UIntPtr.Zero)
+                if (operations != UIntPtr.Zero)
                 {
-                    AeRfidReaderInterface.RDR_AddOneOutputOperation(nRS, lightType,
+                    AeRfidReaderInterface.RDR_AddOneOutputOperation(operations, lightType,
                         3
                         , 1, (uint)ActiveDuration, (uint)InactiveDuration);
-                    var ret = AeRfidReaderInterface.RDR_SetOutput(_deviceHandler, nRS);
+                    var ret = AeRfidReaderInterface.RDR_SetOutput(_deviceHandler, operations);
                     if (ret == 0)
                     {
                         Logger.WriteLog($"[Light] Type:{lightType} 通知设备完成！", null);
@@ -525,7 +525,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
                     {
                         Logger.WriteLog($"[Light] Type:{lightType} 通知设备失败，返回码：{ret}", null);
                     }
-                    AeRfidReaderInterface.DNODE_Destroy(nRS);
+                    AeRfidReaderInterface.DNODE_Destroy(operations);
                 }
             }
             catch (Exception ex)
@@ -545,7 +545,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
 
         public void LightGreen()
         {
-            Light(GreedLight);
+            Light(GreenLight);
         }
     }
 }
