@@ -156,7 +156,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
                     string EPC = "";
                     byte[] ptcol1 = new byte[64];
                     uint len1 = (uint)ptcol1.Length;
-                    if (AeRfidReaderInterface.RDR_ParseTagDataReportRaw(hReportData, ptcol1, ref len1) == 0)
+                    if (AeRfidReaderInterface.RDR_ParseTagDataReportRaw(hReportData, ptcol1, ref len1) == ResultCodes.Successed)
                     {
                         // A raw report needs more than the 9 header bytes. Byte 0 is the tag byte,
                         // byte 1 the direction, bytes 2 to 7 the antenna id, byte 8 the EPC
@@ -341,7 +341,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
         public override void StartMonitor()
         {
             int ret = AeRfidReaderInterface.RDR_Open(ConnectionString, ref _deviceHandler);
-            if (ret == 0)
+            if (ret == ResultCodes.Successed)
             {
                 //设置回调函数:接收报告
                 AeRfidReaderInterface.RDR_SetEventHandler(_deviceHandler,
@@ -398,7 +398,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
                 try
                 {
                     int ret = AeRfidReaderInterface.RDR_BuffMode_StopReportCollection(_deviceHandler);
-                    if (ret == 0)
+                    if (ret == ResultCodes.Successed)
                     {
                         AeRfidReaderInterface.RDR_Close(_deviceHandler);
                         _deviceHandler = UIntPtr.Zero;
@@ -517,7 +517,7 @@ namespace Velraren.OnsiteClient.ExternalDeviceManager.Devices.AeRfidChannel
                         3
                         , 1, (uint)ActiveDuration, (uint)InactiveDuration);
                     var ret = AeRfidReaderInterface.RDR_SetOutput(_deviceHandler, operations);
-                    if (ret == 0)
+                    if (ret == ResultCodes.Successed)
                     {
                         Logger.WriteLog($"[Light] Type:{lightType} 通知设备完成！", null);
                     }
