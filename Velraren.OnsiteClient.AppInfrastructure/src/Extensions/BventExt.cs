@@ -59,9 +59,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             {
                 return filename;
             }
-            var remoteFromPart = string.Format("{0}/{1}{2}", Builtin.Application.GetFileSiteUri().TrimEnd('/').Trim(),
+            return string.Format("{0}/{1}{2}", Builtin.Application.GetFileSiteUri().TrimEnd('/').Trim(),
                 filename.TrimStart('/').Trim(), w);
-            return remoteFromPart;
         }
 
         public static System.Drawing.Bitmap LoadImageFromRemoteUrl(string remoteUrl)
@@ -98,8 +97,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             {
                 return filename;
             }
-            var remoteFromPart = string.Format("{0}{1}", imgServerBaseUri, filename.Trim('/').Trim());
-            return remoteFromPart;
+            return string.Format("{0}{1}", imgServerBaseUri, filename.Trim('/').Trim());
         }
 
         public static string GetCompressedImageUrl(string partUrl)
@@ -110,9 +108,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             var width = Builtin.DefaultDownAttendeeAvatarImageMaxWidth;
 
-            var url = string.Format("{0}/{1}x0/crop_true/{2}?allowRedirect=false", Builtin.Application.GetFileSiteUri().TrimEnd('/').Trim(),
+            return string.Format("{0}/{1}x0/crop_true/{2}?allowRedirect=false", Builtin.Application.GetFileSiteUri().TrimEnd('/').Trim(),
                 width, partUrl.TrimStart('/').Trim());
-            return url;
         }
 
         public static string GetEventImageFullPath(string bventId, string path)

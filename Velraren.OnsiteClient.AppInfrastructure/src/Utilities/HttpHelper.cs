@@ -72,8 +72,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
     public static string BuildSsoRedirectUrl(string loginUserId, string autoCode, string deviceId, string orgId, string gotoUrl)
     {
       gotoUrl = UrlEncode(gotoUrl);
-      string tictetAutoLogin = Builtin.Application.EventSiteUri + "/home/autoLogin?code=" + autoCode + "&uid=" + loginUserId + "&did=" + deviceId + "&returl=" + gotoUrl;
-      return tictetAutoLogin;
+      return Builtin.Application.EventSiteUri + "/home/autoLogin?code=" + autoCode + "&uid=" + loginUserId + "&did=" + deviceId + "&returl=" + gotoUrl;
     }
 
     /// <summary>
@@ -132,8 +131,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
         myboothSiteUrl = Builtin.Application.Overseas_EventMyboothSiteUri;
       }
       string enc = exhibitorId + "<EXHIBITOR_ENC_SALT>";
-      string exhibitorMangaerFuncUrl = myboothSiteUrl + "/mobile/" + ClientRuntimes.Settings.SelectedBventId + "/notLoginAdd?exhibitorId=" + exhibitorId + "&enc=" + enc.ToMd5().ToLower()+"&from=onsitepc";
-      return exhibitorMangaerFuncUrl;
+      return myboothSiteUrl + "/mobile/" + ClientRuntimes.Settings.SelectedBventId + "/notLoginAdd?exhibitorId=" + exhibitorId + "&enc=" + enc.ToMd5().ToLower()+"&from=onsitepc";
     }
 
     /// <summary>
