@@ -50,8 +50,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                     //FileController    OnSiteClient
                     var retjson = FileExtension.UploadFile(new RequestFileModel() { ReFld ="OnSiteClient", File = string.IsNullOrEmpty(fileName) ? null : new FileInfo(fileName) }, fs, fileSite);
                     var jo = JObject.Parse(retjson);
-                    var profileImg = jo["relativeUrl"].ToString();
-                    return profileImg;
+                    return jo["relativeUrl"].ToString();
                 }
                 catch (System.Exception e)
                 {
@@ -67,7 +66,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         public static string UploadFile(RequestFileModel model, Stream stream, string fileSite)
         {
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
-            string retvaltask = "";
+            string result = "";
             byte[] bytes = new byte[stream.Length];
             stream.Read(bytes, 0, bytes.Length);
             //读流
@@ -94,9 +93,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
 
                 multiContent.Add(new ByteArrayContent(bytes), "file", model.File?.Name ?? "a.jpg");
 
-                retvaltask = httpClient.PostAsync(fileSite, multiContent).Result.Content.ReadAsStringAsync().Result;
+                result = httpClient.PostAsync(fileSite, multiContent).Result.Content.ReadAsStringAsync().Result;
             }
-            return retvaltask;
+            return result;
         }
 
         public static bool IsLocalTempFile(this string fullPath)
