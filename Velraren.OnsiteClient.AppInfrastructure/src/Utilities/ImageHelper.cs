@@ -276,8 +276,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 			{
 				var bitmapBytes = System.Convert.FromBase64String(base64Str);//将base64字符串转换为byte数组
 				MemoryStream memStream = new MemoryStream(bitmapBytes);//将byte数组转换为内存流
-				Bitmap bitmap = new Bitmap(memStream);//将内存流转换为Bitmap图象
-				result = bitmap;
+				result = new Bitmap(memStream);//将内存流转换为Bitmap图象
 			}
 			catch (Exception)
 			{
@@ -296,8 +295,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 			{
 				var bitmapBytes = System.Convert.FromBase64String(base64Str);//将base64字符串转换为byte数组
 				MemoryStream memStream = new MemoryStream(bitmapBytes);//将byte数组转换为内存流
-				Image bitmap = Image.FromStream(memStream);//将内存流转换为Bitmap图象
-				result = bitmap;
+				result = Image.FromStream(memStream);//将内存流转换为Bitmap图象
 			}
 			catch (Exception)
 			{
@@ -321,8 +319,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 			{
 				fsForRead.Seek(0, SeekOrigin.Begin);
 				byte[] bs = new byte[fsForRead.Length];
-				int log = Convert.ToInt32(fsForRead.Length);
-				fsForRead.Read(bs, 0, log);
+				int length = Convert.ToInt32(fsForRead.Length);
+				fsForRead.Read(bs, 0, length);
 				filestr = Convert.ToBase64String(bs);
 				return filestr;
 			}
