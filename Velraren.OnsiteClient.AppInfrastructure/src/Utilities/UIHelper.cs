@@ -76,50 +76,50 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 
 		public static void SetRoundRegion(this Control control)
 		{
-			List<Point> daPonits = new List<Point>();
+			List<Point> points = new List<Point>();
 			var w = control.Width;
 			var h = control.Height;
 
-			daPonits.Add(new Point(0, 5));
-			daPonits.Add(new Point(1, 5));
-			daPonits.Add(new Point(1, 3));
-			daPonits.Add(new Point(2, 3));
-			daPonits.Add(new Point(2, 2));
-			daPonits.Add(new Point(3, 2));
-			daPonits.Add(new Point(3, 1));
-			daPonits.Add(new Point(5, 1));
-			daPonits.Add(new Point(5, 0));
+			points.Add(new Point(0, 5));
+			points.Add(new Point(1, 5));
+			points.Add(new Point(1, 3));
+			points.Add(new Point(2, 3));
+			points.Add(new Point(2, 2));
+			points.Add(new Point(3, 2));
+			points.Add(new Point(3, 1));
+			points.Add(new Point(5, 1));
+			points.Add(new Point(5, 0));
 
-			daPonits.Add(new Point(w - 5, 0));
-			daPonits.Add(new Point(w - 5, 1));
-			daPonits.Add(new Point(w - 3, 1));
-			daPonits.Add(new Point(w - 3, 2));
-			daPonits.Add(new Point(w - 2, 2));
-			daPonits.Add(new Point(w - 2, 3));
-			daPonits.Add(new Point(w - 1, 3));
-			daPonits.Add(new Point(w - 1, 5));
-			daPonits.Add(new Point(w, 5));
+			points.Add(new Point(w - 5, 0));
+			points.Add(new Point(w - 5, 1));
+			points.Add(new Point(w - 3, 1));
+			points.Add(new Point(w - 3, 2));
+			points.Add(new Point(w - 2, 2));
+			points.Add(new Point(w - 2, 3));
+			points.Add(new Point(w - 1, 3));
+			points.Add(new Point(w - 1, 5));
+			points.Add(new Point(w, 5));
 
-			daPonits.Add(new Point(w, h - 5));
-			daPonits.Add(new Point(w - 1, h - 5));
-			daPonits.Add(new Point(w - 1, h - 3));
-			daPonits.Add(new Point(w - 2, h - 3));
-			daPonits.Add(new Point(w - 2, h - 2));
-			daPonits.Add(new Point(w - 3, h - 2));
-			daPonits.Add(new Point(w - 3, h - 1));
-			daPonits.Add(new Point(w - 5, h - 1));
-			daPonits.Add(new Point(w - 5, h));
+			points.Add(new Point(w, h - 5));
+			points.Add(new Point(w - 1, h - 5));
+			points.Add(new Point(w - 1, h - 3));
+			points.Add(new Point(w - 2, h - 3));
+			points.Add(new Point(w - 2, h - 2));
+			points.Add(new Point(w - 3, h - 2));
+			points.Add(new Point(w - 3, h - 1));
+			points.Add(new Point(w - 5, h - 1));
+			points.Add(new Point(w - 5, h));
 
-			daPonits.Add(new Point(5, h));
-			daPonits.Add(new Point(5, h - 1));
-			daPonits.Add(new Point(3, h - 1));
-			daPonits.Add(new Point(3, h - 2));
-			daPonits.Add(new Point(2, h - 2));
-			daPonits.Add(new Point(2, h - 3));
-			daPonits.Add(new Point(1, h - 3));
-			daPonits.Add(new Point(1, h - 5));
-			daPonits.Add(new Point(0, h - 5));
-			Point[] pts = daPonits.ToArray();
+			points.Add(new Point(5, h));
+			points.Add(new Point(5, h - 1));
+			points.Add(new Point(3, h - 1));
+			points.Add(new Point(3, h - 2));
+			points.Add(new Point(2, h - 2));
+			points.Add(new Point(2, h - 3));
+			points.Add(new Point(1, h - 3));
+			points.Add(new Point(1, h - 5));
+			points.Add(new Point(0, h - 5));
+			Point[] pts = points.ToArray();
 			GraphicsPath shape = new GraphicsPath();
 			shape.AddPolygon(pts);
 			control.Region = new Region(shape);
@@ -185,9 +185,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		/// <returns></returns>
 		public static Point GetRotatedNewPoint(double rotate, Point centerPoint, Point srcPoint)
 		{
-			double cosTheta = (double)rotate / 180 * Math.PI;
-			int newX = (int)((srcPoint.X - centerPoint.X) * Math.Cos(cosTheta) - (srcPoint.Y - centerPoint.Y) * Math.Sin(cosTheta));
-			int newY = (int)((srcPoint.Y - centerPoint.Y) * Math.Cos(cosTheta) + (srcPoint.X - centerPoint.X) * Math.Sin(cosTheta));
+			double radians = rotate / 180 * Math.PI;
+			int newX = (int)((srcPoint.X - centerPoint.X) * Math.Cos(radians) - (srcPoint.Y - centerPoint.Y) * Math.Sin(radians));
+			int newY = (int)((srcPoint.Y - centerPoint.Y) * Math.Cos(radians) + (srcPoint.X - centerPoint.X) * Math.Sin(radians));
 			return new Point(centerPoint.X + newX, centerPoint.Y + newY);
 		}
 
@@ -615,8 +615,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		/// <returns></returns>
 		public static double PixelToMillimeters(int px, double dpi)
 		{
-			var mm = px * 25.4 / dpi; //毫米数=像素*25.4/dpi
-			return mm;
+			return px * 25.4 / dpi; //毫米数=像素*25.4/dpi
 		}
 
 		/// <summary>
@@ -627,8 +626,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		public static double PixelToMillimeters(this int px)
 		{
 			var dpi = GetLogPiex();
-			var mm = px * 25.4 / dpi; //毫米数=像素*25.4/dpi
-			return mm;
+			return px * 25.4 / dpi; //毫米数=像素*25.4/dpi
 		}
 
 		/// <summary>
