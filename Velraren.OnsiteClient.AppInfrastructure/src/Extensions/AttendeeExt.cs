@@ -139,12 +139,12 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             }
             try
             {
-                var value2 = ExhibitorExt.GetRealValue(info.PropertyType, value);
-                if (value2 is string s && !string.IsNullOrWhiteSpace(s))
+                var realValue = ExhibitorExt.GetRealValue(info.PropertyType, value);
+                if (realValue is string s && !string.IsNullOrWhiteSpace(s))
                 {
-                    value2 = s.Trim();
+                    realValue = s.Trim();
                 }
-                info.SetValue(attendee, value2, null);
+                info.SetValue(attendee, realValue, null);
             }
             catch (Exception ex)
             {

@@ -26,17 +26,17 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         /// <returns></returns>
         public static object GetRealValue(Type t, object obj)
         {
-            object obj2 = CLRExtension.GetDefaultValue(t);
+            object realValue = CLRExtension.GetDefaultValue(t);
 
             if (obj == null)
             {
-                return obj2;
+                return realValue;
             }
             try
             {
                 if (t == typeof(string))
                 {
-                    obj2 = TryGetStringValueFromArray(obj);
+                    realValue = TryGetStringValueFromArray(obj);
                 }
                 else if (t == typeof(bool) || t == typeof(bool?))
                 {
@@ -52,94 +52,94 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
 
                     if (bool.TryParse(value.ToLower(), out var result))
                     {
-                        obj2 = result;
+                        realValue = result;
                     }
                     else if (t == typeof(bool?))
                     {
-                        obj2 = null;
+                        realValue = null;
                     }
                     else
                     {
-                        obj2 = false;
+                        realValue = false;
                     }
                 }
                 else if (t == typeof(int) || t == typeof(int?))
                 {
                     if (int.TryParse(obj.ToString(), out var result2))
                     {
-                        obj2 = result2;
+                        realValue = result2;
                     }
                     else if (t == typeof(int?))
                     {
-                        obj2 = null;
+                        realValue = null;
                     }
                     else
                     {
-                        obj2 = 0;
+                        realValue = 0;
                     }
                 }
                 else if (t == typeof(double) || t == typeof(double?))
                 {
                     if (double.TryParse(obj.ToString(), out var result3))
                     {
-                        obj2 = result3;
+                        realValue = result3;
                     }
                     else if (t == typeof(double?))
                     {
-                        obj2 = null;
+                        realValue = null;
                     }
                     else
                     {
-                        obj2 = 0.0;
+                        realValue = 0.0;
                     }
                 }
                 else if (t == typeof(long) || t == typeof(long?))
                 {
                     if (long.TryParse(obj.ToString(), out var result4))
                     {
-                        obj2 = result4;
+                        realValue = result4;
                     }
                     else if (t == typeof(long?))
                     {
-                        obj2 = null;
+                        realValue = null;
                     }
                     else
                     {
-                        obj2 = 0L;
+                        realValue = 0L;
                     }
                 }
                 else if (t == typeof(decimal) || t == typeof(decimal?))
                 {
                     if (decimal.TryParse(obj.ToString(), out var result5))
                     {
-                        obj2 = result5;
+                        realValue = result5;
                     }
                     else if (t == typeof(decimal?))
                     {
-                        obj2 = null;
+                        realValue = null;
                     }
                     else
                     {
-                        obj2 = decimal.Zero;
+                        realValue = decimal.Zero;
                     }
                 }
                 else if (t == typeof(DateTime) || t == typeof(DateTime?))
                 {
                     if (DateTime.TryParse(obj.ToString(), out var result6))
                     {
-                        obj2 = result6;
+                        realValue = result6;
                     }
                     else
                     {
                         if (double.TryParse(obj.ToString(), out var result7))
-                            obj2 = DateTime.FromOADate(result7);
+                            realValue = DateTime.FromOADate(result7);
                         else if (t == typeof(DateTime?))
                         {
-                            obj2 = null;
+                            realValue = null;
                         }
                         else
                         {
-                            obj2 = default(DateTime);
+                            realValue = default(DateTime);
                         }
                     }
                 }
@@ -147,20 +147,20 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 {
                     if (Enum.IsDefined(t, obj.ToString()))
                     {
-                        obj2 = Enum.Parse(t, obj.ToString());
+                        realValue = Enum.Parse(t, obj.ToString());
                     }
                     else if (int.TryParse(obj.ToString(), out var result8) && Enum.IsDefined(t, result8))
                     {
-                        obj2 = Enum.Parse(t, obj.ToString());
+                        realValue = Enum.Parse(t, obj.ToString());
                     }
                 }
                 else if (t.IsValueType)
                 {
-                    obj2 = obj.ToString();
+                    realValue = obj.ToString();
                 }
                 else
                 {
-                    obj2 = obj;
+                    realValue = obj;
                 }
             }
             catch (Exception ex)
@@ -168,7 +168,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 Velraren.OnsiteClient.Infrastructure.Logger.Error(ex);
             }
 
-            return obj2;
+            return realValue;
         }
 
         private static string TryGetStringValueFromArray(object fieldValue)
@@ -581,13 +581,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             {
                 try
                 {
-                    object? value2 = GetRealValue(info.PropertyType, value);
+                    object? realValue = GetRealValue(info.PropertyType, value);
 
-                    if (value2 is string && !value2.ToString().IsNullOrWhiteSpace())
+                    if (realValue is string && !realValue.ToString().IsNullOrWhiteSpace())
                     {
-                        value2 = value2.ToString().Trim();
+                        realValue = realValue.ToString().Trim();
                     }
-                    info.SetValue(exhibitor, value2, null);
+                    info.SetValue(exhibitor, realValue, null);
                 }
                 catch (Exception ex)
                 {
