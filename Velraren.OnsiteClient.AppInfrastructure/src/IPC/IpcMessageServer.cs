@@ -41,7 +41,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
             };
         }
 
-        private void InitIcpChannelService()
+        private void InitIpcChannelService()
         {
             if (_remotingIpcChannel == null)
             {
@@ -79,7 +79,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.IPC
         public void Start()
         {
             Stop();
-            InitIcpChannelService();
+            InitIpcChannelService();
         }
 
         public void Stop()
