@@ -15,7 +15,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         #region 私有变量
         private static readonly PhoneNumberUtil PNumberUtil = GetInstance();
         private const string CN = "CN";
-        private const int CNCounoryCode = 86;
+        private const int CNCountryCode = 86;
         private const string AREACODEPRE = "+";//区号的签名
         private const string StartZERO = "0";//以0为开头
         #endregion
@@ -60,20 +60,20 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             try
             {
                 var pNumber = PNumberUtil.Parse(value, value.StartsWith(AREACODEPRE) ? defaultRegion : CN);
-                var nwz = value.Replace($"+{ pNumber.CountryCode}", "").TrimStart(' ');
+                var nationalNumberWithZero = value.Replace($"+{ pNumber.CountryCode}", "").TrimStart(' ');
                 //国内手机号，兼容做法
-                if (!nwz.StartsWith(StartZERO))
+                if (!nationalNumberWithZero.StartsWith(StartZERO))
                 {
-                    nwz = pNumber.NationalNumber.ToString();
+                    nationalNumberWithZero = pNumber.NationalNumber.ToString();
                 }
-                if (nwz.Contains(pNumber.NationalNumber.ToString()))
+                if (nationalNumberWithZero.Contains(pNumber.NationalNumber.ToString()))
                 {
                     return new PhoneNumberVM()
                     {
                         CountryCode = pNumber.CountryCode,
                         HasCountryCode = pNumber.HasCountryCode,
                         NationalNumber = pNumber.NationalNumber,
-                        NationalNumberWithZero = nwz,
+                        NationalNumberWithZero = nationalNumberWithZero,
                         IsValid = IsValidPhoneNumber(pNumber)
                     };
                 }
@@ -124,7 +124,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
             var pNumber = SafeParsePhoneNumber(value);
             if (pNumber == null)
             { return false; }
-            if (isEnableCnRegex && pNumber.CountryCode == CNCounoryCode)
+            if (isEnableCnRegex && pNumber.CountryCode == CNCountryCode)
             {
                 return ChinaMobile.IsMatch(pNumber.NationalNumber.ToString());
             }
@@ -143,7 +143,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
         {
             if (pNum == null)
             { return false; }
-            if (isEnableCnRegex && pNum.CountryCode == CNCounoryCode)
+            if (isEnableCnRegex && pNum.CountryCode == CNCountryCode)
             {
                 return ChinaMobile.IsMatch(pNum.NationalNumber.ToString());
             }
