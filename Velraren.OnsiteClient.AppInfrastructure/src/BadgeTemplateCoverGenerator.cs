@@ -201,9 +201,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure
             {
                 for (var i = 0; i < customImages.Count; i++)
                 {
-                    var currentProcess = (float)(i + 1) / customImages.Count * 70;
+                    var currentProgress = (float)(i + 1) / customImages.Count * 70;
 
-                    _worker.ReportProgress(0, new GeneratingCoverImageEventArgs(design, 20 + (int)currentProcess, "正在下载自定义图片..."));
+                    _worker.ReportProgress(0, new GeneratingCoverImageEventArgs(design, 20 + (int)currentProgress, "正在下载自定义图片..."));
 
                     var design_image = customImages[i];
 

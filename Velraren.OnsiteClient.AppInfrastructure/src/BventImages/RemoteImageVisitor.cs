@@ -40,10 +40,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages
             {
                 try
                 {
-                    var tmp = path.GetRemoteFromPart(downloadWidth); ;
+                    var remoteUrl = path.GetRemoteFromPart(downloadWidth); ;
                     using (var webClient = new WebClient())
                     {
-                        webClient.DownloadFile(tmp, realFullPath);
+                        webClient.DownloadFile(remoteUrl, realFullPath);
                     }
 
                     return File.Exists(realFullPath);
@@ -132,10 +132,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages
             {
                 return localFullPath.LoadImageFromFileByReadOnly();
             }
-            var tmp = path.GetRemoteFromPart(); ;
+            var remoteUrl = path.GetRemoteFromPart(); ;
             using (var webClient = new WebClient())
             {
-                webClient.DownloadFile(tmp, localFullPath);
+                webClient.DownloadFile(remoteUrl, localFullPath);
             }
 
             return localFullPath.LoadImageFromFileByReadOnly();
@@ -151,12 +151,12 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages
             var localFullPath = GetFullPath(type, path);
             if (!localFullPath.SafeLoadImage(out img))
             {
-                var tmp = path.GetRemoteFromPart();
+                var remoteUrl = path.GetRemoteFromPart();
                 using (var webClient = new WebClient())
                 {
                     try
                     {
-                        webClient.DownloadFile(tmp, localFullPath);
+                        webClient.DownloadFile(remoteUrl, localFullPath);
                     }
                     catch (Exception e)
                     {

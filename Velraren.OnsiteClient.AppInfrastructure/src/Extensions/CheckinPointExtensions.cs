@@ -66,8 +66,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Extensions
                 }
                 else if (propertyInfo.PropertyType == typeof(bool) || propertyInfo.PropertyType == typeof(bool?))
                 {
-                    var temp = propValue.ToString();
-                    if (temp.Equals(bool.TrueString) || temp.Equals(@"1") || temp.Equals(@"是"))
+                    var boolText = propValue.ToString();
+                    if (boolText.Equals(bool.TrueString) || boolText.Equals(@"1") || boolText.Equals(@"是"))
                         value = "1";
                     else
                     {

@@ -69,10 +69,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalDevice
                         }
                         break;
                     case "ReciveDeviceData":
-                        if (_messageParser.TryParse<DeviceDataMessage>(e.Message, out var data2Msg))
+                        if (_messageParser.TryParse<DeviceDataMessage>(e.Message, out var deviceDataMsg))
                         {
-                            var deviceData = data2Msg.Body;
-                            ReciveDeviceData?.Invoke(this, new ReciveDeviceDataEventArgs(data2Msg.Body));
+                            var deviceData = deviceDataMsg.Body;
+                            ReciveDeviceData?.Invoke(this, new ReciveDeviceDataEventArgs(deviceDataMsg.Body));
                             if (deviceData.DeviceType == DeviceType.WingGate)
                             {
                                 GateCheckinNotice(deviceData);
@@ -185,12 +185,12 @@ namespace Velraren.OnsiteClient.AppInfrastructure.ExternalDevice
                 _edmProcess = new Process();
                 _edmProcess.Exited -= _edmProcess_Exited;
                 _edmProcess.Exited += _edmProcess_Exited;
-                var currentProess = Process.GetCurrentProcess();
+                var currentProcess = Process.GetCurrentProcess();
 
                 var deviceManagerStartArgument = new DeviceManagerStartArgument
                 {
-                    OwnerProcessId = currentProess.Id,
-                    OwnerProcessName = currentProess.ProcessName,
+                    OwnerProcessId = currentProcess.Id,
+                    OwnerProcessName = currentProcess.ProcessName,
                     BventId = ClientRuntimes.Settings?.SelectedBventId,
                     CheckinPointId = ClientRuntimes.Settings?.SelectedCheckPointId
                 };

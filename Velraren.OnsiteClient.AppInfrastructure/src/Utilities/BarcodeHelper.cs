@@ -212,21 +212,21 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
         /// <summary>
         /// 格式化用户信息成二维码信息
         /// </summary>
-        /// <param name="join"></param>
+        /// <param name="attendee"></param>
         /// <returns></returns>
-        private static string GetCardCode(Attendee join)
+        private static string GetCardCode(Attendee attendee)
         {
-            var mobile = join.Mobile ?? "";
-            var name = join.FullName ?? "";
-            var org = join.Company ?? "";
-            var title = join.Position ?? "";
-            var add = join.Address ?? "";
-            var email = join.Email ?? "";
-            var checknum = join.CheckinCode ?? "";
+            var mobile = attendee.Mobile ?? "";
+            var name = attendee.FullName ?? "";
+            var org = attendee.Company ?? "";
+            var title = attendee.Position ?? "";
+            var address = attendee.Address ?? "";
+            var email = attendee.Email ?? "";
+            var checknum = attendee.CheckinCode ?? "";
 
             mobile = mobile ?? "";
 
-            return $"MECARD:N:{name.Trim()};ORG:{org.Trim()};TIL:{title.Trim()};TEL:{mobile.Trim()};ADR:{add.Trim()};EMAIL:{email.Trim()};NOTE:{checknum.Trim()};;";
+            return $"MECARD:N:{name.Trim()};ORG:{org.Trim()};TIL:{title.Trim()};TEL:{mobile.Trim()};ADR:{address.Trim()};EMAIL:{email.Trim()};NOTE:{checknum.Trim()};;";
         }
 
         /// <summary>
@@ -242,8 +242,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
                 Username = checkinPoint.Account,
                 Password = checkinPoint.Password
             };
-            var guidKey = JsonConvert.SerializeObject(param);
-            var key = CheckinInputHelper.DesEncrypt(guidKey, "CHANGEME");
+            var accountJson = JsonConvert.SerializeObject(param);
+            var key = CheckinInputHelper.DesEncrypt(accountJson, "CHANGEME");
             return CreateCheckpointQRCode(key, size, false, checkinPoint);
         }
 

@@ -118,8 +118,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
                 hashA = (sbyte)(hashA * 31 + hash[i]);
                 hashB = (sbyte)(hashB * 131 + hash[i + 1]);
             }
-            var verifySgin = ((Math.Abs((int)hashA) * 256 + Math.Abs((int)hashB)) % 10000).ToString("0000");
-            result.IsValidCheckinCode = checkinCode.EndsWith(verifySgin);
+            var verifySign = ((Math.Abs((int)hashA) * 256 + Math.Abs((int)hashB)) % 10000).ToString("0000");
+            result.IsValidCheckinCode = checkinCode.EndsWith(verifySign);
             if (result.IsValidCheckinCode)
             {
                 var role = checkinCode.Substring(2, 1);

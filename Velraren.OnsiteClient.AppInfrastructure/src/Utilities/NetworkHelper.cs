@@ -90,9 +90,9 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
         {
             List<string> result = new List<string>();
 
-            IPAddress[] ipe = Dns.GetHostAddresses(Environment.MachineName);
+            IPAddress[] addresses = Dns.GetHostAddresses(Environment.MachineName);
 
-            foreach (IPAddress ip in ipe)
+            foreach (IPAddress ip in addresses)
             {
                 if (ip.AddressFamily.ToString() == "InterNetwork")
                 {
@@ -117,11 +117,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
                     {
                         using (mo)
                         {
-                            foreach (PropertyData PC in mo.Properties)
+                            foreach (PropertyData property in mo.Properties)
                             {
-                                if (PC.Name.Equals("NetConnectionStatus") && PC.Value != null)
+                                if (property.Name.Equals("NetConnectionStatus") && property.Value != null)
                                 {
-                                    connectionStatus = PC.Value.ToString();
+                                    connectionStatus = property.Value.ToString();
                                 }
                             }
                         }
@@ -282,13 +282,13 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
         /// <returns></returns>
         public static int GetNotUsedTcpPort()
         {
-            var notuse = GetActiveTcpPorts();
+            var usedPorts = GetActiveTcpPorts();
 
             Random ran = new Random();
 
             int portNo = 49153;
 
-            while (notuse.Contains(portNo))
+            while (usedPorts.Contains(portNo))
             {
                 portNo = ran.Next(49153, 65534);
             }

@@ -19,10 +19,10 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Download
         {
             try
             {
-                var ifvs = JsonConvert.DeserializeObject<ImageFieldValue[]>(fileInfoJson);
-                if (ifvs != null && ifvs.Length > 0)
+                var imageFieldValues = JsonConvert.DeserializeObject<ImageFieldValue[]>(fileInfoJson);
+                if (imageFieldValues != null && imageFieldValues.Length > 0)
                 {
-                    return ifvs[0].AbsoluteUrl;
+                    return imageFieldValues[0].AbsoluteUrl;
                 }
             }
             catch (System.Exception e)
@@ -42,14 +42,14 @@ namespace Velraren.OnsiteClient.AppInfrastructure.BventImages.Download
                 return;
             }
             var downloader = ImageDownloader.Instance;
-            var ele = new SynImage()
+            var image = new SynImage()
             {
                 BventId = bventId,
                 ImageKey = fileId,
                 LocalPath = localPath,
                 RemoteUrl = fileId.GetRemoteFromPart(320),
             };
-            downloader.AddNewImage(ele);
+            downloader.AddNewImage(image);
         }
     }
 }
