@@ -116,26 +116,26 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         }
         private DataGridViewColumn CreateColumn(BventField field, bool supportOrder = true)
         {
-            DataGridViewColumn view = new DataGridViewTextBoxColumn();
-            view.Name = field.FieldName;
-            view.HeaderText = GetHeaderText(field.DisplayName);
-            view.Tag = field;
-            view.MinimumWidth = 100;
-            view.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
+            DataGridViewColumn column = new DataGridViewTextBoxColumn();
+            column.Name = field.FieldName;
+            column.HeaderText = GetHeaderText(field.DisplayName);
+            column.Tag = field;
+            column.MinimumWidth = 100;
+            column.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
 
             if (supportOrder)
             {
-                view.SortMode = DataGridViewColumnSortMode.Automatic;
+                column.SortMode = DataGridViewColumnSortMode.Automatic;
             }
             else
             {
-                view.SortMode = DataGridViewColumnSortMode.NotSortable;
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
             if (field.FieldName == "Company")
             {
-                view.Width = 200;
+                column.Width = 200;
             }
-            return view;
+            return column;
         }
         private string GetHeaderText(string displayName)
         {
@@ -198,7 +198,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                     var colAuditColIndex = -1;
                     var colPrintStatusIndex = -1;
                     var colStatusIndex = -1;
-                    var cloCertificateReceiveStatusIndex = -1;
+                    var colCertificateReceiveStatusIndex = -1;
                     var colRFIDIndex = -1;
                     bool isPaid = false;
                     bool isCheckin = false;
@@ -245,7 +245,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                         }
                         else if (field.FieldName == "CertificateReceiveStatus")
                         {
-                            cloCertificateReceiveStatusIndex = colIndex;
+                            colCertificateReceiveStatusIndex = colIndex;
                             displayValue = attendee.GetFormatedFieldValue(field, displayValue);
                             valueDisplay.Append(displayValue?.ToString());
                         }
@@ -279,45 +279,45 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
 
                         row.Add(valueDisplay.ToString());
                     }
-                    foreach (int num2 in SpecColumns.Keys)
+                    foreach (int specColIndex in SpecColumns.Keys)
                     {
-                        object sc = SpecColumns[num2].DefaultValue;
-                        if (SpecColumns[num2].DefaultValue.ToString() == "FullName")
+                        object specValue = SpecColumns[specColIndex].DefaultValue;
+                        if (SpecColumns[specColIndex].DefaultValue.ToString() == "FullName")
                         {
-                            sc = attendee.FullName == null ? "" : attendee.FullName;
+                            specValue = attendee.FullName == null ? "" : attendee.FullName;
                         }
-                        else if (SpecColumns[num2].DefaultValue.ToString() == "Attendee110Audit")
+                        else if (SpecColumns[specColIndex].DefaultValue.ToString() == "Attendee110Audit")
                         {
-                            colAuditColIndex = num2;
-                            sc = attendee.GetAttendee110AuditStr();
+                            colAuditColIndex = specColIndex;
+                            specValue = attendee.GetAttendee110AuditStr();
                         }
-                        else if (SpecColumns[num2].DefaultValue.ToString() == "CheckinStatus")
+                        else if (SpecColumns[specColIndex].DefaultValue.ToString() == "CheckinStatus")
                         {
-                            sc = attendee.CheckinStatus ?? "";
+                            specValue = attendee.CheckinStatus ?? "";
                         }
 
-                        row.Insert(num2, sc);
-                        if (num2 <= isSignInColIndex)
+                        row.Insert(specColIndex, specValue);
+                        if (specColIndex <= isSignInColIndex)
                         {
                             isSignInColIndex++;
                         }
-                        if (num2 <= isPaidColIndex)
+                        if (specColIndex <= isPaidColIndex)
                         {
                             isPaidColIndex++;
                         }
-                        if (num2 <= colPrintStatusIndex)
+                        if (specColIndex <= colPrintStatusIndex)
                         {
                             colPrintStatusIndex++;
                         }
-                        if (num2 <= cloCertificateReceiveStatusIndex)
+                        if (specColIndex <= colCertificateReceiveStatusIndex)
                         {
-                            cloCertificateReceiveStatusIndex++;
+                            colCertificateReceiveStatusIndex++;
                         }
-                        if (num2 <= colRFIDIndex)
+                        if (specColIndex <= colRFIDIndex)
                         {
                             colRFIDIndex++;
                         }
-                        if (num2 <= colStatusIndex)
+                        if (specColIndex <= colStatusIndex)
                         {
                             colStatusIndex++;
                         }
@@ -377,10 +377,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                         dataGridViewRow.Cells[colRFIDIndex].Style.ForeColor = color;
                         dataGridViewRow.Cells[colRFIDIndex].Style.SelectionForeColor = color;
                     }
-                    if (cloCertificateReceiveStatusIndex > -1 && attendee.CertificateRecived)
+                    if (colCertificateReceiveStatusIndex > -1 && attendee.CertificateRecived)
                     {
-                        dataGridViewRow.Cells[cloCertificateReceiveStatusIndex].Style.ForeColor = color;
-                        dataGridViewRow.Cells[cloCertificateReceiveStatusIndex].Style.SelectionForeColor = color;
+                        dataGridViewRow.Cells[colCertificateReceiveStatusIndex].Style.ForeColor = color;
+                        dataGridViewRow.Cells[colCertificateReceiveStatusIndex].Style.SelectionForeColor = color;
 
                     }
                 }
@@ -391,7 +391,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         {
             return this.AuthCanShowField(field.FieldName);
         }
-        protected bool AuthCanShowField(string fileName)
+        protected bool AuthCanShowField(string fieldName)
         {
             return true;
         }
@@ -401,14 +401,14 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         }
         protected virtual void DisplayEventTableColumns(IList<BventField> fields)
         {
-            foreach (var span in fields)
+            foreach (var field in fields)
             {
-                var col = View.Columns[span.FieldName];
+                var col = View.Columns[field.FieldName];
 
                 if (col != null)
                 {
                     col.DisplayIndex = col.Index;
-                    col.Visible = this.AuthCanShowField(span);
+                    col.Visible = this.AuthCanShowField(field);
                 }
             }
         }
