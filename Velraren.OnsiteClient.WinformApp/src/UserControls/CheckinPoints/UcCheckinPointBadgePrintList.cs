@@ -115,9 +115,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
 
             foreach (var item in datas)
             {
-                var s = IsSelectedAllPage;
+                var isSelected = IsSelectedAllPage;
                 this.dgvCheckinPointList.Rows.Add(
-                    s,
+                    isSelected,
                     item.Name,
                     item.Type.GetFormattedCheckinPointTypeName());
              
@@ -125,12 +125,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
 
                 if (row.Cells[colShow.Index] is DataGridViewButtonCellEx btn)
                 {
-                    var ateyimeTipText = "***";
+                    var maskedAccount = "***";
                     if (item.Account.Length >= 5)
                     {
-                        ateyimeTipText = item.Account.Substring(0, 3) + ateyimeTipText + item.Account.Substring(item.Account.Length - 2, 2);
+                        maskedAccount = item.Account.Substring(0, 3) + maskedAccount + item.Account.Substring(item.Account.Length - 2, 2);
                     }
-                    btn.Text = ateyimeTipText;
+                    btn.Text = maskedAccount;
                 }
 
                 if (row.Cells[colSwitchOfflineCheckin.Index] is DataGridViewButtonCellEx btn2)
