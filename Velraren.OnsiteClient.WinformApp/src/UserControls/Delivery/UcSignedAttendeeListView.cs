@@ -142,13 +142,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 // Anything other than a paged body of AttendeeWithCheckinTimeViewModel, or a body
                 // with a null list, becomes an empty list, so the grid is cleared and the total
                 // drops to 0.
-                var attendeeWihCheckTimes = (entites as PaginatedItemsBody<AttendeeWithCheckinTimeViewModel>)?.List?
+                var attendeesWithCheckinTime = (entites as PaginatedItemsBody<AttendeeWithCheckinTimeViewModel>)?.List?
                 .ToList() ?? new List<AttendeeWithCheckinTimeViewModel>();
 
                 var attendees = new List<Attendee>();
                 // The view models go to the binder as Attendee, but they stay the same objects,
                 // which is why row.Tag can be cast back to the view model below.
-                attendeeWihCheckTimes.ForEach(p => attendees.Add(p));
+                attendeesWithCheckinTime.ForEach(p => attendees.Add(p));
 
                 this.Total = (entites as PaginatedItemsBody<AttendeeWithCheckinTimeViewModel>)?.TotalCount ?? 0;
                 this._ucPageMove.RefreshPageMove();
@@ -174,12 +174,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 {
                     var row = this.dgvAttendees.Rows[i];
                     var attendee = (AttendeeWithCheckinTimeViewModel)row.Tag;
-                    var atttendeeWihCheckTime = attendeeWihCheckTimes.FirstOrDefault(
+                    var attendeeWithCheckinTime = attendeesWithCheckinTime.FirstOrDefault(
                         p => p.AttendeeId == attendee.AttendeeId);
 
                     if (this.IsCheckinView)
                     {
-                        row.Cells[0].Value = atttendeeWihCheckTime.FirstCheckinTime?.ToString("yyyy/MM/dd HH:mm:ss");
+                        row.Cells[0].Value = attendeeWithCheckinTime.FirstCheckinTime?.ToString("yyyy/MM/dd HH:mm:ss");
                         row.Cells[1].Value = attendee.FullName;
                     }
                     else
@@ -352,8 +352,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
             {
                 if (item.Checked && this.AttendeeTypes.ContainsValue(item.Text))
                 {
-                    var attentypeId = this.AttendeeTypes.FirstOrDefault(x => x.Value == item.Text);
-                    ids.Add(attentypeId.Key);
+                    var attendeeType = this.AttendeeTypes.FirstOrDefault(x => x.Value == item.Text);
+                    ids.Add(attendeeType.Key);
                 }
             }
 
