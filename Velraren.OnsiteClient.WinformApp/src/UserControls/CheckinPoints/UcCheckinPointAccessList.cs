@@ -254,15 +254,15 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
                     }
                 }
 
-                using (var switchSwitchOfflineCheckinCell = dataGridViewRow.Cells[colSwitchOfflineCheckin.Index] as DataGridViewButtonCellEx)
+                using (var switchOfflineCheckinCell = dataGridViewRow.Cells[colSwitchOfflineCheckin.Index] as DataGridViewButtonCellEx)
                 {
-                    if (switchSwitchOfflineCheckinCell != null)
+                    if (switchOfflineCheckinCell != null)
                     {
                         // New cells keep the column's default closed-switch image. Only points
                         // with offline check-in on get the open image.
                         if (checkinPoint.UseOffLineCheckIn)
                         {
-                            switchSwitchOfflineCheckinCell.Image = Resources.icon_switch_open;
+                            switchOfflineCheckinCell.Image = Resources.icon_switch_open;
                         }
                     }
                 }
