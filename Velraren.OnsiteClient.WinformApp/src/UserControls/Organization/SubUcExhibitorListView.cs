@@ -140,9 +140,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
 
             // ToList takes a snapshot first, because removing controls while enumerating Controls
             // itself would change the collection during the loop.
-            foreach (var _UcAcList in panelTable.Controls.OfType<UcSearchAttendeeNotFoundView>().ToList())
+            foreach (var ucNotFound in panelTable.Controls.OfType<UcSearchAttendeeNotFoundView>().ToList())
             {
-                this.panelTable.Controls.Remove(_UcAcList);
+                this.panelTable.Controls.Remove(ucNotFound);
             }
         }
 
