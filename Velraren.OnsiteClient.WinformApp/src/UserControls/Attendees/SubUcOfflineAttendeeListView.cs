@@ -786,8 +786,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         #region BarcodeScanned
         public async System.Threading.Tasks.Task<List<OffLineAttendee>> GetSelectedOfflineAttendeesAsync()
         {
-            var attendees = new List<OffLineAttendee>();
-            return attendees;
+            return new List<OffLineAttendee>();
         }
         #endregion
     }

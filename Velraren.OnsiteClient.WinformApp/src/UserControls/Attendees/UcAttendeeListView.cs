@@ -222,8 +222,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             {
                 queryStringBuilder = queryStringBuilder.Replace(c, $"/{c}");
             }
-            var query = queryStringBuilder.ToString();
-            return query;
+            return queryStringBuilder.ToString();
         }
 
         #region IAttendeeListView Members
