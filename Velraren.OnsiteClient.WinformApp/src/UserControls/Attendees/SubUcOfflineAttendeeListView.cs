@@ -216,10 +216,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                                         }
                                         if (AttendeeTypes != null)
                                         {
-                                            var atd = AttendeeTypes.FirstOrDefault(x => x.Id == attendee.AttendeeTypeId);
-                                            if (atd != null)
+                                            var matchedType = AttendeeTypes.FirstOrDefault(x => x.Id == attendee.AttendeeTypeId);
+                                            if (matchedType != null)
                                             {
-                                                attendeeType = atd.Name;
+                                                attendeeType = matchedType.Name;
                                             }
                                         }
                                         List<object> viewData = new List<object>
@@ -260,11 +260,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
                 Graphics g = e.Graphics;
                 using (Pen gridPen = new Pen(dgvOfflineAttendeeList.GridColor))
                 {
-                    var d = this.dgvOfflineAttendeeList.GetCellDisplayRectangle(-1, -1, true);
+                    var displayRectangle = this.dgvOfflineAttendeeList.GetCellDisplayRectangle(-1, -1, true);
 
                     //横向的线条
                     g.DrawLine(gridPen,
-                        new Point(d.Left, (dgvOfflineAttendeeList.ColumnHeadersHeight)),
+                        new Point(displayRectangle.Left, (dgvOfflineAttendeeList.ColumnHeadersHeight)),
                         new Point(dgvOfflineAttendeeList.Width, (dgvOfflineAttendeeList.ColumnHeadersHeight)));
 
                 }
