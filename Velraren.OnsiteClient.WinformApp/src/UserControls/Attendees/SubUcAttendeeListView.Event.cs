@@ -474,9 +474,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
             {
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    using (var frmRe = new UserControls.Delivery.FrmBindRfidCodesResult(attendees.Count))
+                    using (var frmResult = new UserControls.Delivery.FrmBindRfidCodesResult(attendees.Count))
                     {
-                        if (frmRe.ShowDialog() == DialogResult.OK)
+                        if (frmResult.ShowDialog() == DialogResult.OK)
                         {
                             PageMoveToFirst();
                         }
