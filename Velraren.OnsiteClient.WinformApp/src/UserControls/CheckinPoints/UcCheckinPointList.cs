@@ -641,16 +641,16 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.CheckinPoints
                         // flipped left or up when it would overflow. For example, a popup 300 wide
                         // clicked at x 700 in an 880-wide table lands at x 400.
                         var p = tableLayoutPanelMain.PointToClient(Control.MousePosition);
-                        var p_final = new Point(p.X, p.Y);
-                        if (p_final.X + _ucBarcode.Width > tableLayoutPanelMain.Width)
+                        var location = new Point(p.X, p.Y);
+                        if (location.X + _ucBarcode.Width > tableLayoutPanelMain.Width)
                         {
-                            p_final.X -= _ucBarcode.Width;
+                            location.X -= _ucBarcode.Width;
                         }
-                        if (p_final.Y + _ucBarcode.Height > tableLayoutPanelMain.Height)
+                        if (location.Y + _ucBarcode.Height > tableLayoutPanelMain.Height)
                         {
-                            p_final.Y -= _ucBarcode.Height;
+                            location.Y -= _ucBarcode.Height;
                         }
-                        this._ucBarcode.Location = p_final;
+                        this._ucBarcode.Location = location;
                         // The popup is added to this control, not the table. The table sits at 0,0
                         // and fills this control, so the coordinates still match, and BringToFront
                         // puts the popup above the grid.
