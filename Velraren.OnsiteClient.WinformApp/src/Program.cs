@@ -34,12 +34,12 @@ namespace Velraren.OnsiteClient.WinformApp
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            int pWinVersion = 0;
-            // Example: the argument "5" sets pWinVersion to 5 and continues, while no argument,
+            int launcherProcessId = 0;
+            // Example: the argument "5" sets launcherProcessId to 5 and continues, while no argument,
             // "4" or "RESTART" fail this test and take the launcher branch.
             if (args.Length > 0 && int.TryParse(args[0], out int result) && result > 4)
             {
-                pWinVersion = result;
+                launcherProcessId = result;
             }
             else
             {
@@ -82,7 +82,7 @@ namespace Velraren.OnsiteClient.WinformApp
                 proc.Start();
                 return;
             }
-            ClientRuntimes.Startup(pWinVersion);
+            ClientRuntimes.Startup(launcherProcessId);
             BadgeTemplateExt.CanvasPainter = new BadgeCanvasPainter();
 
             ClearLogFile();
@@ -225,10 +225,10 @@ namespace Velraren.OnsiteClient.WinformApp
             // 结束本程序的外接设备管理器（同 CloseApp）：否则它等本程序退出后才自行结束，其间占着设备 IPC 的名字，重启后的程序的设备管理器注册不上
             ExternalDeviceMonitor.Instance.StopExternalDeviceManager();
             // the exe itself: under Mono the process's main module is the runtime
-            var updateurl = Assembly.GetExecutingAssembly().Location;
+            var executablePath = Assembly.GetExecutingAssembly().Location;
             var start = new ProcessStartInfo
             {
-                FileName = updateurl,
+                FileName = executablePath,
                 Arguments = "RESTART"
             };
             try
