@@ -83,14 +83,14 @@ namespace Velraren.OnsiteClient.WinformApp
         /// </summary>
         private void Instance_ImageDownLoadStateChanged(object sender, EventArgs e)
         {
-            var downLoadingStata = e as ImageDownloadEventArgs;
-            if (downLoadingStata != null)
+            var downloadArgs = e as ImageDownloadEventArgs;
+            if (downloadArgs != null)
             {
                 this.SafeRunMethod(() =>
                 {
-                    var downloadingCount = downLoadingStata.DownloadingQueueCount;
+                    var downloadingCount = downloadArgs.DownloadingQueueCount;
                     lblAttendeeTime.Text = downloadingCount > 0
-                        ? $"头像下载中... 剩余{downLoadingStata.DownloadingQueueCount}个"
+                        ? $"头像下载中... 剩余{downloadArgs.DownloadingQueueCount}个"
                         : attendeeLatestUpdateTimeStr;
                 });
             }
@@ -182,7 +182,7 @@ namespace Velraren.OnsiteClient.WinformApp
             lblAttendeeTime.Text = attendeeLatestUpdateTimeStr = attendeeStatus == null ? "" : GetDataFormat(attendeeStatus.LatestUpdatedDate);
             // Network state is sampled once here, so all three server-compared rows agree even if
             // connectivity changes while the counts are awaited.
-            var connect = NetworkStatusMonitor.HasExtranet;
+            var hasExtranet = NetworkStatusMonitor.HasExtranet;
 
             var checkinRecordStatus = allStatus.FirstOrDefault(p => p.DataType == typeof(CheckinRecord).FullName);
             lblCheckinRecordTime.Text = checkinRecordStatus == null ? "" : GetDataFormat(checkinRecordStatus.LatestUpdatedDate);
@@ -192,7 +192,7 @@ namespace Velraren.OnsiteClient.WinformApp
 
             var checkinPointStatus = allStatus.FirstOrDefault(p => p.DataType == typeof(CheckinPoint).FullName);
             lblCheckinPointTime.Text = checkinPointStatus == null ? "" : GetDataFormat(checkinPointStatus.LatestUpdatedDate);
-            if (!connect)
+            if (!hasExtranet)
             {
                 SetWithoutNet(lblCheckinPointStatus);
             }
@@ -206,7 +206,7 @@ namespace Velraren.OnsiteClient.WinformApp
 
             var screenStatus = allStatus.FirstOrDefault(p => p.DataType == typeof(ScreenStyleTemplate).FullName);
             lblScreenTime.Text = screenStatus == null ? "" : GetDataFormat(screenStatus.LatestUpdatedDate);
-            if (!connect)
+            if (!hasExtranet)
             {
                 SetWithoutNet(lblScreenStatus);
             }
@@ -218,7 +218,7 @@ namespace Velraren.OnsiteClient.WinformApp
 
             var badgeStatus = allStatus.FirstOrDefault(p => p.DataType == typeof(BadgeTemplate).FullName);
             lblBadgeTime.Text = badgeStatus == null ? "" : GetDataFormat(badgeStatus.LatestUpdatedDate);
-            if (!connect)
+            if (!hasExtranet)
             {
                 SetWithoutNet(lblBadgeStatus);
             }
