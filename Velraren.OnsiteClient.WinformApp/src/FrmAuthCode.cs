@@ -164,19 +164,19 @@ namespace Velraren.OnsiteClient.WinformApp
                 // Clears the old picture so it is not shown while the new one loads.
                 this.pbAuthCode.Image = null;
                 this.txtAuthCode.Focus();
-                var AuthCodeResult = await _presenter.GeAuthCode();
+                var authCodeResult = await _presenter.GeAuthCode();
                 // Message priority is BusinessMessage, then SysMessage, then a fixed text. The
                 // picture stays empty and currentAuthCode keeps its previous value.
-                if (!AuthCodeResult.IsSuccess)
+                if (!authCodeResult.IsSuccess)
                 {
-                    if (!string.IsNullOrEmpty(AuthCodeResult.BusinessMessage))
+                    if (!string.IsNullOrEmpty(authCodeResult.BusinessMessage))
                     {
-                        MessageBoxEx.ShowWarning(AuthCodeResult.BusinessMessage, "");
+                        MessageBoxEx.ShowWarning(authCodeResult.BusinessMessage, "");
                         return;
                     }
-                    if (!string.IsNullOrEmpty(AuthCodeResult.SysMessage))
+                    if (!string.IsNullOrEmpty(authCodeResult.SysMessage))
                     {
-                        MessageBoxEx.ShowWarning(AuthCodeResult.SysMessage, "");
+                        MessageBoxEx.ShowWarning(authCodeResult.SysMessage, "");
                         return;
                     }
                     MessageBoxEx.ShowWarning("网络异常", "");
@@ -187,14 +187,14 @@ namespace Velraren.OnsiteClient.WinformApp
                     // Decodes only the text after the first comma, so "prefix,payload" decodes
                     // "payload". With no comma, IndexOf gives -1, and -1 + 1 = 0 decodes the whole
                     // string.
-                    using (MemoryStream stream = new MemoryStream(Convert.FromBase64String(AuthCodeResult.ReturnObj.Url.Substring(AuthCodeResult.ReturnObj.Url.IndexOf(",") + 1))))
+                    using (MemoryStream stream = new MemoryStream(Convert.FromBase64String(authCodeResult.ReturnObj.Url.Substring(authCodeResult.ReturnObj.Url.IndexOf(",") + 1))))
                     using (Image decoded = Image.FromStream(stream))
                     {
                         this.pbAuthCode.Image = new Bitmap(decoded);
                     }
                     // Assigned only after the image decodes, so a bad payload never replaces the
                     // previous code.
-                    this.currentAuthCode = AuthCodeResult.ReturnObj;
+                    this.currentAuthCode = authCodeResult.ReturnObj;
                 }
                 catch (Exception ex)
                 {
