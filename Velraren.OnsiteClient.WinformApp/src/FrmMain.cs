@@ -926,33 +926,33 @@ namespace Velraren.OnsiteClient.WinformApp
                 var orgId = ClientRuntimes.Settings.TopOrgId;
                 var relationType = ClientRuntimes.Settings.SelectedBvent.RelationType;
                 var industryType = ClientRuntimes.Settings.SelectedBvent.IndustryType;
-                var topTipsForChannel = "";
-                var lastUrl = "";
+                var gotoUrl = "";
+                var redirectUrl = "";
 
                 //光会议
                 if (relationType == "LightEvent")
                 {
-                    topTipsForChannel = "home/manage/event/" + ClientRuntimes.Settings.SelectedBventId + "/attendees/list?isEdit=1&backHomeType=manage.eventList";
-                    lastUrl = HttpHelper.BuildEventLightSiteRedirectUrl(webAuthCode, topTipsForChannel ?? "");
+                    gotoUrl = "home/manage/event/" + ClientRuntimes.Settings.SelectedBventId + "/attendees/list?isEdit=1&backHomeType=manage.eventList";
+                    redirectUrl = HttpHelper.BuildEventLightSiteRedirectUrl(webAuthCode, gotoUrl ?? "");
                 }
                 else
                 {
                     //正式会议
                     if (industryType == "Exhibition")
                     {
-                        topTipsForChannel = "home/bventManage/bvent/" + ClientRuntimes.Settings.SelectedBventId + "/attendees/list?srcType=" + "Expo"+ "&orgId=" + orgId + "&language=" + ClientRuntimes.Settings.Language;
+                        gotoUrl = "home/bventManage/bvent/" + ClientRuntimes.Settings.SelectedBventId + "/attendees/list?srcType=" + "Expo"+ "&orgId=" + orgId + "&language=" + ClientRuntimes.Settings.Language;
                     }
                     else
                     {
-                        topTipsForChannel = "home/bventManage/bvent/" + ClientRuntimes.Settings.SelectedBventId + "/attendees/list?orgId=" + orgId + "&language=" + ClientRuntimes.Settings.Language;
+                        gotoUrl = "home/bventManage/bvent/" + ClientRuntimes.Settings.SelectedBventId + "/attendees/list?orgId=" + orgId + "&language=" + ClientRuntimes.Settings.Language;
                     }
                     
-                    lastUrl = HttpHelper.BuildBventSiteRedirectUrl(webAuthCode, topTipsForChannel ?? "");
+                    redirectUrl = HttpHelper.BuildBventSiteRedirectUrl(webAuthCode, gotoUrl ?? "");
                 }
 
                 // OpenUrl returning false is taken to mean no default browser is set, and the user
                 // is asked to set one.
-                bool openUrl = HttpHelper.OpenUrl(lastUrl);
+                bool openUrl = HttpHelper.OpenUrl(redirectUrl);
                 if (!openUrl)
                 {
                     MessageBoxEx.ShowWarning("请设置默认浏览器", "");
@@ -1258,12 +1258,12 @@ namespace Velraren.OnsiteClient.WinformApp
                 var webAuthCode = await _presenter.GetWebAuthCodeAsync().ConfigureAwait(true);
                 var orgId = ClientRuntimes.Settings.TopOrgId;
                 var relationType = ClientRuntimes.Settings.SelectedBvent.RelationType;
-                var topTipsForChannel = "";
-                var lastUrl = "";
+                var gotoUrl = "";
+                var redirectUrl = "";
 
-                topTipsForChannel = "bventManage/bvent/" + ClientRuntimes.Settings.SelectedBventId + $"/documentsManage/list?language={ClientRuntimes.Settings.Language}";
-                lastUrl = HttpHelper.BuildEventExpoSiteRedirectUrl(webAuthCode, topTipsForChannel ?? "");
-                bool openUrl = HttpHelper.OpenUrl(lastUrl);
+                gotoUrl = "bventManage/bvent/" + ClientRuntimes.Settings.SelectedBventId + $"/documentsManage/list?language={ClientRuntimes.Settings.Language}";
+                redirectUrl = HttpHelper.BuildEventExpoSiteRedirectUrl(webAuthCode, gotoUrl ?? "");
+                bool openUrl = HttpHelper.OpenUrl(redirectUrl);
                 if (!openUrl)
                 {
                     MessageBoxEx.ShowWarning("请设置默认浏览器", "");
