@@ -565,10 +565,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         /// </summary>
         public void SetValue(object value)
         {
-            var ab = new Attendee();
-            ab.SetAttendeeFieldValue(this._field, value);
+            var attendee = new Attendee();
+            attendee.SetAttendeeFieldValue(this._field, value);
 
-            SetValue(ab);
+            SetValue(attendee);
         }
 
         public void SetValue(Attendee attendee)
@@ -634,15 +634,15 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                             // from CreateSingleSelect are not lists and take the branch below.
                             if (cb.DataSource is List<RegPathFieldsOption> fieldOptions && fieldOptions.Any())
                             {
-                                var myval = fieldOptions.Find(x => x.Code == val.ToString());
-                                if (myval != null)
+                                var matchedOption = fieldOptions.Find(x => x.Code == val.ToString());
+                                if (matchedOption != null)
                                 {
-                                    cb.SelectedItem = myval;
+                                    cb.SelectedItem = matchedOption;
                                     // If assigning the item did not take, the code is set as the
                                     // selected value instead.
                                     if (cb.SelectedItem == null)
                                     {
-                                        cb.SelectedValue = myval.Code;
+                                        cb.SelectedValue = matchedOption.Code;
                                     }
                                 }
                                 else
