@@ -196,9 +196,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                 }
                 else
                 {
-                    var adapter = field.GetFieldOptions();
+                    var fieldOptions = field.GetFieldOptions();
                     cb.DisplayMember = "OptionDescribe";
-                    cb.DataSource = adapter;
+                    cb.DataSource = fieldOptions;
                 }
             }
             return cb;
@@ -281,19 +281,19 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
 
         private CascadingComboBox CreateCascadingComboBox(BventField field)
         {
-            var rpfList = new List<RegPathFieldsOption>();
+            var pathFieldOptions = new List<RegPathFieldsOption>();
             if (!string.IsNullOrEmpty(_field.Options))
             {
                 try
                 {
-                    rpfList = JsonConvert.DeserializeObject<List<RegPathFieldsOption>>(_field.Options);
+                    pathFieldOptions = JsonConvert.DeserializeObject<List<RegPathFieldsOption>>(_field.Options);
                 }
                 catch (Exception e)
                 {
                     Logger.Error(e);
                 }
             }
-            var ccb = new CascadingComboBox(rpfList);
+            var ccb = new CascadingComboBox(pathFieldOptions);
             InitControl(ccb, field);
             ccb.Height = 30;
             return ccb;
