@@ -45,12 +45,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         }
         public void InitDefaultCondition(BventField bventField)
         {
-            var conditionOperater = InitSqlitConditions(bventField);
+            var operators = InitSqlitConditions(bventField);
 
             // Each call creates a fresh BindingSource that replaces any earlier list, so calling
             // this again rebinds the operators for another field.
             BindingSource bindingSource = new BindingSource();
-            bindingSource.DataSource = conditionOperater;
+            bindingSource.DataSource = operators;
 
             cmbBox_Operator.DataSource = bindingSource;
             cmbBox_Operator.DisplayMember = "Value";
