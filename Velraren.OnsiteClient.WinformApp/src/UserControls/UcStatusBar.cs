@@ -49,13 +49,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
         {
             // Only HasExtranet decides the display, so a connected state without an external
             // network still shows as not connected.
-            var connect = NetworkStatusMonitor.HasExtranet;
+            var hasExtranet = NetworkStatusMonitor.HasExtranet;
 
             this.SafeRunMethod(() =>
             {
-                picIcon.Image = connect ? Properties.Resources.icon_net_ok : Properties.Resources.icon_net_error;
+                picIcon.Image = hasExtranet ? Properties.Resources.icon_net_ok : Properties.Resources.icon_net_error;
 
-                lblNetworkStatus.Text = connect ? ConnectedStr : NotConnectedStr;
+                lblNetworkStatus.Text = hasExtranet ? ConnectedStr : NotConnectedStr;
             });
         }
 
