@@ -85,18 +85,18 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             // With no settings object this falls back to 20. A size not in SizeList, such as 30,
             // gives IndexOf -1, which is reset to index 0 (5 in the default list).
             int size = ClientRuntimes.Settings?.PageSize ?? 20;
-            int selecteIndex = 0;
+            int selectedIndex = 0;
             if (size > 0)
             {
-                selecteIndex = SizeList.IndexOf(size);
-                if (selecteIndex < 0)
+                selectedIndex = SizeList.IndexOf(size);
+                if (selectedIndex < 0)
                 {
-                    selecteIndex = 0;
+                    selectedIndex = 0;
                 }
             }
             // Setting the index raises SelectedIndexChanged, so the view's page size is set here
             // before the first refresh.
-            this.cbPageSize.SelectedIndex = selecteIndex;
+            this.cbPageSize.SelectedIndex = selectedIndex;
             RefreshPageMove();
         }
 
