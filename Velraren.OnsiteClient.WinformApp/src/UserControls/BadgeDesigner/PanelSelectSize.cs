@@ -120,7 +120,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
         private void ResetSizeAndLocation()
         {
             //自定义
-            string cusemSizeStr = ResourceVisitor.GetString("Badge_Design_CustomSize", "自定义");
+            string customSizeText = ResourceVisitor.GetString("Badge_Design_CustomSize", "自定义");
 
             //获取尺寸绘制框大小
             _sizePanel.Size = GetShowSize();
@@ -129,7 +129,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             _sizePanel.Location = new Point((Size.Width - _sizePanel.Width) / 2, (Size.Height - _sizePanel.Height) / 2);
 
             _widthLabel.Text = IsSupportUserDefined
-                ? (ntbWidth.Value > 0) ? ntbWidth.Value.ToString("N0") : cusemSizeStr
+                ? (ntbWidth.Value > 0) ? ntbWidth.Value.ToString("N0") : customSizeText
                 : _pageSize.Width.ToString();
             _widthLabel.ForeColor = IsSupportUserDefined ? Color.FromArgb(75, 96, 107) : Color.FromArgb(193, 0, 0);
 
@@ -142,7 +142,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                 _sizePanel.Top - ntbWidth.Height / 2);
 
             _heightLabel.Text = IsSupportUserDefined
-                ? (ntbHeight.Value > 0) ? ntbHeight.Value.ToString("N0") : cusemSizeStr
+                ? (ntbHeight.Value > 0) ? ntbHeight.Value.ToString("N0") : customSizeText
                 : _pageSize.Height.ToString();
             _heightLabel.ForeColor = IsSupportUserDefined ? Color.FromArgb(75, 96, 107) : Color.FromArgb(193, 0, 0);
 
