@@ -179,7 +179,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             {
                 oldControl.Dispose();
             }
-            List<AttendeeFieldCondition> condtions = null;
+            List<AttendeeFieldCondition> conditions = null;
             Dictionary<string, string> dicAttendeeTypes = null;
             // Conditions and attendee-type names are fetched once for all templates. When data is
             // null or empty both stay null, but then no cell is built to receive them.
@@ -188,7 +188,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                 // Only templates with a non-blank ConditionId contribute; duplicate ids are passed
                 // on as they are.
                 var conditionIds = data.Where(t => !string.IsNullOrWhiteSpace(t.ConditionId)).Select(t => t.ConditionId).ToList();
-                condtions = await _presenter.GetAttendeeTypeConditions(conditionIds);
+                conditions = await _presenter.GetAttendeeTypeConditions(conditionIds);
                 dicAttendeeTypes = await _presenter.GetBventAttendeeTypesAsync();
                 if (version != _bindVersion)
                 {
@@ -207,7 +207,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                 {
                     design.SideStyle.BventId = design.BventId;
                 }
-                var ucCell = new UcBadgeTemplateTableCell(design, condtions, dicAttendeeTypes, true)
+                var ucCell = new UcBadgeTemplateTableCell(design, conditions, dicAttendeeTypes, true)
                 {
                     Margin = new Padding(16, 10, 16, 20),
                     Title = design.Title,
