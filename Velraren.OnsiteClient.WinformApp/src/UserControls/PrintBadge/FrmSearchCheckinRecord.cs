@@ -135,11 +135,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             // is selected or the id is blank.
             get
             {
-                var rs = new List<string>();
+                var ids = new List<string>();
                 var selectedCkP = cmbBox_CheckPoints.SelectedItem as CheckinPoint;
                 if (selectedCkP != null && !string.IsNullOrWhiteSpace(selectedCkP.Id))
-                    rs.Add(selectedCkP.Id);
-                return rs;
+                    ids.Add(selectedCkP.Id);
+                return ids;
             }
             // Only value[0] is used. The selection changes only when a bound point has exactly
             // that id; otherwise the current selection stays.
@@ -194,20 +194,20 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
         {
             get
             {
-                var atten = cmbBox_AttendeeType.SelectedItem as AttendeeType;
+                var attendeeType = cmbBox_AttendeeType.SelectedItem as AttendeeType;
                 // With no selected category it returns an empty string, never null.
-                if (atten == null)
+                if (attendeeType == null)
                     return "";
-                return atten.Id;
+                return attendeeType.Id;
             }
             // Like the point setter, it changes the selection only on an exact id match in the
             // bound list and otherwise leaves it as it is.
             set
             {
-                var atttypes = this.cmbBox_AttendeeType.DataSource as List<AttendeeType>;
-                if (atttypes != null && atttypes.Any())
+                var attendeeTypes = this.cmbBox_AttendeeType.DataSource as List<AttendeeType>;
+                if (attendeeTypes != null && attendeeTypes.Any())
                 {
-                    var selectedAttType = atttypes.Find(x => x.Id == value);
+                    var selectedAttType = attendeeTypes.Find(x => x.Id == value);
                     if (selectedAttType != null)
                         this.cmbBox_AttendeeType.SelectedItem = selectedAttType;
                 }
