@@ -131,13 +131,13 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
                 // Because the combo is bound through a BindingSource over the dictionary, each
                 // item is a KeyValuePair whose Key is the mode code. No selection, or any other
                 // item type, returns "", which means no mode filter.
-                var drType = this.cmbBox_DeliveryMode.SelectedItem;
-                if (!(drType is KeyValuePair<string, string>))
+                var selectedItem = this.cmbBox_DeliveryMode.SelectedItem;
+                if (!(selectedItem is KeyValuePair<string, string>))
                 {
                     return "";
                 }
-                var drModel = (KeyValuePair<string, string>)drType;
-                return drModel.Key;
+                var deliveryMode = (KeyValuePair<string, string>)selectedItem;
+                return deliveryMode.Key;
             }
             set
             {
