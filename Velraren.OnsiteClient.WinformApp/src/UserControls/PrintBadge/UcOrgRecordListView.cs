@@ -190,17 +190,17 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             this.SafeRunMethod(async () =>
             {
                 dgv.Rows.Clear();
-                var values = entites as PaginatedItemsBody<CheckinRecordQueryResult>;
-                var rsp = values?.List ?? new List<CheckinRecordQueryResult>();
+                var pagedResult = entites as PaginatedItemsBody<CheckinRecordQueryResult>;
+                var records = pagedResult?.List ?? new List<CheckinRecordQueryResult>();
 
                 // Total is set before the pager refresh and the count label, so both show this
                 // page's TotalCount, for example "共35条" when TotalCount is 35.
-                Total = values?.TotalCount ?? 0;
+                Total = pagedResult?.TotalCount ?? 0;
                 lblTotalCount.Text = string.Format(ResourceVisitor.GetString("System_ListView_TotalCount", "共{0}条"), Total);
                 _ucPageMove.RefreshPageMove();
                 var isMaster = ClientRuntimes.Settings.SelectedBvent.IsMaster;
 
-                foreach (var item in rsp)
+                foreach (var item in records)
                 {
                     var isSelectedPage = this.IsSelectedAllPage;
                     var temp = new List<object>();
