@@ -157,8 +157,8 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
                 var g = e.Graphics;
                 using (var p = new Pen(dgv.GridColor))
                 {
-                    var rdh = dgv.GetCellDisplayRectangle(-1, -1, true);
-                    g.DrawLine(p, new Point(rdh.Left, dgv.ColumnHeadersHeight), new Point(dgv.Width, dgv.ColumnHeadersHeight));
+                    var rect = dgv.GetCellDisplayRectangle(-1, -1, true);
+                    g.DrawLine(p, new Point(rect.Left, dgv.ColumnHeadersHeight), new Point(dgv.Width, dgv.ColumnHeadersHeight));
                 }
             }
         }
