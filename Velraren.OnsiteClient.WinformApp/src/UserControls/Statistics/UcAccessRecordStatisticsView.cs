@@ -162,12 +162,12 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
                 {
                     // With 0 expected the share shows 100, a negative count shows 0, and otherwise
                     // it is a percentage, e.g. 30 of 120 gives 25.0.
-                    double percet = checkinPointCheckinStatistics.ShouldCheckinAttendeeCount == 0 ? 100 : checkinPointCheckinStatistics.ShouldCheckinAttendeeCount > 0 ? (double)checkinPointCheckinStatistics.CheckinAttendeeCount / Convert.ToDouble(checkinPointCheckinStatistics.ShouldCheckinAttendeeCount) * 100.0 : 0;
+                    double percent = checkinPointCheckinStatistics.ShouldCheckinAttendeeCount == 0 ? 100 : checkinPointCheckinStatistics.ShouldCheckinAttendeeCount > 0 ? (double)checkinPointCheckinStatistics.CheckinAttendeeCount / Convert.ToDouble(checkinPointCheckinStatistics.ShouldCheckinAttendeeCount) * 100.0 : 0;
                     object[] rowData = new object[]
                     {
                         "详情",
                         checkinPointCheckinStatistics.CheckinPointName,
-                        percet,
+                        percent,
                         checkinPointCheckinStatistics.CheckinAttendeeCount,
                         checkinPointCheckinStatistics.NotCheckinAttendeeCount
                     };
@@ -204,23 +204,23 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Statistics
                 lblUncheckinCount.Text = (attendeeCount - attendedAttendeeCount).ToString("N0");
                 if (attendeeCount > 0)
                 {
-                    double compltedPer = (double)attendedAttendeeCount / attendeeCount;
+                    double completedRatio = (double)attendedAttendeeCount / attendeeCount;
                     // A share above 0 but below 1% uses the "p" format so it does not round to 0%,
                     // e.g. 3 of 1000 shows about 0.30% and 99.70%; exactly 0 takes the
                     // whole-number branch and shows 0% and 100%.
-                    if (compltedPer < 0.01 && compltedPer > 0)
+                    if (completedRatio < 0.01 && completedRatio > 0)
                     {
-                        this.circProgressBarCheckin.Text = $"{compltedPer:p}";
-                        this.circProgressBarUncheckin.Text = $"{1 - compltedPer:p}";
+                        this.circProgressBarCheckin.Text = $"{completedRatio:p}";
+                        this.circProgressBarUncheckin.Text = $"{1 - completedRatio:p}";
                     }
                     else
                     {
                         // Rounds to a whole percent and derives the other ring from the same
                         // rounded text so the two always sum to 100, e.g. 2 of 3 gives 67% and
                         // 33%.
-                        var per = (compltedPer * 100).ToString("f0");
-                        this.circProgressBarCheckin.Text = $"{per}%";
-                        this.circProgressBarUncheckin.Text = $"{100 - int.Parse(per)}%";
+                        var percentText = (completedRatio * 100).ToString("f0");
+                        this.circProgressBarCheckin.Text = $"{percentText}%";
+                        this.circProgressBarUncheckin.Text = $"{100 - int.Parse(percentText)}%";
                     }
 
                     // Truncates to whole degrees, e.g. 2 of 3 gives 240 for entered and 120 for
