@@ -107,19 +107,19 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
         {
             get
             {
-                KeyValuePair<string, string> kw;
+                KeyValuePair<string, string> selectedPair;
                 // With no selection, or an item that is not a key/value pair, this returns "", the
                 // "all" key.
                 if (this.cmbBox_MatchStatus.SelectedItem is KeyValuePair<string, string> data)
                 {
-                    kw = data;
+                    selectedPair = data;
                 }
                 else
                 {
                     return "";
                 }
 
-                return kw.Key;
+                return selectedPair.Key;
             }
 
             set
