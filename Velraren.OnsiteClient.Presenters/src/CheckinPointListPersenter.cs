@@ -202,9 +202,9 @@ namespace Velraren.OnsiteClient.Presenters
         public async Task MoveToAsync(int index)
         {
             View.CurrentPageIndex = index;
-            string brventId = ClientRuntimes.Settings.SelectedBventId;
+            string bventId = ClientRuntimes.Settings.SelectedBventId;
 
-            PaginatedItemsBody<CheckinPoint> result = await this.Model.GetPaginatedCheckinPointsAsync(index, View.PageSize, brventId
+            PaginatedItemsBody<CheckinPoint> result = await this.Model.GetPaginatedCheckinPointsAsync(index, View.PageSize, bventId
                 , View.CheckinPointType
                 , View.IsFiled ? "Filing" : "Enable"
                 , View.SearchQuery
