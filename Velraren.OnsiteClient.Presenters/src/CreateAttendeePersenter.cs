@@ -171,10 +171,10 @@ namespace Velraren.OnsiteClient.Presenters
             }
             if (attendee is null)
                 throw new Exception("未查询到参会人");
-            string akid = ClientRuntimes.Settings.SelectedBventId;
+            string bventId = ClientRuntimes.Settings.SelectedBventId;
             var task = new PrintTask
             {
-                BventId = akid,
+                BventId = bventId,
                 IsAutoCheckin = false,
                 Name = taskName,
                 TotalAttendeeCount = 1,
@@ -197,7 +197,7 @@ namespace Velraren.OnsiteClient.Presenters
                                 }
                             }
             };
-            task = await PrintTaskModel.AddPrintTaskAsync(akid, task);
+            task = await PrintTaskModel.AddPrintTaskAsync(bventId, task);
             await PrintJobScheduler.Instance.StartPrintTaskAsync(task);
 
             return task;
