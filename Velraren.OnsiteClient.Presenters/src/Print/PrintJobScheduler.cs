@@ -422,16 +422,16 @@ namespace Velraren.OnsiteClient.Presenters.Print
                     throw new AppException("没有查到参会人要打印的胸卡模板，请检查胸卡模板是否已经删除！");
                 }
 
-                Attendee user = await GetPrintAttendeeAsync(job.TaskItem);
-                if (user == null)
+                Attendee attendee = await GetPrintAttendeeAsync(job.TaskItem);
+                if (attendee == null)
                 {
                     throw new AppException("没有查到要打印的参会人信息，请检查参会人是否已经删除！");
                 }
-                ShowProgress(60, "正在打印[" + user.FullName + "]...");
-                job.BeginPrint(user);
+                ShowProgress(60, "正在打印[" + attendee.FullName + "]...");
+                job.BeginPrint(attendee);
 
                 var certificateNo = Guid.NewGuid().ToString("N"); // 通过guid 生成证件号，保证唯一
-                await DoPrintBadgeAsync(certificateNo, user, template);
+                await DoPrintBadgeAsync(certificateNo, attendee, template);
 
                 job.PrintSuccess();
 
@@ -485,10 +485,10 @@ namespace Velraren.OnsiteClient.Presenters.Print
                     throw new AppException("没有查到要打印的参会人信息，请检查参会人是否已经删除！");
                 }
                 //判断模板中是否有微信卡片二维码
-                var filenames = template.FieldNames;
+                var fieldNames = template.FieldNames;
                 // The extra image URL is only fetched when the template uses the Weixin card image
                 // field, which saves a call for templates that do not need it.
-                if (filenames != null && filenames.Any() && filenames.Contains(Velraren.OnsiteClient.Entity.Aggregates.BventAggregate.BventField.WeixinCardImageField.FieldName))
+                if (fieldNames != null && fieldNames.Any() && fieldNames.Contains(Velraren.OnsiteClient.Entity.Aggregates.BventAggregate.BventField.WeixinCardImageField.FieldName))
                 {
                     //获取二微吗图片
                     var fsEntity = await _attendeeModel.GetWeixinCardQrCodeImageUrlAsync(job.TaskItem.BventId, job.TaskItem.AttendeeId);
