@@ -339,8 +339,8 @@ namespace Velraren.OnsiteClient.Presenters
 
         public string AttendeeTypes()
         {
-            var v = BventModel.GetBventAttendeeTypesAsync().GetAwaiter().GetResult();
-            if (v.IsEmpty())
+            var attendeeTypes = BventModel.GetBventAttendeeTypesAsync().GetAwaiter().GetResult();
+            if (attendeeTypes.IsEmpty())
             {
                 return "";
             }
@@ -376,7 +376,7 @@ namespace Velraren.OnsiteClient.Presenters
 
 
             List<AttendeeTypePageModel> typePageModels = new List<AttendeeTypePageModel>();
-            foreach (var item in v.Where(p => !p.RegPathId.IsNullOrWhiteSpace()
+            foreach (var item in attendeeTypes.Where(p => !p.RegPathId.IsNullOrWhiteSpace()
             && p.GroupCategoriesCode == AttendeeTypeGroupCategory.Personal.Code))
             {
                 AttendeeTypePageModel typePageModel = new AttendeeTypePageModel()
