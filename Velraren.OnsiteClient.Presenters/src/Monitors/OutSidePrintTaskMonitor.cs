@@ -63,15 +63,13 @@ namespace Velraren.OnsiteClient.Presenters.Monitors
         public async Task<bool> UpdateOutSidePrintTaskStatusAsync(string taskId,string status)
         {
             var client = WebApiClient.HttpApi.Resolve<IPrintClientApi>();
-            var result = await client.UpdateOutSidePrintTaskStatusAsync(taskId,status);
-            return result;
+            return await client.UpdateOutSidePrintTaskStatusAsync(taskId,status);
         }
 
         public async Task<bool> UpdateOutSidePrintTaskRelPrintTaskIdAsync(string taskId, string relPrintTaskId)
         {
             var client = WebApiClient.HttpApi.Resolve<IPrintClientApi>();
-            var result = await client.UpdateOutSidePrintTaskRelPrintTaskIdAsync(taskId, relPrintTaskId);
-            return result;
+            return await client.UpdateOutSidePrintTaskRelPrintTaskIdAsync(taskId, relPrintTaskId);
         }
 
         public void Start()
