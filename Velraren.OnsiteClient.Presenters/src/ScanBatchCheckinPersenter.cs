@@ -173,9 +173,7 @@ namespace Velraren.OnsiteClient.Presenters
             {
                 return false;
             }
-            bool resultOfSuccess = await this.BatchCreateCertificateRecordAsync(_attendeesRealityCanCollectCertificate);
-
-            return resultOfSuccess;
+            return await this.BatchCreateCertificateRecordAsync(_attendeesRealityCanCollectCertificate);
         }
 
         /// <summary>
