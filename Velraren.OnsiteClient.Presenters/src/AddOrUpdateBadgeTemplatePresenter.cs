@@ -140,8 +140,7 @@ namespace Velraren.OnsiteClient.Presenters
         string GetEventCardDesignImageBaseDirectory(string eid)
         {
             var vister = BventImageVisitorFactory.GetEventImageVisitor(eid);
-            var dir = vister.BadgeTemplateBasePath;
-            return dir;
+            return vister.BadgeTemplateBasePath;
         }
 
         /// <summary>
