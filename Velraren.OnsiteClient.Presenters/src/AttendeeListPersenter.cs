@@ -279,9 +279,7 @@ namespace Velraren.OnsiteClient.Presenters
                 throw new AppException("当前会议没有参会人类别对应的胸卡模板可以打印，请先设计一个胸卡模板！");
             }
 
-            var result=attendeeTempaltes.FirstOrDefault();
-
-            return result;
+            return attendeeTempaltes.FirstOrDefault();
         }
 
         public void CheckPrintTaskStatus()
