@@ -77,8 +77,7 @@ namespace Velraren.OnsiteClient.Presenters
                 AttendeeRole = CheckinAttendeeDetailView.DataContext.AttendeeRole,
                 BindAttendeeId = bindAttendeeId
             };
-            var res = await AttendeeModel.CancelCheckinAsync(cancelCheckinRquest);
-            return res;
+            return await AttendeeModel.CancelCheckinAsync(cancelCheckinRquest);
         }
 
         public async Task<bool> SaveModifyAsync()
@@ -254,8 +253,7 @@ namespace Velraren.OnsiteClient.Presenters
                         Remark = item.Remark
                     });
                 }
-                var delivery = await component.DeliverAttendeeItemsAsync(deliveryAttendeeItemsCommand);
-                return delivery;
+                return await component.DeliverAttendeeItemsAsync(deliveryAttendeeItemsCommand);
             }
 
             return null;
@@ -298,50 +296,42 @@ namespace Velraren.OnsiteClient.Presenters
 
         public async Task<List<CheckinRecord>> GetCheckinRecordByAttendeeId(string attendeeId, string direction, string checkinPointId)
         {
-            var checkinRecords = await this.DeliveryModel.GetCheckinRecordByAttendeeIdAsync(attendeeId, direction, checkinPointId);
-            return checkinRecords;
+            return await this.DeliveryModel.GetCheckinRecordByAttendeeIdAsync(attendeeId, direction, checkinPointId);
         }
 
         public async Task<string> UploadAvatarAsync(UploadAvatarRequest requst)
         {
-            var result = await this.AttendeeModel.UploadAvatarAsync(requst);
-            return result;
+            return await this.AttendeeModel.UploadAvatarAsync(requst);
         }
 
         public async Task<Dictionary<string, List<OrderInfo>>> GetUnPaidOrderListAsync(string bventId, string attendeeId)
         {
-            var result = await AttendeeModel.GetUnPaidOrderListAsync(bventId, attendeeId);
-            return result;
+            return await AttendeeModel.GetUnPaidOrderListAsync(bventId, attendeeId);
         }
 
         public async Task<Dictionary<string, List<OrderInfo>>> GetOrderListAsync(string bventId, string attendeeId)
         {
-            var result = await AttendeeModel.GetOrderListAsync(bventId, attendeeId);
-            return result;
+            return await AttendeeModel.GetOrderListAsync(bventId, attendeeId);
         }
 
         public async Task<bool> BatchChangeOrderToOfflinePayAsync(string attendeeId, string reqAttendeeId, string[] orderIds, CheckinPoint checkinPoint)
         {
-            var result = await AttendeeModel.BatchChangeOrderToOfflinePayAsync(attendeeId, reqAttendeeId, orderIds, checkinPoint);
-            return result;
+            return await AttendeeModel.BatchChangeOrderToOfflinePayAsync(attendeeId, reqAttendeeId, orderIds, checkinPoint);
         }
 
         public async Task<Attendee> GetAttendeeDetailsAsync(string bventId, string attendeeId)
         {
-            var result = await AttendeeModel.GetAttendeeByIdAsync(bventId, attendeeId);
-            return result;
+            return await AttendeeModel.GetAttendeeByIdAsync(bventId, attendeeId);
         }
 
         public async Task<Attendee> GetAttendeeOnlineAsync(string bventId, string attendeeId)
         {
-            var result = await AttendeeModel.GetAttendeeOnlineAsync(bventId, attendeeId);
-            return result;
+            return await AttendeeModel.GetAttendeeOnlineAsync(bventId, attendeeId);
         }
 
         public UploadAvatarResponse GetFileInfo(string id)
         {
-            var result = this.AttendeeModel.GetFileInfo(id);
-            return result;
+            return this.AttendeeModel.GetFileInfo(id);
         }
     }
 }
