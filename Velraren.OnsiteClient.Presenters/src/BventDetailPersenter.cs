@@ -103,7 +103,7 @@ namespace Velraren.OnsiteClient.Presenters
 
         private void OnDiffDataPullCompleted(object sender, DiffDataPullCompletedEventArgs args)
         {
-            var currentContext = ((Bvent)MainView.DataContext)?.Id;
+            var currentContext = MainView.DataContext?.Id;
             if (currentContext == args.BventId && args.Data != null && args.Data.Count > 0
                 && ClientRuntimes.Settings.SelectedBvent != null)
             {
