@@ -336,8 +336,7 @@ namespace Velraren.OnsiteClient.Presenters
                 Value = "",
                 Remark = "解绑RfidCode"
             });
-                var admissionLogs = logs;
-           return  await AttendeeModel.SaveModifyAsync(admissionLogs, false);
+           return  await AttendeeModel.SaveModifyAsync(logs, false);
         }
 
         public async Task<BadgeTemplate> GetBadgeTemplateAsync(CheckinPoint checkinPoint, Attendee attendee)
