@@ -84,14 +84,14 @@ namespace Velraren.OnsiteClient.Presenters
                     .Where(r => !string.IsNullOrEmpty(r.RegPathId)))
                 {
                     //默认显示所有已经设计的字段
-                    var isAdd = list.FirstOrDefault(p => p.FieldName == f.FieldName);
-                    if (isAdd != null)
+                    var existField = list.FirstOrDefault(p => p.FieldName == f.FieldName);
+                    if (existField != null)
                     {
                         //筛选在报名途径中需要的
                         var curPathField = regFields.FirstOrDefault(p => p.FieldName == f.FieldName && p.RegPathId == attendee.RegistrationPathId);
                         if (curPathField != null)
                         {
-                            isAdd.OpenFunctionalVerification = curPathField.IsNeeded() ? isAdd.OpenFunctionalVerification | OpenFuncVerify.Need : isAdd.OpenFunctionalVerification & ~OpenFuncVerify.Need;
+                            existField.OpenFunctionalVerification = curPathField.IsNeeded() ? existField.OpenFunctionalVerification | OpenFuncVerify.Need : existField.OpenFunctionalVerification & ~OpenFuncVerify.Need;
                         }
                     }
                     else
