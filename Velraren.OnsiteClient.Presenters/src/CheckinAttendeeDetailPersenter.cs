@@ -54,14 +54,14 @@ namespace Velraren.OnsiteClient.Presenters
             var bindAttendeeId = attendeeId;
             if (Settings.SelectedBvent.IsMaster)
             {
-                var idPoint = CheckinAttendeeDetailView.CheckinPoint.BindBventId;
-                if (idPoint.IsNullOrWhiteSpace())
+                var bindBventId = CheckinAttendeeDetailView.CheckinPoint.BindBventId;
+                if (bindBventId.IsNullOrWhiteSpace())
                 {
                     bventId = EventConstant.MergeBventId;
                 }
                 else
                 {
-                    bventId = idPoint;
+                    bventId = bindBventId;
                     var bventMerge = CheckinAttendeeDetailView.DataContext.BventList.FirstOrDefault(p => p.BventId == bventId);
                     if (bventMerge != null && !bventMerge.AttendeeId.IsNullOrWhiteSpace())
                     {
