@@ -195,8 +195,8 @@ namespace Velraren.OnsiteClient.Presenters
 
         public async Task MoveAsync()
         {
-            int offset = View.CurrentPageIndex;
-            await MoveToAsync(offset);
+            int currentPageIndex = View.CurrentPageIndex;
+            await MoveToAsync(currentPageIndex);
         }
 
         public async Task MoveToAsync(int index)
