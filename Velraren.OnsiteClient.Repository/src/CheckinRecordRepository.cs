@@ -381,16 +381,16 @@ namespace Velraren.OnsiteClient.Repository
                     exhibitor = exhibitors.FirstOrDefault(p => p.Id == record.OrganizationId);
                 }
 
-                DateTime cft = DateTime.MinValue;
+                DateTime firstCheckinTime = DateTime.MinValue;
                 if (attendee != null)
                 {
                     string sql = "select Min(CheckinTime) from CheckinRecord where AttendeeId = @attendeeId";
-                    cft = conn.QueryFirstOrDefault<DateTime>(sql, new { attendeeId = record.AttendeeId });
-                    attendee.CheckinTime = cft;
+                    firstCheckinTime = conn.QueryFirstOrDefault<DateTime>(sql, new { attendeeId = record.AttendeeId });
+                    attendee.CheckinTime = firstCheckinTime;
 
                     if (attendee != null && attendee.CheckinTime != null)
                     {
-                        cft = attendee.CheckinTime.Value;
+                        firstCheckinTime = attendee.CheckinTime.Value;
                     }
 
                 }
@@ -422,7 +422,7 @@ namespace Velraren.OnsiteClient.Repository
                     HealthyCode = record.HealthyCode,
                     NucleicAcidInfo = record.NucleicAcidInfo,
                     Vaccine = record.Vaccine,
-                    FirstCheckinTime = cft,
+                    FirstCheckinTime = firstCheckinTime,
                     Tag = record.Tag
                 };
 
@@ -447,20 +447,20 @@ namespace Velraren.OnsiteClient.Repository
 
         public async Task<PaginatedItemsBody<string>> GetAttendeesByKeywordsAsync(string bventId, string keyWords)
         {
-            var result = await _attendeeRepository.GetAttendeeIdsByKeywordsAsync(bventId, keyWords);
-            if (result.IsEmpty())
+            var attendeeIds = await _attendeeRepository.GetAttendeeIdsByKeywordsAsync(bventId, keyWords);
+            if (attendeeIds.IsEmpty())
             {
                 return new PaginatedItemsBody<string>(1, 1, 0, new List<string>());
             }
 
-            if (result.Count <= 0)
+            if (attendeeIds.Count <= 0)
             {
                 return new PaginatedItemsBody<string>(1, 1, 0, new List<string>());
             }
 
-            if (result.Count < 500)
+            if (attendeeIds.Count < 500)
             {
-                return new PaginatedItemsBody<string>(1, result.Count, result.Count, result);
+                return new PaginatedItemsBody<string>(1, attendeeIds.Count, attendeeIds.Count, attendeeIds);
             }
 
             return new PaginatedItemsBody<string>(1, 1, -1, new List<string>());
@@ -558,10 +558,10 @@ namespace Velraren.OnsiteClient.Repository
                 for (var pageNo = 1; pageNo <= totalPage; pageNo++)
                 {
                     var ids = attendeeIds.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
-                    var key = await conn.QueryAsync<AttendeeCheckinTime>(sql, new { ids });
-                    if (!key.IsEmpty())
+                    var checkinTimes = await conn.QueryAsync<AttendeeCheckinTime>(sql, new { ids });
+                    if (!checkinTimes.IsEmpty())
                     {
-                        result.AddRange(key);
+                        result.AddRange(checkinTimes);
                     }
                 }
             }
