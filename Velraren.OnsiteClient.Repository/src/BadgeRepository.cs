@@ -220,16 +220,16 @@ namespace Velraren.OnsiteClient.Repository
             {
                 if (oldTemplate != null)
                 {
-                    var tableName23 = DbConnectionFactory.GetTableName<BadgeTempCondition>();
-                    var sql23 = $"delete from {tableName23} where TemplateId = @templateId ";
-                    var repository2 = new BaseRepository<BadgeTempCondition, Badge>();
-                    await repository2.ExecuteScalarAsync<int>(sql23, new { templateId = template.Id });
+                    var conditionTableName = DbConnectionFactory.GetTableName<BadgeTempCondition>();
+                    var deleteSql = $"delete from {conditionTableName} where TemplateId = @templateId ";
+                    var conditionRepository = new BaseRepository<BadgeTempCondition, Badge>();
+                    await conditionRepository.ExecuteScalarAsync<int>(deleteSql, new { templateId = template.Id });
                 }
 
                 if (template.Conditions != null && template.Conditions.Any())
                 {
-                    var mcRepo = new BaseRepository<BadgeTempCondition, Badge>();
-                    await mcRepo.BatchSaveAsync(template.Conditions);
+                    var conditionRepository = new BaseRepository<BadgeTempCondition, Badge>();
+                    await conditionRepository.BatchSaveAsync(template.Conditions);
                 }
             }
 
