@@ -130,7 +130,7 @@ namespace Velraren.OnsiteClient.Repository
         {
             var tableName = GetTableName();
             StringBuilder sbSql = new StringBuilder($"SELECT * FROM {tableName} ");
-            var sbParam = new StringBuilder($"WHERE BventId = @bventId ");
+            var sbWhere = new StringBuilder($"WHERE BventId = @bventId ");
 
             if (!string.IsNullOrWhiteSpace(keyWords))
             {
@@ -143,7 +143,7 @@ namespace Velraren.OnsiteClient.Repository
 
                 if (certificateAttendeeIds != null && certificateAttendeeIds.Any())
                 {
-                    sbParam.Append(" AND ( AttendeeId IN @certificateAttendeeIds ) ");
+                    sbWhere.Append(" AND ( AttendeeId IN @certificateAttendeeIds ) ");
 
                 }
                 else
@@ -152,7 +152,7 @@ namespace Velraren.OnsiteClient.Repository
                 }
             }
 
-            sbSql.Append(sbParam);
+            sbSql.Append(sbWhere);
 
             sbSql.Append(" ORDER BY CreatedDate DESC ");
             sbSql.Append(" LIMIT @limitStartIndex, @pageSize");
@@ -161,9 +161,9 @@ namespace Velraren.OnsiteClient.Repository
 
             using (var conn = GetDbConnection(typeof(PrintRecordDetail)))
             {
-                var query = $"SELECT COUNT(1) FROM {tableName} {sbParam}";
+                var countSql = $"SELECT COUNT(1) FROM {tableName} {sbWhere}";
 
-                var count = await conn.ExecuteScalarAsync<int>(query, new { bventId = bventId, keyWords = keyWords, certificateAttendeeIds = certificateAttendeeIds?.ToArray() });
+                var count = await conn.ExecuteScalarAsync<int>(countSql, new { bventId = bventId, keyWords = keyWords, certificateAttendeeIds = certificateAttendeeIds?.ToArray() });
 
                 var list = new List<PrintRecordDetail>();
 
