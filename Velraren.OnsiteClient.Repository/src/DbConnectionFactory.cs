@@ -147,13 +147,13 @@ namespace Velraren.OnsiteClient.Repository
 		public static string GetTableName<T>(this T table)
 		{
 			var type = typeof(T);
-			var tble = type.GetCustomAttribute<TableNameAttribute>();
-			if (tble == null)
+			var tableNameAttribute = type.GetCustomAttribute<TableNameAttribute>();
+			if (tableNameAttribute == null)
 			{
 				return type.Name.Replace('.', '_');
 			}
 
-			return tble.TableName;
+			return tableNameAttribute.TableName;
 		}
 	}
 }
