@@ -137,9 +137,9 @@ namespace Velraren.OnsiteClient.Repository.Extensions
 
             string tableName = DbConnectionFactory.GetTableName(type);
             var cols = connection.Query<ColumnInfo>($"pragma table_info(\"{tableName}\")").ToList();
-            var tableInfo = type.GetProperties();
+            var properties = type.GetProperties();
             var addNames = new List<string>();
-            foreach (var p in tableInfo)
+            foreach (var p in properties)
             {
                 //数据库映射忽略字段
                 if (p.GetCustomAttribute(typeof(IgnoreAttribute)) != null)
