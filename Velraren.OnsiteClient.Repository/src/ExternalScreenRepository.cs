@@ -197,8 +197,8 @@ namespace Velraren.OnsiteClient.Repository
                 filters.Add(Predicates.Field<ScreenStyleTemplate>(t => t.ScreenType, Operator.Eq, screenType));
             }
 
-            var p = new PredicateGroup() { Operator = GroupOperator.And, Predicates = filters };
-            var list = (await GetListAsync(p)).ToList();
+            var predicateGroup = new PredicateGroup() { Operator = GroupOperator.And, Predicates = filters };
+            var list = (await GetListAsync(predicateGroup)).ToList();
             if (list.Any())
             {
                 await LoadDetailTablesAsync(list);
@@ -291,13 +291,13 @@ namespace Velraren.OnsiteClient.Repository
         {
             var p1 = Predicates.Field<ScreenStyleTemplate>(t => t.BventId, Operator.Eq, bventId);
             var p2 = Predicates.Field<ScreenStyleTemplate>(t => t.Name, Operator.Eq, templateName);
-            var p = new PredicateGroup() { Operator = GroupOperator.And, Predicates = new List<IPredicate> { p1, p2 } };
+            var predicateGroup = new PredicateGroup() { Operator = GroupOperator.And, Predicates = new List<IPredicate> { p1, p2 } };
             if (!string.IsNullOrWhiteSpace(excludeTemplateId))
             {
                 var p3 = Predicates.Field<ScreenStyleTemplate>(t => t.Id, Operator.Eq, excludeTemplateId, true);
-                p.Predicates.Add(p3);
+                predicateGroup.Predicates.Add(p3);
             }
-            var count = await GetCountAsync(p);
+            var count = await GetCountAsync(predicateGroup);
             return count > 0;
         }
 
