@@ -21,9 +21,9 @@ namespace Velraren.OnsiteClient.Repository
         /// <returns></returns>
         public async Task<List<DataTransferStatus>> GetBventDataTransferStatusAsync(string bventId)
         {
-            var pg = Predicates.Field<DataTransferStatus>(t => t.BventId, Operator.Eq, bventId);
+            var predicate = Predicates.Field<DataTransferStatus>(t => t.BventId, Operator.Eq, bventId);
             using (var conn = GetDbConnection())
-                return (await conn.GetListAsync<DataTransferStatus>(pg, sort: new[] { DefaultSort })).ToList();
+                return (await conn.GetListAsync<DataTransferStatus>(predicate, sort: new[] { DefaultSort })).ToList();
         }
 
         /// <summary>
@@ -36,14 +36,14 @@ namespace Velraren.OnsiteClient.Repository
         {
             var f1 = Predicates.Field<DataTransferStatus>(t => t.BventId, Operator.Eq, bventId);
             var f2 = Predicates.Field<DataTransferStatus>(t => t.DataType, Operator.Eq, dataType);
-            var pg = new PredicateGroup()
+            var predicateGroup = new PredicateGroup()
             {
                 Operator = GroupOperator.And,
                 Predicates = new List<IPredicate>() { f1, f2 }
             };
             using (var conn = GetDbConnection())
             {
-                var data = await conn.GetPageAsync<DataTransferStatus>(pg, sort: new[] { DefaultSort }, 0, 1);
+                var data = await conn.GetPageAsync<DataTransferStatus>(predicateGroup, sort: new[] { DefaultSort }, 0, 1);
                 return data.FirstOrDefault();
             }
         }
