@@ -36,8 +36,8 @@ namespace Velraren.OnsiteClient.Repository
 
             using (IDbConnection conn = GetDbConnection(typeof(OffLineScanRecordGroup)))
             {
-                string countHql = $"select count(1) from {tableName} {where}";
-                int count = await conn.ExecuteScalarAsync<int>(countHql, new { bventId, keyWords, checkPointId, scanDate });
+                string countSql = $"select count(1) from {tableName} {where}";
+                int count = await conn.ExecuteScalarAsync<int>(countSql, new { bventId, keyWords, checkPointId, scanDate });
 
                 var scanRecords = new List<OffLineScanRecordGroup>();
 
@@ -68,8 +68,8 @@ namespace Velraren.OnsiteClient.Repository
 
             using (IDbConnection conn = GetDbConnection(typeof(OffLineScanRecordGroup)))
             {
-                string countHql = $"select ScanDate from {tableName} {where}  GROUP BY ScanDate";
-                return (await conn.QueryAsync<string>(countHql, new { bventId }))?.ToList();
+                string sql = $"select ScanDate from {tableName} {where}  GROUP BY ScanDate";
+                return (await conn.QueryAsync<string>(sql, new { bventId }))?.ToList();
             }
         }
 
