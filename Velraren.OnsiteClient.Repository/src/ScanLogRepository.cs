@@ -74,8 +74,8 @@ namespace Velraren.OnsiteClient.Repository
             using (var conn = GetDbConnection())
             {
 
-                string orgCountSql = $"SELECT COUNT(1) FROM {tableName} {sqlFilter} ";
-                var count = await conn.ExecuteScalarAsync<int>(orgCountSql, new { mainBventId, checkinPointId, direction, keyWords });
+                string countSql = $"SELECT COUNT(1) FROM {tableName} {sqlFilter} ";
+                var count = await conn.ExecuteScalarAsync<int>(countSql, new { mainBventId, checkinPointId, direction, keyWords });
                 if (count > 0)
                 {
                     var result = await conn.QueryAsync<ScanLog>(sbSql.ToString(), new
