@@ -92,7 +92,7 @@ namespace Velraren.OnsiteClient.Repository
             {
                 var attendee = attendees.FirstOrDefault(p=> p.AttendeeId == record.AttendeeId);
                 var point = pointList.FirstOrDefault(x=>x.Id == record.CheckinPointId);
-                var mItem = new TemperatureRecordQueryResult
+                var queryResult = new TemperatureRecordQueryResult
                 {
                     Attendee = attendee,
                     CheckInPointName = point?.Name,
@@ -103,7 +103,7 @@ namespace Velraren.OnsiteClient.Repository
                     DeviceName = record.DeviceName,
                     InputType = record.InputType
                 };
-                result.Add(mItem);
+                result.Add(queryResult);
             }
             return result;
         }
