@@ -17,8 +17,8 @@ namespace Velraren.OnsiteClient.Repository
         public async Task<List<SkuItem>> GetBventAgendasAsync(string bventId)
         {
             string sql = "select id,name,AgandaRelationBventId from SkuItem where BventId = @bventId and Type='Agenda'";
-            var tickets = await base.QueryAsync<SkuItem>(sql, new { bventId });
-            return tickets.ToList();
+            var agendas = await base.QueryAsync<SkuItem>(sql, new { bventId });
+            return agendas.ToList();
         }
     }
 }
