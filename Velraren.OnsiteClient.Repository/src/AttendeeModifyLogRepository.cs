@@ -12,18 +12,18 @@ namespace Velraren.OnsiteClient.Repository
     {
         public async Task<IEnumerable<AttendeeAddLog>> GetNeedUploadAttendeeAddLogsAsync(string bventId)
         {
-            var abeRepository = new BaseRepository<AttendeeAddLog, AttendeeModifyLog>();
-            var pbventId = Predicates.Field<AttendeeAddLog>(t => t.BventId, Operator.Eq, bventId);
-            var pneedupload = Predicates.Field<AttendeeAddLog>(t => t.NeedUpload, Operator.Eq, true);
-            var listP = new List<IPredicate> { pbventId, pneedupload };
+            var addLogRepository = new BaseRepository<AttendeeAddLog, AttendeeModifyLog>();
+            var bventIdPredicate = Predicates.Field<AttendeeAddLog>(t => t.BventId, Operator.Eq, bventId);
+            var needUploadPredicate = Predicates.Field<AttendeeAddLog>(t => t.NeedUpload, Operator.Eq, true);
+            var predicates = new List<IPredicate> { bventIdPredicate, needUploadPredicate };
 
-            var pgroup = new PredicateGroup
+            var predicateGroup = new PredicateGroup
             {
                 Operator = GroupOperator.And,
-                Predicates = listP
+                Predicates = predicates
             };
 
-            return await abeRepository.GetListAsync(pgroup);
+            return await addLogRepository.GetListAsync(predicateGroup);
         }
 
     }
