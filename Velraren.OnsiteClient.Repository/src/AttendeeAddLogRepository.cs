@@ -27,27 +27,27 @@ namespace Velraren.OnsiteClient.Repository
 
         public async Task<IEnumerable<AttendeeAddLog>> GetNeedUploadEntitiesAsync(string bventId)
         {
-            var pbvent = Predicates.Field<AttendeeAddLog>(
+            var bventPredicate = Predicates.Field<AttendeeAddLog>(
                    t => t.BventId,
                    Operator.Eq,
                    bventId
                    );
 
-            var pneedload = Predicates.Field<AttendeeAddLog>(
+            var needUploadPredicate = Predicates.Field<AttendeeAddLog>(
                    t => t.NeedUpload,
                    Operator.Eq,
                    true
                    );
 
-            var pgroup = new PredicateGroup
+            var predicateGroup = new PredicateGroup
             {
                 Operator = GroupOperator.And,
-                Predicates = new List<IPredicate> { pbvent, pneedload},
+                Predicates = new List<IPredicate> { bventPredicate, needUploadPredicate},
             };
 
             using (var conn = GetDbConnection())
             {
-                var result = await conn.GetListAsync<AttendeeAddLog>(pgroup,new[]{DefaultSort });
+                var result = await conn.GetListAsync<AttendeeAddLog>(predicateGroup,new[]{DefaultSort });
 
                 return result;
             }
