@@ -47,9 +47,7 @@ namespace Velraren.OnsiteClient.Repository
 
             using (var conn = GetDbConnection())
             {
-                var result = await conn.GetListAsync<AttendeeAddLog>(predicateGroup,new[]{DefaultSort });
-
-                return result;
+                return await conn.GetListAsync<AttendeeAddLog>(predicateGroup,new[]{DefaultSort });
             }
         }
     }

@@ -410,9 +410,7 @@ namespace Velraren.OnsiteClient.Repository
                 Predicates = predicates
             };
 
-            var lst = await this.GetListAsync(predicateGroup);
-
-            return lst.ToList();
+            return (await this.GetListAsync(predicateGroup)).ToList();
         }
     }
 }

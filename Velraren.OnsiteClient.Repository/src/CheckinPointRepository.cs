@@ -148,8 +148,7 @@ namespace Velraren.OnsiteClient.Repository
         /// <returns></returns>
         public async Task<List<CheckinPoint>> GetAttendeeCheckinPointsAsync(string bventId, string keyWords)
         {
-            var list = await GetCheckinPointsAsync(bventId, "", "", keyWords, "");
-            return list;
+            return await GetCheckinPointsAsync(bventId, "", "", keyWords, "");
         }
 
         /// <summary>
@@ -227,8 +226,7 @@ namespace Velraren.OnsiteClient.Repository
                 }
                 
                 var repository = new BaseRepository<CheckinPoint>();
-                var result=await repository.QueryAsync<CheckinPoint>(sql, new {bventId, keyWords = $"%{keyWords}%", checkPointIds=checkPointIds?.ToArray()});
-                return result;
+                return await repository.QueryAsync<CheckinPoint>(sql, new {bventId, keyWords = $"%{keyWords}%", checkPointIds=checkPointIds?.ToArray()});
             }
 
             return null;

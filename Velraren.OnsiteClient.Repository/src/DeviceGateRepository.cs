@@ -58,8 +58,7 @@ namespace Velraren.OnsiteClient.Repository
 
                 string sql = "select * from " + tableName + " where Ip = @ip ;";
 
-                Gate entity = (await conn.QueryAsync<Gate>(sql, new {ip}))?.FirstOrDefault();
-                return entity;
+                return (await conn.QueryAsync<Gate>(sql, new {ip}))?.FirstOrDefault();
             }
         }
     }

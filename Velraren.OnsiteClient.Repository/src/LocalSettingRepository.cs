@@ -26,14 +26,13 @@ namespace Velraren.OnsiteClient.Repository
                 localSetting = await conn.QueryFirstOrDefaultAsync<LocalSetting>(sql, new { bventId, templateId });
                 if (localSetting == null)
                 {
-                    LocalSetting local = new LocalSetting
+                    localSetting = new LocalSetting
                     {
                         Id = IdGenerator.GenerateNew(),
                         BventId = bventId,
                         TemplateId = templateId,
                         FaceIdentifyConfidence = 60
                     };
-                    localSetting = local;
                     await conn.InsertAsync(localSetting);
                 }
             }

@@ -54,10 +54,8 @@ namespace Velraren.OnsiteClient.Repository
 
                     scanRecords = result?.ToList();
                 }
-                var pageBody = new PaginatedItemsBody<OffLineScanRecordGroup>(pageNo, pageSize, count,
+                return new PaginatedItemsBody<OffLineScanRecordGroup>(pageNo, pageSize, count,
                         new List<OffLineScanRecordGroup>(scanRecords));
-
-                return pageBody;
             }
         }
 

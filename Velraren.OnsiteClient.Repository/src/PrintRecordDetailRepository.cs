@@ -222,8 +222,7 @@ namespace Velraren.OnsiteClient.Repository
                         }
                     }
                 }
-                var body = new PaginatedItemsBody<PrintRecordDetail>(pageIndex, pageSize, count, list);
-                return body;
+                return new PaginatedItemsBody<PrintRecordDetail>(pageIndex, pageSize, count, list);
             }
         }
 
