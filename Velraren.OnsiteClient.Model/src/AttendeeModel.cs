@@ -75,11 +75,11 @@ namespace Velraren.OnsiteClient.Model
             {
                 if (attendee.CheckinStatus == CheckinStatus.SignedIn.Code)
                 {
-                    var res = await client.GetAttendeeCheckinTimeAsync(new List<string>() { attendee.AttendeeId });
-                    var t = res?.FirstOrDefault();
-                    if (t != null)
+                    var checkinTimes = await client.GetAttendeeCheckinTimeAsync(new List<string>() { attendee.AttendeeId });
+                    var checkinTime = checkinTimes?.FirstOrDefault();
+                    if (checkinTime != null)
                     {
-                        attendee.CheckinTime = t.CheckinTime;
+                        attendee.CheckinTime = checkinTime.CheckinTime;
                     }
                 }
             }
@@ -130,14 +130,14 @@ namespace Velraren.OnsiteClient.Model
             {
                 var api = HttpApi.Resolve<IAttendeeClientApi>();
                 condition.SortSetting = Settings.GetAttendeeSortSetting();
-                var loginResult = await api.GetPaginatedAttendeesAsync(pageNo, pageSize, bventId, condition).ConfigureAwait(false);
+                var pagedAttendees = await api.GetPaginatedAttendeesAsync(pageNo, pageSize, bventId, condition).ConfigureAwait(false);
 
-                bool mergeBevent = bventId == EventConstant.MergeBventId && loginResult.TotalCount > 0;
+                bool isMergeBvent = bventId == EventConstant.MergeBventId && pagedAttendees.TotalCount > 0;
 
-                if (mergeBevent)
+                if (isMergeBvent)
                 {
                     //从这些数据中挑选出已签到人员列表
-                    var attendees = loginResult.List.Where(p => p.CheckinStatus == CheckinStatus.SignedIn.Code).ToList();
+                    var attendees = pagedAttendees.List.Where(p => p.CheckinStatus == CheckinStatus.SignedIn.Code).ToList();
                     if (attendees.Any())
                     {
                         var attendeeIds = attendees.Select(p => p.AttendeeId).Distinct().ToList();
@@ -158,7 +158,7 @@ namespace Velraren.OnsiteClient.Model
                 }
 
 
-                return loginResult;
+                return pagedAttendees;
             }
             catch (Exception ex) when (ex is HttpApiException || ex is HttpStatusFailureException)
             {
@@ -178,14 +178,14 @@ namespace Velraren.OnsiteClient.Model
             {
                 var api = HttpApi.Resolve<IAttendeeClientApi>();
                 condition.SortSetting = Settings.GetAttendeeSortSetting();
-                var loginResult = await api.GetPaginatedAttendeesByMainBventidAsync(pageNo, pageSize, mainBventId, bventId, condition).ConfigureAwait(false);
+                var pagedAttendees = await api.GetPaginatedAttendeesByMainBventidAsync(pageNo, pageSize, mainBventId, bventId, condition).ConfigureAwait(false);
 
-                bool mergeBevent = bventId == EventConstant.MergeBventId && loginResult.TotalCount > 0;
+                bool isMergeBvent = bventId == EventConstant.MergeBventId && pagedAttendees.TotalCount > 0;
 
-                if (mergeBevent)
+                if (isMergeBvent)
                 {
                     //从这些数据中挑选出已签到人员列表
-                    var attendees = loginResult.List.Where(p => p.CheckinStatus == CheckinStatus.SignedIn.Code).ToList();
+                    var attendees = pagedAttendees.List.Where(p => p.CheckinStatus == CheckinStatus.SignedIn.Code).ToList();
                     if (attendees.Any())
                     {
                         var attendeeIds = attendees.Select(p => p.AttendeeId).Distinct().ToList();
@@ -206,7 +206,7 @@ namespace Velraren.OnsiteClient.Model
                 }
 
 
-                return loginResult;
+                return pagedAttendees;
             }
             catch (Exception ex) when (ex is HttpApiException || ex is HttpStatusFailureException)
             {
@@ -540,16 +540,16 @@ namespace Velraren.OnsiteClient.Model
 
                 var allCodes = bindArr.SelectMany(p => p.Split(',')).Distinct().ToArray();
 
-                var piList = await this.GetPurchaseIntentionsAsync(allCodes);
+                var purchaseIntentions = await this.GetPurchaseIntentionsAsync(allCodes);
 
-                if (!piList.Any())
+                if (!purchaseIntentions.Any())
                 {
                     return null;
                 }
 
 
 
-                return CombinePurchaseIntentionCodes(piList, bindArr, itemSeprater, intentionsSeprater);
+                return CombinePurchaseIntentionCodes(purchaseIntentions, bindArr, itemSeprater, intentionsSeprater);
             }
             catch (Exception)
             {
