@@ -55,13 +55,13 @@ namespace Velraren.OnsiteClient.Model
             var list = await GetBventAttendeeTypesAsync();
             if (list == null || !list.Any())
                 return dic;
-            var temp = list
+            var exhibitorTypes = list
                .Where(t => t.OrganizationTypeCode == OrganizationTypeCodes.Exhibitor.Code 
                      && t.GroupCategoriesCode == GroupCategoriesCodes.Organization.Code)?.ToList();
-            if (temp == null || !temp.Any())
+            if (exhibitorTypes == null || !exhibitorTypes.Any())
                 return dic;
             dic.Add("", "全部");
-            foreach (var item in temp)
+            foreach (var item in exhibitorTypes)
             {
                 dic.Add(item.Id, item.Name);
             }
@@ -74,14 +74,14 @@ namespace Velraren.OnsiteClient.Model
             var list = await GetBventAttendeeTypesAsync();
             if (list == null || !list.Any())
                 return dic;
-            var temp = list
+            var organizationTypes = list
                .Where(t =>
                  t.OrganizationTypeCode == OrganizationTypeCodes.Organization.Code &&
                  t.GroupCategoriesCode == GroupCategoriesCodes.Organization.Code)?.ToList();
-            if (temp == null || !temp.Any())
+            if (organizationTypes == null || !organizationTypes.Any())
                 return dic;
             dic.Add("", "全部");
-            foreach (var item in temp)
+            foreach (var item in organizationTypes)
             {
                 dic.Add(item.Id, item.Name);
             }
@@ -94,12 +94,12 @@ namespace Velraren.OnsiteClient.Model
             var list = await GetBventAttendeeTypesAsync();
             if (list == null || !list.Any())
                 return dic;
-            var temp = list
+            var personalTypes = list
                .Where(t => t.GroupCategoriesCode == GroupCategoriesCodes.Personal.Code)?.ToList();
-            if (temp == null || !temp.Any())
+            if (personalTypes == null || !personalTypes.Any())
                 return dic;
             dic.Add("", "全部");
-            foreach (var item in temp)
+            foreach (var item in personalTypes)
             {
                 dic.Add(item.Id, item.Name);
             }
@@ -111,21 +111,21 @@ namespace Velraren.OnsiteClient.Model
             var list = await GetBventAttendeeTypesAsync();
             if (list == null || !list.Any())
                 return dic;
-            var temp = list
+            var personalTypes = list
                .Where(t => t.GroupCategoriesCode == GroupCategoriesCodes.Personal.Code)?.ToList();
 
-            var temp2 = list
+            var exhibitorMemberTypes = list
                .Where(t => t.GroupCategoriesCode == GroupCategoriesCodes.ExhibitorMember.Code)?.ToList();
-            if (temp == null || !temp.Any())
+            if (personalTypes == null || !personalTypes.Any())
                 return dic;
             dic.Add("", "全部");
-            foreach (var item in temp)
+            foreach (var item in personalTypes)
             {
                 dic.Add(item.Id, item.Name);
             }
-            if (temp2 != null && temp2.Any())
+            if (exhibitorMemberTypes != null && exhibitorMemberTypes.Any())
             {
-                foreach (var item in temp2)
+                foreach (var item in exhibitorMemberTypes)
                 {
                    if(!dic.ContainsKey(item.Id))
                     dic.Add(item.Id, item.Name);
@@ -140,12 +140,12 @@ namespace Velraren.OnsiteClient.Model
             var list = await GetBventAttendeeTypesAsync();
             if (list == null || !list.Any())
                 return dic;
-            var temp = list
+            var exhibitorMemberTypes = list
                .Where(t => t.GroupCategoriesCode == GroupCategoriesCodes.ExhibitorMember.Code)?.ToList();
-            if (temp == null || !temp.Any())
+            if (exhibitorMemberTypes == null || !exhibitorMemberTypes.Any())
                 return dic;
             dic.Add("", "全部");
-            foreach (var item in temp)
+            foreach (var item in exhibitorMemberTypes)
             {
                 dic.Add(item.Id, item.Name);
             }
