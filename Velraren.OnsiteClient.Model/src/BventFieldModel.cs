@@ -33,10 +33,10 @@ namespace Velraren.OnsiteClient.Model
             {
                 if (!dicFieldNames.ContainsKey(f.FieldName) && !BventFieldExt.OnsiteAttendeeNotShowFields.ContainsKey(f.FieldName))
                 {
-                    var t = baseFields.FirstOrDefault(p => p.FieldName == f.FieldName);
-                    if (t != null)
+                    var baseField = baseFields.FirstOrDefault(p => p.FieldName == f.FieldName);
+                    if (baseField != null)
                     {
-                        f.DisplayName = t.DisplayName;
+                        f.DisplayName = baseField.DisplayName;
                     }
                     dicFieldNames.Add(f.FieldName, f);
                 }
@@ -65,10 +65,10 @@ namespace Velraren.OnsiteClient.Model
             {
                 if (!dicFieldNames.ContainsKey(f.FieldName) && !BventFieldExt.OnsiteAttendeeNotShowFields.ContainsKey(f.FieldName))
                 {
-                    var t = baseFields.FirstOrDefault(p => p.FieldName == f.FieldName);
-                    if (t != null)
+                    var baseField = baseFields.FirstOrDefault(p => p.FieldName == f.FieldName);
+                    if (baseField != null)
                     {
-                        f.DisplayName = t.DisplayName;
+                        f.DisplayName = baseField.DisplayName;
                     }
                     dicFieldNames.Add(f.FieldName, f);
                 }
