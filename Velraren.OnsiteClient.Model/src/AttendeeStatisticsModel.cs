@@ -20,7 +20,7 @@ namespace Velraren.OnsiteClient.Model
             DateTime? timeFrom,
             DateTime? timeTo)
         {
-            ICheckinStatisticsClientApi _clientApi = HttpApi.Resolve<ICheckinStatisticsClientApi>();
+            ICheckinStatisticsClientApi clientApi = HttpApi.Resolve<ICheckinStatisticsClientApi>();
 
             GetOnsiteStatisticsRequest request = new GetOnsiteStatisticsRequest()
             {
@@ -29,7 +29,7 @@ namespace Velraren.OnsiteClient.Model
                 TimeTo = timeTo,
             };
 
-            var result = await _clientApi.GetOnsiteAttendeeStatisticsAsync(request);
+            var result = await clientApi.GetOnsiteAttendeeStatisticsAsync(request);
             return result;
         }
 
@@ -38,7 +38,7 @@ namespace Velraren.OnsiteClient.Model
         /// </summary>
         public async Task<CategStatsOfAttendee> GetCategStatsOfAttendeeAsync(string bventId, DateTime? timeFrom, DateTime? timeTo)
         {
-            ICheckinStatisticsClientApi _clientApi = HttpApi.Resolve<ICheckinStatisticsClientApi>();
+            ICheckinStatisticsClientApi clientApi = HttpApi.Resolve<ICheckinStatisticsClientApi>();
 
             GetOnsiteStatisticsRequest request = new GetOnsiteStatisticsRequest()
             {
@@ -47,7 +47,7 @@ namespace Velraren.OnsiteClient.Model
                 TimeTo = timeTo
             };
 
-            var result = await _clientApi.GetCategStatsOfAttendeeAsync(request);
+            var result = await clientApi.GetCategStatsOfAttendeeAsync(request);
             return result;
         }
     }
