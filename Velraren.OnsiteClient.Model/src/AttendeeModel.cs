@@ -35,8 +35,7 @@ namespace Velraren.OnsiteClient.Model
         public async Task<bool> FullRefreshAsync()
         {
             var client = HttpApi.Resolve<IAttendeeClientApi>();
-            bool result = await client.FullRefreshAsync().ConfigureAwait(false);
-            return result;
+            return await client.FullRefreshAsync().ConfigureAwait(false);
         }
 
 
@@ -45,8 +44,7 @@ namespace Velraren.OnsiteClient.Model
         public async Task<bool> RefreshAttendeeMemoryAsync()
         {
             var client = HttpApi.Resolve<IAttendeeClientApi>();
-            bool result = await client.RefreshAttendeeMemoryAsync().ConfigureAwait(false);
-            return result;
+            return await client.RefreshAttendeeMemoryAsync().ConfigureAwait(false);
         }
 
         /// <summary>
@@ -230,8 +228,7 @@ namespace Velraren.OnsiteClient.Model
         public async Task<bool> CancelCheckinAsync(CancelCheckinRquest request)
         {
 
-            var loginResult = await HttpApi.Resolve<IAttendeeClientApi>().CancelCheckinAsync(request).ConfigureAwait(false);
-            return loginResult;
+            return await HttpApi.Resolve<IAttendeeClientApi>().CancelCheckinAsync(request).ConfigureAwait(false);
 
         }
 
@@ -282,8 +279,7 @@ namespace Velraren.OnsiteClient.Model
                 Value = $"{printCount}",
                 Remark = remark
             });
-            var result = await SaveModifyAsync(logs, false);
-            return result;
+            return await SaveModifyAsync(logs, false);
 
         }
 
@@ -348,8 +344,7 @@ namespace Velraren.OnsiteClient.Model
 
             }
 
-            var res = await GetPaginatedAttendeesAsync(pageNo, pageSize, bventId, condition);
-            return res;
+            return await GetPaginatedAttendeesAsync(pageNo, pageSize, bventId, condition);
         }
 
         /// <summary>
@@ -362,9 +357,7 @@ namespace Velraren.OnsiteClient.Model
         {
             var api = HttpApi.Resolve<IAttendeeClientApi>();
 
-            var attendee = await api.GetDetailByRfidCodeAsync(bventId, rfidCode);
-
-            return attendee;
+            return await api.GetDetailByRfidCodeAsync(bventId, rfidCode);
 
 
         }
@@ -376,8 +369,7 @@ namespace Velraren.OnsiteClient.Model
 
             var condition = AttendeeExt.TransfCondition(fields, rfidCode, "OR", "EQ");
 
-            var res = await GetPaginatedAttendeesAsync(pageNo, pageSize, bventId, condition);
-            return res;
+            return await GetPaginatedAttendeesAsync(pageNo, pageSize, bventId, condition);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace Velraren.OnsiteClient.Model
                 TimeTo = timeTo,
             };
 
-            var result = await clientApi.GetOnsiteAttendeeStatisticsAsync(request);
-            return result;
+            return await clientApi.GetOnsiteAttendeeStatisticsAsync(request);
         }
 
         /// <summary>
@@ -47,8 +46,7 @@ namespace Velraren.OnsiteClient.Model
                 TimeTo = timeTo
             };
 
-            var result = await clientApi.GetCategStatsOfAttendeeAsync(request);
-            return result;
+            return await clientApi.GetCategStatsOfAttendeeAsync(request);
         }
     }
 }

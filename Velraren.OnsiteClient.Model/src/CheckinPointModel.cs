@@ -77,26 +77,22 @@ namespace Velraren.OnsiteClient.Model
 
         public async Task<bool> ClerkHasCheckinPrevilegeAsync(string bventId, string mainCheckinPointId, string checkCheckinPointId)
         {
-            var result = await HttpApi.Resolve<ICheckinPointClientApi>().ClerkHasCheckinPrevilegeAsync(bventId, mainCheckinPointId, checkCheckinPointId).ConfigureAwait(false);
-            return result;
+            return await HttpApi.Resolve<ICheckinPointClientApi>().ClerkHasCheckinPrevilegeAsync(bventId, mainCheckinPointId, checkCheckinPointId).ConfigureAwait(false);
         }
 
         public async Task<bool> DiffRefreshCheckinPointGroupAsync(string bventId)
         {
-            var result = await HttpApi.Resolve<ICheckinPointClientApi>().DiffRefreshCheckinPointGroupAsync(bventId).ConfigureAwait(false);
-            return result;
+            return await HttpApi.Resolve<ICheckinPointClientApi>().DiffRefreshCheckinPointGroupAsync(bventId).ConfigureAwait(false);
         }
 
         public async Task<bool> SetOfflineCheckinAsync(string checkInPointId, bool useOfflineCheckIn)
         {
-            var result = await HttpApi.Resolve<ICheckinPointClientApi>().SetOfflineCheckinAsync(checkInPointId, useOfflineCheckIn).ConfigureAwait(false);
-            return result;
+            return await HttpApi.Resolve<ICheckinPointClientApi>().SetOfflineCheckinAsync(checkInPointId, useOfflineCheckIn).ConfigureAwait(false);
         }
 
         public async Task<string> GetAuthQrCodeAsync(string checkInPointId)
         {
-            var result = await HttpApi.Resolve<ICheckinPointClientApi>().GetAuthQrCodeAsync(checkInPointId).ConfigureAwait(false);
-            return result;
+            return await HttpApi.Resolve<ICheckinPointClientApi>().GetAuthQrCodeAsync(checkInPointId).ConfigureAwait(false);
         }
 
         public async Task<bool> EditOrganizationCheckinPointAsync(CheckinPoint checkinPoint)
