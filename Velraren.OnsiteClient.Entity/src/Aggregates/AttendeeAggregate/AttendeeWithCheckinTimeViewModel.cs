@@ -11,13 +11,13 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate
 
         public AttendeeWithCheckinTimeViewModel(Attendee attendee)
         {
-            var type1 = attendee.GetType();
-            foreach (var type1Property in type1.GetProperties())
+            var sourceType = attendee.GetType();
+            foreach (var property in sourceType.GetProperties())
             {
-                if (type1Property.CanWrite)
+                if (property.CanWrite)
                 {
-                    var value = type1Property.GetValue(attendee);
-                    type1Property.SetValue(this, value);
+                    var value = property.GetValue(attendee);
+                    property.SetValue(this, value);
                 }
             }
         }
