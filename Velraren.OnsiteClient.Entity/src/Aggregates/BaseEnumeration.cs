@@ -70,10 +70,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates
         {
             if (code.IsNullOrWhiteSpace()) return code;
 
-            var emunType = FromCode<T>(code);
+            var enumeration = FromCode<T>(code);
 
-            if (emunType != null)
-                return emunType.Name;
+            if (enumeration != null)
+                return enumeration.Name;
             else
                 return code;
         }
@@ -148,10 +148,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates
         {
             if (code.IsNullOrWhiteSpace()) return code;
 
-            var emunType = FromCode<T>(code);
+            var enumeration = FromCode<T>(code);
 
-            if (emunType != null)
-                return emunType.Name;
+            if (enumeration != null)
+                return enumeration.Name;
             else
                 return code;
         }
@@ -166,10 +166,10 @@ namespace Velraren.OnsiteClient.Entity.Aggregates
         {
             if (code.IsNullOrWhiteSpace()) return code;
 
-            var emunType = FromCode<T>(code);
+            var enumeration = FromCode<T>(code);
 
-            if (emunType != null && !string.IsNullOrWhiteSpace(emunType.ResourceKey))
-                return emunType.ResourceKey;
+            if (enumeration != null && !string.IsNullOrWhiteSpace(enumeration.ResourceKey))
+                return enumeration.ResourceKey;
             else
                 return code;
         }
