@@ -90,8 +90,7 @@ namespace Velraren.OnsiteClient.Entity.Aggregates.UserAggregate
         [JsonIgnore, Ignore]
         public bool TokenWillExpired {
             get {
-                var result = TokenExpiresTime.AddSeconds(-60) < DateTime.Now;
-                return result;
+                return TokenExpiresTime.AddSeconds(-60) < DateTime.Now;
             }
         }
 
