@@ -417,7 +417,7 @@ namespace Velraren.OnsiteClient.Repository
                     DeviceId = record.DeviceId,
                     InputType = record.InputType,
                     InputCode = record.InputCode,
-                    Direction = strDirection(record.Direction),
+                    Direction = GetDirectionText(record.Direction),
                     Temperature = record.Temperature,
                     HealthyCode = record.HealthyCode,
                     NucleicAcidInfo = record.NucleicAcidInfo,
@@ -432,7 +432,7 @@ namespace Velraren.OnsiteClient.Repository
             return result;
         }
 
-        private string strDirection(string direction)
+        private string GetDirectionText(string direction)
         {
             switch (direction)
             {
@@ -550,8 +550,8 @@ namespace Velraren.OnsiteClient.Repository
             var total = attendeeIds.Count;
             var pageSize = 500;
 
-            var routecount = total / pageSize;
-            int totalPage = total % pageSize > 0 ? (routecount + 1) : routecount;
+            var fullPageCount = total / pageSize;
+            int totalPage = total % pageSize > 0 ? (fullPageCount + 1) : fullPageCount;
 
             using (var conn = GetDbConnection())
             {
