@@ -11,8 +11,7 @@ namespace Velraren.OnsiteClient.FaceIdentify
     {
         private static IFaceApi GetFaceApi()
         {
-            var faceApi = FaceApiFactory.GetFaceApi();
-            return faceApi;
+            return FaceApiFactory.GetFaceApi();
         }
 
         #region 异步方法

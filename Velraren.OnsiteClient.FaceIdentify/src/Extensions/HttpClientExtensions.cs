@@ -19,8 +19,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
                 Content = content
             };
 
-            var response = await client.SendAsync(request);
-            return response;
+            return await client.SendAsync(request);
         }
 
         public static async Task<HttpResponseMessage> PatchAsync(this HttpClient client, Uri requestUri,
@@ -32,8 +31,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
                 Content = content
             };
 
-            var response = await client.SendAsync(request);
-            return response;
+            return await client.SendAsync(request);
         }
 
         public static async Task<HttpResponseMessage> PatchAsync(this HttpClient client, string requestUri,
@@ -46,8 +44,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
                 Content = content
             };
 
-            var response = await client.SendAsync(request, cancellationToken);
-            return response;
+            return await client.SendAsync(request, cancellationToken);
         }
 
         public static async Task<HttpResponseMessage> PatchAsync(this HttpClient client, Uri requestUri,
@@ -60,8 +57,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
                 Content = content
             };
 
-            var response = await client.SendAsync(request, cancellationToken);
-            return response;
+            return await client.SendAsync(request, cancellationToken);
         }
     }
 }

@@ -77,8 +77,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
         public static List<PersonFaceIdentifyResult> GetMatchIdenifyResults(this IList<PersonFaceIdentifyResult> results,float confidenceThreshold)
         {
             if (results == null || results.Count <= 0) return null;
-            var matchedResults =  results.Where(t => t.Candidates != null && t.Candidates.Any() && t.Candidates.Max(x => x.Confidence) >= confidenceThreshold).OrderByDescending(t => t.Candidates.Max(x => x.Confidence)).ToList();
-            return matchedResults;
+            return results.Where(t => t.Candidates != null && t.Candidates.Any() && t.Candidates.Max(x => x.Confidence) >= confidenceThreshold).OrderByDescending(t => t.Candidates.Max(x => x.Confidence)).ToList();
         }
 
         /// <summary>
@@ -89,8 +88,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
         public static List<PersonFaceIdentifyResult> GetMatchIdenifyResults(this IList<PersonFaceIdentifyResult> results)
         {
             if (results == null || results.Count <= 0) return null;
-            var matchedResults = results.Where(t => t.Candidates != null && t.Candidates.Any()).OrderByDescending(t => t.Candidates.Max(x => x.Confidence)).ToList();
-            return matchedResults;
+            return results.Where(t => t.Candidates != null && t.Candidates.Any()).OrderByDescending(t => t.Candidates.Max(x => x.Confidence)).ToList();
         }
     }
 }

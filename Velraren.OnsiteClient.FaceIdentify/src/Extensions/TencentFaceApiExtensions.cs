@@ -37,8 +37,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Extensions
                     foreach (var candidate in tencentIdentifyResult.Candidates.Where(t => t.Score >= confidenceThreshold * 100).OrderByDescending(t => t.Score).Take(maxNumOfCandidatesReturned).ToList())
                     {
                         var personId = candidate.PersonId.Split('_')[1];
-                        var pfi = new Candidate() {PersonId = personId, Confidence = candidate.Score.Value/ 100, FaceId = candidate.FaceId};
-                        result.Candidates.Add(pfi);
+                        result.Candidates.Add(new Candidate() {PersonId = personId, Confidence = candidate.Score.Value/ 100, FaceId = candidate.FaceId});
                     }
                     identifyResults.Add(result);
                 }
