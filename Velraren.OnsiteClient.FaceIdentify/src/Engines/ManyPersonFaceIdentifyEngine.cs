@@ -293,7 +293,7 @@ namespace Velraren.OnsiteClient.FaceIdentify.Engines
             var result = new FaceIdentifyResult
             {
                 RequestTimeMs = sw.ElapsedMilliseconds,
-                IdentifyTimeMs = (long)warpedResult.ProcessTimeMillseconds,
+                IdentifyTimeMs = warpedResult.ProcessTimeMillseconds,
             };
 
             if (warpedResult.IsSuccessed)
