@@ -51,12 +51,12 @@ namespace Velraren.OnsiteClient.FaceIdentify.OpenCV
                         {
                             foreach (var rectangle in faceList)
                             {
-                                FaceRectPercent perd = new FaceRectPercent();
-                                perd.XPer = rectangle.X * 1.0 / image.Width;
-                                perd.YPer = rectangle.Y * 1.0 / image.Height;
-                                perd.WidthPer = rectangle.Width * 1.0 / image.Width;
-                                perd.HeightPer = rectangle.Height * 1.0 / image.Height;
-                                facePerList.Add(perd);
+                                FaceRectPercent rectPercent = new FaceRectPercent();
+                                rectPercent.XPer = rectangle.X * 1.0 / image.Width;
+                                rectPercent.YPer = rectangle.Y * 1.0 / image.Height;
+                                rectPercent.WidthPer = rectangle.Width * 1.0 / image.Width;
+                                rectPercent.HeightPer = rectangle.Height * 1.0 / image.Height;
+                                facePerList.Add(rectPercent);
                             }
                         }
                     }
@@ -107,18 +107,18 @@ namespace Velraren.OnsiteClient.FaceIdentify.OpenCV
                         CvInvoke.CvtColor(image, faceImg, ColorConversion.Bgr2Gray);
 
                         var width = faceImg.Cols;
-                        int maxFaceWidth = Application.FaceMinWidth;
-                        int count = Application.MinNeighbors;
-                        if (maxFaceWidth <= 0)
+                        int minFaceWidth = Application.FaceMinWidth;
+                        int minNeighbors = Application.MinNeighbors;
+                        if (minFaceWidth <= 0)
                         {
-                            maxFaceWidth = 20;
+                            minFaceWidth = 20;
                         }
 
-                        if (count <= 0)
+                        if (minNeighbors <= 0)
                         {
-                            count = 3;
+                            minNeighbors = 3;
                         }
-                        var faceList = _faceDetector.DetectMultiScale(faceImg, 1.1, count, new Size(maxFaceWidth, maxFaceWidth), Size.Empty);
+                        var faceList = _faceDetector.DetectMultiScale(faceImg, 1.1, minNeighbors, new Size(minFaceWidth, minFaceWidth), Size.Empty);
 
                         if (faceList != null && faceList.Length > 0)
                         {
