@@ -25,10 +25,10 @@ namespace Velraren.OnsiteClient.FaceIdentify
     public class TencentFaceApi : IFaceApi
     {
         IaiClient iaiClient;
-        public TencentFaceApi(string secretId, string secretKey, int _timeoutSeconds)
+        public TencentFaceApi(string secretId, string secretKey, int timeoutSeconds)
         {
             HttpProfile httpProfile = new HttpProfile();
-            httpProfile.Timeout = _timeoutSeconds;
+            httpProfile.Timeout = timeoutSeconds;
 
             Credential cred = new Credential
             {
@@ -179,15 +179,15 @@ namespace Velraren.OnsiteClient.FaceIdentify
                 if (ex.InnerException != null && ex.InnerException.Message.Contains("InvalidParameterValue.GroupIdNotExist"))
                 {
                     //尝试先创建分组
-                    var gr = await AddPersonGroupAsync(groupId, "添加人员" + name + "时自动创建分组");
-                    if (gr.IsSuccessed)
+                    var groupResult = await AddPersonGroupAsync(groupId, "添加人员" + name + "时自动创建分组");
+                    if (groupResult.IsSuccessed)
                     {
                         //重新添加
                          result = await iaiClient.CreatePerson(createPersonRequest);
                     }
                     else
                     {
-                        throw new Exception("无效的分组，自动创建分组失败，原因：" + gr.ErrorMessage);
+                        throw new Exception("无效的分组，自动创建分组失败，原因：" + groupResult.ErrorMessage);
                     }
                 }
                 else
@@ -836,15 +836,15 @@ namespace Velraren.OnsiteClient.FaceIdentify
                 if (ex.InnerException != null && ex.InnerException.Message.Contains("InvalidParameterValue.GroupIdNotExist"))
                 {
                     //尝试先创建分组
-                    var gr = AddPersonGroup(groupId, string.Format("添加人员{0}时自动创建分组", name));
-                    if (gr.IsSuccessed)
+                    var groupResult = AddPersonGroup(groupId, string.Format("添加人员{0}时自动创建分组", name));
+                    if (groupResult.IsSuccessed)
                     {
                         //重新添加
                         result = AsyncHelpers.RunSync(() => iaiClient.CreatePerson(createPersonRequest));
                     }
                     else
                     {
-                        throw new Exception("无效的分组，自动创建分组失败，原因：" + gr.ErrorMessage);
+                        throw new Exception("无效的分组，自动创建分组失败，原因：" + groupResult.ErrorMessage);
                     }
                 }
                 else
@@ -892,7 +892,7 @@ namespace Velraren.OnsiteClient.FaceIdentify
             var result = new Model.Results.WarpedResult<Person>();
             try
             {
-                var result2 = InnerCreatePerson(groupId, name, "", Convert.ToBase64String(ImageHelper.BitMapToBytes(bitmap)), userData);
+                var person = InnerCreatePerson(groupId, name, "", Convert.ToBase64String(ImageHelper.BitMapToBytes(bitmap)), userData);
 
                 result.Data = new Person
                 {
@@ -900,7 +900,7 @@ namespace Velraren.OnsiteClient.FaceIdentify
                     Name = name,
                     UserData = userData,
                     PersonId = userData, /* 腾讯API创建人的时候，把用户数据指定为人员ID，让两个保持一致 */
-                    PersistedFaceIds = new List<string> { result2.FaceId } /* 腾讯创建人的同时将照片也添加成功了，所以这里放入编号 */
+                    PersistedFaceIds = new List<string> { person.FaceId } /* 腾讯创建人的同时将照片也添加成功了，所以这里放入编号 */
                 };
 
                 result.IsSuccessed = true;
