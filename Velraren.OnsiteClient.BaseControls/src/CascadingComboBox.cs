@@ -236,12 +236,12 @@ namespace Velraren.OnsiteClient.BaseControls
                 {
                     // The column index equals this list's level, so for the first list (Tag 1)
                     // this gets column 1, the second list.
-                    var secondCombox = _tableLayoutPanel.GetControlFromPosition(level, 0) as ComboBox;
-                    if (secondCombox != null)
+                    var nextCombox = _tableLayoutPanel.GetControlFromPosition(level, 0) as ComboBox;
+                    if (nextCombox != null)
                     {
                         var tempNodes = new List<RegPathFieldsOption>(item.Childrens);
                         tempNodes.Insert(0, _unselectNode);
-                        secondCombox.DataSource = tempNodes;
+                        nextCombox.DataSource = tempNodes;
                     }
                     // Shows one more list than this level; for example, a choice with children in
                     // list 2 shows lists 1 to 3, while in list 4 the call gets 5, which
