@@ -103,17 +103,17 @@ namespace Velraren.OnsiteClient.BaseControls
                 return new Rectangle();
 
             var tabRect = GetTabRect(SelectedIndex);
-            int tabRectBtn = IsBottomHighlight ? tabRect.Bottom : tabRect.Top;
+            int tabRectEdge = IsBottomHighlight ? tabRect.Bottom : tabRect.Top;
             if (SelectedItemHighlightWidthSameAsTextWidth)
             {
                 var textSize = TextRenderer.MeasureText(TabPages[SelectedIndex].Text, Font);
                 int x = tabRect.X + (tabRect.Width - textSize.Width) / 2;
-                int y = tabRectBtn - 2;
+                int y = tabRectEdge - 2;
                 return new Rectangle(x, y, textSize.Width, SelectedItemHighlightHeight);
             }
             else
             {
-                return new Rectangle(tabRect.X, tabRectBtn - 2, tabRect.Width + 2, SelectedItemHighlightHeight);
+                return new Rectangle(tabRect.X, tabRectEdge - 2, tabRect.Width + 2, SelectedItemHighlightHeight);
             }
         }
 
