@@ -22,7 +22,7 @@ namespace Velraren.OnsiteClient.BaseControls
         /// </summary>
         public bool EnableAutoScaleWidth { get; set; } = true;
 
-        double PerWidth;
+        double _lastWidth;
         protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
         {
             base.OnRowPostPaint(e);
@@ -39,7 +39,7 @@ namespace Velraren.OnsiteClient.BaseControls
 
         protected override void OnCreateControl()
         {
-            this.PerWidth = 820;
+            this._lastWidth = 820;
             base.OnCreateControl();
         }
 
@@ -47,14 +47,14 @@ namespace Velraren.OnsiteClient.BaseControls
         {
             if(EnableAutoScaleWidth && Width >= 100)
             {
-                double zoomrate = Width / PerWidth;
+                double zoomrate = Width / _lastWidth;
                 if (Columns != null && Columns.Count > 0)
                 {
                     for (int i = 0; i < Columns.Count; i++)
                     {
                         Columns[i].Width = Math.Max(Columns[i].MinimumWidth, (int)(Columns[i].Width * zoomrate));
                     }
-                    PerWidth = Width;
+                    _lastWidth = Width;
                 }
             }
             base.OnSizeChanged(e);
