@@ -73,19 +73,19 @@ namespace Velraren.OnsiteClient.BaseControls
         {
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-            SolidBrush backColor = new SolidBrush(this.BackColor);
-            SolidBrush ForeColor = new SolidBrush(this.ForeColor);
+            SolidBrush backBrush = new SolidBrush(this.BackColor);
+            SolidBrush foreBrush = new SolidBrush(this.ForeColor);
             int textBoxWidth = 0;
             if (Enabled)
             {
                 textBoxWidth = this.Width - 20;
             }
 
-            g.FillRectangle(backColor, textBoxWidth, 0, this.ClientRectangle.Width, this.ClientRectangle.Height); ;
+            g.FillRectangle(backBrush, textBoxWidth, 0, this.ClientRectangle.Width, this.ClientRectangle.Height); ;
 
             if (!Enabled)
             {
-                g.DrawString(Text, this.Font, ForeColor, 2, this.ClientSize.Height / 2, new StringFormat { LineAlignment = StringAlignment.Center });
+                g.DrawString(Text, this.Font, foreBrush, 2, this.ClientSize.Height / 2, new StringFormat { LineAlignment = StringAlignment.Center });
             }
             //画边框
             ControlPaint.DrawBorder(g, new Rectangle(0, 0, this.Width, this.Height), _borderColor, ButtonBorderStyle.Solid);
@@ -93,8 +93,8 @@ namespace Velraren.OnsiteClient.BaseControls
             //下拉按钮
             ComboBoxRenderer.DrawDropDownButton(g, rec, Enabled ? VisualStyles.ComboBoxState.Normal : VisualStyles.ComboBoxState.Disabled);
             g.Dispose();
-            backColor.Dispose();
-            ForeColor.Dispose();
+            backBrush.Dispose();
+            foreBrush.Dispose();
         }
 
         /// <summary>
@@ -171,10 +171,10 @@ namespace Velraren.OnsiteClient.BaseControls
                         PropertyDescriptor info = TypeDescriptor.GetProperties(Items[e.Index]).Find(DisplayMember, false);
                         if (info != null)
                         {
-                            object type = info.GetValue(Items[e.Index]);
-                            if (type != null)
+                            object displayValue = info.GetValue(Items[e.Index]);
+                            if (displayValue != null)
                             {
-                                e.Graphics.DrawString(type.ToString().Trim(), e.Font, itemBrush, new RectangleF(e.Bounds.X + 2, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), strFormat);
+                                e.Graphics.DrawString(displayValue.ToString().Trim(), e.Font, itemBrush, new RectangleF(e.Bounds.X + 2, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), strFormat);
                             }
                         }
                     }
@@ -302,10 +302,10 @@ namespace Velraren.OnsiteClient.BaseControls
                 PropertyInfo info = Items[SelectedIndex].GetType().GetProperty(DisplayMember);
                 if (info != null)
                 {
-                    object type = info.GetValue(Items[SelectedIndex], null);
-                    if (type != null)
+                    object displayValue = info.GetValue(Items[SelectedIndex], null);
+                    if (displayValue != null)
                     {
-                        text = type.ToString() ?? "";
+                        text = displayValue.ToString() ?? "";
                     }
                 }
             }
