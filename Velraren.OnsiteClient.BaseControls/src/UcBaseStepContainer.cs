@@ -27,8 +27,7 @@ namespace Velraren.OnsiteClient.BaseControls
         {
             if (e.StepView != null)
             {
-                var s = e.StepView;
-                ShowStepView(s.View);
+                ShowStepView(e.StepView.View);
                 RefreshProgress(e.StepId);
             }
         }
