@@ -279,12 +279,12 @@ namespace Velraren.OnsiteClient.BaseControls
             base.OnPaintBackground(pevent);
 
             //补充重新绘制字符串以便在自定义控件中自动居中显示
-            using (var sfd = new StringFormat())
+            using (var textFormat = new StringFormat())
             using (var textBrush = new SolidBrush(ForeColor))
             {
-                sfd.Alignment = StringAlignment.Center;
-                sfd.LineAlignment = StringAlignment.Center;
-                g.DrawString(Text, Font, textBrush, ClientRectangle, sfd);
+                textFormat.Alignment = StringAlignment.Center;
+                textFormat.LineAlignment = StringAlignment.Center;
+                g.DrawString(Text, Font, textBrush, ClientRectangle, textFormat);
             }
 
             if (FlatAppearance.BorderSize > 0 && BorderStyle != ButtonBorderStyle.None)

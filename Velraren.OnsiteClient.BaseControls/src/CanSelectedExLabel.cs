@@ -158,10 +158,10 @@ namespace Velraren.OnsiteClient.BaseControls
                         {
                             if (ctl != this && ctl is CanSelectedExLabel)
                             {
-                                var ctlBtn = ctl as CanSelectedExLabel;
-                                if (ctlBtn.SelectGroupName == SelectGroupName)
+                                var ctlLabel = ctl as CanSelectedExLabel;
+                                if (ctlLabel.SelectGroupName == SelectGroupName)
                                 {
-                                    (ctlBtn).IsSelected = false;
+                                    (ctlLabel).IsSelected = false;
                                 }
                             }
                         }
