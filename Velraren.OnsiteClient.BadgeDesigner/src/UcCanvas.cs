@@ -276,7 +276,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             // -1 means nothing was hit; HitTest returns 100 for the body of a layer and other
             // non-negative values for a resize handle, which later picks both the cursor and the
             // stretch direction.
-            _hitTestResult = -1;
+            _hitTestResult = HitTestResult.PointNotInWorkArea;
             if (_canvas.Layers.Any())
             {
                 var point = new Point(e.X, e.Y);
@@ -306,7 +306,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 if (selectLayer != null)
                 {
                     _canvas.SelectLayer(selectLayer);
-                    if (_hitTestResult == 100)
+                    if (_hitTestResult == HitTestResult.PointInWorkArea)
                     {
                         Cursor = Cursors.SizeAll;
                         _selectType = MouseLeftButtonSelectType.Move;
@@ -348,7 +348,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 foreach (LayerBase item in _canvas.Layers)
                 {
                     int hitTestResult = item.HitTest(point);
-                    if (hitTestResult > -1 && hitTestResult != 100)
+                    if (hitTestResult > -1 && hitTestResult != HitTestResult.PointInWorkArea)
                     {
                         temp = item.GetMouseOpeablePointCursor(hitTestResult);
                         break;

@@ -205,7 +205,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
         
         public virtual int HitTest(System.Drawing.Point point)
         {
-            return -1;
+            return HitTestResult.PointNotInWorkArea;
         }
         
         public virtual bool PointInWorkArea(System.Drawing.Point point)

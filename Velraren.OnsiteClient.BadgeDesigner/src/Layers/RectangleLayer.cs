@@ -184,9 +184,9 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
 
             if (this.PointInWorkArea(point))
             {
-                return 100;
+                return HitTestResult.PointInWorkArea;
             }
-            return -1;
+            return HitTestResult.PointNotInWorkArea;
         }
 
         protected virtual Rectangle GetOwnerCanvasRectangle(Rectangle rect)
