@@ -343,19 +343,19 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             // default cursor.
             if (e.Button == MouseButtons.None)
             {
-                Cursor temp = Cursors.Default;
+                Cursor hoverCursor = Cursors.Default;
 
                 foreach (LayerBase item in _canvas.Layers)
                 {
                     int hitTestResult = item.HitTest(point);
                     if (hitTestResult > -1 && hitTestResult != HitTestResult.PointInWorkArea)
                     {
-                        temp = item.GetMouseOpeablePointCursor(hitTestResult);
+                        hoverCursor = item.GetMouseOpeablePointCursor(hitTestResult);
                         break;
                     }
                 }
 
-                Cursor = temp;
+                Cursor = hoverCursor;
             }
 
             if (e.Button == MouseButtons.Left)
@@ -863,12 +863,12 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             // Does nothing unless a QR layer was right-clicked and a processer has been assigned.
             if (_positionLayer != null && _positionLayer is QrCodeLayer && ExtendUrlProcesser != null)
             {
-                var _Qrcodelayer = ((QrCodeLayer)_positionLayer);
-                bool enable = _Qrcodelayer.EnableExtendUrl;
-                string url = _Qrcodelayer.ExtendUrl;
+                var qrCodeLayer = ((QrCodeLayer)_positionLayer);
+                bool enable = qrCodeLayer.EnableExtendUrl;
+                string url = qrCodeLayer.ExtendUrl;
                 if (ExtendUrlProcesser(ref enable, ref url))
                 {
-                    _canvas.ChangeQrcodeLayerExtend(_Qrcodelayer, enable, url);
+                    _canvas.ChangeQrcodeLayerExtend(qrCodeLayer, enable, url);
                 }
             }
         }
