@@ -310,8 +310,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null && layer.Size != newSize)
             {
                 layer.Size = newSize;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -323,8 +322,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if(layer != null&&layer.IsAutoFontSize != isAutoSize)
             {
                 layer.IsAutoFontSize = isAutoSize;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -341,8 +339,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null && layer.Location != location)
             {
                 layer.Location = location;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -359,8 +356,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null && layer.Text != text && !(layer is FieldTextLayer))
             {
                 layer.Text = text;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -377,8 +373,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null && font != null)
             {
                 layer.Font = font;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -395,8 +390,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null)
             {
                 layer.ForeColor = foreColor;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -413,8 +407,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null)
             {
                 layer.Alignment = alignment;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -431,8 +424,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null && layer.RotationAngle != angle)
             {
                 layer.RotationAngle = angle;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -445,8 +437,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             {
                 layer.EnableExtendUrl = enable;
                 layer.ExtendUrl = url;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -457,8 +448,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null)
             {
                 layer.QrCode = fieldName;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(true));
                 }
@@ -474,8 +464,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (layer != null)
             {
                 layer.Invalidated = true;
-                var pos = _layers.Exists(t => t.Id == layer.Id);
-                if (pos)
+                if (_layers.Exists(t => t.Id == layer.Id))
                 {
                     OnCanvasChanged(new CanvasChangedEventArgs(false));
                 }
