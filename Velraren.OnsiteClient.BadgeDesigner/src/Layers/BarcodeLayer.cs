@@ -28,11 +28,11 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
             if (Image == null)
             {
                 //调转后，宽高对调
-                int wid = this.RotationAngle == RotationAngleType.Angle90 ||
+                int width = this.RotationAngle == RotationAngleType.Angle90 ||
                       this.RotationAngle == RotationAngleType.Angle270 ? this.BaseRectangle.Height : this.BaseRectangle.Width;
                 int height = this.RotationAngle == RotationAngleType.Angle90 ||
                              this.RotationAngle == RotationAngleType.Angle270 ? this.BaseRectangle.Width : this.BaseRectangle.Height;
-                Image = BarcodeHelper.Create39Code(_barcode, wid - 2, height - 2);
+                Image = BarcodeHelper.Create39Code(_barcode, width - 2, height - 2);
             }
             base.PaintImage(g);
         }

@@ -52,15 +52,15 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                 {
                     if (((int)(this.RotationAngle) > 0))
                     {
-                        using (System.Drawing.Drawing2D.Matrix draw = new System.Drawing.Drawing2D.Matrix())
+                        using (System.Drawing.Drawing2D.Matrix rotateMatrix = new System.Drawing.Drawing2D.Matrix())
                         {
-                            draw.RotateAt(((int)(this.RotationAngle)), this.GetRotateCenterPoint(this.BaseRectangle), System.Drawing.Drawing2D.MatrixOrder.Append);
-                            g.Transform = draw;
+                            rotateMatrix.RotateAt(((int)(this.RotationAngle)), this.GetRotateCenterPoint(this.BaseRectangle), System.Drawing.Drawing2D.MatrixOrder.Append);
+                            g.Transform = rotateMatrix;
                         }
                     }
                     System.Drawing.Rectangle baseRect = this.GetOwnerCanvasRectangle(this.BaseRectangle);
-                    System.Drawing.Rectangle drawR = new System.Drawing.Rectangle((baseRect.X + 1), (baseRect.Y + 1), (baseRect.Width - 1), (baseRect.Height - 1));
-                    g.DrawImage(image, drawR);
+                    System.Drawing.Rectangle drawRect = new System.Drawing.Rectangle((baseRect.X + 1), (baseRect.Y + 1), (baseRect.Width - 1), (baseRect.Height - 1));
+                    g.DrawImage(image, drawRect);
                 }
                 finally
                 {

@@ -111,8 +111,8 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                 Matrix baseMatrix = g.Transform;
                 SmoothingMode baseMode = g.SmoothingMode;
                 InterpolationMode baseIntMode = g.InterpolationMode;
-                CompositingQuality baseQM = g.CompositingQuality;
-                System.Drawing.Text.TextRenderingHint baseTRH = g.TextRenderingHint;
+                CompositingQuality baseQuality = g.CompositingQuality;
+                System.Drawing.Text.TextRenderingHint baseTextHint = g.TextRenderingHint;
                 try
                 {
                     g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -144,8 +144,8 @@ namespace Velraren.OnsiteClient.BadgeDesigner.Layers
                     baseMatrix.Dispose();
                     g.SmoothingMode = baseMode;
                     g.InterpolationMode = baseIntMode;
-                    g.CompositingQuality = baseQM;
-                    g.TextRenderingHint = baseTRH;
+                    g.CompositingQuality = baseQuality;
+                    g.TextRenderingHint = baseTextHint;
                 }
             }
         }
