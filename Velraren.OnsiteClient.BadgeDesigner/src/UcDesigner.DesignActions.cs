@@ -626,7 +626,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
             leftScaleRuler.Height = maxHeight < panelContainer.Height ? panelContainer.Height : maxHeight;
             topScaleRuler.Width = maxWidth < panelContainer.Width ? panelContainer.Width : maxWidth;
 
-            //#590 画布位置变化时需要刷新属性栏显示位置
+            //画布位置变化时需要刷新属性栏显示位置
             ResetTabControlLocation();
         }
 
@@ -678,7 +678,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 this.panelLeftScaleInner.VerticalScroll.Value = value;
             }
 
-            //#590 画布位置变化时需要刷新属性栏显示位置
+            //画布位置变化时需要刷新属性栏显示位置
             ResetTabControlLocation();
         }
 
@@ -704,7 +704,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 this.panelLeftScaleInner.VerticalScroll.Value = value;
             }
 
-            //#590 画布位置变化时需要刷新属性栏显示位置
+            //画布位置变化时需要刷新属性栏显示位置
             ResetTabControlLocation();
         }
 
