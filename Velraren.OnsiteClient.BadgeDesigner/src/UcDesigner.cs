@@ -330,7 +330,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
 
         private Button CreateAddFieldButton(BventField field)
         {
-            var button = new Button
+            return new Button
             {
                 BackColor = Color.White,
                 BackgroundImageLayout = ImageLayout.Center,
@@ -352,7 +352,6 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 ImageAlign = ContentAlignment.MiddleLeft,
                 Size=new Size(this.panelUploadBackgroundImage.Width,30)
             };
-            return button;
         }
 
         private void InitSystemDesigns()
