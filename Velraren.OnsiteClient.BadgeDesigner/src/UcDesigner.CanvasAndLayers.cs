@@ -79,8 +79,8 @@ namespace Velraren.OnsiteClient.BadgeDesigner
 
         private void RefreshSelectMultipleLayersButtonTooltip(LayerBase firstLayerBase)
         {
-            var thenLayerField = _eventFields.FirstOrDefault(t => t.FieldName == firstLayerBase.Name);
-            var firstLayerName = $"[{(thenLayerField != null ? thenLayerField.DisplayName : "<无效>")}]字段";
+            var firstLayerField = _eventFields.FirstOrDefault(t => t.FieldName == firstLayerBase.Name);
+            var firstLayerName = $"[{(firstLayerField != null ? firstLayerField.DisplayName : "<无效>")}]字段";
             toolTip.SetToolTip(btnAlignTop, "顶部对齐到" + firstLayerName);
             toolTip.SetToolTip(btnAlignHorizontalCenter, "水平居中对齐到" + firstLayerName);
             toolTip.SetToolTip(btnAlignBottom, "底部对齐到" + firstLayerName);
