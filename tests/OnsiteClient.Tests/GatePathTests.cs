@@ -34,7 +34,7 @@ namespace OnsiteClient.Tests
             public SignedIn()
             {
                 LocalApiAtSiteUri.EnsureStarted();
-                var user = new LoginUser { Id = Guid.NewGuid().ToString("N"), UserId = Guid.NewGuid().ToString("N"), UserName = "presenters", TokenExpiresTime = DateTime.Now.AddDays(1) };
+                var user = new LoginUser { Id = Guid.NewGuid().ToString("N"), UserId = Guid.NewGuid().ToString("N"), UserName = "presenters", ClientId = WorkStationInfo.Current.ClientId, TokenExpiresTime = DateTime.Now.AddDays(1) };
                 new LoginUserRepository().InsertAsync(user).Wait();
                 ClientRuntimes.LoadCurrentSettings();
                 ClientRuntimes.Settings.ClientToken = user.Id;

@@ -43,7 +43,7 @@ namespace OnsiteClient.Tests
                 Host = new Uri($"http://127.0.0.1:{port}/");
                 LocalApiHost.Start(Host.ToString());
 
-                var user = new LoginUser { Id = NewId(), UserId = NewId(), UserName = "tester", TokenExpiresTime = DateTime.Now.AddDays(1) };
+                var user = new LoginUser { Id = NewId(), UserId = NewId(), UserName = "tester", ClientId = WorkStationInfo.Current.ClientId, TokenExpiresTime = DateTime.Now.AddDays(1) };
                 new LoginUserRepository().InsertAsync(user).Wait();
                 ClientRuntimes.LoadCurrentSettings();
                 ClientRuntimes.Settings.ClientToken = user.Id;
@@ -70,13 +70,19 @@ namespace OnsiteClient.Tests
         }
 
         [Fact]
-        public async Task Request_without_the_client_credentials_is_refused()
+        public async Task Request_without_the_client_credentials_or_with_another_client_id_is_refused()
         {
             using (var client = new HttpClient())
             {
                 var response = await client.GetAsync(new Uri(_api.Host, "/api/screen/GetDiffExternalScreenCount?bventId=x&lastUpdateTime="));
                 Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
                 Assert.StartsWith("Basic", response.Headers.WwwAuthenticate.Single().ToString());
+
+                // the signed-in user's token with a client id that is not the one it signed in from
+                client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic",
+                    Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(ClientRuntimes.Settings.ClientToken + ":other")));
+                response = await client.GetAsync(new Uri(_api.Host, "/api/screen/GetDiffExternalScreenCount?bventId=x&lastUpdateTime="));
+                Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
             }
         }
 

@@ -50,7 +50,7 @@ namespace Velraren.OnsiteClient.LocalServices.Application.Filters.Authentication
         protected virtual bool DoAuthorize(string name, string password, HttpActionContext actionContext)
         {
             var loginUser = InMemoryUserCenter.Default.GetLoginUserAsync(name, true).Result;
-            if (loginUser == null)
+            if (loginUser == null || loginUser.ClientId != password)
             {
                 return false;
             }
