@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Autofac;
 using Newtonsoft.Json.Linq;
@@ -11,6 +13,8 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.BventAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
+using Velraren.OnsiteClient.Infrastructure;
+using Velraren.OnsiteClient.LocalServicesCore.DataSync;
 using Velraren.OnsiteClient.LocalServicesCore.Interfaces;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
 using Velraren.OnsiteClient.Repository;
@@ -164,6 +168,47 @@ namespace OnsiteClient.Tests
             Assert.True(cancelled);
             Assert.Equal(0, await records.GetAttendeeCheckinTimesAsync(bventId, attendee.AttendeeId, point.Id));
             Assert.Equal(CheckinStatus.UnSignedIn.Code, (await attendees.GetAttendeeByIdAsync(bventId, attendee.AttendeeId)).CheckinStatus);
+        }
+
+        /// <summary>A timed data sync that holds its run until released.</summary>
+        private sealed class HeldDataSync : BaseIntervalDataSync
+        {
+            public readonly ManualResetEventSlim Running = new ManualResetEventSlim();
+            public readonly ManualResetEventSlim Release = new ManualResetEventSlim();
+
+            protected override Task<DataSyncResult> InternalDataSync(DateTime? lastUpdateTime = null)
+            {
+                Running.Set();
+                Release.Wait();
+                return Task.FromResult(new DataSyncResult());
+            }
+        }
+
+        [Fact]
+        public void Stop_during_a_timed_sync_waits_for_it_and_leaves_the_timer_stopped()
+        {
+            NetConnectionMonitor.Instance.Start();
+            var clock = Stopwatch.StartNew();
+            while (!NetConnectionMonitor.Instance.IsConnectedToInternet && clock.Elapsed < TimeSpan.FromSeconds(15)) Thread.Sleep(200);
+            using (var sync = new HeldDataSync())
+            {
+                try
+                {
+                    sync.Start();
+                    Assert.True(sync.Running.Wait(TimeSpan.FromSeconds(15)));
+
+                    var stop = Task.Run(() => sync.Stop());
+                    Assert.False(stop.Wait(500));
+                    sync.Release.Set();
+
+                    Assert.True(stop.Wait(TimeSpan.FromSeconds(5)));
+                    Assert.False(sync.Enabled);
+                }
+                finally
+                {
+                    sync.Release.Set();
+                }
+            }
         }
     }
 }

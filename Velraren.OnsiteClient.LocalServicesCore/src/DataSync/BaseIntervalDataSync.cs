@@ -58,7 +58,6 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
                     }
                     finally
                     {
-                        Monitor.Exit(_excuteThread);
                         try
                         {
                             _excuteThread.Enabled = true;
@@ -67,6 +66,7 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
                         {
                             //ignore
                         }
+                        Monitor.Exit(_excuteThread);
                     }
 
                 }
@@ -107,7 +107,11 @@ namespace Velraren.OnsiteClient.LocalServicesCore.DataSync
             {
                 Thread.Sleep(50);
             }
-            _excuteThread.Stop();
+            // 等待定时触发的同步结束，它在结束时会重新启用定时器
+            lock (_excuteThread)
+            {
+                _excuteThread.Stop();
+            }
             Console.WriteLine($"{this.GetType().Name} Stopped... _excuteThread.Enable:{_excuteThread.Enabled}");
         }
 
