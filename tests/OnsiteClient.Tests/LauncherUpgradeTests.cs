@@ -127,6 +127,22 @@ namespace OnsiteClient.Tests
             Assert.Equal("old", Read("settings.txt"));
             Assert.Null(Read("started.txt"));
         }
+
+        [Fact]
+        public void Package_whose_file_fails_while_being_written_restores_that_file()
+        {
+            WritePackage(0, false, "settings.txt", "new");
+            // a wrong CRC in the entry's local header: reading its data fails once the file has been emptied
+            var zip = Path.Combine(_dir, "update_file.zip");
+            var bytes = File.ReadAllBytes(zip);
+            bytes[14] ^= 0xFF;
+            File.WriteAllBytes(zip, bytes);
+
+            RunLauncher();
+
+            Assert.Equal("old", Read("settings.txt"));
+            Assert.Null(Read("started.txt"));
+        }
     }
 
     /// <summary>

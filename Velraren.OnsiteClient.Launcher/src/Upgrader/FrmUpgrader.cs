@@ -162,6 +162,8 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
                                 // update file
                                 using (FileStream fileStream = File.Create(originFilePath))
                                 {
+                                    // 从清空原文件起就记下，写到一半失败时还原也会恢复它
+                                    result.SucceedFileNames.Add(originFilePath);
                                     int size = 2048;
                                     byte[] data = new byte[4096];
                                     do
@@ -179,7 +181,6 @@ namespace Velraren.OnsiteClient.Launcher.Upgrader
                                         }
                                     } while (true);
                                 }
-                                result.SucceedFileNames.Add(originFilePath);
                             }
                             catch (Exception ex1)
                             {
