@@ -59,19 +59,25 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
             ucOfflineCheckinGroupView = new UcOfflineCheckinGroupView { Dock = DockStyle.Fill };
             tabPageOfflineCheckInGroup.Controls.Add(ucOfflineCheckinGroupView);
 
-            // Exhibitor check-in and printing tabs are kept only for exhibition events; their
-            // views are created further down, inside the non-light branch.
+            // Exhibitor check-in and printing tabs, and their views, are kept only for exhibition
+            // events, light or not.
             if (!ClientRuntimes.Settings.IsExhibitionBvent)
             {
                 this.tabControl.Controls.Remove(tabOrgCheckinRecords);
                 this.tabControl.Controls.Remove(tabPrintCertificateRecord);
             }
+            else
+            {
+                ucOrgRecordListView = new UcOrgRecordListView { Dock = DockStyle.Fill };
+                tabOrgCheckinRecords.Controls.Add(ucOrgRecordListView);
+                ucPrintCertificateRecordView = new UcPrintCertificateRecordView { Dock = DockStyle.Fill };
+                tabPrintCertificateRecord.Controls.Add(ucPrintCertificateRecordView);
+            }
 
             // Light events drop the access and collection tabs. Otherwise those two views are
-            // created, plus the exhibitor and printing views when the event is also an exhibition.
-            // Example: a non-light exhibition event keeps seven tabs (check-in, exhibitor,
-            // verification, offline, access, printing, collection), while a light non-exhibition
-            // event keeps three.
+            // created. Example: a non-light exhibition event keeps seven tabs (check-in,
+            // exhibitor, verification, offline, access, printing, collection), while a light
+            // non-exhibition event keeps three.
             if (ClientRuntimes.Settings.IsLightBvent)
             {
                 this.tabControl.Controls.Remove(tabAccessRecords);
@@ -83,14 +89,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner
                 tabAccessRecords.Controls.Add(ucAccessRecordListView);
                 ucCertificateReceiveRecordView = new UcCertificateReceiveRecordView { Dock = DockStyle.Fill };
                 tabCertificateReceiveRecord.Controls.Add(ucCertificateReceiveRecordView);
-
-                if (ClientRuntimes.Settings.IsExhibitionBvent)
-                {
-                    ucOrgRecordListView = new UcOrgRecordListView { Dock = DockStyle.Fill };
-                    tabOrgCheckinRecords.Controls.Add(ucOrgRecordListView);
-                    ucPrintCertificateRecordView = new UcPrintCertificateRecordView { Dock = DockStyle.Fill };
-                    tabPrintCertificateRecord.Controls.Add(ucPrintCertificateRecordView);
-                }
             }
 
 
