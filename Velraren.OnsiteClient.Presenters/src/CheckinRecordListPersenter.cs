@@ -100,7 +100,7 @@ namespace Velraren.OnsiteClient.Presenters
         public async Task<bool> ExportOrgCheckinRecordsAsync(string fileName, string exportType)
         {
             var quey = new CheckinRecordQuery() { RecordType = View.RecordType, IsMaster = (Settings.SelectedBvent?.IsMaster ?? false) };
-            if (exportType == ExportType.CurrentQuery.Code)
+            if (exportType == ExportType.CurrentQuery.Code || exportType == ExportType.DistinctCurrentQuery.Code)
             {
                 quey = View.CheckinRecordQuery;
             }
@@ -135,6 +135,17 @@ namespace Velraren.OnsiteClient.Presenters
                             else
                             {
                                 exportedId.Add(distictFlag);
+                            }
+                        }
+                        if (exportType == ExportType.DistinctCurrentQuery.Code)
+                        {
+                            if (exportedId.Contains(item.OrganizationId))
+                            {
+                                continue;
+                            }
+                            else
+                            {
+                                exportedId.Add(item.OrganizationId);
                             }
                         }
                         toExportList.Add(item);

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NPOI.XSSF.UserModel;
@@ -24,6 +25,8 @@ using Velraren.OnsiteClient.Presenters;
 using Velraren.OnsiteClient.Repository;
 using Velraren.OnsiteClient.Views;
 using Velraren.OnsiteClient.Views.EventArgs;
+using Velraren.OnsiteClient.WinformApp.UserControls.BadgeDesigner;
+using Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge;
 using Xunit;
 
 namespace OnsiteClient.Tests
@@ -177,6 +180,43 @@ namespace OnsiteClient.Tests
 
             Assert.Equal(new[] { "无签到记录可导出" }, view.Warnings);
             Assert.False(File.Exists(file.Replace(".xlsx", "(1).xlsx")));
+        }
+    
+
+        [Fact]
+        public async Task The_exhibitor_export_of_the_current_query_without_repeats_keeps_to_the_query()
+        {
+            await CheckInAtNewEventAsync();
+            var view = new FakeRecordListView();
+            var presenter = new CheckinRecordListPersenter(view);
+            view.CheckinRecordQuery.KeyWords = "no-such-code";
+            var file = Path.Combine(Path.GetTempPath(), "org-records-" + NewId() + ".xlsx");
+
+            Assert.False(await presenter.ExportOrgCheckinRecordsAsync(file, ExportType.DistinctCurrentQuery.Code));
+
+            Assert.Equal(new[] { "无签到记录可导出" }, view.Warnings);
+        }
+
+        [Fact]
+        public void The_records_page_of_a_light_exhibition_event_refreshes_its_exhibitor_tab()
+        {
+            var bvent = new Bvent { Id = NewId(), Title = "轻展会", IndustryType = IndustryType.Exhibition.Code, RelationType = RelationType.LightEvent.Code };
+            new BventRepository().InsertAsync(bvent).Wait();
+            ClientRuntimes.Settings.SelectedBventId = bvent.Id;
+            ClientRuntimes.Settings.SelectedBvent = bvent;
+
+            PumpedContext.Run(() =>
+            {
+                using (var records = new UcRecordsContainer())
+                {
+                    var exhibitorTab = (TabPage)typeof(UcRecordsContainer).GetField("tabOrgCheckinRecords", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(records);
+                    ((TabControl)exhibitorTab.Parent).SelectedTab = exhibitorTab;
+
+                    records.RefreshView();
+
+                    Assert.IsType<UcOrgRecordListView>(exhibitorTab.Controls.Cast<Control>().Single());
+                }
+            });
         }
     }
 }
