@@ -335,7 +335,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
                 using (new LoadingLayer(
                     ResourceVisitor.GetString("ScanBatchCheckinView_Tips_Downloading", "正在下载清单..."), this.ParentForm))
                 {
-                    success = await _persenter.ExportAsync(saveFileDialog.FileName).ConfigureAwait(false);
+                    success = await _persenter.ExportAsync(saveFileDialog.FileName);
                 }
 
                 MessageBoxEx.ShowMessage(this.ParentForm, success ? ResourceVisitor.GetString("ScanBatchCheckinView_Tips_DownloadSuccess", "下载成功") : "下载失败");
