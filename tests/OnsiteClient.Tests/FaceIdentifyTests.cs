@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Velraren.OnsiteClient.FaceIdentify;
+using Velraren.OnsiteClient.FaceIdentify.ArcFace;
 using Velraren.OnsiteClient.FaceIdentify.Engines;
 using Xunit;
 
@@ -112,6 +113,21 @@ namespace OnsiteClient.Tests
             finally
             {
                 engine.Stop();
+            }
+        }
+    
+
+        [Fact]
+        public void EnginesTakenPastTheEmptiedPoolAreEachHeldByOneCallerOnly()
+        {
+            var taken = Enumerable.Range(0, 8).Select(_ => Arcsoft_Face_Action.GetEngine()).ToList();
+            try
+            {
+                Assert.Equal(taken.Count, taken.Distinct().Count());
+            }
+            finally
+            {
+                taken.ForEach(Arcsoft_Face_Action.PutEngine);
             }
         }
     }

@@ -29,11 +29,10 @@ namespace Velraren.OnsiteClient.FaceIdentify.ArcFace
             else
             {
                 // An empty queue means every engine is in use, so a new one is built, repeating
-                // activation and initialisation, and it is enqueued before being returned.
+                // activation and initialisation; the caller's PutEngine adds it to the pool.
                 if (result == null)
                 {
                     ArcFaceEngine arcfaceEngine = new ArcFaceEngine();
-                    PutEngine(arcfaceEngine);
                     return arcfaceEngine;
                 }
 
