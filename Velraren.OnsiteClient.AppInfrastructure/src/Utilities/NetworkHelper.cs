@@ -119,7 +119,8 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
                         {
                             foreach (PropertyData property in mo.Properties)
                             {
-                                if (property.Name.Equals("NetConnectionStatus") && property.Value != null)
+                                // 任一网卡已连接即为已连接
+                                if (property.Name.Equals("NetConnectionStatus") && property.Value != null && connectionStatus != "2")
                                 {
                                     connectionStatus = property.Value.ToString();
                                 }
