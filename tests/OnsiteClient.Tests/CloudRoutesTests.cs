@@ -4,7 +4,6 @@
 // organisation point (展商签到); attendees added on site and emergency check-in codes (应急证) of the seeded light event.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -19,7 +18,6 @@ using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.CheckinPointAggregate;
 using Velraren.OnsiteClient.Entity.Aggregates.AttendeeAggregate.OnsiteAttendee;
 using Velraren.OnsiteClient.Entity.Aggregates.DeliveryAggregate;
-using Velraren.OnsiteClient.Infrastructure;
 using Velraren.OnsiteClient.Infrastructure.EventDispatch;
 using Velraren.OnsiteClient.LocalServicesCore.DataSync;
 using Velraren.OnsiteClient.LocalServicesCore.WebApiClient;
@@ -68,9 +66,7 @@ namespace OnsiteClient.Tests
         [Fact]
         public async Task An_unpaid_order_paid_offline_leaves_the_attendee_paid_and_registered()
         {
-            NetConnectionMonitor.Instance.Start();
-            var clock = Stopwatch.StartNew();
-            while (!NetConnectionMonitor.Instance.IsConnectedToInternet && clock.Elapsed < TimeSpan.FromSeconds(15)) Thread.Sleep(200);
+            CloudAtSiteUri.AwaitConnected();
             var model = ModelContainer.GetComponent<IAttendeeModel>();
 
             var unpaid = Assert.Single(await model.GetUnPaidOrderListAsync(SeededBventId, ZhaoLiu));

@@ -74,6 +74,14 @@ namespace OnsiteClient.Tests
             _ = Domain.Value;
         }
 
+        /// <summary>Starts the network monitor and waits (up to 15 s) until it reaches the stand-in, as the data syncs need.</summary>
+        public static void AwaitConnected()
+        {
+            NetConnectionMonitor.Instance.Start();
+            var clock = Stopwatch.StartNew();
+            while (!NetConnectionMonitor.Instance.IsConnectedToInternet && clock.Elapsed < TimeSpan.FromSeconds(15)) Thread.Sleep(200);
+        }
+
         /// <summary>The stand-in's state file: what clients pushed and what it issued (picture codes, codes it sent).</summary>
         public static JObject State => JObject.Parse(File.ReadAllText((string)Domain.Value.GetData("state")));
     }
@@ -187,9 +195,7 @@ namespace OnsiteClient.Tests
         [Fact]
         public void Stop_during_a_timed_sync_waits_for_it_and_leaves_the_timer_stopped()
         {
-            NetConnectionMonitor.Instance.Start();
-            var clock = Stopwatch.StartNew();
-            while (!NetConnectionMonitor.Instance.IsConnectedToInternet && clock.Elapsed < TimeSpan.FromSeconds(15)) Thread.Sleep(200);
+            CloudAtSiteUri.AwaitConnected();
             using (var sync = new HeldDataSync())
             {
                 try
