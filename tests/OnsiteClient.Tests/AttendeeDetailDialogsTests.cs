@@ -136,7 +136,7 @@ namespace OnsiteClient.Tests
                         }
                     };
                     timer.Start();
-                    typeof(UcCheckinAttendeeDetailView).GetMethod("BtnSaveChange_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(detail, new object[] { null, EventArgs.Empty });
+                    WinformAppDialogsTests.Click(detail, "BtnSaveChange_Click");
                     WinformAppDialogsTests.PumpUntil(() => boxes.Any());
                     timer.Dispose();
                     Assert.Equal(new[] { "保存成功" }, boxes);

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NPOI.XSSF.UserModel;
@@ -209,7 +208,7 @@ namespace OnsiteClient.Tests
             {
                 using (var records = new UcRecordsContainer())
                 {
-                    var exhibitorTab = (TabPage)typeof(UcRecordsContainer).GetField("tabOrgCheckinRecords", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(records);
+                    var exhibitorTab = WinformAppDialogsTests.Field<TabPage>(records, "tabOrgCheckinRecords");
                     ((TabControl)exhibitorTab.Parent).SelectedTab = exhibitorTab;
 
                     records.RefreshView();
