@@ -51,6 +51,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// </summary>
         private readonly IDictionary<ExhibitorEditor, BventField> _editors = new Dictionary<ExhibitorEditor, BventField>();
         /// <summary>
+        /// Lets only one DisplayInfoAsync run at a time, so rebuilds happen one after another.
+        /// </summary>
+        private readonly System.Threading.SemaphoreSlim _displayLock = new System.Threading.SemaphoreSlim(1, 1);
+        /// <summary>
         /// Origin for stacking detail rows: rows start at this X, and the first row sits at this Y.
         /// </summary>
         private readonly Point _defaultTopLeftPoint = new Point(0,0);
@@ -399,37 +403,46 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Delivery
         /// <returns></returns>
         private async Task DisplayInfoAsync()
         {
-            // Clearing first stops a resize-triggered rebuild from piling up stale editors. For
-            // e-ticket statuses nothing is built and the map stays empty.
-            _editors.Clear();
-            if (CheckinStatus == "EticketTimeOut" || CheckinStatus == "EticketError")
+            await _displayLock.WaitAsync();
+            try
             {
-                return;
-            }
-            
-            var formater = new CheckinSuccessOrganizationFormater(CheckinPoint, DataContext);
-            // The right column is used only when the check-in point defines non-blank right-hand
-            // display text.
-            var hasRight = !string.IsNullOrWhiteSpace(CheckinPoint.RightCheckinDisplay);
+                // Rebuilds run one at a time and each clears the map first, so a resize-triggered
+                // rebuild leaves no stale editors. For e-ticket statuses nothing is built and the map
+                // stays empty.
+                _editors.Clear();
+                if (CheckinStatus == "EticketTimeOut" || CheckinStatus == "EticketError")
+                {
+                    return;
+                }
 
-            if (!hasRight)
-            {
-                HideRightView();
-            }
-            else
-            {
-                ShowRightView();
-            }
+                var formater = new CheckinSuccessOrganizationFormater(CheckinPoint, DataContext);
+                // The right column is used only when the check-in point defines non-blank right-hand
+                // display text.
+                var hasRight = !string.IsNullOrWhiteSpace(CheckinPoint.RightCheckinDisplay);
 
-            // Editable rows are requested only when check-in succeeded or repeated.
-            var formatEditField = CheckinStatus == "Repeat" || CheckinStatus == "Success";
-            var left = await formater.GetFormattedLeftDisplayInfo(formatEditField, true);
-            DisplayInfoToView(left, panelLeftDetail, left.EditFields);
+                if (!hasRight)
+                {
+                    HideRightView();
+                }
+                else
+                {
+                    ShowRightView();
+                }
 
-            if (hasRight)
+                // Editable rows are requested only when check-in succeeded or repeated.
+                var formatEditField = CheckinStatus == "Repeat" || CheckinStatus == "Success";
+                var left = await formater.GetFormattedLeftDisplayInfo(formatEditField, true);
+                DisplayInfoToView(left, panelLeftDetail, left.EditFields);
+
+                if (hasRight)
+                {
+                    var right = await formater.GetFormattedRightDisplayInfo(formatEditField, true);
+                    DisplayInfoToView(right, panelRightDetail, right.EditFields);
+                }
+            }
+            finally
             {
-                var right = await formater.GetFormattedRightDisplayInfo(formatEditField, true);
-                DisplayInfoToView(right, panelRightDetail, right.EditFields);
+                _displayLock.Release();
             }
         }
 
