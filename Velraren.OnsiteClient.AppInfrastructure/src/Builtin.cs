@@ -128,6 +128,11 @@ namespace Velraren.OnsiteClient.AppInfrastructure
         public static readonly Font DefaultFont = new Font("微软雅黑", 14, GraphicsUnit.Pixel);
 
         /// <summary>
+        /// 列表表头的文字字体。
+        /// </summary>
+        public static readonly Font GridHeaderFont = new Font("微软雅黑", 12, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+
+        /// <summary>
         /// 参会人员数据示例。
         /// </summary>
         public static Entity.Aggregates.AttendeeAggregate.Attendee AttendeeExample = new Entity.Aggregates.AttendeeAggregate.Attendee

@@ -53,7 +53,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         /// Paging control placed in the bottom row of the main table layout.
         /// </summary>
         private readonly UcPageMove _ucPageMove;
-        private static readonly System.Drawing.Font HeaderFont = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
 
         /// <summary>
         /// Last search text that reset the selection; each new search is compared against it.
@@ -221,7 +220,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         {
             this.dgvAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle()
             {
-                Font = HeaderFont
+                Font = Builtin.GridHeaderFont
             };
             // After clearing, the three designer columns (tick, view link, name) are re-added
             // first. All others come from GetColumn with the next index and a width.

@@ -37,7 +37,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
     {
         private readonly OfflineAttendeeListPersenter _persenter;
         private readonly UcPageMove _ucPageMove;
-        private static readonly Font HeaderFont = new Font("微软雅黑", 12, FontStyle.Regular, GraphicsUnit.Pixel, (byte)134);
 
         public string SearchQuery
         {
@@ -176,7 +175,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Attendees
         /// </summary>
         public void RenderView()
         {
-            dgvOfflineAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle { Font = HeaderFont };
+            dgvOfflineAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle { Font = Builtin.GridHeaderFont };
             dgvOfflineAttendeeList.Columns.Clear();
             dgvOfflineAttendeeList.Columns.Add(colSelect);
             dgvOfflineAttendeeList.Columns.Add(GetColumn("CheckinCode", dgvOfflineAttendeeList.Columns.Count, 200));

@@ -15,6 +15,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using static Velraren.OnsiteClient.AppInfrastructure.ClientRuntimes;
+using Velraren.OnsiteClient.AppInfrastructure;
 using Velraren.OnsiteClient.AppInfrastructure.Extensions;
 using Velraren.OnsiteClient.AppInfrastructure.Enums;
 using Velraren.OnsiteClient.AppInfrastructure.Resource;
@@ -44,7 +45,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
         /// 分页控件
         /// </summary>
         private readonly UcPageMove _ucPageMove;
-        private static readonly Font HeaderFont = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Pixel, (byte) 134);
 
         private System.ComponentModel.IContainer components;
         private DataGridViewEx dgvOrganizations;
@@ -160,7 +160,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
       // back to the grid's defaults.
       this.dgvOrganizations.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle()
       {
-        Font = HeaderFont
+        Font = Builtin.GridHeaderFont
       };
       // The designer columns are dropped except colAction, which is added back first; the rest are
       // built by GetExhibitorColumn or GetColumn from a field name, the current column count as

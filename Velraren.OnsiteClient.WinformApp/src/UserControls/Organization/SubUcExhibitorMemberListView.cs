@@ -49,7 +49,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
         ////////////////////////////////////////////////////////
         /// fields
         private readonly ExhibitorMemberListPersenter _persenter;
-        private static readonly Font HeaderFont = new Font("微软雅黑", 12, FontStyle.Regular, GraphicsUnit.Pixel, 134);
 
         /// <summary>
         /// Raised only by the cancel button, with the button as sender; the host decides what
@@ -288,7 +287,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
 
                 dgvAttendeeList.ColumnHeadersDefaultCellStyle = new DataGridViewCellStyle
                 {
-                    Font = HeaderFont
+                    Font = Builtin.GridHeaderFont
                 };
                 // A null value or any object that is not a List<Attendee> is handled the same way
                 // as an empty list.
