@@ -295,12 +295,11 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
                 {
                     AddNotFoundResult();
                     this.Total = 0;
-                    this.RefreshSelectStatusInfo(0);
                 }
                 else
                 {
                     // Total is set here from the number of rows bound; the empty branch sets it
-                    // to 0 and recounts the selection label.
+                    // to 0.
                     this.Total = attendees.Count;
 
                     var attendeeStatusColor = Color.FromArgb(31, 185, 74);
@@ -343,10 +342,10 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.Organization
                             tr.Cells[colPrintStatus.Index].Style.SelectionForeColor = attendeeStatusColor;
                         }
                     }
-                    // Every row is unchecked after a rebind, so the label is recounted as 0
-                    // selected out of the new Total.
-                    this.RefreshSelectStatusInfo(0);
                 }
+                // Every row is unchecked after a rebind, so the label is recounted as 0 selected
+                // out of the new Total.
+                this.RefreshSelectStatusInfo(0);
             }
             catch (Exception ex)
             {
