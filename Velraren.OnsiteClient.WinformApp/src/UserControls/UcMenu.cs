@@ -90,6 +90,9 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
                     // and SelectedMenuChanged would fire once per subscription.
                     ucMenuItem.SelectStateChanged -= UcMenuItem_SelectStateChanged;
                     ucMenuItem.SelectStateChanged += UcMenuItem_SelectStateChanged;
+                    // Each reset starts from every item shown, so what an earlier login hid does
+                    // not carry over; the rules below hide what this role and event lack.
+                    ucMenuItem.Visible = true;
                 }
             }
             ucMenuItemStatistics.Title = ResourceVisitor.GetString("LeftMenu_Report", "统计报表");
@@ -111,13 +114,6 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls
             // selected by default at the end.
             if (!isClerk)
             {
-                ucMenuItemStatistics.Visible = true;
-                ucMenuItemAttendeeStatistics.Visible = true;
-                ucMenuItemDesign.Visible = true;
-                ucMenuItemRecord.Visible = true;
-                ucMenuItemAttendee.Visible = true;
-                ucMenuItemCheckin.Visible = true;
-                ucMenuItemBadgePrint.Visible = true;
                 ucMenuItemBadgePrint.LinkControl = new UcCheckinPointBadgePrintList()
                 {
                     Dock = DockStyle.Fill,
