@@ -130,7 +130,7 @@ namespace Velraren.OnsiteClient.WinformApp.UserControls.PrintBadge
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message);
+                ShowError(ex.Message);
             }
             this.cmbBox_CheckPoints.DataSource = this.CheckinPoints;
             this.cmbBox_CheckPoints.DisplayMember = "Name";
