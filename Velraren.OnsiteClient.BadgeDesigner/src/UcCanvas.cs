@@ -286,7 +286,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 foreach (var layer in _canvas.Layers.Reverse())
                 {
                     _hitTestResult = layer.HitTest(point);
-                    if (_hitTestResult > -1)
+                    if (_hitTestResult > HitTestResult.PointNotInWorkArea)
                     {
                         selectLayer = layer;
                         break;
@@ -348,7 +348,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 foreach (LayerBase item in _canvas.Layers)
                 {
                     int hitTestResult = item.HitTest(point);
-                    if (hitTestResult > -1 && hitTestResult != HitTestResult.PointInWorkArea)
+                    if (hitTestResult > HitTestResult.PointNotInWorkArea && hitTestResult != HitTestResult.PointInWorkArea)
                     {
                         hoverCursor = item.GetMouseOpeablePointCursor(hitTestResult);
                         break;
@@ -414,7 +414,7 @@ namespace Velraren.OnsiteClient.BadgeDesigner
                 foreach (LayerBase layer in _canvas.Layers.Reverse())
                 {
                     _hitTestResult = layer.HitTest(point);
-                    if (_hitTestResult > -1)
+                    if (_hitTestResult > HitTestResult.PointNotInWorkArea)
                     {
                         selectLayer = layer;
                         break;

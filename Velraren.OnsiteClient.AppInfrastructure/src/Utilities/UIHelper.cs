@@ -626,7 +626,7 @@ namespace Velraren.OnsiteClient.AppInfrastructure.Utilities
 		public static double PixelToMillimeters(this int px)
 		{
 			var dpi = GetLogPiex();
-			return px * 25.4 / dpi; //毫米数=像素*25.4/dpi
+			return PixelToMillimeters(px, dpi);
 		}
 
 		/// <summary>
